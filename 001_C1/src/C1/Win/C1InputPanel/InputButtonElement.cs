@@ -1,0 +1,734 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using Overlay.Framework;
+
+namespace C1.Win.C1InputPanel
+{
+	internal class InputButtonElement : InputElement, IImageProperties
+	{
+		private ToggleStateElement innerElement;
+		private DefaultStyledElement imageCell;
+		private ButtonImageHolder imageHolder;
+		private IImageElement label;
+		private DefaultStyledElement textCell;
+		private DockPanel dockPanel;
+		private DefaultStyledElement arrowCell;
+		private Image image;
+		private Size imageSize = InputUtil.NotSetSize;
+		private InputImageAlignment imageAlignment = InputImageAlignment.MiddleCenter;
+		private InputImageScaling imageScaling = InputImageScaling.Scale;
+		private int imageIndex = -1;
+		private string imageKey = String.Empty;
+
+		internal InputButtonElement(InputButton A_0):base(A_0)
+		{
+		}
+
+		protected override void GetColor()
+		{
+			base.GetColor();
+
+			this.s(true);
+
+			this.innerElement = new ToggleStateElement(this);
+
+			this.imageCell = new DefaultStyledElement();
+			this.imageHolder = new ButtonImageHolder(this);
+
+			this.textCell = new DefaultStyledElement();
+			this.label = new LabelElement(this);
+			this.label.a(String.Empty);
+
+			this.innerElement.GetChildren().Add(this.imageCell);
+			this.innerElement.GetChildren().Add(this.textCell);
+
+			this.imageCell.GetChildren().Add(this.imageHolder);
+			this.textCell.GetChildren().Add(this.label);
+
+			this.GetChildren().Add(this.innerElement);
+		}
+
+		private void BuildMenuLayout()
+		{
+			this.dockPanel = new DockPanel();
+			this.arrowCell = new DefaultStyledElement();
+
+			this.innerElement.GetChildren().Clear();
+			this.innerElement.GetChildren().Add(this.dockPanel);
+
+			this.dockPanel.AddChild(this.imageCell, DockStyle.Left);
+			this.dockPanel.AddChild(this.arrowCell, DockStyle.Right);
+			this.dockPanel.AddChild(this.textCell, DockStyle.Fill);
+
+			this.innerElement.SetAutoSized(false);
+			this.SetFocusable(false);
+		}
+
+		Size IImageProperties.IsEnabled()
+		{
+			if (!this.IsFlag5())
+			{
+				return this.GetSize();
+			}
+
+			return InputUtil.NotSetSize;
+		}
+
+		InputImageAlignment IImageProperties.GetColor()
+		{
+			if (!this.IsFlag5())
+			{
+				return this.ImageScaling();
+			}
+
+			return InputImageAlignment.MiddleCenter;
+		}
+
+		InputImageScaling IImageProperties.ImageScaling()
+		{
+			if (!this.IsFlag5())
+			{
+				return this.GetScaling();
+			}
+
+			return InputImageScaling.Scale;
+		}
+
+		internal InputButton Owner()
+		{
+			return (InputButton)base.GetInputComponent();
+		}
+
+		internal ToggleStateElement ToggleElement()
+		{
+			return this.innerElement;
+		}
+
+		internal DefaultStyledElement ContentElement()
+		{
+			return this.imageCell;
+		}
+
+		internal string GetText2()
+		{
+			return this.label.c();
+		}
+
+		internal void SetText(string A_0)
+		{
+			this.label.a(A_0);
+		}
+
+		internal Image GetImageContent()
+		{
+			return this.imageHolder.b();
+		}
+
+		internal void SetImageContent(Image A_0)
+		{
+			this.imageHolder.a(A_0);
+		}
+
+		internal Image GetImage()
+		{
+			return this.image;
+		}
+
+		internal void SetImage(Image A_0)
+		{
+			if (!object.ReferenceEquals(this.image, A_0))
+			{
+				this.image = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal int GetIndex()
+		{
+			return this.imageIndex;
+		}
+
+		internal void SetIndex(int A_0)
+		{
+			if (A_0 != this.imageIndex)
+			{
+				if (A_0 >= 0)
+				{
+					this.imageKey = String.Empty;
+				}
+
+				this.imageIndex = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal string GetLabel()
+		{
+			return this.imageKey;
+		}
+
+		internal void SetLabel(string A_0)
+		{
+			if (A_0 != this.imageKey)
+			{
+				if (A_0.Length > 0)
+				{
+					this.imageIndex = -1;
+				}
+
+				this.imageKey = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal Size GetSize()
+		{
+			return this.imageSize;
+		}
+
+		internal void SetSize(Size A_0)
+		{
+			if (this.imageSize.Width != A_0.Width || this.imageSize.Height != A_0.Height)
+			{
+				this.imageSize = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal InputImageAlignment ImageScaling()
+		{
+			return this.imageAlignment;
+		}
+
+		internal void SetAlignment(InputImageAlignment A_0)
+		{
+			if (this.imageAlignment != A_0)
+			{
+				this.imageAlignment = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal InputImageScaling GetScaling()
+		{
+			return this.imageScaling;
+		}
+
+		internal void SetScaling(InputImageScaling A_0)
+		{
+			if (this.imageScaling != A_0)
+			{
+				this.imageScaling = A_0;
+				this.RefreshPanel();
+			}
+		}
+
+		internal bool IsToggleChecked()
+		{
+			return this.innerElement.IsPinned();
+		}
+
+		internal void SetToggleChecked(bool A_0)
+		{
+			this.innerElement.SetPinned(A_0);
+		}
+
+		internal bool IsToggled()
+		{
+			return this.innerElement.IsActive();
+		}
+
+		internal void SetToggled(bool A_0)
+		{
+			this.innerElement.SetActive(A_0);
+		}
+
+		internal override int SelectionStart()
+		{
+			if (!this.innerElement.IsHeightFixed())
+			{
+				return this.innerElement.GetHeight();
+			}
+			return -1;
+		}
+
+		internal override void SetSelectionStart(int A_0)
+		{
+			this.innerElement.SetHeight(A_0);
+		}
+
+		internal override int SelectionLength()
+		{
+			if (!this.innerElement.IsWidthFixed())
+			{
+				return this.innerElement.GetWidth();
+			}
+			return -1;
+		}
+
+		internal override void SetSelectionLength(int A_0)
+		{
+			this.innerElement.SetWidth(A_0);
+		}
+
+		internal override Element2 GetElement()
+		{
+			return this.innerElement;
+		}
+
+		protected override bool TryApplyStyle(StyleContext A_0, Element2 A_1)
+		{
+			ToggleStateElement element = this.innerElement;
+			InputStyle style = ((InputPanelStyleSet)A_0.f()).GetInputStyle();
+			StyleColorSet colors = style.ColorSet;
+
+			string styleName;
+			switch (styleName = A_0.e())
+			{
+				case "ButtonInner":
+				{
+					A_0.a(new Padding2(1, 1, 1, 1));
+
+					if (element.IsAutoSized())
+					{
+						A_0.e(colors.GetBrush(StyleColor.ButtonPressedBorder));
+						A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+					}
+					else
+					{
+						if (element.IsPinned() && element.IsActive())
+						{
+							if (element.IsLayoutRequested())
+							{
+								A_0.e(colors.GetBrush(StyleColor.ButtonPressedBorder));
+								A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+							}
+							else
+							{
+								A_0.e(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
+								A_0.a(style.BrushSet.a(StyleBrush.ButtonToggled));
+							}
+						}
+						else
+						{
+							if (element.IsLayoutRequested())
+							{
+								A_0.e(colors.GetBrush(StyleColor.ButtonHotBorder));
+								A_0.a(style.BrushSet.a(StyleBrush.ButtonHot));
+							}
+							else
+							{
+								if (this.IsLockedInHierarchy())
+								{
+									A_0.e(colors.GetBrush(StyleColor.ButtonBorder));
+									A_0.a(style.BrushSet.a(StyleBrush.Button));
+								}
+								else
+								{
+									A_0.e(colors.GetBrush(StyleColor.ButtonDisabledBorder));
+									A_0.a(style.BrushSet.a(StyleBrush.ButtonDisabled));
+								}
+							}
+						}
+					}
+
+					break;
+				}
+				case "MenuItem":
+				{
+					if (element.IsLayoutRequested())
+					{
+						A_0.a(style.BrushSet.a(StyleBrush.MenuHot));
+					}
+
+					break;
+				}
+				case "NormalText":
+				{
+					if (element.IsAutoSized())
+					{
+						A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+					}
+					else
+					{
+						if (element.IsPinned() && element.IsActive())
+						{
+							if (element.IsLayoutRequested())
+							{
+								A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+							}
+							else
+							{
+								if (this.IsLockedInHierarchy())
+								{
+									A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
+								}
+								else
+								{
+									A_0.a(colors[StyleColor.ButtonDisabledText]);
+								}
+							}
+						}
+						else
+						{
+							if (element.IsLayoutRequested())
+							{
+								A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonHotText]));
+							}
+							else
+							{
+								if (this.IsLockedInHierarchy())
+								{
+									A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
+								}
+								else
+								{
+									A_0.a(colors[StyleColor.ButtonDisabledText]);
+								}
+							}
+						}
+					}
+
+					break;
+				}
+				case "MenuText":
+				{
+					if (this.IsLockedInHierarchy())
+					{
+						if (element.IsLayoutRequested())
+						{
+							A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHotText]));
+						}
+						else
+						{
+							A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuText]));
+						}
+					}
+					else
+					{
+						A_0.a(colors[StyleColor.MenuDisabledText]);
+					}
+
+					break;
+				}
+				case "MenuToggleImageCell":
+				{
+					if (element.IsPinned() && (element.IsActive() || element.IsAutoSized()))
+					{
+						if (this.GetImageContent() == null)
+						{
+							A_0.a(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
+						}
+
+						A_0.a(new Padding2(1));
+						A_0.e(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
+						A_0.a(style.BrushSet.a(StyleBrush.MenuCheckBox));
+					}
+
+					break;
+				}
+				default:
+				{
+					return false;
+				}
+			}
+
+			return true;
+		}
+
+		internal override void ApplyLayout(InputPanelStyleSet A_0)
+		{
+			if (!this.cf())
+			{
+				this.m(true);
+				this.innerElement.SetAutoSized(false);
+			}
+
+			InputStyle inputStyle = A_0.GetInputStyle();
+
+			this.SetImageContent(this.SelectImage(this.GetImage(), this.GetIndex(), this.GetLabel()));
+
+			StyleOverrides overrides = this.GetInputComponent().Style;
+
+			if (this.IsPanelSection())
+			{
+				if (!this.IsFlag5())
+				{
+					this.BuildMenuLayout();
+					this.ap(true);
+				}
+
+				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
+				this.SetStyle(A_0.GetCoreStyle(XCoreStyles.SpreadContents));
+				this.innerElement.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuItem));
+				this.dockPanel.SetStyle(A_0.GetCoreStyle(XCoreStyles.SpreadContents));
+				this.imageCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuToggleImageCell));
+				this.imageCell.SetSize(this.imageCell.GetStyle().ExpandSize(16, 16));
+				this.textCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuLabelCell));
+				this.arrowCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.SubmenuArrowCell));
+				this.arrowCell.SetSize(this.arrowCell.GetStyle().ExpandSize(inputStyle.GlyphSet.GetSize(StyleGlyph.SubmenuArrow)));
+				this.label.b(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.MenuText), false));
+			}
+			else
+			{
+				this.SetStyle(overrides.ApplyLayout(this, A_0.GetCoreStyle(XCoreStyles.SpreadContents)));
+				this.innerElement.SetStyle(A_0.GetElementStyle(XElementStyles.ButtonInner));
+				this.imageCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.ImageCell));
+				this.textCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.TextCell));
+				this.label.b(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.NormalText), false));
+			}
+
+			this.imageHolder.a(A_0);
+		}
+
+		internal override void ApplyStyle(CoreStyleContext A_0)
+		{
+			if (this.cf())
+			{
+				this.m(false);
+				this.innerElement.SetAutoSized(this.innerElement.IsActive() && !this.IsPanelSection());
+			}
+
+			this.SetImageContent(this.SelectImage(this.GetImage(), this.GetIndex(), this.GetLabel()));
+
+			StyleOverrides overrides = this.GetInputComponent().Style;
+
+			this.SetStyle(overrides.ApplyToAllStyles(A_0.a(CoreStyles.OuterElement)));
+
+			if (this.IsPanelSection())
+			{
+				if (!this.IsFlag5())
+				{
+					this.BuildMenuLayout();
+					this.ap(true);
+				}
+
+				this.innerElement.SetStyle(A_0.a(MenuStyles.ItemInner));
+				this.dockPanel.SetStyle(A_0.a(CoreStyles.OuterElement));
+
+				BoxStyle imageStyle = A_0.a(MenuStyles.ItemImageCell);
+
+				if (this.IsToggleChecked())
+				{
+					if (this.GetImageContent() != null)
+					{
+						imageStyle = A_0.a(MenuStyles.ToggleButtonImageCell);
+					}
+					else
+					{
+						imageStyle = A_0.a(MenuStyles.ToggleButtonNoImageCell);
+					}
+				}
+
+				this.imageCell.SetSize(imageStyle.BackImage().Size);
+				this.imageCell.SetStyle(imageStyle);
+				this.textCell.SetStyle(A_0.a(MenuStyles.ItemTextCell));
+				this.label.b(overrides.ApplyToAllStyles(A_0.a(CoreStyles.InnerText)));
+				this.arrowCell.SetSize(new Size(A_0.a(MenuStyles.ItemArrowCell).Margin().i(), 24));
+				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
+			}
+			else
+			{
+				this.GetPadding();
+				this.innerElement.SetStyle(A_0.a(CoreStyles.ButtonInner));
+				this.imageCell.SetStyle(A_0.a(CoreStyles.ButtonImageCell));
+				this.textCell.SetStyle(A_0.a(CoreStyles.ButtonTextCell));
+				this.label.b(overrides.CreateTextStyle(A_0, this, false));
+			}
+
+			this.imageHolder.a(A_0);
+		}
+
+		internal override void DrawFocus(Graphics A_0, C1InputPanel A_1)
+		{
+			if (!this.IsFlag5())
+			{
+				Rectangle bounds = A_1.d(this.innerElement);
+				bounds.Inflate(-2, -2);
+
+				ControlPaint.DrawFocusRectangle(A_0, bounds, Color.Black, Color.White);
+			}
+		}
+
+		internal override void UpdateStyle()
+		{
+			if (this.IsFlag5())
+			{
+				this.RequestLayout(this.innerElement.IsLayoutRequested());
+			}
+		}
+
+		protected override void OnStateChanged(Element2.StateFlags A_0)
+		{
+			if (this.IsFlag5() && !this.GetInputComponent().Initializing && this.IsLayoutRequested() ^ ((A_0 & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+			{
+				this.imageCell.UpdateFlag(Element2.StateFlags.LayoutRequested, this.IsLayoutRequested(), false);
+			}
+		}
+
+		internal override void NotifyScreen()
+		{
+			InputButton button = this.Owner();
+
+			if (!this.IsFlag5())
+			{
+				if (button.DialogResult != DialogResult.None && button.InputPanel != null)
+				{
+					System.Windows.Forms.Form form = button.InputPanel.FindForm();
+
+					if (form != null)
+					{
+						form.DialogResult = button.DialogResult;
+					}
+				}
+			}
+
+			base.NotifyScreen();
+
+			button.RaiseClick(true);
+		}
+
+		public override void OnEditorEnter(EventArgs A_0)
+		{
+			if (!this.IsFlag5())
+			{
+				this.innerElement.RequestLayout(true);
+			}
+ 
+			base.OnEditorEnter(A_0);
+			this.GetInputComponent().RaiseGotFocus();
+		}
+
+		public override void OnLeave(EventArgs A_0)
+		{
+			if (!this.IsFlag5())
+			{
+				this.innerElement.RequestLayout(false);
+
+				if (!this.IsToggleChecked() || this.cf())
+				{
+					this.innerElement.SetAutoSized(false);
+				}
+			}
+
+			this.GetInputComponent().RaiseLostFocus();
+		}
+
+		public override bool ProcessKeyCommand(Keys A_0)
+		{
+			switch (A_0)
+			{
+				case Keys.Enter:
+				{
+					return true;
+				}
+				case Keys.Escape:
+				case Keys.Shift | Keys.Escape:
+				{
+					if (!this.IsFlag5() && this.innerElement.IsAutoSized())
+					{
+						return true;
+					}
+
+					break;
+				}
+			}
+
+			return base.ProcessKeyCommand(A_0);
+		}
+
+		public override void OnKeyDown(KeyEventArgs A_0)
+		{
+			this.GetInputComponent().RaiseKeyDown(A_0);
+
+			if (!A_0.Handled)
+			{
+				if (A_0.KeyData == Keys.Enter)
+				{
+					this.innerElement.Activate();
+					A_0.Handled = true;
+				}
+				else
+				{
+					if (A_0.KeyCode == Keys.Space)
+					{
+						if (A_0.Modifiers == Keys.None || A_0.Modifiers == Keys.Shift)
+						{
+							if (!this.IsFlag5())
+							{
+								this.innerElement.SetAutoSized(true);
+							}
+							else
+							{
+								this.innerElement.Activate();
+							}
+
+							A_0.Handled = true;
+						}
+					}
+				}
+			}
+		}
+
+		public override void OnKeyUp(KeyEventArgs A_0)
+		{
+			this.GetInputComponent().RaiseKeyUp(A_0);
+
+			if (!A_0.Handled)
+			{
+				if (!this.IsFlag5())
+				{
+					if (this.innerElement.IsAutoSized())
+					{
+						if (A_0.Modifiers == Keys.None || A_0.Modifiers == Keys.Shift)
+						{
+							if (A_0.KeyCode == Keys.Space)
+							{
+								this.innerElement.Activate();
+
+								if (this.cf())
+								{
+									this.innerElement.SetAutoSized(false);
+								}
+
+								A_0.Handled = true;
+							}
+							else
+							{
+								if (A_0.KeyCode == Keys.Escape)
+								{
+									this.innerElement.SetAutoSized(false);
+									A_0.Handled = true;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		public override void OnKeyPress(KeyPressEventArgs A_0)
+		{
+			this.GetInputComponent().RaiseKeyPress(A_0);
+		}
+
+		internal override bool HandleKeyPress(char A_0)
+		{
+			if (this.IsEffectivelyVisible() && this.IsLockedInHierarchy() && Control.IsMnemonic(A_0, this.GetText2()))
+			{
+				return true;
+			}
+
+			return false;
+		}
+
+		internal override bool HandleKeyDown(char A_0)
+		{
+			this.TryEnsureFocus(true);
+			this.innerElement.Activate();
+
+			return true;
+		}
+	}
+}

@@ -1,0 +1,692 @@
+using System;
+using System.Drawing;
+using Overlay.Framework;
+
+namespace C1.Win.C1InputPanel
+{
+    internal partial class InputPanelStyleSet
+    {
+        static private string[] _xcoreStyleNames = Enum.GetNames(typeof(XCoreStyles));
+        static private string[] _xelementStyleNames = Enum.GetNames(typeof(XElementStyles));
+        static private string[] _xdropDownStyleNames = Enum.GetNames(typeof(XDropDownStyles));
+        static private string[] _xcalendarStyleNames = Enum.GetNames(typeof(XCalendarStyles));
+        static private string[] _xmenuStyleNames = Enum.GetNames(typeof(XMenuStyles));
+
+        internal void BuildStyles()
+        {
+            InputStyle istyle = _owner.InputStyle;
+            StyleColorSet csColor = istyle.ColorSet;
+            _inputStyle = istyle;
+
+            Font zonefont = _owner.Font;
+
+			Font elementFont      = istyle.FontSet[StyleFont.Text].GetFont(zonefont);
+			bool elementPadding   = istyle.FlagSet[StyleFlag.TextFontPadding];
+
+            BoxStyle xc;
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            SetCoreStyle(XCoreStyles.SpreadContents, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetCoreStyle(XCoreStyles.MiddleAlignedContents, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item2;
+            SetCoreStyle(XCoreStyles.TopAlignedContents, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetCoreStyle(XCoreStyles.ImageCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            SetCoreStyle(XCoreStyles.ImageElement, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+            xc.WordWrap = false;
+            SetCoreStyle(XCoreStyles.OuterText, xc);
+
+            BoxStyle txt = xc.CloneStyle();
+            txt.Margin = new Padding2(0, 0, 0, 1);
+
+            SetCoreStyle(XCoreStyles.NormalText, txt);
+
+			txt = txt.CloneStyle();
+			SetCoreStyle(XCoreStyles.MenuText, txt);
+
+			xc = new BoxStyle(this);
+			xc.Font = istyle.FontSet[StyleFont.HeaderText].GetFont(zonefont);
+			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.HeaderTextFontPadding];
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
+            xc.Margin = new Padding2(0, 0, 0, 1);
+            xc.WordWrap = false;
+            SetCoreStyle(XCoreStyles.HeaderText, xc);
+
+            xc = new BoxStyle(this);
+			xc.Font = istyle.FontSet[StyleFont.MenuHeader].GetFont(zonefont);
+			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.MenuHeaderFontPadding];
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
+            xc.Margin = new Padding2(0, 0, 0, 1);
+            xc.WordWrap = false;
+            SetCoreStyle(XCoreStyles.MenuHeaderText, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetCoreStyle(XCoreStyles.TextCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.Margin = new Padding2(1, 1, 1, 1);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            SetCoreStyle(XCoreStyles.BoxElement, xc);
+
+            xc = new BoxStyle(this);
+			xc.Font = elementFont;
+            xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
+            xc.WordWrap = false;
+            SetCoreStyle(XCoreStyles.BoxText, xc);
+
+            xc = new BoxStyle(this);
+            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImageLayout = SlotKind.Slot1;
+            xc.Margin = new Padding2(1, 0, 1, 0);
+            SetCoreStyle(XCoreStyles.DropDownArrow, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            xc.Margin = InputUtil.PaddingToThickness(InputPanelDefaults.DefaultPadding);
+            SetElementStyle(XElementStyles.InputPanel, xc);
+
+            xc = new BoxStyle(this);
+            xc.MinimumSize = new Size(4, 2);
+            SetElementStyle(XElementStyles.InnerPanel, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            xc.Margin = new Padding2(2,2,2,2);
+            SetElementStyle(XElementStyles.CheckRadio, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(4,0,0,0);
+            SetElementStyle(XElementStyles.CheckRadioLeft, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item3;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(0,0,4,0);
+            SetElementStyle(XElementStyles.CheckRadioRight, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item2;
+            xc.Margin = new Padding2(0, 2, 0, 0);
+            SetElementStyle(XElementStyles.CheckRadioTop, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+            SetElementStyle(XElementStyles.CheckImage, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.AntiAlias = true;
+			SetElementStyle(XElementStyles.RadioButtonImage, xc);
+
+            xc = new BoxStyle(this);
+            xc.AntiAlias = true;
+            SetElementStyle(XElementStyles.RadioInnerImage, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(4, 4, 5, 4);
+            xc.MinimumSize = new Size(4,4);
+            SetElementStyle(XElementStyles.ButtonInner, xc);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item5;
+            xc.Margin = new Padding2(2, 4, 2, 4);
+            SetElementStyle(XElementStyles.MenuDockPanel, xc);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(2, 0, 2, 0);
+            SetElementStyle(XElementStyles.MenuImageCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.Margin = new Padding2(2, 0, 2, 0);
+            SetElementStyle(XElementStyles.MenuTextCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(4, 0, 2, 0);
+            SetElementStyle(XElementStyles.MenuDropDownCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            xc.Margin = new Padding2(1, 1, 1, 1);
+            SetElementStyle(XElementStyles.SplitOuter, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(1, 3, 2, 3);
+            SetElementStyle(XElementStyles.SplitButton, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(4, 3, 3, 3);
+            SetElementStyle(XElementStyles.SplitDropDown, xc);
+
+            xc = new BoxStyle(this);
+            SetElementStyle(XElementStyles.InputSeparator, xc);
+
+			StyleContext bs = new StyleContext(xc);
+			bs.SetBrush(
+				csColor.GetColorSource(StyleColor.ItemSeparator));
+			xc.AttachRenderCache(bs);
+
+            xc = new BoxStyle(this);
+            xc.Margin = new Padding2(7, 2, 7, 2);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetElementStyle(XElementStyles.GroupHeaderOuter, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.MinimumSize = new Size(6, 0);
+            SetElementStyle(XElementStyles.GroupHeaderInner, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+            SetElementStyle(XElementStyles.CollapsingCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImageLayout = SlotKind.Slot1;
+            xc.Margin = new Padding2(1, 2, 1, 2);
+            SetElementStyle(XElementStyles.CollapsingGlyph, xc);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = ItemKind.Item2;
+            SetElementStyle(XElementStyles.HeaderTextCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+			xc.Margin = new Padding2(5, 3, 6, 4);
+			SetElementStyle(XElementStyles.OptionElement, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.WordWrap = false;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
+			SetElementStyle(XElementStyles.OptionText, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item4;
+			xc.Margin = new Padding2(2, 3, 2, 2);
+			SetElementStyle(XElementStyles.TrackBarHorizontal, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item5;
+			xc.Margin = new Padding2(3, 2, 2, 2);
+			SetElementStyle(XElementStyles.TrackBarVertical, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item5;
+			SetElementStyle(XElementStyles.TrackBarDockHorizontal, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			SetElementStyle(XElementStyles.TrackBarDockVertical, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			xc.Margin = new Padding2(4, 4, 4, 4);
+			SetElementStyle(XElementStyles.TrackBarButton, xc);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = ItemKind.Item2;
+			SetElementStyle(XElementStyles.TrackBarSliderHorizontal, xc);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item2;
+			xc.HorizontalAlign = ItemKind.Item4;
+			SetElementStyle(XElementStyles.TrackBarSliderVertical, xc);
+
+			xc = new BoxStyle(this);
+			SetElementStyle(XElementStyles.TrackBarThumb, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin =
+				new Padding2(istyle.ConstSet[StyleConst.ProgressBarPadding]);
+			SetElementStyle(XElementStyles.ProgressBarOuter, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+            xc.Margin = new Padding2(2);
+			SetElementStyle(XElementStyles.ProgressBarInner, xc);
+
+			xc = new BoxStyle(this);
+			xc.ImageLayout = SlotKind.Slot5;
+			SetElementStyle(XElementStyles.ProgressBarProgress, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.Margin = new Padding2(4,4,3,5);
+			xc.VerticalAlign = ItemKind.Item2;
+			SetElementStyle(XElementStyles.TextBoxElement, xc);
+
+			xc = new BoxStyle(this);
+            xc.Margin = new Padding2(1, 1, 1, 1);
+			SetElementStyle(XElementStyles.UpDownElement, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.Margin = new Padding2(3,3,2,4);
+			xc.VerticalAlign = ItemKind.Item4;
+ 			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
+            xc.WordWrap = false;
+			SetElementStyle(XElementStyles.UpDownTextBox, xc);
+
+			xc = new BoxStyle(this);
+            xc.Margin = new Padding2(1, 0, 0, 0);
+			SetElementStyle(XElementStyles.SpinPanel, xc);
+
+            xc = new BoxStyle(this);
+            xc.Margin = new Padding2(4, 0, 4, 0);
+            xc.VerticalAlign = ItemKind.Item4;
+            SetElementStyle(XElementStyles.SpinUpButton, xc);
+
+			xc = new BoxStyle(this);
+			xc.Margin = new Padding2(4, 0, 4, 0);
+			xc.VerticalAlign = ItemKind.Item4;
+			SetElementStyle(XElementStyles.SpinDownButton, xc);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			xc.Margin = new Padding2(1,0,1,0);
+			SetElementStyle(XElementStyles.SpinUpArrow, xc);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			xc.Margin = new Padding2(1,0,1,0);
+			SetElementStyle(XElementStyles.SpinDownArrow, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.Margin = new Padding2(3,3,2,4);
+			xc.VerticalAlign = ItemKind.Item4;
+ 			xc.HorizontalAlign = ItemKind.Item2;
+			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
+            xc.WordWrap = false;
+			SetElementStyle(XElementStyles.ComboTextBox, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(4, 3, 3, 3);
+			SetElementStyle(XElementStyles.ComboDropDown, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.Margin = new Padding2(3,1,2,1);
+			SetElementStyle(XElementStyles.DatePickerDropDown, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item5;
+			xc.Margin = new Padding2(2,2,2,2);
+			SetElementStyle(XElementStyles.InputImage, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			SetElementStyle(XElementStyles.ImageElement, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.Margin = new Padding2(4, 4);
+			xc.HorizontalAlign = ItemKind.Item4;
+			xc.VerticalAlign = ItemKind.Item4;
+			SetElementStyle(XElementStyles.NavigatorButton, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.VScrollBar, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImageLayout = SlotKind.Slot1;
+            SetDropDownStyle(XDropDownStyles.VScrollArrow, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetDropDownStyle(XDropDownStyles.VScrollBarButton, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.VScrollBarThumb, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.VScrollBarPage, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.HScrollBar, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImageLayout = SlotKind.Slot1;
+            SetDropDownStyle(XDropDownStyles.HScrollArrow, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetDropDownStyle(XDropDownStyles.HScrollBarButton, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.HScrollBarThumb, xc);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.HScrollBarPage, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item2;
+            xc.Margin = new Padding2(0, 3, 0, 0);
+            xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
+            SetDropDownStyle(XDropDownStyles.ComboGripPanel, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item2;
+            xc.Margin = new Padding2(0, 2, 0, 0);
+            xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
+            SetDropDownStyle(XDropDownStyles.ComboGripTopPanel, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            SetDropDownStyle(XDropDownStyles.ComboGripHandle, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			SetDropDownStyle(XDropDownStyles.Panel, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+			xc.Margin = new Padding2(2);
+            SetCalendarStyle(XCalendarStyles.PaneGrid, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+            xc.Padding = new Padding2(0, 0, 0, 3);
+            xc.Margin = new Padding2(2, 2, 2, 2);
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item5;
+            SetCalendarStyle(XCalendarStyles.Header, xc);
+
+            bs = new StyleContext(xc);
+            bs.SetBrush(
+                istyle.BrushSet.GetBrushSource(StyleBrush.CalendarHeader));
+            xc.AttachRenderCache(bs);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.HorizontalAlign = ItemKind.Item4;
+			xc.VerticalAlign = ItemKind.Item4;
+			SetCalendarStyle(XCalendarStyles.HeaderText, xc);
+
+            bs = new StyleContext(xc);
+            bs.SetBrush(csColor[StyleColor.CalendarHeaderText]);
+            xc.AttachRenderCache(bs);
+
+			xc = new BoxStyle(this);
+			xc.Margin = new Padding2(5, 5, 6, 5);
+			xc.VerticalAlign = ItemKind.Item4;
+			SetCalendarStyle(XCalendarStyles.PrevButton, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.Margin = new Padding2(6, 5, 5, 5);
+			xc.VerticalAlign = ItemKind.Item4;
+			SetCalendarStyle(XCalendarStyles.NextButton, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			SetCalendarStyle(XCalendarStyles.PrevNextArrow, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.Margin = new Padding2(4, 1, 4, 2);
+			xc.HorizontalAlign = ItemKind.Item3;
+			xc.VerticalAlign = ItemKind.Item4;
+			SetCalendarStyle(XCalendarStyles.DayHeader, xc);
+
+            StyleContext bn;
+            bn = new StyleContext(xc);
+            bn.SetBorder(new Padding2(0,0,0,1));
+            bn.SetBorderBrush(csColor.GetBrush(StyleColor.MenuSeparator));
+            bn.SetBrush(csColor[StyleColor.CalendarText]);
+            xc.AttachRenderCache(bn);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.Margin = new Padding2(0,2,4,2);
+			xc.HorizontalAlign = ItemKind.Item3;
+			xc.VerticalAlign = ItemKind.Item4;
+            xc.WordWrap = false;
+			SetCalendarStyle(XCalendarStyles.Day, xc);
+
+			xc = new BoxStyle(this);
+            xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.Margin = new Padding2(0, 2, 4, 2);
+			xc.HorizontalAlign = ItemKind.Item3;
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.WordWrap = false;
+			SetCalendarStyle(XCalendarStyles.DayToday, xc);
+
+			xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+			xc.Margin = new Padding2(0, 2, 4, 2);
+			xc.HorizontalAlign = ItemKind.Item3;
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.WordWrap = false;
+			SetCalendarStyle(XCalendarStyles.DayTrail, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            SetCalendarStyle(XCalendarStyles.DayCell, xc);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = ItemKind.Item5;
+            SetCalendarStyle(XCalendarStyles.DayCellFocused, xc);
+
+            xc = new BoxStyle(this);
+            xc.Margin = new Padding2(0, 4, 0, 0);
+            xc.HorizontalAlign = ItemKind.Item4;
+            SetCalendarStyle(XCalendarStyles.BottomCell, xc);
+
+            bn = new StyleContext(xc);
+            bn.SetBorder(new Padding2(0, 1, 0, 0));
+            bn.SetBorderBrush(csColor.GetBrush(StyleColor.MenuSeparator));
+            xc.AttachRenderCache(bn);
+
+            xc = new BoxStyle(this);
+            xc.VerticalAlign = ItemKind.Item4;
+			xc.MinimumSize = new Size(6, 0);
+			SetCalendarStyle(XCalendarStyles.TodayDemo, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+            xc = new BoxStyle(this);
+			xc.Font = elementFont;
+			xc.PaddingEnabled = elementPadding;
+            xc.HorizontalAlign = ItemKind.Item4;
+            xc.VerticalAlign = ItemKind.Item4;
+            SetCalendarStyle(XCalendarStyles.TodayDemoText, xc);
+
+            bs = new StyleContext(xc);
+            bs.SetBrush(csColor[StyleColor.CalendarText]);
+            xc.AttachRenderCache(bs);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(2,2,2,2);
+            SetMenuStyle(XMenuStyles.MenuItem, xc);
+
+			xc = new BoxStyle(this);
+	        xc.Margin = new Padding2(2,2,2,2);
+            xc.HorizontalAlign = ItemKind.Item4;
+			xc.VerticalAlign = ItemKind.Item4;
+			SetMenuStyle(XMenuStyles.MenuImageCell, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			xc.Margin = new Padding2(2,2,2,2);
+			SetMenuStyle(XMenuStyles.MenuToggleImageCell, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.Margin = new Padding2(5,0,5,0);
+			SetMenuStyle(XMenuStyles.MenuLabelCell, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item5;
+			SetMenuStyle(XMenuStyles.MenuSplit, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.Margin = new Padding2(2,2,1,2);
+			SetMenuStyle(XMenuStyles.MenuSplitButton, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.Margin = new Padding2(7,3,7,2);
+			SetMenuStyle(XMenuStyles.MenuSplitDropDown, xc);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item4;
+            xc.Margin = new Padding2(7, 1, 5, 0);
+			SetMenuStyle(XMenuStyles.SubmenuArrowCell, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImageLayout = SlotKind.Slot1;
+			SetMenuStyle(XMenuStyles.SubmenuArrowElement, xc);
+
+			xc = new BoxStyle(this);
+            xc.Padding =
+                new Padding2(istyle.ConstSet[StyleConst.MenuSeparatorLeftPadding],
+                    1,0,1);
+            SetMenuStyle(XMenuStyles.ItemSeparator, xc);
+
+            bs = new StyleContext(xc);
+            bs.SetBrush(csColor.GetColorSource(StyleColor.MenuSeparator));
+            xc.AttachRenderCache(bs);
+
+            xc = new BoxStyle(this);
+            xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item2;
+            SetMenuStyle(XMenuStyles.GroupHeader, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.Margin = new Padding2(4, 2, 4, 2);
+			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = ItemKind.Item4;
+			SetMenuStyle(XMenuStyles.GroupHeaderOuter, xc);
+
+			xc = new BoxStyle(this);
+			xc.HorizontalAlign = ItemKind.Item5;
+			xc.VerticalAlign = ItemKind.Item5;
+			xc.MinimumSize = new Size(1, 0);
+			SetMenuStyle(XMenuStyles.GroupHeaderInner, xc);
+			xc.AttachRenderCache(StyleContext.Default);
+
+			xc = new BoxStyle(this);
+			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = ItemKind.Item2;
+            xc.Margin = new Padding2(6, 0, 6, 0);
+            SetMenuStyle(XMenuStyles.HeaderTextCell, xc);
+            xc.AttachRenderCache(StyleContext.Default);
+        }   
+    }
+}

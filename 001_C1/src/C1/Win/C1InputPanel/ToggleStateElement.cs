@@ -1,0 +1,218 @@
+using System;
+using System.Windows.Forms;
+using Overlay.Framework;
+
+namespace C1.Win.C1InputPanel
+{
+	internal class ToggleStateElement : InputElementBase
+	{
+		private InputButtonElement owner;
+		private bool pinned;
+		private bool active;
+		private bool mouseCaptured;
+		private bool autoSizedBeforeMouseDown;
+
+		internal ToggleStateElement(InputButtonElement A_0):base(A_0.GetInputComponent())
+		{
+			this.owner = A_0;
+		}
+
+		private bool TracksPressedState()
+		{
+			return !this.owner.cf() && !this.owner.IsFlag5();
+		}
+
+		internal InputButtonElement GetOwner()
+		{
+			return this.owner;
+		}
+
+		internal bool IsPinned()
+		{
+			return this.pinned;
+		}
+
+		internal void SetPinned(bool A_0)
+		{
+			if (this.pinned != A_0)
+			{
+				this.pinned = A_0;
+
+				if (this.TracksPressedState())
+				{
+					if (A_0)
+					{
+						this.SetAutoSized(this.active);
+					}
+					else
+					{
+						if (this.active)
+						{
+							this.SetAutoSized(false);
+						}
+					}
+				}
+			}
+		}
+
+		internal bool IsActive()
+		{
+			if (!this.pinned && !this.owner.InDesignMode())
+			{
+				return this.IsAutoSized();
+			}
+			return this.active;
+		}
+
+		internal void SetActive(bool A_0)
+		{
+			if (this.pinned)
+			{
+				if (this.active != A_0)
+				{
+					this.active = A_0;
+
+					if (this.owner.IsFlag5())
+					{
+						this.owner.ContentElement().SetAutoSized(A_0);
+					}
+					else
+					{
+						if (!this.owner.cf())
+						{
+							this.SetAutoSized(A_0);
+						}
+						else
+						{
+							this.Invalidate();
+						}
+					}
+
+					this.owner.Owner().RaisePressedChanged();
+				}
+			}
+			else
+			{
+				if (this.owner.InDesignMode())
+				{
+					this.active = A_0;
+				}
+			}
+		}
+
+		public override void OnMouseLeave(EventArgs A_0)
+		{
+			if (!this.owner.HasFocus())
+			{
+				this.RequestLayout(false);
+			}
+		}
+
+		public override void OnFocusChanged(EventArgs A_0)
+		{
+			if (this.TracksPressedState())
+			{
+				this.SetAutoSized(this.pinned ? this.IsActive() : false);
+			}
+		}
+
+		public override void OnMouseDown(MouseEventArgs A_0)
+		{
+			if (A_0.Button == MouseButtons.Left)
+			{
+				if (this.CanClick())
+				{
+					this.mouseCaptured = true;
+					this.autoSizedBeforeMouseDown = this.IsAutoSized();
+					this.SetAutoSized(true);
+				}
+			}
+		}
+
+		public override void OnMouseMove(MouseEventArgs A_0)
+		{
+			if (this.mouseCaptured)
+			{
+				this.SetAutoSized(InputUtil.IsElementHot(this));
+			}
+		}
+
+		public override void OnMouseUp(MouseEventArgs A_0)
+		{
+			if (A_0.Button == MouseButtons.Left && this.mouseCaptured)
+			{
+				this.mouseCaptured = false;
+
+				if (InputUtil.IsElementHot(this))
+				{
+					this.owner.TryEnsureFocus(true);
+					this.OnActivate();
+
+					if (!this.pinned || this.owner.cf() || this.owner.IsFlag5())
+					{
+						this.SetAutoSized(false);
+					}
+				}
+				else
+				{
+					this.SetAutoSized(this.autoSizedBeforeMouseDown);
+				}
+			}
+		}
+
+		protected override void OnActivate()
+		{
+			if (this.CanClick())
+			{
+				if (this.owner.IsFlag5() || !this.owner.IsSelectable() || this.owner.HasFocus())
+				{
+					if (this.pinned)
+					{
+						this.SetActive(!this.IsActive());
+					}
+					else
+					{
+						if (!this.owner.IsFlag5())
+						{
+							this.SetAutoSized(false);
+						}
+					}
+
+					if (!this.owner.IsFlag5())
+					{
+						this.RequestLayout(false);
+					}
+
+					this.owner.NotifyScreen();
+
+					if (!this.owner.IsFlag5() && !this.owner.GetInputComponent().IsDisposed)
+					{
+						this.RequestLayout(this.owner.HasFocus() || InputUtil.IsElementHot(this));
+					}
+				}
+			}
+		}
+
+		protected override void OnStateChanged(Element2.StateFlags A_0)
+		{
+			if (this.owner != null)
+			{
+				if (this.IsAutoSized() ^ ((A_0 & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
+				{
+					this.owner.SetAutoSized(this.IsAutoSized());
+					this.owner.bt();
+
+					if (!this.pinned)
+					{
+						this.owner.Owner().RaisePressedChanged();
+					}
+				}
+
+				if (this.IsLayoutRequested() ^ ((A_0 & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+				{
+					this.owner.UpdateStyle();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,2356 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.Reflection;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Security.Permissions;
+using System.ComponentModel;
+
+namespace Overlay.Framework
+{
+	internal class BoxStyle
+	{
+		private class StyleState
+		{
+			internal Brush BackBrush;
+			internal Brush ForeBrush;
+			internal BorderPainter Border;
+			internal Padding2 BorderSpacing;
+			internal Image BackImage;
+			internal BoxStyle LeftBox;
+			internal BoxStyle TopBox;
+			internal BoxStyle RightBox;
+			internal BoxStyle BottomBox;
+			internal int Width = -1;
+			internal int Height = -1;
+			internal GradientFill Fill = new GradientFill();
+
+			internal StyleState(BoxStyle owner)
+			{
+				this.ForeBrush = Brushes.Black;
+				this.Border = new BorderPainter(owner);
+			}
+
+			internal StyleState Copy(BoxStyle owner)
+			{
+				StyleState copy = (StyleState) this.MemberwiseClone();
+				copy.Fill = this.Fill.Clone();
+				copy.Border = this.Border.a();
+				copy.Border.a(owner);
+				if (this.LeftBox != null)
+				{
+					copy.LeftBox = this.LeftBox.CloneStyle();
+				}
+				if (this.TopBox != null)
+				{
+					copy.TopBox = this.TopBox.CloneStyle();
+				}
+				if (this.RightBox != null)
+				{
+					copy.RightBox = this.RightBox.CloneStyle();
+				}
+				if (this.BottomBox != null)
+				{
+					copy.BottomBox = this.BottomBox.CloneStyle();
+				}
+				return copy;
+			}
+		}
+
+		internal const int ShadowDepth = 4;
+		private string name;
+		private object content;
+		private bool rightToLeft;
+		private Padding2 padding;
+		private Padding2 margin;
+		private Font font;
+		private int fontDescent;
+		private ItemKind horizontalAlign;
+		private ItemKind verticalAlign;
+		private LevelKind backgroundPlacement;
+		private SlotKind backgroundLayout;
+		private string formatString = string.Empty;
+		private LevelKind imagePlacement;
+		private SlotKind imageLayout = SlotKind.Slot5;
+		private Size minimumSize = Size.Empty;
+		private int wrapWidth;
+		private bool isOpaque = false;
+		private Cursor cursor = null;
+		private bool wordWrap = true;
+		private StringTrimming trimming = StringTrimming.None;
+		private TextFormatFlags textFormat = TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | TextFormatFlags.NoPadding;
+		private Corners corners;
+		private bool antiAlias;
+		private ThreeWayKind textOrientation;
+		private StyleContext renderCache;
+		private StyleState state;
+		internal static readonly BoxStyle Default;
+		internal static readonly ImageAttributes DisabledImageAttributes;
+
+		static BoxStyle()
+		{
+			Default = new BoxStyle(null);
+			Default.Font(SystemFonts.MessageBoxFont);
+			Default.BackBrush(SystemBrushes.WindowText);
+			Default.IsReadOnly(true);
+			float[][] matrixItems = new float[][] { new float[]{ 0.2125f, 0.2125f, 0.2125f, 0f, 0f }, new float[]{ 0.2577f, 0.2577f, 0.2577f, 0f, 0f }, new float[]{ 0.0361f, 0.0361f, 0.0361f, 0f, 0f }, new float[]{ 0f, 0f, 0f, 1f, 0f }, new float[]{ 0.38f, 0.38f, 0.38f, 0f, 1f } };
+			ColorMatrix colorMatrix = new ColorMatrix(matrixItems);
+			DisabledImageAttributes = new ImageAttributes();
+			DisabledImageAttributes.ClearColorKey();
+			DisabledImageAttributes.SetColorMatrix(colorMatrix);
+		}
+
+		public BoxStyle(object content)
+		{
+			this.content = content;
+			this.wordWrap = true;
+			this.textFormat = TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | TextFormatFlags.NoPadding;
+			this.imageLayout = SlotKind.Slot5;
+			this.formatString = string.Empty;
+		}
+
+		public BoxStyle() : this(null)
+		{
+		}
+
+		public string Name()
+		{
+			return this.name;
+		}
+
+		public void Name(string value)
+		{
+			this.name = value;
+		}
+
+		public bool IsReadOnly()
+		{
+			return false;
+		}
+
+		public void IsReadOnly(bool value)
+		{
+		}
+
+		internal object Content()
+		{
+			return this.content;
+		}
+
+		private StyleState EnsureState()
+		{
+			if (this.state == null && this.content == null)
+			{
+				this.state = new StyleState(this);
+			}
+			return this.state;
+		}
+
+		public Font Font()
+		{
+			return this.font;
+		}
+
+		public void Font(Font value)
+		{
+			if (this.font != value)
+			{
+				this.font = value;
+				this.fontDescent = 0;
+				if (value != null)
+				{
+					FontStyle style = value.Style;
+					FontFamily family = value.FontFamily;
+					float ratio = ((float) family.GetCellDescent(style)) / ((float) family.GetEmHeight(style));
+					this.fontDescent = (int) ((value.Height * ratio) + 0.5f);
+				}
+			}
+		}
+
+		public Brush FillBrush()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.Fill.GetBrush();
+		}
+
+		public void FillBrush(Brush value)
+		{
+			if (this.FillBrush() != value)
+			{
+				this.EnsureState().Fill.SetBrush(value);
+			}
+		}
+
+		public Image BackImage()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.BackImage;
+		}
+
+		public void BackImage(Image value)
+		{
+			if (this.BackImage() != value)
+			{
+				this.EnsureState().BackImage = value;
+			}
+		}
+
+		public LevelKind ImagePlacement()
+		{
+			return this.imagePlacement;
+		}
+
+		public void ImagePlacement(LevelKind value)
+		{
+			if (this.imagePlacement != value)
+			{
+				this.imagePlacement = value;
+			}
+		}
+
+		public SlotKind ImageLayout()
+		{
+			return this.imageLayout;
+		}
+
+		public void ImageLayout(SlotKind value)
+		{
+			if (this.imageLayout != value)
+			{
+				this.imageLayout = value;
+			}
+		}
+
+		public Brush BackBrush()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.BackBrush;
+		}
+
+		public void BackBrush(Brush value)
+		{
+			if (this.BackBrush() != value)
+			{
+				this.EnsureState().BackBrush = value;
+			}
+		}
+
+		public Brush ForeBrush()
+		{
+			if (this.state == null)
+			{
+				return Brushes.Black;
+			}
+			return this.state.ForeBrush;
+		}
+
+		public void ForeBrush(Brush value)
+		{
+			if (this.ForeBrush() != value)
+			{
+				this.EnsureState().ForeBrush = value;
+			}
+		}
+
+		public Padding2 Margin()
+		{
+			return this.margin;
+		}
+
+		public void Margin(Padding2 value)
+		{
+			if (Padding2.a(this.margin, value))
+			{
+				this.margin = value;
+			}
+		}
+
+		internal Padding2 ResolvedMargin()
+		{
+			Padding2 result = this.margin;
+			if (this.rightToLeft)
+			{
+				result.d();
+			}
+			return result;
+		}
+
+		public Padding2 BorderSpacing()
+		{
+			if (this.state == null)
+			{
+				return Padding2.a();
+			}
+			return this.state.BorderSpacing;
+		}
+
+		public void BorderSpacing(Padding2 value)
+		{
+			if (Padding2.a(this.BorderSpacing(), value))
+			{
+				this.EnsureState().BorderSpacing = value;
+			}
+		}
+
+		public Color ForeColor()
+		{
+			return GetBrushColor(this.ForeBrush());
+		}
+
+		public void ForeColor(Color value)
+		{
+			this.ForeBrush(CreateBrush(value));
+		}
+
+		public BorderPainter Border()
+		{
+			return this.EnsureState().Border;
+		}
+
+		public void Border(BorderPainter value)
+		{
+			if (this.EnsureState().Border != value)
+			{
+				this.EnsureState().Border = value;
+				if (value != null)
+				{
+					value.a(this);
+				}
+			}
+		}
+
+		public Corners Corners()
+		{
+			return this.corners;
+		}
+
+		public void Corners(Corners value)
+		{
+			if (Overlay.Framework.Corners.a(this.corners, value))
+			{
+				this.corners = value;
+			}
+		}
+
+		public bool AntiAlias()
+		{
+			return this.antiAlias;
+		}
+
+		public void AntiAlias(bool value)
+		{
+			if (this.antiAlias != value)
+			{
+				this.antiAlias = value;
+			}
+		}
+
+		public Padding2 Padding()
+		{
+			return this.padding;
+		}
+
+		public void Padding(Padding2 value)
+		{
+			if (Padding2.a(this.padding, value))
+			{
+				this.padding = value;
+			}
+		}
+
+		internal Padding2 ResolvedPadding()
+		{
+			Padding2 result = this.padding;
+			if (this.rightToLeft)
+			{
+				result.d();
+			}
+			return result;
+		}
+
+		public bool Clipping()
+		{
+			return (this.textFormat & TextFormatFlags.NoClipping) == TextFormatFlags.Default;
+		}
+
+		public void Clipping(bool value)
+		{
+			if (this.Clipping() != value)
+			{
+				if (value)
+				{
+					this.textFormat &= ~(TextFormatFlags.NoClipping);
+				}
+				else
+				{
+					this.textFormat |= TextFormatFlags.NoClipping;
+				}
+			}
+		}
+
+		public bool PaddingEnabled()
+		{
+			return (this.textFormat & TextFormatFlags.NoPadding) == TextFormatFlags.Default;
+		}
+
+		public void PaddingEnabled(bool value)
+		{
+			if (this.PaddingEnabled() != value)
+			{
+				if (value)
+				{
+					this.textFormat &= ~(TextFormatFlags.NoPadding);
+				}
+				else
+				{
+					this.textFormat |= TextFormatFlags.NoPadding;
+				}
+			}
+		}
+
+		internal bool RightToLeft()
+		{
+			return this.rightToLeft;
+		}
+
+		internal void RightToLeft(bool value)
+		{
+			if (this.rightToLeft != value)
+			{
+				this.rightToLeft = value;
+				if (value)
+				{
+					this.textFormat |= TextFormatFlags.RightToLeft;
+				}
+				else
+				{
+					this.textFormat &= ~(TextFormatFlags.RightToLeft);
+				}
+				if ((this.textFormat & TextFormatFlags.HorizontalCenter) == TextFormatFlags.Default)
+				{
+					if ((this.textFormat & TextFormatFlags.Right) != TextFormatFlags.Default)
+					{
+						this.textFormat &= ~(TextFormatFlags.Right);
+					}
+					else
+					{
+						this.textFormat |= TextFormatFlags.Right;
+					}
+				}
+			}
+		}
+
+		public ItemKind HorizontalAlign()
+		{
+			return this.horizontalAlign;
+		}
+
+		public void HorizontalAlign(ItemKind value)
+		{
+			if (this.horizontalAlign != value)
+			{
+				this.horizontalAlign = value;
+				if (this.rightToLeft)
+				{
+					switch (value)
+					{
+						case ItemKind.Item2:
+						{
+							this.textFormat |= TextFormatFlags.Right;
+							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
+							break;
+						}
+						case ItemKind.Item4:
+						case ItemKind.Item5:
+						{
+							this.textFormat |= TextFormatFlags.HorizontalCenter;
+							this.textFormat &= ~(TextFormatFlags.Right);
+							break;
+						}
+						default:
+						{
+							this.textFormat &= ~(TextFormatFlags.Right);
+							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
+							break;
+						}
+					}
+				}
+				else
+				{
+					switch (value)
+					{
+						case ItemKind.Item3:
+						{
+							this.textFormat |= TextFormatFlags.Right;
+							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
+							break;
+						}
+						case ItemKind.Item4:
+						case ItemKind.Item5:
+						{
+							this.textFormat |= TextFormatFlags.HorizontalCenter;
+							this.textFormat &= ~(TextFormatFlags.Right);
+							break;
+						}
+						default:
+						{
+							this.textFormat &= ~(TextFormatFlags.Right);
+							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
+							break;
+						}
+					}
+				}
+			}
+		}
+
+		public ItemKind VerticalAlign()
+		{
+			return this.verticalAlign;
+		}
+
+		public void VerticalAlign(ItemKind value)
+		{
+			if (this.verticalAlign != value)
+			{
+				this.verticalAlign = value;
+				switch (value)
+				{
+					case ItemKind.Item3:
+					{
+						this.textFormat |= TextFormatFlags.Bottom;
+						this.textFormat &= ~(TextFormatFlags.VerticalCenter);
+						break;
+					}
+					case ItemKind.Item4:
+					case ItemKind.Item5:
+					{
+						this.textFormat |= TextFormatFlags.VerticalCenter;
+						this.textFormat &= ~(TextFormatFlags.Bottom);
+						break;
+					}
+					default:
+					{
+						this.textFormat &= ~(TextFormatFlags.Bottom);
+						this.textFormat &= ~(TextFormatFlags.VerticalCenter);
+						break;
+					}
+				}
+			}
+		}
+
+		public LevelKind BackgroundPlacement()
+		{
+			return this.backgroundPlacement;
+		}
+
+		public void BackgroundPlacement(LevelKind value)
+		{
+			if (this.backgroundPlacement != value)
+			{
+				this.backgroundPlacement = value;
+			}
+		}
+
+		public SlotKind BackgroundLayout()
+		{
+			return this.backgroundLayout;
+		}
+
+		public void BackgroundLayout(SlotKind value)
+		{
+			if (this.backgroundLayout != value)
+			{
+				this.backgroundLayout = value;
+			}
+		}
+
+		public bool WordWrap()
+		{
+			return this.wordWrap;
+		}
+
+		public void WordWrap(bool value)
+		{
+			if (this.wordWrap != value)
+			{
+				this.wordWrap = value;
+				if (value)
+				{
+					this.textFormat |= TextFormatFlags.WordBreak;
+				}
+				else
+				{
+					if (this.trimming != StringTrimming.Word && this.trimming != StringTrimming.Character)
+					{
+						this.textFormat &= ~(TextFormatFlags.WordBreak);
+					}
+				}
+			}
+		}
+
+		public StringTrimming Trimming()
+		{
+			return this.trimming;
+		}
+
+		public void Trimming(StringTrimming value)
+		{
+			if (this.trimming != value)
+			{
+				this.trimming = value;
+				if (!this.wordWrap)
+				{
+					this.textFormat &= ~(TextFormatFlags.WordBreak);
+				}
+				switch (value)
+				{
+					case StringTrimming.None:
+					{
+						this.textFormat &= ~(TextFormatFlags.SingleLine);
+						this.textFormat &= ~(TextFormatFlags.PathEllipsis);
+						this.textFormat &= ~(TextFormatFlags.WordEllipsis);
+						break;
+					}
+					case StringTrimming.Character:
+					case StringTrimming.Word:
+					{
+						this.textFormat |= TextFormatFlags.SingleLine;
+						this.textFormat |= TextFormatFlags.WordBreak;
+						this.textFormat &= ~(TextFormatFlags.PathEllipsis);
+						this.textFormat &= ~(TextFormatFlags.WordEllipsis);
+						break;
+					}
+					case StringTrimming.EllipsisPath:
+					{
+						this.textFormat |= TextFormatFlags.SingleLine;
+						this.textFormat |= TextFormatFlags.PathEllipsis;
+						this.textFormat &= ~(TextFormatFlags.WordEllipsis);
+						break;
+					}
+					case StringTrimming.EllipsisCharacter:
+					case StringTrimming.EllipsisWord:
+					{
+						this.textFormat |= TextFormatFlags.SingleLine;
+						this.textFormat |= TextFormatFlags.WordEllipsis;
+						this.textFormat &= ~(TextFormatFlags.PathEllipsis);
+						break;
+					}
+				}
+			}
+		}
+
+		public string FormatString()
+		{
+			return this.formatString;
+		}
+
+		public void FormatString(string value)
+		{
+			if (value == null)
+			{
+				value = string.Empty;
+			}
+			if (this.formatString != value)
+			{
+				this.formatString = value;
+			}
+		}
+
+		public int WrapWidth()
+		{
+			return this.wrapWidth;
+		}
+
+		public void WrapWidth(int value)
+		{
+			if (this.wrapWidth != value)
+			{
+				this.wrapWidth = value;
+			}
+		}
+
+		public Size MinimumSize()
+		{
+			return this.minimumSize;
+		}
+
+		public void MinimumSize(Size value)
+		{
+			if (this.minimumSize != value)
+			{
+				this.minimumSize = value;
+			}
+		}
+
+		public int Width()
+		{
+			if (this.state == null)
+			{
+				return -1;
+			}
+			return this.state.Width;
+		}
+
+		public void Width(int value)
+		{
+			if (this.Width() != value)
+			{
+				this.EnsureState().Width = value;
+			}
+		}
+
+		public int Height()
+		{
+			if (this.state == null)
+			{
+				return -1;
+			}
+			return this.state.Height;
+		}
+
+		public void Height(int value)
+		{
+			if (this.Height() != value)
+			{
+				this.EnsureState().Height = value;
+			}
+		}
+
+		public Cursor Cursor()
+		{
+			return this.cursor;
+		}
+
+		public void Cursor(Cursor value)
+		{
+			if (this.cursor != value)
+			{
+				this.cursor = value;
+			}
+		}
+
+		public HotkeyPrefix KeyPrefix()
+		{
+			if ((this.textFormat & TextFormatFlags.NoPrefix) != TextFormatFlags.Default)
+			{
+				return HotkeyPrefix.None;
+			}
+			else
+			{
+				if ((this.textFormat & TextFormatFlags.HidePrefix) != TextFormatFlags.Default)
+				{
+					return HotkeyPrefix.Hide;
+				}
+				return HotkeyPrefix.Show;
+			}
+		}
+
+		public void KeyPrefix(HotkeyPrefix value)
+		{
+			if (this.KeyPrefix() != value)
+			{
+				switch (value)
+				{
+					case HotkeyPrefix.None:
+					{
+						this.textFormat |= TextFormatFlags.NoPrefix;
+						this.textFormat &= ~(TextFormatFlags.HidePrefix);
+						break;
+					}
+					case HotkeyPrefix.Hide:
+					{
+						this.textFormat |= TextFormatFlags.HidePrefix;
+						this.textFormat &= ~(TextFormatFlags.NoPrefix);
+						break;
+					}
+					case HotkeyPrefix.Show:
+					{
+						this.textFormat &= ~(TextFormatFlags.NoPrefix);
+						this.textFormat &= ~(TextFormatFlags.HidePrefix);
+						break;
+					}
+				}
+			}
+		}
+
+		public ThreeWayKind TextOrientation()
+		{
+			return this.textOrientation;
+		}
+
+		public void TextOrientation(ThreeWayKind value)
+		{
+			if (value != this.textOrientation)
+			{
+				this.textOrientation = value;
+			}
+		}
+
+		public BoxStyle LeftBox()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.LeftBox;
+		}
+
+		public void LeftBox(BoxStyle value)
+		{
+			if (this.LeftBox() != value)
+			{
+				this.EnsureState().LeftBox = value;
+			}
+		}
+
+		public BoxStyle TopBox()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.TopBox;
+		}
+
+		public void TopBox(BoxStyle value)
+		{
+			if (this.TopBox() != value)
+			{
+				this.EnsureState().TopBox = value;
+			}
+		}
+
+		public BoxStyle RightBox()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.RightBox;
+		}
+
+		public void RightBox(BoxStyle value)
+		{
+			if (this.RightBox() != value)
+			{
+				this.EnsureState().RightBox = value;
+			}
+		}
+
+		public BoxStyle BottomBox()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.BottomBox;
+		}
+
+		public void BottomBox(BoxStyle value)
+		{
+			if (this.BottomBox() != value)
+			{
+				this.EnsureState().BottomBox = value;
+			}
+		}
+
+		public bool IsOpaque()
+		{
+			return this.isOpaque;
+		}
+
+		public void IsOpaque(bool value)
+		{
+			if (this.isOpaque != value)
+			{
+				this.isOpaque = value;
+			}
+		}
+
+		public Color BackColor()
+		{
+			return GetBrushColor(this.BackBrush());
+		}
+
+		public void BackColor(Color value)
+		{
+			this.BackBrush(CreateBrush(value));
+		}
+
+		public Color FillColor()
+		{
+			if (this.state == null)
+			{
+				return Color.Transparent;
+			}
+			return this.state.Fill.GetStartColor();
+		}
+
+		public void FillColor(Color value)
+		{
+			if (this.FillColor() != value)
+			{
+				this.EnsureState().Fill.SetStartColor(value);
+			}
+		}
+
+		public SixWayKind FillMode()
+		{
+			if (this.state == null)
+			{
+				return SixWayKind.Variant1;
+			}
+			return this.state.Fill.GetGradientStyle();
+		}
+
+		public void FillMode(SixWayKind value)
+		{
+			if (this.FillMode() != value)
+			{
+				this.EnsureState().Fill.SetGradientStyle(value);
+			}
+		}
+
+		public Blend FillBlend()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.Fill.GetBlend();
+		}
+
+		public void FillBlend(Blend value)
+		{
+			if (this.FillBlend() != value)
+			{
+				this.EnsureState().Fill.SetBlend(value);
+			}
+		}
+
+		public ColorBlend FillColorBlend()
+		{
+			if (this.state == null)
+			{
+				return null;
+			}
+			return this.state.Fill.GetColorBlend();
+		}
+
+		public void FillColorBlend(ColorBlend value)
+		{
+			if (this.FillColorBlend() != value)
+			{
+				this.EnsureState().Fill.SetColorBlend(value);
+			}
+		}
+
+		public Point GradientCenter()
+		{
+			if (this.state == null)
+			{
+				return new Point(50, 50);
+			}
+			return this.state.Fill.GetCenterPoint();
+		}
+
+		public void GradientCenter(Point value)
+		{
+			if (this.GradientCenter() != value)
+			{
+				this.EnsureState().Fill.SetCenterPoint(value);
+			}
+		}
+
+		public Color GradientEndColor()
+		{
+			if (this.state == null)
+			{
+				return Color.Transparent;
+			}
+			return this.state.Fill.GetEndColor();
+		}
+
+		public void GradientEndColor(Color value)
+		{
+			if (this.GradientEndColor() != value)
+			{
+				this.EnsureState().Fill.SetEndColor(value);
+			}
+		}
+
+		public bool FillEnabled()
+		{
+			if (this.state == null)
+			{
+				return true;
+			}
+			return this.state.Fill.GetGammaCorrection();
+		}
+
+		public void FillEnabled(bool value)
+		{
+			if (this.FillEnabled() != value)
+			{
+				this.EnsureState().Fill.SetGammaCorrection(value);
+			}
+		}
+
+		internal void AttachRenderCache(StyleContext value)
+		{
+			this.renderCache = value;
+		}
+
+		public Rectangle ApplyInsets(Rectangle bounds)
+		{
+			if (!this.rightToLeft)
+			{
+				bounds = this.margin.a(bounds);
+				if (this.state != null)
+				{
+					bounds = this.state.BorderSpacing.a(bounds);
+				}
+				bounds = this.padding.a(bounds);
+			}
+			else
+			{
+				bounds = this.margin.d(bounds);
+				if (this.state != null)
+				{
+					bounds = this.state.BorderSpacing.d(bounds);
+				}
+				bounds = this.padding.d(bounds);
+			}
+			return bounds;
+		}
+
+		internal Size ExpandSize(Size size)
+		{
+			return this.ExpandSize(size.Width, size.Height);
+		}
+
+		internal Size ExpandSize(int width, int height)
+		{
+			width += this.margin.i() + this.padding.i();
+			height += this.margin.e() + this.padding.e();
+			if (this.state != null)
+			{
+				width += this.state.BorderSpacing.i();
+				height += this.state.BorderSpacing.e();
+			}
+			return new Size(width, height);
+		}
+
+		internal int ExpandWidth(int width)
+		{
+			width += this.margin.i() + this.padding.i();
+			if (this.state != null)
+			{
+				width += this.state.BorderSpacing.i();
+			}
+			return width;
+		}
+
+		internal int ExpandHeight(int height)
+		{
+			height += this.margin.e() + this.padding.e();
+			if (this.state != null)
+			{
+				height += this.state.BorderSpacing.e();
+			}
+			return height;
+		}
+
+		public Rectangle RemoveInsets(Rectangle bounds)
+		{
+			if (!this.rightToLeft)
+			{
+				bounds = this.margin.c(bounds);
+				if (this.state != null)
+				{
+					bounds = this.state.BorderSpacing.c(bounds);
+				}
+				bounds = this.padding.c(bounds);
+			}
+			else
+			{
+				bounds = this.margin.b(bounds);
+				if (this.state != null)
+				{
+					bounds = this.state.BorderSpacing.b(bounds);
+				}
+				bounds = this.padding.b(bounds);
+			}
+			return bounds;
+		}
+
+		internal Size ShrinkSize(Size size)
+		{
+			return this.ShrinkSize(size.Width, size.Height);
+		}
+
+		internal Size ShrinkSize(int width, int height)
+		{
+			width -= this.margin.i() + this.padding.i();
+			height -= this.margin.e() + this.padding.e();
+			if (this.state != null)
+			{
+				width -= this.state.BorderSpacing.i();
+				height -= this.state.BorderSpacing.e();
+			}
+			return new Size((width > 0 ? width : 0), (height > 0 ? height : 0));
+		}
+
+		internal int ShrinkWidth(int width)
+		{
+			width -= this.margin.i() + this.padding.i();
+			if (this.state != null)
+			{
+				width -= this.state.BorderSpacing.i();
+			}
+			if (width <= 0)
+			{
+				return 0;
+			}
+			return width;
+		}
+
+		internal int ShrinkHeight(int height)
+		{
+			height -= this.margin.e() + this.padding.e();
+			if (this.state != null)
+			{
+				height -= this.state.BorderSpacing.e();
+			}
+			if (height <= 0)
+			{
+				return 0;
+			}
+			return height;
+		}
+
+		public BoxStyle CloneStyle()
+		{
+			BoxStyle copy = (BoxStyle) this.MemberwiseClone();
+			if (this.renderCache != null)
+			{
+				copy.renderCache = this.renderCache.a(copy);
+			}
+			if (this.state != null)
+			{
+				copy.state = this.state.Copy(copy);
+			}
+			return copy;
+		}
+
+		public void CopyFrom(BoxStyle source)
+		{
+			this.CopyProperties(source, false);
+		}
+
+		public void CopyNonDefaultFrom(BoxStyle source)
+		{
+			this.CopyProperties(source, true);
+		}
+
+		internal void Paint(Graphics graphics, Element2 element, object value, Rectangle bounds)
+		{
+			StyleContext context = null;
+			if (this.content != null)
+			{
+				context = this.renderCache;
+				if (context == null)
+				{
+					context = new StyleContext(this);
+					element.RouteRequest(context);
+				}
+			}
+			Padding2 outer = this.padding;
+			if (this.rightToLeft)
+			{
+				outer.d();
+			}
+			bounds = outer.c(bounds);
+			if (this.isOpaque)
+			{
+				this.PaintShadow(graphics, bounds);
+			}
+			Rectangle contentBounds = bounds;
+			Padding2 border = context != null ? context.j() : this.BorderSpacing();
+			if (this.antiAlias && context != null)
+			{
+				bounds.Width -= 1;
+				bounds.Height -= 1;
+				SmoothingMode previousMode = graphics.SmoothingMode;
+				graphics.SmoothingMode = SmoothingMode.HighQuality;
+				int borderWidth = Math.Max(border.c(), 0);
+				if (borderWidth > 1)
+				{
+					bounds.Inflate((-borderWidth) / 2, (-borderWidth) / 2);
+				}
+				if (bounds.Width > 0 && bounds.Height > 0)
+				{
+					IPaintTheme theme = context.l();
+					if (theme != null)
+					{
+						Brush fillBrush = theme.GetBrush2(bounds);
+						if (fillBrush != null)
+						{
+							graphics.FillEllipse(fillBrush, bounds);
+							if (theme.IsEnabled())
+							{
+								fillBrush.Dispose();
+							}
+						}
+					}
+					if (context.g() != null)
+					{
+						Region previousClip = graphics.Clip;
+						using (GraphicsPath ellipsePath = new GraphicsPath())
+						{
+							ellipsePath.AddEllipse(bounds);
+							using (Region ellipseRegion = new Region(ellipsePath))
+							{
+								graphics.IntersectClip(ellipseRegion);
+								DrawImage(graphics, context.g(), bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, false);
+								graphics.Clip = previousClip;
+							}
+						}
+					}
+				}
+				if (borderWidth > 0 && context.m() != null)
+				{
+					Pen borderPen = new Pen(context.m(), (float) borderWidth);
+					graphics.DrawEllipse(borderPen, bounds);
+					borderPen.Dispose();
+				}
+				graphics.SmoothingMode = previousMode;
+			}
+			else
+			{
+				if (border.f())
+				{
+					border = Padding2.a();
+				}
+				else
+				{
+					if (this.rightToLeft)
+					{
+						border.d();
+					}
+					Brush borderBrush = context != null ? context.m() : this.ForeBrush();
+					if (borderBrush != null)
+					{
+						using (GraphicsPath borderPath = this.CreateBorderPath(bounds, border))
+						{
+							graphics.FillPath(borderBrush, borderPath);
+						}
+					}
+					else
+					{
+						if (context != null)
+						{
+							if (context.d() != null || context.k() != null || context.b() != null || context.a() != null)
+							{
+								BorderPainter.a(graphics, bounds, this.corners, border, context.b(), context.a(), context.d(), context.k(), this.rightToLeft);
+							}
+						}
+						else
+						{
+							if (this.state != null && this.state.Border != null && !this.state.Border.f())
+							{
+								this.state.Border.a(graphics, bounds, this.corners, border, this.rightToLeft);
+							}
+						}
+					}
+					bounds = border.c(bounds);
+				}
+				if (bounds.Width > 0 && bounds.Height > 0)
+				{
+					Brush backgroundBrush = null;
+					IPaintTheme theme = null;
+					if (context != null)
+					{
+						theme = context.l();
+						if (theme != null)
+						{
+							backgroundBrush = theme.GetBrush2(bounds);
+						}
+					}
+					else
+					{
+						if (this.state != null)
+						{
+							backgroundBrush = this.state.Fill.CreateBrush(bounds);
+						}
+					}
+					if (backgroundBrush != null)
+					{
+						if (this.corners.e())
+						{
+							graphics.FillRectangle(backgroundBrush, bounds);
+						}
+						else
+						{
+							using (GraphicsPath backgroundPath = this.CreateRoundedPath(bounds, border))
+							{
+								graphics.FillPath(backgroundBrush, backgroundPath);
+							}
+						}
+						if (theme != null && theme.IsEnabled())
+						{
+							backgroundBrush.Dispose();
+						}
+					}
+					Image backgroundImage = context != null ? context.g() : this.BackImage();
+					if (backgroundImage != null)
+					{
+						if (this.corners.e())
+						{
+							DrawImage(graphics, backgroundImage, bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, context == null);
+						}
+						else
+						{
+							Region previousClip = graphics.Clip;
+							using (GraphicsPath clipPath = this.CreateRoundedPath(bounds, border))
+							{
+								using (Region clipRegion = new Region(clipPath))
+								{
+									graphics.IntersectClip(clipRegion);
+									DrawImage(graphics, backgroundImage, bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, context == null);
+									graphics.Clip = previousClip;
+								}
+							}
+						}
+					}
+				}
+			}
+			if (value != null)
+			{
+				Padding2 inner = this.margin;
+				if (this.rightToLeft)
+				{
+					inner.d();
+				}
+				bounds = inner.c(context != null ? contentBounds : bounds);
+				if (bounds.Width > 0 && bounds.Height > 0)
+				{
+					this.PaintContent(graphics, element, value, bounds, context);
+				}
+			}
+		}
+
+		private void PaintShadow(Graphics graphics, Rectangle bounds)
+		{
+			using (GraphicsPath outline = this.CreateOutlinePath(bounds))
+			{
+				for (int offset = 1; offset <= 4; offset++)
+				{
+					Rectangle shadowBounds = bounds;
+					shadowBounds.Offset(offset, offset);
+					using (GraphicsPath shadowPath = this.CreateOutlinePath(shadowBounds))
+					{
+						using (Region shadowRegion = new Region(shadowPath))
+						{
+							using (Brush shadowBrush = new SolidBrush(Color.FromArgb(140 - (30 * offset), Color.Black)))
+							{
+								shadowRegion.Exclude(outline);
+								graphics.FillRegion(shadowBrush, shadowRegion);
+							}
+						}
+					}
+				}
+			}
+		}
+
+		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, LevelKind placement, bool disabled, bool rightToLeft, bool mirror)
+		{
+			if (layout == SlotKind.Slot8)
+			{
+				return;
+			}
+			float scaleX = 1f;
+			float scaleY = 1f;
+			bool disposeImage = false;
+			if (rightToLeft)
+			{
+				if (mirror)
+				{
+					image = new Bitmap(image);
+					image.RotateFlip(RotateFlipType.RotateNoneFlipX);
+					disposeImage = true;
+				}
+			}
+			Size imageSize = image.Size;
+			switch (layout)
+			{
+				case SlotKind.Slot2:
+				{
+					if (disabled)
+					{
+						graphics.DrawImage(image, bounds, 0, 0, imageSize.Width, imageSize.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+					}
+					else
+					{
+						graphics.DrawImage(image, bounds);
+					}
+					break;
+				}
+				case SlotKind.Slot5:
+				case SlotKind.Slot6:
+				case SlotKind.Slot7:
+				{
+					BoxStyle.DrawStretchedImage(graphics, image, bounds, layout, imageSize.Width, imageSize.Height, disabled);
+					break;
+				}
+				case SlotKind.Slot4:
+				{
+					using (TextureBrush tileBrush = new TextureBrush(image, WrapMode.Tile))
+					{
+						tileBrush.TranslateTransform((float) bounds.X, (float) bounds.Y);
+						graphics.FillRectangle(tileBrush, bounds);
+					}
+					break;
+				}
+				case SlotKind.Slot3:
+				case SlotKind.Slot1:
+				{
+					if (layout == SlotKind.Slot3 && imageSize.Width > 0 && imageSize.Height > 0)
+					{
+						float scale = Math.Min((float) bounds.Width / (float) imageSize.Width, (float) bounds.Height / (float) imageSize.Height);
+						scaleX = (scaleY = scale);
+					}
+					Rectangle imageBounds = bounds;
+					imageBounds.Width = (int) ((imageSize.Width * scaleX) + 0.5f);
+					imageBounds.Height = (int) ((imageSize.Height * scaleY) + 0.5f);
+					if (rightToLeft)
+					{
+						switch (placement)
+						{
+							case LevelKind.Level1:
+							{
+								placement = LevelKind.Level3;
+								break;
+							}
+							case LevelKind.Level3:
+							{
+								placement = LevelKind.Level1;
+								break;
+							}
+							case LevelKind.Level4:
+							{
+								placement = LevelKind.Level6;
+								break;
+							}
+							case LevelKind.Level6:
+							{
+								placement = LevelKind.Level4;
+								break;
+							}
+							case LevelKind.Level7:
+							{
+								placement = LevelKind.Level9;
+								break;
+							}
+							case LevelKind.Level9:
+							{
+								placement = LevelKind.Level7;
+								break;
+							}
+						}
+					}
+					imageBounds = BoxStyle.AlignRect(bounds, imageBounds, placement);
+					if (bounds.Contains(imageBounds))
+					{
+						if (disabled)
+						{
+							graphics.DrawImage(image, imageBounds, 0, 0, imageSize.Width, imageSize.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+						}
+						else
+						{
+							graphics.DrawImage(image, imageBounds);
+						}
+					}
+					else
+					{
+						if (image is Metafile)
+						{
+							image = new Bitmap(image);
+							disposeImage = true;
+						}
+						Region previousClip = graphics.Clip;
+						graphics.IntersectClip(bounds);
+						if (disabled)
+						{
+							graphics.DrawImage(image, imageBounds, 0, 0, imageSize.Width, imageSize.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+						}
+						else
+						{
+							graphics.DrawImage(image, imageBounds);
+						}
+						graphics.Clip = previousClip;
+					}
+					break;
+				}
+			}
+			if (disposeImage)
+			{
+				image.Dispose();
+			}
+		}
+
+		internal Size MeasureContent(Element2 element, Graphics graphics, object value)
+		{
+			return this.MeasureContent(element, graphics, value, -1);
+		}
+
+		internal Size MeasureContent(Element2 element, Graphics graphics, object value, int maxWidth)
+		{
+			if (value is Image)
+			{
+				return ((Image) value).Size;
+			}
+			else
+			{
+				if (value is byte[])
+				{
+					Image image = BoxStyle.LoadImageFromBytes(value as byte[]);
+					if (image != null)
+					{
+						Size imageSize = image.Size;
+						image.Dispose();
+						return imageSize;
+					}
+				}
+			}
+			Font textFont = ResolveFont(element);
+			string text = this.FormatValue(value);
+			bool isEmpty = false;
+			if (text == null || text.Length == 0)
+			{
+				text = "0";
+				isEmpty = true;
+				maxWidth = -1;
+			}
+			if (maxWidth < 0)
+			{
+				maxWidth = int.MaxValue;
+			}
+			Size size;
+			if (this.TextOrientation() != ThreeWayKind.Option1)
+			{
+				StringFormat format = this.CreateStringFormat();
+				format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+				SizeF measured = graphics.MeasureString(text, textFont, maxWidth, format);
+				format.Dispose();
+				size = Size.Ceiling(measured);
+			}
+			else
+			{
+				size = TextRenderer.MeasureText(graphics, text, textFont, new Size(maxWidth, 0), this.textFormat);
+			}
+			if (isEmpty)
+			{
+				size.Width = 0;
+			}
+			return size;
+		}
+
+		internal bool HasOpaqueChildren()
+		{
+			if (!this.IsOpaque())
+			{
+				if (this.state != null)
+				{
+					if ((this.state.LeftBox == null || !this.state.LeftBox.IsOpaque()) && (this.state.TopBox == null || !this.state.TopBox.IsOpaque()) && (this.state.RightBox == null || !this.state.RightBox.IsOpaque()))
+					{
+						return this.state.BottomBox != null && this.state.BottomBox.IsOpaque();
+					}
+					else
+					{
+						return true;
+					}
+				}
+				return false;
+			}
+			return true;
+		}
+
+		internal static Font ResolveFont(Element2 element)
+		{
+			for (Element2 current = element; current != null; current = current.GetParent())
+			{
+				BoxStyle style = current.ResolveStyle();
+				if (style != null && style.font != null)
+				{
+					return style.font;
+				}
+			}
+			return Default.font;
+		}
+
+		internal static int ResolveFontHeight(Element2 element)
+		{
+			for (; element != null; element = element.GetParent())
+			{
+				BoxStyle style = element.ResolveStyle();
+				if (style != null && style.font != null)
+				{
+					return style.fontDescent;
+				}
+			}
+			return Default.fontDescent;
+		}
+
+		private static Color EnsureColor(Color color)
+		{
+			if (color.IsEmpty)
+			{
+				color = Color.Magenta;
+			}
+			return color;
+		}
+
+		internal static bool ResolveBrush(Element2 element, out Brush brush)
+		{
+			for (Element2 current = element; current != null; current = current.GetParent())
+			{
+				BoxStyle style = current.ResolveStyle();
+				if (style != null)
+				{
+					if (style.Content() != null)
+					{
+						StyleContext context = style.renderCache;
+						if (context == null)
+						{
+							context = new StyleContext(style);
+							current.RouteRequest(context);
+						}
+						brush = new SolidBrush(BoxStyle.EnsureColor(context.h()));
+						return true;
+					}
+					else
+					{
+						if (style.BackBrush() != null)
+						{
+							brush = (style != current.GetStyle() || element.IsLockedInHierarchy()) ? style.BackBrush() : SystemBrushes.GrayText;
+							return false;
+						}
+					}
+				}
+			}
+			brush = element.IsLockedInHierarchy() ? BoxStyle.Default.BackBrush() : SystemBrushes.GrayText;
+			return false;
+		}
+
+		internal static Color ResolveBackColor(Element2 element)
+		{
+			for (Element2 current = element; current != null; current = current.GetParent())
+			{
+				BoxStyle style = current.ResolveStyle();
+				if (style != null)
+				{
+					if (style.Content() != null)
+					{
+						StyleContext context = style.renderCache;
+						if (context == null)
+						{
+							context = new StyleContext(style);
+							current.RouteRequest(context);
+						}
+						return BoxStyle.EnsureColor(context.h());
+					}
+					else
+					{
+						if (style.BackBrush() != null)
+						{
+							if (style != current.GetStyle() || element.IsLockedInHierarchy())
+							{
+								return style.BackColor();
+							}
+							else
+							{
+								return SystemColors.GrayText;
+							}
+						}
+					}
+				}
+			}
+			if (!element.IsLockedInHierarchy())
+			{
+				return SystemColors.GrayText;
+			}
+			return Default.BackColor();
+		}
+
+		internal static Color ResolveFillColor(Element2 element)
+		{
+			for (; element != null; element = element.GetParent())
+			{
+				BoxStyle style = element.ResolveStyle();
+				if (style != null)
+				{
+					Color color = Color.Empty;
+					if (style.Content() == null)
+					{
+						color = style.FillColor();
+					}
+					else
+					{
+						StyleContext context = style.renderCache;
+						if (context == null)
+						{
+							context = new StyleContext(style);
+							element.RouteRequest(context);
+						}
+						IPaintTheme theme = context.l();
+						if (theme != null)
+						{
+							color = context.l().GetColor();
+						}
+					}
+					if (color.A > 0)
+					{
+						return color;
+					}
+				}
+			}
+			return Default.FillColor();
+		}
+
+		private void PaintContent(Graphics graphics, Element2 element, object value, Rectangle bounds, StyleContext context)
+		{
+			AccessFlags flags = AccessFlags.None;
+			bool disposeResource = false;
+			if (value is string)
+			{
+				if ((value as string).Length == 0)
+				{
+					return;
+				}
+				if (context != null)
+				{
+					flags = context.c();
+				}
+				Font textFont = BoxStyle.ResolveFont(element);
+				if (flags != AccessFlags.None)
+				{
+					disposeResource = BoxStyle.ApplyFontFlags(ref textFont, flags);
+				}
+				switch (this.textOrientation)
+				{
+					case ThreeWayKind.Option1:
+					{
+						TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.h()) : BoxStyle.ResolveBackColor(element), this.textFormat);
+						break;
+					}
+					case ThreeWayKind.Option2:
+					{
+						using (Matrix rotation = new Matrix())
+						{
+							Matrix previousTransform = graphics.Transform;
+							rotation.RotateAt(180f, new Point(bounds.X + (bounds.Width / 2), bounds.Y + (bounds.Height / 2)));
+							graphics.Transform = rotation;
+							this.DrawTextWithFormat(context, graphics, element, value as string, textFont, bounds);
+							graphics.Transform = previousTransform;
+						}
+						break;
+					}
+					case ThreeWayKind.Option3:
+					{
+						this.DrawTextWithFormat(context, graphics, element, value as string, textFont, bounds);
+						break;
+					}
+				}
+				if (disposeResource)
+				{
+					textFont.Dispose();
+				}
+				return;
+			}
+			else
+			{
+				Image image = value as Image;
+				if (image == null)
+				{
+					byte[] imageData = value as byte[];
+					if (imageData != null)
+					{
+						image = BoxStyle.LoadImageFromBytes(imageData);
+						if (image != null)
+						{
+							disposeResource = true;
+						}
+					}
+				}
+				if (image != null)
+				{
+					BoxStyle.DrawImage(graphics, image, bounds, this.BackgroundLayout(), this.BackgroundPlacement(), !element.IsLockedInHierarchy(), this.rightToLeft, false);
+					if (disposeResource)
+					{
+						image.Dispose();
+					}
+				}
+				else
+				{
+					value = this.FormatValue(value);
+					if ((value as string).Length == 0)
+					{
+						return;
+					}
+					if (context != null)
+					{
+						flags = context.c();
+					}
+					Font textFont = BoxStyle.ResolveFont(element);
+					if (flags != AccessFlags.None)
+					{
+						disposeResource = BoxStyle.ApplyFontFlags(ref textFont, flags);
+					}
+					TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.h()) : BoxStyle.ResolveBackColor(element), this.textFormat);
+					if (disposeResource)
+					{
+						textFont.Dispose();
+					}
+				}
+			}
+		}
+
+		private void DrawTextWithFormat(StyleContext context, Graphics graphics, Element2 element, string text, Font textFont, Rectangle bounds)
+		{
+			Brush brush;
+			bool disposeBrush;
+			if (context == null)
+			{
+				disposeBrush = BoxStyle.ResolveBrush(element, out brush);
+			}
+			else
+			{
+				brush = new SolidBrush(BoxStyle.EnsureColor(context.h()));
+				disposeBrush = true;
+			}
+			StringFormat format = this.CreateStringFormat();
+			graphics.DrawString(text, textFont, brush, bounds, format);
+			format.Dispose();
+			if (disposeBrush)
+			{
+				brush.Dispose();
+			}
+		}
+
+		private string FormatValue(object value)
+		{
+			string text = value as string;
+			if (text != null)
+			{
+				return text;
+			}
+			else
+			{
+				IFormattable formattable = value as IFormattable;
+				if (formattable != null && this.FormatString().Length > 0)
+				{
+					return formattable.ToString(this.FormatString(), CultureInfo.CurrentCulture);
+				}
+				else
+				{
+					if (value == null)
+					{
+						return string.Empty;
+					}
+				}
+			}
+			return value.ToString();
+		}
+
+		internal GraphicsPath CreateOutlinePath(Rectangle bounds)
+		{
+			GraphicsPath path = new GraphicsPath();
+			if (!this.corners.e())
+			{
+				this.AddRoundedRect(path, bounds, Padding2.a());
+			}
+			else
+			{
+				path.AddRectangle(bounds);
+			}
+			return path;
+		}
+
+		private GraphicsPath CreateRoundedPath(Rectangle bounds, Padding2 border)
+		{
+			GraphicsPath path = new GraphicsPath();
+			this.AddRoundedRect(path, bounds, border);
+			return path;
+		}
+
+		private GraphicsPath CreateBorderPath(Rectangle bounds, Padding2 border)
+		{
+			GraphicsPath path = new GraphicsPath();
+			if (this.corners.e())
+			{
+				path.AddRectangle(bounds);
+				bounds = border.c(bounds);
+				if (bounds.Width > 0 && bounds.Height > 0)
+				{
+					path.AddRectangle(bounds);
+				}
+			}
+			else
+			{
+				this.AddRoundedRect(path, bounds, Padding2.a());
+				bounds = border.c(bounds);
+				if (bounds.Width > 0 && bounds.Height > 0)
+				{
+					path.CloseFigure();
+					this.AddRoundedRect(path, bounds, border);
+				}
+			}
+			return path;
+		}
+
+		internal void AddRoundedRect(GraphicsPath path, Rectangle bounds, Padding2 border)
+		{
+			Corners radii = this.corners;
+			if (this.rightToLeft)
+			{
+				radii.h();
+			}
+			Rectangle topLeft = this.GetCornerRect(bounds, radii.b() - border.c(), radii.b() - border.g());
+			Rectangle topRight = this.GetCornerRect(bounds, radii.g() - border.b(), radii.g() - border.g());
+			Rectangle bottomLeft = this.GetCornerRect(bounds, radii.d() - border.c(), radii.d() - border.j());
+			Rectangle bottomRight = this.GetCornerRect(bounds, radii.c() - border.b(), radii.c() - border.j());
+			topRight.X = bounds.Right - topRight.Width;
+			bottomRight.X = bounds.Right - bottomRight.Width;
+			bottomLeft.Y = bounds.Bottom - bottomLeft.Height;
+			bottomRight.Y = bounds.Bottom - bottomRight.Height;
+			path.AddLine(topLeft.X + (topLeft.Width / 2), topLeft.Y, topRight.X + (topRight.Width / 2), topRight.Y);
+			if (topRight.Width > 1 && topRight.Height > 0)
+			{
+				path.AddArc(topRight.X, topRight.Y, topRight.Width - 1, topRight.Height, 270f, 90f);
+			}
+			path.AddLine(topRight.Right, topRight.Y + (topRight.Height / 2), bottomRight.Right, bottomRight.Bottom - (bottomRight.Height / 2));
+			if (bottomRight.Width > 1 && bottomRight.Height > 1)
+			{
+				path.AddArc(bottomRight.X, bottomRight.Y, bottomRight.Width - 1, bottomRight.Height - 1, 0f, 90f);
+			}
+			path.AddLine(bottomRight.Right - (bottomRight.Width / 2), bottomRight.Bottom, bottomLeft.X + (bottomLeft.Width / 2), bottomLeft.Bottom);
+			if (bottomLeft.Width > 0 && bottomLeft.Height > 1)
+			{
+				path.AddArc(bottomLeft.X, bottomLeft.Y, bottomLeft.Width, bottomLeft.Height - 1, 90f, 90f);
+			}
+			path.AddLine(bottomLeft.X, bottomLeft.Bottom - (bottomLeft.Height / 2), topLeft.X, topLeft.Y + (topLeft.Height / 2));
+			if (topLeft.Width > 0 && topLeft.Height > 0)
+			{
+				path.AddArc(topLeft.X, topLeft.Y, topLeft.Width, topLeft.Height, 180f, 90f);
+			}
+		}
+
+		private Rectangle GetCornerRect(Rectangle bounds, int radiusX, int radiusY)
+		{
+			bounds.Width = Math.Max(0, Math.Min(bounds.Width / 2, 2 * radiusX));
+			bounds.Height = Math.Max(0, Math.Min(bounds.Height / 2, 2 * radiusY));
+			return bounds;
+		}
+
+		private static bool ApplyFontFlags(ref Font textFont, AccessFlags flags)
+		{
+			FontStyle style = textFont.Style;
+			if ((flags & AccessFlags.Primary) == AccessFlags.Primary)
+			{
+				style |= FontStyle.Strikeout;
+			}
+			else
+			{
+				if ((flags & AccessFlags.Secondary) == AccessFlags.Secondary)
+				{
+					style &= ~(FontStyle.Strikeout);
+				}
+			}
+			if ((flags & AccessFlags.Tertiary) == AccessFlags.Tertiary)
+			{
+				style |= FontStyle.Underline;
+			}
+			else
+			{
+				if ((flags & AccessFlags.Quaternary) == AccessFlags.Quaternary)
+				{
+					style &= ~(FontStyle.Underline);
+				}
+			}
+			if (style != textFont.Style)
+			{
+				textFont = new Font(textFont, style);
+				return true;
+			}
+			return false;
+		}
+
+		private StringFormat CreateStringFormat()
+		{
+			StringFormat format = new StringFormat(StringFormat.GenericTypographic);
+			format.FormatFlags &= ~(StringFormatFlags.LineLimit);
+			TextFormatFlags flags = this.textFormat;
+			if ((flags & TextFormatFlags.NoClipping) == TextFormatFlags.Default)
+			{
+				format.FormatFlags &= ~(StringFormatFlags.NoClip);
+			}
+			if (this.rightToLeft)
+			{
+				format.FormatFlags |= StringFormatFlags.DirectionRightToLeft;
+				if ((flags & TextFormatFlags.Right) != TextFormatFlags.Default)
+				{
+					format.Alignment = StringAlignment.Near;
+				}
+				else
+				{
+					if ((flags & TextFormatFlags.HorizontalCenter) != TextFormatFlags.Default)
+					{
+						format.Alignment = StringAlignment.Center;
+					}
+					else
+					{
+						format.Alignment = StringAlignment.Far;
+					}
+				}
+			}
+			else
+			{
+				if ((flags & TextFormatFlags.Right) != TextFormatFlags.Default)
+				{
+					format.Alignment = StringAlignment.Far;
+				}
+				else
+				{
+					if ((flags & TextFormatFlags.HorizontalCenter) != TextFormatFlags.Default)
+					{
+						format.Alignment = StringAlignment.Center;
+					}
+				}
+			}
+			if (!this.wordWrap)
+			{
+				format.FormatFlags |= StringFormatFlags.NoWrap;
+			}
+			format.Trimming = this.trimming;
+			if ((flags & TextFormatFlags.VerticalCenter) != TextFormatFlags.Default)
+			{
+				format.LineAlignment = StringAlignment.Center;
+			}
+			else
+			{
+				if ((flags & TextFormatFlags.Bottom) != TextFormatFlags.Default)
+				{
+					format.LineAlignment = StringAlignment.Far;
+				}
+			}
+			if ((flags & TextFormatFlags.NoPrefix) != TextFormatFlags.Default)
+			{
+				format.HotkeyPrefix = HotkeyPrefix.None;
+			}
+			else
+			{
+				if ((flags & TextFormatFlags.HidePrefix) != TextFormatFlags.Default)
+				{
+					format.HotkeyPrefix = HotkeyPrefix.Hide;
+				}
+				else
+				{
+					format.HotkeyPrefix = HotkeyPrefix.Show;
+				}
+			}
+			if (this.textOrientation != ThreeWayKind.Option1)
+			{
+				format.FormatFlags |= StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical;
+			}
+			return format;
+		}
+
+		private void CopyProperties(BoxStyle source, bool skipDefaults)
+		{
+			object[] noArguments = new object[0];
+			foreach (PropertyInfo property in typeof(BoxStyle).GetProperties(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (property.Name != "Name" && BoxStyle.IsCopyable(property))
+				{
+					object propertyValue = property.GetValue(source, noArguments);
+					if (skipDefaults)
+					{
+						object defaultValue = null;
+						object[] defaultAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+						if (defaultAttributes.Length > 0)
+						{
+							defaultValue = (defaultAttributes[0] as DefaultValueAttribute).Value;
+						}
+						if (object.Equals(defaultValue, propertyValue))
+						{
+							continue;
+						}
+					}
+					if (property.PropertyType.IsClass && propertyValue != null)
+					{
+						ICloneable cloneable = propertyValue as ICloneable;
+						if (cloneable != null)
+						{
+							propertyValue = cloneable.Clone();
+						}
+					}
+					property.SetValue(this, propertyValue, noArguments);
+				}
+			}
+		}
+
+		private static bool IsCopyable(PropertyInfo property)
+		{
+			if (!property.CanRead || !property.CanWrite)
+			{
+				return false;
+			}
+			else
+			{
+				object[] visibilityAttributes = property.GetCustomAttributes(typeof(DesignerSerializationVisibilityAttribute), true);
+				if (visibilityAttributes.Length > 0 && (visibilityAttributes[0] as DesignerSerializationVisibilityAttribute).Visibility == DesignerSerializationVisibility.Hidden)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		private static Image LoadImageFromBytes(byte[] data)
+		{
+			int offset = 0;
+			if (data[0] == 21 && data[1] == 28 && data.Length >= 80)
+			{
+				offset = 78;
+				if (data[offset] != 66 || data[offset + 1] != 77)
+				{
+					offset = data[2] + data[14];
+					while (offset < data.Length - 1)
+					{
+						if (data[offset] == 66 && data[offset + 1] == 77)
+						{
+							break;
+						}
+						offset++;
+					}
+				}
+				if (data[offset] != 66 || data[offset + 1] != 77)
+				{
+					return null;
+				}
+			}
+			Image image = null;
+			try
+			{
+				MemoryStream stream = new MemoryStream(data, offset, data.Length - offset);
+				image = Image.FromStream(stream);
+				stream.Dispose();
+			}
+			catch
+			{
+			}
+			return image;
+		}
+
+		private static Rectangle AlignRect(Rectangle container, Rectangle item, LevelKind placement)
+		{
+			int extraWidth = container.Width - item.Width;
+			int extraHeight = container.Height - item.Height;
+			switch (placement)
+			{
+				case LevelKind.Level3:
+				{
+					item.Offset(extraWidth, 0);
+					break;
+				}
+				case LevelKind.Level2:
+				{
+					item.Offset(extraWidth / 2, 0);
+					break;
+				}
+				case LevelKind.Level4:
+				{
+					item.Offset(0, extraHeight / 2);
+					break;
+				}
+				case LevelKind.Level6:
+				{
+					item.Offset(extraWidth, extraHeight / 2);
+					break;
+				}
+				case LevelKind.Level5:
+				{
+					item.Offset(extraWidth / 2, extraHeight / 2);
+					break;
+				}
+				case LevelKind.Level7:
+				{
+					item.Offset(0, extraHeight);
+					break;
+				}
+				case LevelKind.Level9:
+				{
+					item.Offset(extraWidth, extraHeight);
+					break;
+				}
+				case LevelKind.Level8:
+				{
+					item.Offset(extraWidth / 2, extraHeight);
+					break;
+				}
+			}
+			return item;
+		}
+
+		private static void DrawStretchedImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, int imageWidth, int imageHeight, bool disabled)
+		{
+			Size edge = new Size(Math.Max(1, Math.Min(imageWidth / 3, bounds.Width / 3)), Math.Max(1, Math.Min(imageHeight / 3, bounds.Height / 3)));
+			Rectangle sourceRect;
+			Rectangle targetRect;
+			switch (layout)
+			{
+				case SlotKind.Slot6:
+				{
+					edge.Height = 0;
+					break;
+				}
+				case SlotKind.Slot7:
+				{
+					edge.Width = 0;
+					break;
+				}
+			}
+			if (edge.Height > 0 && edge.Width > 0)
+			{
+				targetRect = new Rectangle(bounds.Location, edge);
+				sourceRect = new Rectangle(Point.Empty, edge);
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+				targetRect.X = bounds.Right - edge.Width;
+				sourceRect.X = imageWidth - edge.Width;
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+				targetRect = new Rectangle(new Point(bounds.X, bounds.Bottom - edge.Height), edge);
+				sourceRect = new Rectangle(new Point(0, imageHeight - edge.Height), edge);
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+				targetRect.X = bounds.Right - edge.Width;
+				sourceRect.X = imageWidth - edge.Width;
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+			}
+			if (edge.Height > 0)
+			{
+				targetRect = new Rectangle(bounds.X + edge.Width, bounds.Y, bounds.Width - (2 * edge.Width), edge.Height);
+				sourceRect = new Rectangle(edge.Width, 0, imageWidth - (2 * edge.Width), edge.Height);
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+				targetRect.Y = bounds.Bottom - edge.Height;
+				sourceRect.Y = imageHeight - edge.Height;
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+			}
+			if (edge.Width > 0)
+			{
+				targetRect = new Rectangle(bounds.X, bounds.Y + edge.Height, edge.Width, bounds.Height - (2 * edge.Height));
+				sourceRect = new Rectangle(0, edge.Height, edge.Width, imageHeight - (2 * edge.Height));
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+				targetRect.X = bounds.Right - edge.Width;
+				sourceRect.X = imageWidth - edge.Width;
+				if (disabled)
+				{
+					graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+				}
+				else
+				{
+					graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+				}
+			}
+			targetRect = new Rectangle(bounds.X + edge.Width, bounds.Y + edge.Height, bounds.Width - (2 * edge.Width), bounds.Height - (2 * edge.Height));
+			sourceRect = new Rectangle(edge.Width, edge.Height, imageWidth - (2 * edge.Width), imageHeight - (2 * edge.Height));
+			if (disabled)
+			{
+				graphics.DrawImage(image, targetRect, sourceRect.X, sourceRect.Y, sourceRect.Width, sourceRect.Height, GraphicsUnit.Pixel, BoxStyle.DisabledImageAttributes);
+			}
+			else
+			{
+				graphics.DrawImage(image, targetRect, sourceRect, GraphicsUnit.Pixel);
+			}
+		}
+
+		internal static Color GetBrushColor(Brush brush)
+		{
+			if (brush is SolidBrush)
+			{
+				return (brush as SolidBrush).Color;
+			}
+			return Color.Transparent;
+		}
+
+		internal static Brush CreateBrush(Color color)
+		{
+			if (!Color.Transparent.Equals(color))
+			{
+				return new SolidBrush(color);
+			}
+			return null;
+		}
+	}
+}

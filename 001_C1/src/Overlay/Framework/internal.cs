@@ -1,0 +1,105 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Overlay.Framework {
+    internal enum ModeKind {
+        First,
+        Second,
+        Third,
+        Fourth
+    }
+    [Flags]
+    internal enum AccessFlags {
+        None = 0x0,
+        Primary = 0x1,
+        Secondary = 0x2,
+        Tertiary = 0x4,
+        Quaternary = 0x8
+    }
+    internal struct IntPair {
+        internal int First;
+        internal int Second;
+    }
+    internal enum StepKind {
+        Step0,
+        Step1,
+        Step2,
+        Step3,
+        Step4,
+        Step5,
+        Step6
+    }
+    internal interface IHostControl {
+        Control Owner();
+        void Reset();
+    }
+    internal interface IPaintTheme {
+        bool IsEnabled();
+        Brush GetBrush2(Rectangle bounds);
+        Color GetColor();
+    }
+    internal interface IReadyCheck {
+        bool IsReady();
+    }
+    internal interface ITitled {
+        string IsEnabled();
+    }
+    internal enum ChoiceKind {
+        Choice1,
+        Choice2,
+        Choice3,
+        Choice4,
+        Choice5,
+        Choice6
+    }
+    internal enum ItemKind : byte {
+        Item1,
+        Item2,
+        Item3,
+        Item4,
+        Item5
+    }
+    internal delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
+    internal enum SlotKind : byte {
+        Slot1,
+        Slot2,
+        Slot3,
+        Slot4,
+        Slot5,
+        Slot6,
+        Slot7,
+        Slot8
+    }
+    internal enum LevelKind : byte {
+        Level1,
+        Level2,
+        Level3,
+        Level4,
+        Level5,
+        Level6,
+        Level7,
+        Level8,
+        Level9
+    }
+    internal enum ThreeWayKind : byte {
+        Option1,
+        Option2,
+        Option3
+    }
+    internal enum SixWayKind : byte {
+        Variant1,
+        Variant2,
+        Variant3,
+        Variant4,
+        Variant5,
+        Variant6
+    }
+    internal delegate void ValueChangedEventHandler(object sender, LinkClickEventArgs e);
+    internal enum QuadKind {
+        Kind1,
+        Kind2,
+        Kind3,
+        Kind4
+    }
+}

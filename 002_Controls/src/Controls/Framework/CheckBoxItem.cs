@@ -1,0 +1,217 @@
+/*
+ * Gives an interactive item a check state and a live check glyph. Setting ElementIndex inserts an
+ * image provider at that position of s(), and on each request it renders the glyph from the item's
+ * current state. State changes, element changes and presses call RefreshImage, which invalidates
+ * that element so the glyph redraws. Space, a left release when a2() holds, and OnToggle flip the
+ * state.
+ */
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+
+namespace Controls.Framework
+{
+	internal class CheckBoxItem : InteractiveItem
+	{
+		internal PopupElement Element
+		{
+			get
+			{
+				if (elementIndex >= 0)
+				{
+					return s().a(elementIndex);
+				}
+				return null;
+			}
+		}
+
+		private class CheckImageProvider : ItemRenderer
+		{
+			public override object GetImage()
+			{
+				return ((CheckBoxItem)base.z()).RenderImage();
+			}
+		}
+
+		private CheckState checkState;
+
+		/// <summary>
+		/// -1 means no glyph has been inserted. Setting a new index moves the provider, removing it
+		/// from the old position first.
+		/// </summary>
+		private int elementIndex = -1;
+
+		public CheckBoxItem(ContentBuilder builder, params object[] items)
+			: base(builder, items)
+		{
+		}
+
+		public CheckBoxItem(ContentBuilder builder)
+			: this(builder, null)
+		{
+		}
+
+		public CheckBoxItem(params object[] items)
+			: this(null, items)
+		{
+		}
+
+		public CheckBoxItem()
+			: this(null, null)
+		{
+		}
+
+		public int ElementIndex
+		{
+			get
+			{
+				return elementIndex;
+			}
+			set
+			{
+				if (elementIndex != value)
+				{
+					if (elementIndex >= 0)
+					{
+						s().RemoveAt(elementIndex);
+					}
+					elementIndex = value;
+					s().Insert(value, new CheckImageProvider());
+				}
+			}
+		}
+
+		public bool Checked
+		{
+			get
+			{
+				// Indeterminate counts as checked here, so toggling it moves to Unchecked.
+				return CheckState != CheckState.Unchecked;
+			}
+			set
+			{
+				if (value != Checked)
+				{
+					CheckState = value ? CheckState.Checked : CheckState.Unchecked;
+				}
+			}
+		}
+
+		public CheckState CheckState
+		{
+			get
+			{
+				return checkState;
+			}
+			set
+			{
+				if (value != checkState)
+				{
+					checkState = value;
+					UpdateState();
+				}
+			}
+		}
+
+		public virtual Image GetStateImage(CheckBoxState state)
+		{
+			// Returns no image by default; a subclass supplies the image for each state.
+			return null;
+		}
+
+		protected virtual Image RenderImage()
+		{
+			// Builds a CheckBoxState value: 1 is UncheckedNormal, 4 is UncheckedDisabled when ag()
+			// is false, and when av() holds it is 2, or 3 while the left button is down. Adding 4
+			// moves to the Checked counterpart, so checked plus 3 gives 7, CheckedPressed.
+			int num = 1;
+			if (!ag())
+			{
+				num = 4;
+			}
+			else if (av())
+			{
+				num = (((Control.MouseButtons & MouseButtons.Left) != 0) ? 3 : 2);
+			}
+			if (Checked)
+			{
+				num += 4;
+			}
+			return GetStateImage((CheckBoxState)num);
+		}
+
+		public override void OnSyncState(EventArgs args)
+		{
+			i(Checked);
+		}
+
+		public override void OnMouseUp(MouseEventArgs args)
+		{
+			if (a2() && args.Button == MouseButtons.Left)
+			{
+				OnToggle();
+			}
+		}
+
+		public override void OnLeave(EventArgs args)
+		{
+			e(false);
+		}
+
+		public override void OnKeyDown(KeyEventArgs args)
+		{
+			// Space toggles and Escape calls e(false). Each marks the key handled so the base
+			// handler and later handlers skip it.
+			if (args.KeyCode == Keys.Space && !args.Handled)
+			{
+				OnToggle();
+				args.Handled = true;
+			}
+			if (args.KeyCode == Keys.Escape && !args.Handled)
+			{
+				e(false);
+				args.Handled = true;
+			}
+			base.OnKeyDown(args);
+		}
+
+		protected override void OnToggle()
+		{
+			// i receives the new value before Checked changes, so the item's own state is updated
+			// first.
+			bool flag = !Checked;
+			i(flag);
+			Checked = flag;
+			base.OnToggle();
+		}
+
+		protected virtual void UpdateState()
+		{
+			// i gets true only for Checked, not for Indeterminate, while the glyph treats
+			// Indeterminate as checked.
+			i(checkState == CheckState.Checked);
+			RefreshImage();
+		}
+
+		protected override void OnElementChanged(PopupElement.ElementEventArgs args)
+		{
+			base.OnElementChanged(args);
+			RefreshImage();
+		}
+
+		public override void OnMouseDown(MouseEventArgs args)
+		{
+			base.OnMouseDown(args);
+			RefreshImage();
+		}
+
+		private void RefreshImage()
+		{
+			if (elementIndex > -1)
+			{
+				s().a(elementIndex).@as();
+			}
+		}
+	}
+}

@@ -1,0 +1,46 @@
+/*
+ * Turns a check item into a radio choice: when it becomes checked inside a parent whose x() is
+ * true, every RadioButtonItem among the parent's s() items is set to false except this one.
+ */
+namespace Controls.Framework
+{
+	internal class RadioButtonItem : CheckBoxItem
+	{
+		public RadioButtonItem(ContentBuilder builder, params object[] items)
+			: base(builder, items)
+		{
+		}
+
+		public RadioButtonItem(ContentBuilder builder)
+			: this(builder, null)
+		{
+		}
+
+		public RadioButtonItem(params object[] items)
+			: this(null, items)
+		{
+		}
+
+		public RadioButtonItem()
+			: this(null, null)
+		{
+		}
+
+		protected override void UpdateState()
+		{
+			base.UpdateState();
+			if (Checked && z() != null && z().x())
+			{
+				foreach (PopupElement item in z().s())
+				{
+					if (item is RadioButtonItem radioButton)
+					{
+						// Unchecking siblings does not recurse, because their UpdateState only
+						// acts when Checked is true.
+						radioButton.Checked = radioButton == this;
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace GardeRel.Classes
+{
+    public enum FormSettingsLevel
+    {
+        Doc, Form
+    }
+}

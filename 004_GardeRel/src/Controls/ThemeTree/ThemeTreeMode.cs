@@ -1,0 +1,7 @@
+namespace GardeRel.Controls.ThemeTree
+{
+    public enum ThemeTreeMode
+    {
+        Normal, SelectReference
+    }
+}
