@@ -35,6 +35,11 @@ namespace C1.Win.C1Ssrs.RplReader
 
         ReportItemCollection _reportItems = new ReportItemCollection();
 
+        /// <summary>
+        /// The element properties record being read, if any.
+        /// </summary>
+        internal ElementProperties ReadingProperties;
+
         public RplReader(Stream stream, IReaderLog log)
             : base(stream, log)
         {

@@ -30,6 +30,9 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             byte recType;
             UseSharedElementProperties useShared;
             ElementProperties shared;
+            // Values read inside (the original value of a text box) look at the properties read so far.
+            ElementProperties outer = rr.ReadingProperties;
+            rr.ReadingProperties = this;
             while ((recType = rr.ReadByte()) != 255)
             {
                 switch (recType)
@@ -59,9 +62,10 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
                         ReadChildren(rr, _nonShared, NonSharedTable, 255);
                         break;
                     default:
-                        throw RplReader.CreateUnexpectedRecordException(RecType, _c_UseSharedElementProperties, _c_InlineSharedElementProperties, _c_NonSharedElementProperties);
+                        throw RplReader.CreateUnexpectedRecordException(recType, _c_UseSharedElementProperties, _c_InlineSharedElementProperties, _c_NonSharedElementProperties);
                 }
             }
+            rr.ReadingProperties = outer;
         }
 
         public RplRecs Shared { get { return _shared; } }

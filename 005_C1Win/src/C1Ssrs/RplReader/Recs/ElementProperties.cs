@@ -3,15 +3,6 @@ using C1.Win.Interop;
 
 namespace C1.Win.C1Ssrs.RplReader.Recs
 {
-    public enum RplSizeType
-    {
-        pt,
-        pc,
-        inch,
-        mm,
-        cm,
-    }
-
     public struct RplSize
     {
         public static readonly RplSize Empty =new RplSize(0, RplSizeType.pt);

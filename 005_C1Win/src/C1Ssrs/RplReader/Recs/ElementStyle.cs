@@ -16,7 +16,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             // instead of guessing.
             byte type = rr.ReadByte();
             if (type != c_SharedStyleProperties && type != c_NonSharedStyleProperties)
-                throw RplReader.CreateUnexpectedRecordException(RecType, c_SharedStyleProperties, c_NonSharedStyleProperties);
+                throw RplReader.CreateUnexpectedRecordException(type, c_SharedStyleProperties, c_NonSharedStyleProperties);
             Props = new StyleProps();
             Props.ReadRec(rr);
         }

@@ -3,7 +3,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <summary>
     /// Provides information about a Paragraph-element record in an RPL file.
     /// </summary>
-    public class Paragraph : C1Ssrs.RplReader.RplRecords.RplRec
+    public class Paragraph : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The properties of this Paragraph.

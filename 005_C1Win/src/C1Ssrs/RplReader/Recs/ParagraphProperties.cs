@@ -74,52 +74,52 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         static ParagraphProperties()
         {
             ChildTable = new C1Ssrs.RplReader.Recs.RecTable();
-            ChildTable.Add(c_UniqueName, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_UniqueName, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_ID, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ID, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_Style, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Style, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.ElementStyle();
             }), null);
             // ListStyle defaults to ListType.None, so a paragraph with no list style is plain
             // text.
-            ChildTable.Add(c_ListStyle, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ListStyle, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ListType>();
             }), C1Ssrs.RplReader.Recs.ListType.None);
             // ListLevel and ParagraphNumber default to 0 when absent.
-            ChildTable.Add(c_ListLevel, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ListLevel, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.Int32Rec();
             }), 0);
-            ChildTable.Add(c_ParagraphNumber, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ParagraphNumber, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.Int32Rec();
             }), 0);
             // The FirstLine default is the integer 0, not ByteBool.False; any code that compares
             // this default by type will see an int.
-            ChildTable.Add(c_FirstLine, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_FirstLine, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), 0);
-            ChildTable.Add(c_ContentTop, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentTop, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentLeft, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentLeft, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentWidth, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentWidth, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);

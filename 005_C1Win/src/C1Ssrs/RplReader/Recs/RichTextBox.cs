@@ -43,19 +43,19 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             ChildTable.Add(ReportItem.m_Table);
             // Key 15 is written as a literal; it is the same properties key used by TextRun and
             // Paragraph.
-            ChildTable.Add(15, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(15, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.RichTextBoxProperties();
             }), null);
-            ChildTable.Add(c_TextRun, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_TextRun, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TextRun();
             }), null);
-            ChildTable.Add(c_Paragraph, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Paragraph, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.Paragraph();
             }), null);
-            ChildTable.Add(c_RichTextBoxStructure, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_RichTextBoxStructure, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.RichTextBoxStructure();
             }), null);

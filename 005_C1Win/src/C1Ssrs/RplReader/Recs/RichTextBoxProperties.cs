@@ -107,72 +107,72 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             ChildTable.Add(ReportItemProperties.m_Table);
             // Each entry pairs a key with a factory that makes a fresh record per parse and a
             // default value; the default is null where the child has no value when absent.
-            ChildTable.Add(c_ActionInfo, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ActionInfo, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.ActionInfo();
             }), null);
-            ChildTable.Add(c_Value, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Value, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
             // ByteBool children default to ByteBool.False, so an absent toggle, grow, shrink, sort
             // or error flag reads as false.
-            ChildTable.Add(c_ToggleState, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ToggleState, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_SortState, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_SortState, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.SortType>();
             }), C1Ssrs.RplReader.Recs.SortType.None);
-            ChildTable.Add(c_IsToggleParent, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_IsToggleParent, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentOffset, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentOffset, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ProcessedWithError, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ProcessedWithError, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
             // TypeCode defaults to String, so a value with no type code is treated as text.
-            ChildTable.Add(c_TypeCode, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_TypeCode, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
-                return new C1Ssrs.RplReader.Recs.EnumRec<System.TypeCode>();
-            }), System.TypeCode.String);
+                return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.TypeCode>();
+            }), C1Ssrs.RplReader.Recs.TypeCode.String);
             // OriginalValue uses ValueRec rather than StringRec because the raw value may be of
             // any type named by TypeCode.
-            ChildTable.Add(c_OriginalValue, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_OriginalValue, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.ValueRec();
             }), null);
-            ChildTable.Add(c_CanGrow, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_CanGrow, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_CanShrink, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_CanShrink, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_CanSort, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_CanSort, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_Formula, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Formula, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_IsSimple, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_IsSimple, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
-            ChildTable.Add(c_FormattedValueExpressionBased, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_FormattedValueExpressionBased, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);

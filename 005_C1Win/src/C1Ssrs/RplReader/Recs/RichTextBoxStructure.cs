@@ -3,7 +3,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <summary>
     /// Represents a RichTextBoxStructure element.
     /// </summary>
-    public class RichTextBoxStructure : C1Ssrs.RplReader.RplRecords.RplRec
+    public class RichTextBoxStructure : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The offset of this record in bytes from the start of the file.

@@ -3,7 +3,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <summary>
     /// Represents a TablixCellBase element.
     /// </summary>
-    public abstract class TablixCellBase : C1Ssrs.RplReader.RplRecords.RplContainerRec
+    public abstract class TablixCellBase : C1Ssrs.RplReader.Recs.RplContainerRec
     {
         #region Constants
 
@@ -68,24 +68,24 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             // CellItemOffset defaults to -1 and ColumnIndex to -1 when absent, while ColSpan and
             // RowSpan default to 1 so a cell covers at least one column and one row.
             s_Table.Add(TablixCellBase.c_CellItemOffset,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int64Rec(); }), -1L);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int64Rec(); }), -1L);
             s_Table.Add(TablixCellBase.c_ColSpan,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), 1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), 1);
             s_Table.Add(TablixCellBase.c_RowSpan,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), 1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), 1);
             s_Table.Add(TablixCellBase.c_ColumnIndex,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), -1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), -1);
             s_Table.Add(TablixCellBase.c_CellItemState,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new EnumRec<ItemState>(); }),
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new EnumRec<ItemState>(); }),
                         ItemState.None);
             s_Table.Add(TablixCellBase.c_ContentTop,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new FloatRec(); }), 0f);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new FloatRec(); }), 0f);
             s_Table.Add(TablixCellBase.c_ContentLeft,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new FloatRec(); }), 0f);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new FloatRec(); }), 0f);
             s_Table.Add(TablixCellBase.c_ContentWidth,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new FloatRec(); }), 0f);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new FloatRec(); }), 0f);
             s_Table.Add(TablixCellBase.c_ContentHeight,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new FloatRec(); }), 0f);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new FloatRec(); }), 0f);
         }
     }
 
@@ -129,7 +129,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     </item>
     /// </list>
     /// </remarks>
-    public class TablixBodyRow : C1Ssrs.RplReader.RplRecords.RplRec
+    public class TablixBodyRow : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The offset, in bytes, of the record from the start of the file.

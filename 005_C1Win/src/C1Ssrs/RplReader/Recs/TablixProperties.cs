@@ -61,7 +61,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     </item>
     /// </list>
     /// </remarks>
-    public class ColumnsWidths : C1Ssrs.RplReader.RplRecords.RplRec
+    public class ColumnsWidths : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The widths of all columns.
@@ -124,7 +124,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     </item>
     /// </list>
     /// </remarks>
-    public class RowHeights : C1Ssrs.RplReader.RplRecords.RplRec
+    public class RowHeights : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The heights of all rows.
@@ -154,7 +154,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <summary>
     /// Represents a TablixMemberDef element.
     /// </summary>
-    public class TablixMemberDef : C1Ssrs.RplReader.RplRecords.RplContainerRec
+    public class TablixMemberDef : C1Ssrs.RplReader.Recs.RplContainerRec
     {
         #region Constants
 
@@ -191,13 +191,13 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         {
             ChildTable = new RecTable();
             ChildTable.Add(TablixMemberDef.c_DefinitionPath,
-                            new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new StringRec(); }), null);
+                            new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new StringRec(); }), null);
             ChildTable.Add(TablixMemberDef.c_Level,
-                            new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), 0);
+                            new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), 0);
             ChildTable.Add(TablixMemberDef.c_MemberCellIndex,
-                            new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), 0);
+                            new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), 0);
             ChildTable.Add(TablixMemberDef.c_MemberDefState,
-                            new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new EnumRec<TablixMemberDefState>(); }),
+                            new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new EnumRec<TablixMemberDefState>(); }),
                              TablixMemberDefState.None);
         }
 
@@ -228,7 +228,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     </item>
     /// </list>
     /// </remarks>
-    public class TablixRowColMembersDef : C1Ssrs.RplReader.RplRecords.RplRec
+    public class TablixRowColMembersDef : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// The key of the TablixMemberDef child record of a TablixRowColMembersDef record. Evaluates to 16.
@@ -291,7 +291,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             // that class's static constructor before this copy.
             s_Table.Add(TablixCellBase.s_Table);
             s_Table.Add(TablixHeaderCellBase.c_RowIndex,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), -1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), -1);
         }
     }
 
@@ -364,16 +364,16 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             s_Table = new RecTable();
             s_Table.Add(TablixHeaderCellBase.s_Table);
             s_Table.Add(TablixRowColumnHeader.c_DefIndex,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), -1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), -1);
             s_Table.Add(TablixRowColumnHeader.c_GroupLabel,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new StringRec(); }), null);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new StringRec(); }), null);
             s_Table.Add(TablixRowColumnHeader.c_UniqueName,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new StringRec(); }), null);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new StringRec(); }), null);
             s_Table.Add(TablixRowColumnHeader.c_State,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new EnumRec<TablixMemberState>(); }),
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new EnumRec<TablixMemberState>(); }),
                         TablixMemberState.None);
             s_Table.Add(TablixRowColumnHeader.c_RecursiveToggleLevel,
-                        new C1Ssrs.RplReader.RplRecords.CreateRplRec(() => { return new Int32Rec(); }), -1);
+                        new C1Ssrs.RplReader.Recs.CreateRplRec(() => { return new Int32Rec(); }), -1);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <remarks>
     /// Format of BodyRowCells: [offset in the RPL file at which the record type starts (in the RPL binary format) - 8 bytes]
     /// </remarks>
-    public class TablixBodyRowCells : C1Ssrs.RplReader.RplRecords.RplRec
+    public class TablixBodyRowCells : C1Ssrs.RplReader.Recs.RplRec
     {
         /// <summary>
         /// Reads the TablixBodyRowCells record.
@@ -480,7 +480,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     <item>BodyRowCells records</item>
     /// </list>
     /// </remarks>
-    public class TablixRow : C1Ssrs.RplReader.RplRecords.RplContainerRec
+    public class TablixRow : C1Ssrs.RplReader.Recs.RplContainerRec
     {
         #region Constants
 
@@ -517,19 +517,19 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         static TablixRow()
         {
             ChildTable = new C1Ssrs.RplReader.Recs.RecTable();
-            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixCorner, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixCorner, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TablixCorner();
             }), null);
-            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixColumnHeader, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixColumnHeader, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TablixColumnHeader();
             }), null);
-            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixRowHeader, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixRowHeader, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TablixRowHeader();
             }), null);
-            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixBodyRowCells, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(C1.Win.C1Ssrs.RplReader.Recs.TablixRow.c_TablixBodyRowCells, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TablixBodyRowCells();
             }), null);
@@ -589,7 +589,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     ///     <item>TablixRow records</item>
     /// </list>
     /// </remarks>
-    public class TablixStructure : C1Ssrs.RplReader.RplRecords.RplRec
+    public class TablixStructure : C1Ssrs.RplReader.Recs.RplRec
     {
         #region Constants
 

@@ -3,7 +3,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
     /// <summary>
     /// Represents a TextRun element.
     /// </summary>
-    public class TextRun : C1Ssrs.RplReader.RplRecords.RplContainerRec
+    public class TextRun : C1Ssrs.RplReader.Recs.RplContainerRec
     {
         #region Constants
 
@@ -24,7 +24,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         static TextRun()
         {
             ChildTable = new RecTable();
-            ChildTable.Add(c_ElementProperties, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ElementProperties, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.TextRunProperties();
             }), null);
@@ -52,7 +52,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         }
 
         /// <summary>
-        /// The offset, in bytes from the start of the report, of this text run. The offset points to the start of the containing <see cref="C1Ssrs.RplReader.RplRecords.RplRec.RecType"/> member.
+        /// The offset, in bytes from the start of the report, of this text run. The offset points to the start of the containing <see cref="C1Ssrs.RplReader.Recs.RplRec.RecType"/> member.
         /// </summary>
         /// <remarks>
         /// This property gets initialized correctly only if the TextRun record is directly under a RichTextBox, and its

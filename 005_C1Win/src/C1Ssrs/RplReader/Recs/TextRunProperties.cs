@@ -91,64 +91,64 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
         {
             // This table holds no base class entries; a text run has only the keys listed here.
             ChildTable = new C1Ssrs.RplReader.Recs.RecTable();
-            ChildTable.Add(c_UniqueName, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_UniqueName, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_ID, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ID, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
             // Style is parsed as an ElementStyle record, which may carry nested style records
             // rather than a single value.
-            ChildTable.Add(c_Style, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Style, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.ElementStyle();
             }), null);
             // Markup defaults to MarkupType.None when the stream omits it.
-            ChildTable.Add(c_Markup, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Markup, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.MarkupType>();
             }), C1Ssrs.RplReader.Recs.MarkupType.None);
-            ChildTable.Add(c_Label, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Label, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_ToolTip, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ToolTip, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_Value, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Value, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_ActionInfo, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ActionInfo, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.ActionInfo();
             }), null);
-            ChildTable.Add(c_Formula, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_Formula, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.StringRec();
             }), null);
-            ChildTable.Add(c_ProcessedWithError, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ProcessedWithError, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.EnumRec<C1Ssrs.RplReader.Recs.ByteBool>();
             }), C1Ssrs.RplReader.Recs.ByteBool.False);
             // The geometry values default to 0f, so an absent position or size reads as zero
             // rather than unknown.
-            ChildTable.Add(c_ContentTop, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentTop, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentLeft, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentLeft, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentWidth, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentWidth, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
-            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.RplRecords.CreateRplRec(() =>
+            ChildTable.Add(c_ContentHeight, new C1Ssrs.RplReader.Recs.CreateRplRec(() =>
             {
                 return new C1Ssrs.RplReader.Recs.FloatRec();
             }), 0f);
