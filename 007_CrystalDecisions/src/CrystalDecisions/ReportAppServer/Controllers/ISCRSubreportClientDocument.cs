@@ -10,7 +10,7 @@ namespace CrystalDecisions.ReportAppServer.Controllers
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier, Guid("53AB8A82-8CB8-4E6E-A57B-F25C270E535A")]
+    [Guid("53AB8A82-8CB8-4E6E-A57B-F25C270E535A")]
     [ComImport]
     public interface ISCRSubreportClientDocument
     {

@@ -2,14 +2,12 @@
  * Names the locale codes passed to the COM reporting model, such as the locale argument of
  * ISCRField's LongName indexer. The values follow the Windows locale identifier layout: the
  * primary language sits in the low ten bits and the sublanguage in the bits above them. Several
- * names share one value. TypeIdentifier with a scope GUID and a full name lets the runtime treat
- * this enum as equivalent to other copies declared with the same pair.
+ * names share one value.
  */
 namespace CrystalDecisions.ReportAppServer.DataDefModel
 {
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CeLocale")]
     public enum CeLocale
     {
         /// <summary>

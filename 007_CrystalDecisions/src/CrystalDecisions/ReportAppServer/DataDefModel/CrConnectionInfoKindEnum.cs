@@ -7,7 +7,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System;
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CrConnectionInfoKindEnum"), Guid("AD5C0FA1-A4B7-4207-8B8F-DD5CF091F517")]
+    [Guid("AD5C0FA1-A4B7-4207-8B8F-DD5CF091F517")]
     public enum CrConnectionInfoKindEnum
     {
         crConnectionInfoKindBICS = 9,

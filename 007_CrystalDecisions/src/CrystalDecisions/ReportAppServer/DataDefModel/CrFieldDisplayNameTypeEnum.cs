@@ -7,7 +7,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System;
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CrFieldDisplayNameTypeEnum"), Guid("9CDC8842-E43E-11D3-90CC-00A0C9E71419")]
+    [Guid("9CDC8842-E43E-11D3-90CC-00A0C9E71419")]
     public enum CrFieldDisplayNameTypeEnum
     {
         crFieldDisplayNameDescription = 3,

@@ -7,7 +7,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System;
     using System.Runtime.InteropServices;
 
-    [Guid("78F74B34-14AE-11D4-9DFC-00902741EE80"), TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CrFieldKindEnum")]
+    [Guid("78F74B34-14AE-11D4-9DFC-00902741EE80")]
     public enum CrFieldKindEnum
     {
         crFieldKindDBField = 1,

@@ -7,7 +7,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System;
     using System.Runtime.InteropServices;
 
-    [Guid("48F376C9-3E12-11D3-9169-00902741EE7C"), TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CrSortDirectionEnum")]
+    [Guid("48F376C9-3E12-11D3-9169-00902741EE7C")]
     public enum CrSortDirectionEnum
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System;
     using System.Runtime.InteropServices;
 
-    [Guid("CAF5FB46-4061-11D3-9169-00902741EE7C"), TypeIdentifier("9b2f3e7b-8d45-47e8-95d3-3a9c1b22437f", "CrystalDecisions.ReportAppServer.DataDefModel.CrTableJoinTypeEnum")]
+    [Guid("CAF5FB46-4061-11D3-9169-00902741EE7C")]
     public enum CrTableJoinTypeEnum
     {
         crTableJoinTypeAdvance = 9,

@@ -3,7 +3,7 @@
 namespace CrystalDecisions.ReportAppServer.DataDefModel
 {
 
-	[System.Runtime.InteropServices.Guid("FD51A72E-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("FD51A72E-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRFields : System.Collections.IEnumerable
 	{
 		
@@ -28,7 +28,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("FD51A73C-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("FD51A73C-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRGroup
 	{
 		[System.Runtime.InteropServices.DispId(1)]
@@ -42,7 +42,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("86ACA0B5-3E06-11D3-9169-00902741EE7C"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("86ACA0B5-3E06-11D3-9169-00902741EE7C"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRSort
 	{
 		[System.Runtime.InteropServices.DispId(1)]
@@ -64,7 +64,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("C64E46E4-405D-11D3-9169-00902741EE7C"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("C64E46E4-405D-11D3-9169-00902741EE7C"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRSorts : System.Collections.IEnumerable
 	{
 		
@@ -87,7 +87,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("FD51A71F-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("FD51A71F-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRTable
 	{
 		[System.Runtime.InteropServices.DispId(1)]
@@ -117,7 +117,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("FD51A723-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport(), System.Runtime.InteropServices.TypeIdentifier()]
+	[System.Runtime.InteropServices.Guid("FD51A723-3F89-11D3-A682-000000000000"), System.Runtime.InteropServices.ComImport()]
 	public interface ISCRTableLink
 	{
 		[System.Runtime.InteropServices.DispId(1)]

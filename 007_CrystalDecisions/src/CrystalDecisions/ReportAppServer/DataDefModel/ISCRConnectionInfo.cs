@@ -8,7 +8,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [TypeIdentifier, Guid("FD51A713-3F89-11D3-A682-000000000000")]
+    [Guid("FD51A713-3F89-11D3-A682-000000000000")]
     [ComImport]
     public interface ISCRConnectionInfo
     {

@@ -9,10 +9,9 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// ComImport with this Guid binds the interface to the COM interface of that id, and an
-    /// argument-less TypeIdentifier makes the runtime match other copies by the same Guid.
+    /// ComImport with this Guid binds the interface to the COM interface of that id.
     /// </summary>
-    [Guid("86ACA0B1-3E06-11D3-9169-00902741EE7C"), ComImport, TypeIdentifier]
+    [Guid("86ACA0B1-3E06-11D3-9169-00902741EE7C"), ComImport]
     public interface ISCRDataDefinition
     {
         [DispId(2)]

@@ -8,7 +8,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeIdentifier, Guid("86ACA0B9-3E06-11D3-9169-00902741EE7C")]
+    [ComImport, Guid("86ACA0B9-3E06-11D3-9169-00902741EE7C")]
     public interface ISCRField
     {
         [DispId(3)]

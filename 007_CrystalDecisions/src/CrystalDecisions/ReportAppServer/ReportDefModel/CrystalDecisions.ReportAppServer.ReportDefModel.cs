@@ -3,7 +3,7 @@
 namespace CrystalDecisions.ReportAppServer.ReportDefModel
 {
 
-	[System.Runtime.InteropServices.Guid("2478B9D6-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrAlignmentEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9D6-4173-11D3-9D7E-00902741EE80")]
 	public enum CrAlignmentEnum : int
 	{
 
@@ -21,19 +21,19 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9D9-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrCurrencySymbolTypeEnum")]
-	public enum CrCurrencySymbolTypeEnum : int
+	[System.Runtime.InteropServices.Guid("2478B9D9-4173-11D3-9D7E-00902741EE80")]
+	public enum CrCurrencySymbolFormatEnum : int
 	{
 
-		crCurrencySymbolTypeNoSymbol = 0,
+		crCurrencySymbolFormatNoSymbol = 0,
 
-		crCurrencySymbolTypeFixedSymbol = 1,
+		crCurrencySymbolFormatFixedSymbol = 1,
 
-		crCurrencySymbolTypeFloatingSymbol = 2
+		crCurrencySymbolFormatFloatingSymbol = 2
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9DD-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrDayFormatEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9DD-4173-11D3-9D7E-00902741EE80")]
 	public enum CrDayFormatEnum : int
 	{
 
@@ -45,7 +45,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9DE-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrDateTimeOrderEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9DE-4173-11D3-9D7E-00902741EE80")]
 	public enum CrDateTimeOrderEnum : int
 	{
 
@@ -59,7 +59,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9DB-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrYearFormatEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9DB-4173-11D3-9D7E-00902741EE80")]
 	public enum CrYearFormatEnum : int
 	{
 
@@ -71,7 +71,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9DC-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrMonthFormatEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9DC-4173-11D3-9D7E-00902741EE80")]
 	public enum CrMonthFormatEnum : int
 	{
 
@@ -87,7 +87,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("266EC93C-6516-47A4-89FE-D2E883AC981D"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrDateOrderEnum")]
+	[System.Runtime.InteropServices.Guid("266EC93C-6516-47A4-89FE-D2E883AC981D")]
 	public enum CrDateOrderEnum : int
 	{
 
@@ -99,7 +99,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("DF08A94C-F047-4066-96D5-0E079E97942A"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrDayOfWeekTypeEnum")]
+	[System.Runtime.InteropServices.Guid("DF08A94C-F047-4066-96D5-0E079E97942A")]
 	public enum CrDayOfWeekTypeEnum : int
 	{
 
@@ -111,17 +111,19 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("B2197A9A-3725-4484-BBB3-162CC161AA4C"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrDayOfWeekPositionEnum")]
+	[System.Runtime.InteropServices.Guid("B2197A9A-3725-4484-BBB3-162CC161AA4C")]
 	public enum CrDayOfWeekPositionEnum : int
 	{
 
 		crDayOfWeekPositionLeading = 0,
 
-		crDayOfWeekPositionTrailing = 1
+		crDayOfWeekPositionTrailing = 1,
+
+		crDayOfWeekPositionBeforeDate = crDayOfWeekPositionLeading
 	}
 
 
-	[System.Runtime.InteropServices.Guid("A2D6DCDD-EC22-4983-944B-0CD13251B73F"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrAMPMFormatEnum")]
+	[System.Runtime.InteropServices.Guid("A2D6DCDD-EC22-4983-944B-0CD13251B73F")]
 	public enum CrAMPMFormatEnum : int
 	{
 
@@ -131,7 +133,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("5D8199D6-F88C-4749-8A6A-10953FD89946"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrHourFormatEnum")]
+	[System.Runtime.InteropServices.Guid("5D8199D6-F88C-4749-8A6A-10953FD89946")]
 	public enum CrHourFormatEnum : int
 	{
 
@@ -143,7 +145,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("DA3677DD-9687-4318-8914-B512E4EF5815"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrMinuteFormatEnum")]
+	[System.Runtime.InteropServices.Guid("DA3677DD-9687-4318-8914-B512E4EF5815")]
 	public enum CrMinuteFormatEnum : int
 	{
 
@@ -155,7 +157,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("605D2FFC-FEA5-4CC6-ADE8-A943D401B759"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrSecondFormatEnum")]
+	[System.Runtime.InteropServices.Guid("605D2FFC-FEA5-4CC6-ADE8-A943D401B759")]
 	public enum CrSecondFormatEnum : int
 	{
 
@@ -167,7 +169,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("AFFDC10D-6179-4F23-821C-F295DED03AEF"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrTimeBaseEnum")]
+	[System.Runtime.InteropServices.Guid("AFFDC10D-6179-4F23-821C-F295DED03AEF")]
 	public enum CrTimeBaseEnum : int
 	{
 
@@ -177,7 +179,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9D7-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrNegativeTypeEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9D7-4173-11D3-9D7E-00902741EE80")]
 	public enum CrNegativeTypeEnum : int
 	{
 
@@ -191,7 +193,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("B2A0067A-1D7B-4714-ACFF-A7D1B0F916F2"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrPaperSizeEnum")]
+	[System.Runtime.InteropServices.Guid("B2A0067A-1D7B-4714-ACFF-A7D1B0F916F2")]
 	public enum CrPaperSizeEnum : int
 	{
 
@@ -283,7 +285,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("B37E6C76-751A-43B9-B270-D20F856BD658"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrPaperOrientationEnum")]
+	[System.Runtime.InteropServices.Guid("B37E6C76-751A-43B9-B270-D20F856BD658")]
 	public enum CrPaperOrientationEnum : int
 	{
 
@@ -295,7 +297,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("8812689C-B3CD-4F8F-808D-952DB2BD7E6D"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrParagraphElementKindEnum")]
+	[System.Runtime.InteropServices.Guid("8812689C-B3CD-4F8F-808D-952DB2BD7E6D")]
 	public enum CrParagraphElementKindEnum : int
 	{
 
@@ -309,7 +311,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("2478B9D5-4173-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrLineStyleEnum")]
+	[System.Runtime.InteropServices.Guid("2478B9D5-4173-11D3-9D7E-00902741EE80")]
 	public enum CrLineStyleEnum : int
 	{
 
@@ -325,7 +327,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("6B73ABF1-BD95-11D3-A67A-00902771E565"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrReportObjectKindEnum")]
+	[System.Runtime.InteropServices.Guid("6B73ABF1-BD95-11D3-A67A-00902771E565")]
 	public enum CrReportObjectKindEnum : int
 	{
 
@@ -359,7 +361,7 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
 	}
 
 
-	[System.Runtime.InteropServices.Guid("982A0633-415D-11D3-9D7E-00902741EE80"), System.Runtime.InteropServices.TypeIdentifier("bf40b97d-06ea-4ab1-91de-18cb29a2b25a", "CrystalDecisions.ReportAppServer.ReportDefModel.CrAreaSectionKindEnum")]
+	[System.Runtime.InteropServices.Guid("982A0633-415D-11D3-9D7E-00902741EE80")]
 	public enum CrAreaSectionKindEnum : int
 	{
 
