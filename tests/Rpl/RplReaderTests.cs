@@ -15,10 +15,10 @@ namespace Tests.Rpl
         private readonly MemoryStream _ms = new MemoryStream();
         private readonly BinaryWriter _w;
 
-        public RplBytes(byte major, byte minor)
+        public RplBytes(byte major, byte minor, int build = 0)
         {
             _w = new BinaryWriter(_ms, Encoding.Unicode);
-            S("RPLIF").B(major, minor).I(0);
+            S("RPLIF").B(major, minor).I(build);
         }
 
         public long Pos { get { return _ms.Position; } }
@@ -133,9 +133,9 @@ namespace Tests.Rpl
         }
 
         [Fact]
-        public void ReadPage_Rpl103_ReadsBodyAndPageWithHeader()
+        public void ReadPage_Rpl1031_ReadsBodyAndPageWithHeader()
         {
-            var w = new RplBytes(10, 3).B(0x00, 0x02, 0xFF);
+            var w = new RplBytes(10, 3, 1).B(0x00, 0x02, 0xFF);
             long page = w.Pos; w.B(0x13);
             long area = w.Pos; w.B(0x14);
             long body = w.Pos; w.B(0x06);

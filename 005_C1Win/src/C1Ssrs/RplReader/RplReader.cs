@@ -11,6 +11,7 @@ namespace C1.Win.C1Ssrs.RplReader
     {
         const string c_Prefix = "RPLIF";
         private static readonly System.Version c_RPL_10_3 = new System.Version("10.3.0");
+        private static readonly System.Version c_RPL_10_3_1 = new System.Version("10.3.1");
         private static readonly System.Version c_RPL_10_6 = new System.Version("10.6.0");
 
         private System.Version _version;
@@ -179,7 +180,7 @@ namespace C1.Win.C1Ssrs.RplReader
                 long thisPageOffset = this.Offset;
 
                 PageContentBase page;
-                if (_version == c_RPL_10_3)
+                if (_version == c_RPL_10_3 || _version == c_RPL_10_3_1)
                     page = new PageContent_10_3();
                 else if (_version == c_RPL_10_6)
                     page = new PageContent_10_6();
