@@ -39,8 +39,8 @@ namespace Overlay.Framework
 			{
 				StyleState copy = (StyleState) this.MemberwiseClone();
 				copy.Fill = this.Fill.Clone();
-				copy.Border = this.Border.a();
-				copy.Border.a(owner);
+				copy.Border = this.Border.Clone();
+				copy.Border.SetOwner(owner);
 				if (this.LeftBox != null)
 				{
 					copy.LeftBox = this.LeftBox.CloneStyle();
@@ -94,9 +94,9 @@ namespace Overlay.Framework
 		static BoxStyle()
 		{
 			Default = new BoxStyle(null);
-			Default.Font(SystemFonts.MessageBoxFont);
-			Default.BackBrush(SystemBrushes.WindowText);
-			Default.IsReadOnly(true);
+			Default.Font = SystemFonts.MessageBoxFont;
+			Default.BackBrush = SystemBrushes.WindowText;
+			Default.IsReadOnly = true;
 			float[][] matrixItems = new float[][] { new float[]{ 0.2125f, 0.2125f, 0.2125f, 0f, 0f }, new float[]{ 0.2577f, 0.2577f, 0.2577f, 0f, 0f }, new float[]{ 0.0361f, 0.0361f, 0.0361f, 0f, 0f }, new float[]{ 0f, 0f, 0f, 1f, 0f }, new float[]{ 0.38f, 0.38f, 0.38f, 0f, 1f } };
 			ColorMatrix colorMatrix = new ColorMatrix(matrixItems);
 			DisabledImageAttributes = new ImageAttributes();
@@ -117,29 +117,29 @@ namespace Overlay.Framework
 		{
 		}
 
-		public string Name()
+		public string Name { get
 		{
 			return this.name;
 		}
 
-		public void Name(string value)
+		set
 		{
 			this.name = value;
-		}
+		} }
 
-		public bool IsReadOnly()
+		public bool IsReadOnly { get
 		{
 			return false;
 		}
 
-		public void IsReadOnly(bool value)
+		set
 		{
-		}
+		} }
 
-		internal object Content()
+		internal object Content { get
 		{
 			return this.content;
-		}
+		} }
 
 		private StyleState EnsureState()
 		{
@@ -150,12 +150,12 @@ namespace Overlay.Framework
 			return this.state;
 		}
 
-		public Font Font()
+		public Font Font { get
 		{
 			return this.font;
 		}
 
-		public void Font(Font value)
+		set
 		{
 			if (this.font != value)
 			{
@@ -169,9 +169,9 @@ namespace Overlay.Framework
 					this.fontDescent = (int) ((value.Height * ratio) + 0.5f);
 				}
 			}
-		}
+		} }
 
-		public Brush FillBrush()
+		public Brush FillBrush { get
 		{
 			if (this.state == null)
 			{
@@ -180,15 +180,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetBrush();
 		}
 
-		public void FillBrush(Brush value)
+		set
 		{
-			if (this.FillBrush() != value)
+			if (this.FillBrush != value)
 			{
 				this.EnsureState().Fill.SetBrush(value);
 			}
-		}
+		} }
 
-		public Image BackImage()
+		public Image BackImage { get
 		{
 			if (this.state == null)
 			{
@@ -197,41 +197,41 @@ namespace Overlay.Framework
 			return this.state.BackImage;
 		}
 
-		public void BackImage(Image value)
+		set
 		{
-			if (this.BackImage() != value)
+			if (this.BackImage != value)
 			{
 				this.EnsureState().BackImage = value;
 			}
-		}
+		} }
 
-		public LevelKind ImagePlacement()
+		public LevelKind ImagePlacement { get
 		{
 			return this.imagePlacement;
 		}
 
-		public void ImagePlacement(LevelKind value)
+		set
 		{
 			if (this.imagePlacement != value)
 			{
 				this.imagePlacement = value;
 			}
-		}
+		} }
 
-		public SlotKind ImageLayout()
+		public SlotKind ImageLayout { get
 		{
 			return this.imageLayout;
 		}
 
-		public void ImageLayout(SlotKind value)
+		set
 		{
 			if (this.imageLayout != value)
 			{
 				this.imageLayout = value;
 			}
-		}
+		} }
 
-		public Brush BackBrush()
+		public Brush BackBrush { get
 		{
 			if (this.state == null)
 			{
@@ -240,15 +240,15 @@ namespace Overlay.Framework
 			return this.state.BackBrush;
 		}
 
-		public void BackBrush(Brush value)
+		set
 		{
-			if (this.BackBrush() != value)
+			if (this.BackBrush != value)
 			{
 				this.EnsureState().BackBrush = value;
 			}
-		}
+		} }
 
-		public Brush ForeBrush()
+		public Brush ForeBrush { get
 		{
 			if (this.state == null)
 			{
@@ -257,138 +257,138 @@ namespace Overlay.Framework
 			return this.state.ForeBrush;
 		}
 
-		public void ForeBrush(Brush value)
+		set
 		{
-			if (this.ForeBrush() != value)
+			if (this.ForeBrush != value)
 			{
 				this.EnsureState().ForeBrush = value;
 			}
-		}
+		} }
 
-		public Padding2 Margin()
+		public Padding2 Margin { get
 		{
 			return this.margin;
 		}
 
-		public void Margin(Padding2 value)
+		set
 		{
-			if (Padding2.a(this.margin, value))
+			if (Padding2.AreDifferent(this.margin, value))
 			{
 				this.margin = value;
 			}
-		}
+		} }
 
-		internal Padding2 ResolvedMargin()
+		internal Padding2 ResolvedMargin { get
 		{
 			Padding2 result = this.margin;
 			if (this.rightToLeft)
 			{
-				result.d();
+				result.Mirror();
 			}
 			return result;
-		}
+		} }
 
-		public Padding2 BorderSpacing()
+		public Padding2 BorderSpacing { get
 		{
 			if (this.state == null)
 			{
-				return Padding2.a();
+				return Padding2.Empty;
 			}
 			return this.state.BorderSpacing;
 		}
 
-		public void BorderSpacing(Padding2 value)
+		set
 		{
-			if (Padding2.a(this.BorderSpacing(), value))
+			if (Padding2.AreDifferent(this.BorderSpacing, value))
 			{
 				this.EnsureState().BorderSpacing = value;
 			}
-		}
+		} }
 
-		public Color ForeColor()
+		public Color ForeColor { get
 		{
-			return GetBrushColor(this.ForeBrush());
+			return GetBrushColor(this.ForeBrush);
 		}
 
-		public void ForeColor(Color value)
+		set
 		{
-			this.ForeBrush(CreateBrush(value));
-		}
+			this.ForeBrush = CreateBrush(value);
+		} }
 
-		public BorderPainter Border()
+		public BorderPainter Border { get
 		{
 			return this.EnsureState().Border;
 		}
 
-		public void Border(BorderPainter value)
+		set
 		{
 			if (this.EnsureState().Border != value)
 			{
 				this.EnsureState().Border = value;
 				if (value != null)
 				{
-					value.a(this);
+					value.SetOwner(this);
 				}
 			}
-		}
+		} }
 
-		public Corners Corners()
+		public Corners Corners { get
 		{
 			return this.corners;
 		}
 
-		public void Corners(Corners value)
+		set
 		{
-			if (Overlay.Framework.Corners.a(this.corners, value))
+			if (Overlay.Framework.Corners.AreDifferent(this.corners, value))
 			{
 				this.corners = value;
 			}
-		}
+		} }
 
-		public bool AntiAlias()
+		public bool AntiAlias { get
 		{
 			return this.antiAlias;
 		}
 
-		public void AntiAlias(bool value)
+		set
 		{
 			if (this.antiAlias != value)
 			{
 				this.antiAlias = value;
 			}
-		}
+		} }
 
-		public Padding2 Padding()
+		public Padding2 Padding { get
 		{
 			return this.padding;
 		}
 
-		public void Padding(Padding2 value)
+		set
 		{
-			if (Padding2.a(this.padding, value))
+			if (Padding2.AreDifferent(this.padding, value))
 			{
 				this.padding = value;
 			}
-		}
+		} }
 
-		internal Padding2 ResolvedPadding()
+		internal Padding2 ResolvedPadding { get
 		{
 			Padding2 result = this.padding;
 			if (this.rightToLeft)
 			{
-				result.d();
+				result.Mirror();
 			}
 			return result;
-		}
+		} }
 
-		public bool Clipping()
+		public bool Clipping { get
 		{
 			return (this.textFormat & TextFormatFlags.NoClipping) == TextFormatFlags.Default;
 		}
 
-		public void Clipping(bool value)
+		set
 		{
-			if (this.Clipping() != value)
+			if (this.Clipping != value)
 			{
 				if (value)
 				{
@@ -399,16 +399,16 @@ namespace Overlay.Framework
 					this.textFormat |= TextFormatFlags.NoClipping;
 				}
 			}
-		}
+		} }
 
-		public bool PaddingEnabled()
+		public bool PaddingEnabled { get
 		{
 			return (this.textFormat & TextFormatFlags.NoPadding) == TextFormatFlags.Default;
 		}
 
-		public void PaddingEnabled(bool value)
+		set
 		{
-			if (this.PaddingEnabled() != value)
+			if (this.PaddingEnabled != value)
 			{
 				if (value)
 				{
@@ -419,14 +419,14 @@ namespace Overlay.Framework
 					this.textFormat |= TextFormatFlags.NoPadding;
 				}
 			}
-		}
+		} }
 
-		internal bool RightToLeft()
+		internal bool RightToLeft { get
 		{
 			return this.rightToLeft;
 		}
 
-		internal void RightToLeft(bool value)
+		set
 		{
 			if (this.rightToLeft != value)
 			{
@@ -451,14 +451,14 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public ItemKind HorizontalAlign()
+		public ItemKind HorizontalAlign { get
 		{
 			return this.horizontalAlign;
 		}
 
-		public void HorizontalAlign(ItemKind value)
+		set
 		{
 			if (this.horizontalAlign != value)
 			{
@@ -514,14 +514,14 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public ItemKind VerticalAlign()
+		public ItemKind VerticalAlign { get
 		{
 			return this.verticalAlign;
 		}
 
-		public void VerticalAlign(ItemKind value)
+		set
 		{
 			if (this.verticalAlign != value)
 			{
@@ -549,40 +549,40 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public LevelKind BackgroundPlacement()
+		public LevelKind BackgroundPlacement { get
 		{
 			return this.backgroundPlacement;
 		}
 
-		public void BackgroundPlacement(LevelKind value)
+		set
 		{
 			if (this.backgroundPlacement != value)
 			{
 				this.backgroundPlacement = value;
 			}
-		}
+		} }
 
-		public SlotKind BackgroundLayout()
+		public SlotKind BackgroundLayout { get
 		{
 			return this.backgroundLayout;
 		}
 
-		public void BackgroundLayout(SlotKind value)
+		set
 		{
 			if (this.backgroundLayout != value)
 			{
 				this.backgroundLayout = value;
 			}
-		}
+		} }
 
-		public bool WordWrap()
+		public bool WordWrap { get
 		{
 			return this.wordWrap;
 		}
 
-		public void WordWrap(bool value)
+		set
 		{
 			if (this.wordWrap != value)
 			{
@@ -599,14 +599,14 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public StringTrimming Trimming()
+		public StringTrimming Trimming { get
 		{
 			return this.trimming;
 		}
 
-		public void Trimming(StringTrimming value)
+		set
 		{
 			if (this.trimming != value)
 			{
@@ -650,14 +650,14 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public string FormatString()
+		public string FormatString { get
 		{
 			return this.formatString;
 		}
 
-		public void FormatString(string value)
+		set
 		{
 			if (value == null)
 			{
@@ -667,35 +667,35 @@ namespace Overlay.Framework
 			{
 				this.formatString = value;
 			}
-		}
+		} }
 
-		public int WrapWidth()
+		public int WrapWidth { get
 		{
 			return this.wrapWidth;
 		}
 
-		public void WrapWidth(int value)
+		set
 		{
 			if (this.wrapWidth != value)
 			{
 				this.wrapWidth = value;
 			}
-		}
+		} }
 
-		public Size MinimumSize()
+		public Size MinimumSize { get
 		{
 			return this.minimumSize;
 		}
 
-		public void MinimumSize(Size value)
+		set
 		{
 			if (this.minimumSize != value)
 			{
 				this.minimumSize = value;
 			}
-		}
+		} }
 
-		public int Width()
+		public int Width { get
 		{
 			if (this.state == null)
 			{
@@ -704,15 +704,15 @@ namespace Overlay.Framework
 			return this.state.Width;
 		}
 
-		public void Width(int value)
+		set
 		{
-			if (this.Width() != value)
+			if (this.Width != value)
 			{
 				this.EnsureState().Width = value;
 			}
-		}
+		} }
 
-		public int Height()
+		public int Height { get
 		{
 			if (this.state == null)
 			{
@@ -721,28 +721,28 @@ namespace Overlay.Framework
 			return this.state.Height;
 		}
 
-		public void Height(int value)
+		set
 		{
-			if (this.Height() != value)
+			if (this.Height != value)
 			{
 				this.EnsureState().Height = value;
 			}
-		}
+		} }
 
-		public Cursor Cursor()
+		public Cursor Cursor { get
 		{
 			return this.cursor;
 		}
 
-		public void Cursor(Cursor value)
+		set
 		{
 			if (this.cursor != value)
 			{
 				this.cursor = value;
 			}
-		}
+		} }
 
-		public HotkeyPrefix KeyPrefix()
+		public HotkeyPrefix KeyPrefix { get
 		{
 			if ((this.textFormat & TextFormatFlags.NoPrefix) != TextFormatFlags.Default)
 			{
@@ -758,9 +758,9 @@ namespace Overlay.Framework
 			}
 		}
 
-		public void KeyPrefix(HotkeyPrefix value)
+		set
 		{
-			if (this.KeyPrefix() != value)
+			if (this.KeyPrefix != value)
 			{
 				switch (value)
 				{
@@ -784,22 +784,22 @@ namespace Overlay.Framework
 					}
 				}
 			}
-		}
+		} }
 
-		public ThreeWayKind TextOrientation()
+		public ThreeWayKind TextOrientation { get
 		{
 			return this.textOrientation;
 		}
 
-		public void TextOrientation(ThreeWayKind value)
+		set
 		{
 			if (value != this.textOrientation)
 			{
 				this.textOrientation = value;
 			}
-		}
+		} }
 
-		public BoxStyle LeftBox()
+		public BoxStyle LeftBox { get
 		{
 			if (this.state == null)
 			{
@@ -808,15 +808,15 @@ namespace Overlay.Framework
 			return this.state.LeftBox;
 		}
 
-		public void LeftBox(BoxStyle value)
+		set
 		{
-			if (this.LeftBox() != value)
+			if (this.LeftBox != value)
 			{
 				this.EnsureState().LeftBox = value;
 			}
-		}
+		} }
 
-		public BoxStyle TopBox()
+		public BoxStyle TopBox { get
 		{
 			if (this.state == null)
 			{
@@ -825,15 +825,15 @@ namespace Overlay.Framework
 			return this.state.TopBox;
 		}
 
-		public void TopBox(BoxStyle value)
+		set
 		{
-			if (this.TopBox() != value)
+			if (this.TopBox != value)
 			{
 				this.EnsureState().TopBox = value;
 			}
-		}
+		} }
 
-		public BoxStyle RightBox()
+		public BoxStyle RightBox { get
 		{
 			if (this.state == null)
 			{
@@ -842,15 +842,15 @@ namespace Overlay.Framework
 			return this.state.RightBox;
 		}
 
-		public void RightBox(BoxStyle value)
+		set
 		{
-			if (this.RightBox() != value)
+			if (this.RightBox != value)
 			{
 				this.EnsureState().RightBox = value;
 			}
-		}
+		} }
 
-		public BoxStyle BottomBox()
+		public BoxStyle BottomBox { get
 		{
 			if (this.state == null)
 			{
@@ -859,38 +859,38 @@ namespace Overlay.Framework
 			return this.state.BottomBox;
 		}
 
-		public void BottomBox(BoxStyle value)
+		set
 		{
-			if (this.BottomBox() != value)
+			if (this.BottomBox != value)
 			{
 				this.EnsureState().BottomBox = value;
 			}
-		}
+		} }
 
-		public bool IsOpaque()
+		public bool IsOpaque { get
 		{
 			return this.isOpaque;
 		}
 
-		public void IsOpaque(bool value)
+		set
 		{
 			if (this.isOpaque != value)
 			{
 				this.isOpaque = value;
 			}
-		}
+		} }
 
-		public Color BackColor()
+		public Color BackColor { get
 		{
-			return GetBrushColor(this.BackBrush());
+			return GetBrushColor(this.BackBrush);
 		}
 
-		public void BackColor(Color value)
+		set
 		{
-			this.BackBrush(CreateBrush(value));
-		}
+			this.BackBrush = CreateBrush(value);
+		} }
 
-		public Color FillColor()
+		public Color FillColor { get
 		{
 			if (this.state == null)
 			{
@@ -899,15 +899,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetStartColor();
 		}
 
-		public void FillColor(Color value)
+		set
 		{
-			if (this.FillColor() != value)
+			if (this.FillColor != value)
 			{
 				this.EnsureState().Fill.SetStartColor(value);
 			}
-		}
+		} }
 
-		public SixWayKind FillMode()
+		public SixWayKind FillMode { get
 		{
 			if (this.state == null)
 			{
@@ -916,15 +916,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetGradientStyle();
 		}
 
-		public void FillMode(SixWayKind value)
+		set
 		{
-			if (this.FillMode() != value)
+			if (this.FillMode != value)
 			{
 				this.EnsureState().Fill.SetGradientStyle(value);
 			}
-		}
+		} }
 
-		public Blend FillBlend()
+		public Blend FillBlend { get
 		{
 			if (this.state == null)
 			{
@@ -933,15 +933,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetBlend();
 		}
 
-		public void FillBlend(Blend value)
+		set
 		{
-			if (this.FillBlend() != value)
+			if (this.FillBlend != value)
 			{
 				this.EnsureState().Fill.SetBlend(value);
 			}
-		}
+		} }
 
-		public ColorBlend FillColorBlend()
+		public ColorBlend FillColorBlend { get
 		{
 			if (this.state == null)
 			{
@@ -950,15 +950,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetColorBlend();
 		}
 
-		public void FillColorBlend(ColorBlend value)
+		set
 		{
-			if (this.FillColorBlend() != value)
+			if (this.FillColorBlend != value)
 			{
 				this.EnsureState().Fill.SetColorBlend(value);
 			}
-		}
+		} }
 
-		public Point GradientCenter()
+		public Point GradientCenter { get
 		{
 			if (this.state == null)
 			{
@@ -967,15 +967,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetCenterPoint();
 		}
 
-		public void GradientCenter(Point value)
+		set
 		{
-			if (this.GradientCenter() != value)
+			if (this.GradientCenter != value)
 			{
 				this.EnsureState().Fill.SetCenterPoint(value);
 			}
-		}
+		} }
 
-		public Color GradientEndColor()
+		public Color GradientEndColor { get
 		{
 			if (this.state == null)
 			{
@@ -984,15 +984,15 @@ namespace Overlay.Framework
 			return this.state.Fill.GetEndColor();
 		}
 
-		public void GradientEndColor(Color value)
+		set
 		{
-			if (this.GradientEndColor() != value)
+			if (this.GradientEndColor != value)
 			{
 				this.EnsureState().Fill.SetEndColor(value);
 			}
-		}
+		} }
 
-		public bool FillEnabled()
+		public bool FillEnabled { get
 		{
 			if (this.state == null)
 			{
@@ -1001,13 +1001,13 @@ namespace Overlay.Framework
 			return this.state.Fill.GetGammaCorrection();
 		}
 
-		public void FillEnabled(bool value)
+		set
 		{
-			if (this.FillEnabled() != value)
+			if (this.FillEnabled != value)
 			{
 				this.EnsureState().Fill.SetGammaCorrection(value);
 			}
-		}
+		} }
 
 		internal void AttachRenderCache(StyleContext value)
 		{
@@ -1018,21 +1018,21 @@ namespace Overlay.Framework
 		{
 			if (!this.rightToLeft)
 			{
-				bounds = this.margin.a(bounds);
+				bounds = this.margin.Inflate(bounds);
 				if (this.state != null)
 				{
-					bounds = this.state.BorderSpacing.a(bounds);
+					bounds = this.state.BorderSpacing.Inflate(bounds);
 				}
-				bounds = this.padding.a(bounds);
+				bounds = this.padding.Inflate(bounds);
 			}
 			else
 			{
-				bounds = this.margin.d(bounds);
+				bounds = this.margin.InflateMirrored(bounds);
 				if (this.state != null)
 				{
-					bounds = this.state.BorderSpacing.d(bounds);
+					bounds = this.state.BorderSpacing.InflateMirrored(bounds);
 				}
-				bounds = this.padding.d(bounds);
+				bounds = this.padding.InflateMirrored(bounds);
 			}
 			return bounds;
 		}
@@ -1044,32 +1044,32 @@ namespace Overlay.Framework
 
 		internal Size ExpandSize(int width, int height)
 		{
-			width += this.margin.i() + this.padding.i();
-			height += this.margin.e() + this.padding.e();
+			width += this.margin.Horizontal + this.padding.Horizontal;
+			height += this.margin.Vertical + this.padding.Vertical;
 			if (this.state != null)
 			{
-				width += this.state.BorderSpacing.i();
-				height += this.state.BorderSpacing.e();
+				width += this.state.BorderSpacing.Horizontal;
+				height += this.state.BorderSpacing.Vertical;
 			}
 			return new Size(width, height);
 		}
 
 		internal int ExpandWidth(int width)
 		{
-			width += this.margin.i() + this.padding.i();
+			width += this.margin.Horizontal + this.padding.Horizontal;
 			if (this.state != null)
 			{
-				width += this.state.BorderSpacing.i();
+				width += this.state.BorderSpacing.Horizontal;
 			}
 			return width;
 		}
 
 		internal int ExpandHeight(int height)
 		{
-			height += this.margin.e() + this.padding.e();
+			height += this.margin.Vertical + this.padding.Vertical;
 			if (this.state != null)
 			{
-				height += this.state.BorderSpacing.e();
+				height += this.state.BorderSpacing.Vertical;
 			}
 			return height;
 		}
@@ -1078,21 +1078,21 @@ namespace Overlay.Framework
 		{
 			if (!this.rightToLeft)
 			{
-				bounds = this.margin.c(bounds);
+				bounds = this.margin.Deflate(bounds);
 				if (this.state != null)
 				{
-					bounds = this.state.BorderSpacing.c(bounds);
+					bounds = this.state.BorderSpacing.Deflate(bounds);
 				}
-				bounds = this.padding.c(bounds);
+				bounds = this.padding.Deflate(bounds);
 			}
 			else
 			{
-				bounds = this.margin.b(bounds);
+				bounds = this.margin.DeflateMirrored(bounds);
 				if (this.state != null)
 				{
-					bounds = this.state.BorderSpacing.b(bounds);
+					bounds = this.state.BorderSpacing.DeflateMirrored(bounds);
 				}
-				bounds = this.padding.b(bounds);
+				bounds = this.padding.DeflateMirrored(bounds);
 			}
 			return bounds;
 		}
@@ -1104,22 +1104,22 @@ namespace Overlay.Framework
 
 		internal Size ShrinkSize(int width, int height)
 		{
-			width -= this.margin.i() + this.padding.i();
-			height -= this.margin.e() + this.padding.e();
+			width -= this.margin.Horizontal + this.padding.Horizontal;
+			height -= this.margin.Vertical + this.padding.Vertical;
 			if (this.state != null)
 			{
-				width -= this.state.BorderSpacing.i();
-				height -= this.state.BorderSpacing.e();
+				width -= this.state.BorderSpacing.Horizontal;
+				height -= this.state.BorderSpacing.Vertical;
 			}
 			return new Size((width > 0 ? width : 0), (height > 0 ? height : 0));
 		}
 
 		internal int ShrinkWidth(int width)
 		{
-			width -= this.margin.i() + this.padding.i();
+			width -= this.margin.Horizontal + this.padding.Horizontal;
 			if (this.state != null)
 			{
-				width -= this.state.BorderSpacing.i();
+				width -= this.state.BorderSpacing.Horizontal;
 			}
 			if (width <= 0)
 			{
@@ -1130,10 +1130,10 @@ namespace Overlay.Framework
 
 		internal int ShrinkHeight(int height)
 		{
-			height -= this.margin.e() + this.padding.e();
+			height -= this.margin.Vertical + this.padding.Vertical;
 			if (this.state != null)
 			{
-				height -= this.state.BorderSpacing.e();
+				height -= this.state.BorderSpacing.Vertical;
 			}
 			if (height <= 0)
 			{
@@ -1147,7 +1147,7 @@ namespace Overlay.Framework
 			BoxStyle copy = (BoxStyle) this.MemberwiseClone();
 			if (this.renderCache != null)
 			{
-				copy.renderCache = this.renderCache.a(copy);
+				copy.renderCache = this.renderCache.Clone(copy);
 			}
 			if (this.state != null)
 			{
@@ -1181,29 +1181,29 @@ namespace Overlay.Framework
 			Padding2 outer = this.padding;
 			if (this.rightToLeft)
 			{
-				outer.d();
+				outer.Mirror();
 			}
-			bounds = outer.c(bounds);
+			bounds = outer.Deflate(bounds);
 			if (this.isOpaque)
 			{
 				this.PaintShadow(graphics, bounds);
 			}
 			Rectangle contentBounds = bounds;
-			Padding2 border = context != null ? context.j() : this.BorderSpacing();
+			Padding2 border = context != null ? context.GetBorder() : this.BorderSpacing;
 			if (this.antiAlias && context != null)
 			{
 				bounds.Width -= 1;
 				bounds.Height -= 1;
 				SmoothingMode previousMode = graphics.SmoothingMode;
 				graphics.SmoothingMode = SmoothingMode.HighQuality;
-				int borderWidth = Math.Max(border.c(), 0);
+				int borderWidth = Math.Max(border.Left, 0);
 				if (borderWidth > 1)
 				{
 					bounds.Inflate((-borderWidth) / 2, (-borderWidth) / 2);
 				}
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
-					IPaintTheme theme = context.l();
+					IPaintTheme theme = context.GetBackground();
 					if (theme != null)
 					{
 						Brush fillBrush = theme.GetBrush2(bounds);
@@ -1216,7 +1216,7 @@ namespace Overlay.Framework
 							}
 						}
 					}
-					if (context.g() != null)
+					if (context.GetImage() != null)
 					{
 						Region previousClip = graphics.Clip;
 						using (GraphicsPath ellipsePath = new GraphicsPath())
@@ -1225,15 +1225,15 @@ namespace Overlay.Framework
 							using (Region ellipseRegion = new Region(ellipsePath))
 							{
 								graphics.IntersectClip(ellipseRegion);
-								DrawImage(graphics, context.g(), bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, false);
+								DrawImage(graphics, context.GetImage(), bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, false);
 								graphics.Clip = previousClip;
 							}
 						}
 					}
 				}
-				if (borderWidth > 0 && context.m() != null)
+				if (borderWidth > 0 && context.GetBorderBrush() != null)
 				{
-					Pen borderPen = new Pen(context.m(), (float) borderWidth);
+					Pen borderPen = new Pen(context.GetBorderBrush(), (float) borderWidth);
 					graphics.DrawEllipse(borderPen, bounds);
 					borderPen.Dispose();
 				}
@@ -1241,17 +1241,17 @@ namespace Overlay.Framework
 			}
 			else
 			{
-				if (border.f())
+				if (border.IsEmpty)
 				{
-					border = Padding2.a();
+					border = Padding2.Empty;
 				}
 				else
 				{
 					if (this.rightToLeft)
 					{
-						border.d();
+						border.Mirror();
 					}
-					Brush borderBrush = context != null ? context.m() : this.ForeBrush();
+					Brush borderBrush = context != null ? context.GetBorderBrush() : this.ForeBrush;
 					if (borderBrush != null)
 					{
 						using (GraphicsPath borderPath = this.CreateBorderPath(bounds, border))
@@ -1263,20 +1263,20 @@ namespace Overlay.Framework
 					{
 						if (context != null)
 						{
-							if (context.d() != null || context.k() != null || context.b() != null || context.a() != null)
+							if (context.GetRightBrush() != null || context.GetBottomBrush() != null || context.GetLeftBrush() != null || context.GetTopBrush() != null)
 							{
-								BorderPainter.a(graphics, bounds, this.corners, border, context.b(), context.a(), context.d(), context.k(), this.rightToLeft);
+								BorderPainter.PaintSides(graphics, bounds, this.corners, border, context.GetLeftBrush(), context.GetTopBrush(), context.GetRightBrush(), context.GetBottomBrush(), this.rightToLeft);
 							}
 						}
 						else
 						{
-							if (this.state != null && this.state.Border != null && !this.state.Border.f())
+							if (this.state != null && this.state.Border != null && !this.state.Border.IsEmpty)
 							{
-								this.state.Border.a(graphics, bounds, this.corners, border, this.rightToLeft);
+								this.state.Border.Paint(graphics, bounds, this.corners, border, this.rightToLeft);
 							}
 						}
 					}
-					bounds = border.c(bounds);
+					bounds = border.Deflate(bounds);
 				}
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
@@ -1284,7 +1284,7 @@ namespace Overlay.Framework
 					IPaintTheme theme = null;
 					if (context != null)
 					{
-						theme = context.l();
+						theme = context.GetBackground();
 						if (theme != null)
 						{
 							backgroundBrush = theme.GetBrush2(bounds);
@@ -1299,7 +1299,7 @@ namespace Overlay.Framework
 					}
 					if (backgroundBrush != null)
 					{
-						if (this.corners.e())
+						if (this.corners.IsEmpty)
 						{
 							graphics.FillRectangle(backgroundBrush, bounds);
 						}
@@ -1315,10 +1315,10 @@ namespace Overlay.Framework
 							backgroundBrush.Dispose();
 						}
 					}
-					Image backgroundImage = context != null ? context.g() : this.BackImage();
+					Image backgroundImage = context != null ? context.GetImage() : this.BackImage;
 					if (backgroundImage != null)
 					{
-						if (this.corners.e())
+						if (this.corners.IsEmpty)
 						{
 							DrawImage(graphics, backgroundImage, bounds, this.imageLayout, this.imagePlacement, false, this.rightToLeft, context == null);
 						}
@@ -1343,9 +1343,9 @@ namespace Overlay.Framework
 				Padding2 inner = this.margin;
 				if (this.rightToLeft)
 				{
-					inner.d();
+					inner.Mirror();
 				}
-				bounds = inner.c(context != null ? contentBounds : bounds);
+				bounds = inner.Deflate(context != null ? contentBounds : bounds);
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
 					this.PaintContent(graphics, element, value, bounds, context);
@@ -1550,7 +1550,7 @@ namespace Overlay.Framework
 				maxWidth = int.MaxValue;
 			}
 			Size size;
-			if (this.TextOrientation() != ThreeWayKind.Option1)
+			if (this.TextOrientation != ThreeWayKind.Option1)
 			{
 				StringFormat format = this.CreateStringFormat();
 				format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
@@ -1571,13 +1571,13 @@ namespace Overlay.Framework
 
 		internal bool HasOpaqueChildren()
 		{
-			if (!this.IsOpaque())
+			if (!this.IsOpaque)
 			{
 				if (this.state != null)
 				{
-					if ((this.state.LeftBox == null || !this.state.LeftBox.IsOpaque()) && (this.state.TopBox == null || !this.state.TopBox.IsOpaque()) && (this.state.RightBox == null || !this.state.RightBox.IsOpaque()))
+					if ((this.state.LeftBox == null || !this.state.LeftBox.IsOpaque) && (this.state.TopBox == null || !this.state.TopBox.IsOpaque) && (this.state.RightBox == null || !this.state.RightBox.IsOpaque))
 					{
-						return this.state.BottomBox != null && this.state.BottomBox.IsOpaque();
+						return this.state.BottomBox != null && this.state.BottomBox.IsOpaque;
 					}
 					else
 					{
@@ -1631,7 +1631,7 @@ namespace Overlay.Framework
 				BoxStyle style = current.ResolveStyle();
 				if (style != null)
 				{
-					if (style.Content() != null)
+					if (style.Content != null)
 					{
 						StyleContext context = style.renderCache;
 						if (context == null)
@@ -1639,20 +1639,20 @@ namespace Overlay.Framework
 							context = new StyleContext(style);
 							current.RouteRequest(context);
 						}
-						brush = new SolidBrush(BoxStyle.EnsureColor(context.h()));
+						brush = new SolidBrush(BoxStyle.EnsureColor(context.GetForeColor()));
 						return true;
 					}
 					else
 					{
-						if (style.BackBrush() != null)
+						if (style.BackBrush != null)
 						{
-							brush = (style != current.GetStyle() || element.IsLockedInHierarchy()) ? style.BackBrush() : SystemBrushes.GrayText;
+							brush = (style != current.GetStyle() || element.IsLockedInHierarchy()) ? style.BackBrush : SystemBrushes.GrayText;
 							return false;
 						}
 					}
 				}
 			}
-			brush = element.IsLockedInHierarchy() ? BoxStyle.Default.BackBrush() : SystemBrushes.GrayText;
+			brush = element.IsLockedInHierarchy() ? BoxStyle.Default.BackBrush : SystemBrushes.GrayText;
 			return false;
 		}
 
@@ -1663,7 +1663,7 @@ namespace Overlay.Framework
 				BoxStyle style = current.ResolveStyle();
 				if (style != null)
 				{
-					if (style.Content() != null)
+					if (style.Content != null)
 					{
 						StyleContext context = style.renderCache;
 						if (context == null)
@@ -1671,15 +1671,15 @@ namespace Overlay.Framework
 							context = new StyleContext(style);
 							current.RouteRequest(context);
 						}
-						return BoxStyle.EnsureColor(context.h());
+						return BoxStyle.EnsureColor(context.GetForeColor());
 					}
 					else
 					{
-						if (style.BackBrush() != null)
+						if (style.BackBrush != null)
 						{
 							if (style != current.GetStyle() || element.IsLockedInHierarchy())
 							{
-								return style.BackColor();
+								return style.BackColor;
 							}
 							else
 							{
@@ -1693,7 +1693,7 @@ namespace Overlay.Framework
 			{
 				return SystemColors.GrayText;
 			}
-			return Default.BackColor();
+			return Default.BackColor;
 		}
 
 		internal static Color ResolveFillColor(Element2 element)
@@ -1704,9 +1704,9 @@ namespace Overlay.Framework
 				if (style != null)
 				{
 					Color color = Color.Empty;
-					if (style.Content() == null)
+					if (style.Content == null)
 					{
-						color = style.FillColor();
+						color = style.FillColor;
 					}
 					else
 					{
@@ -1716,10 +1716,10 @@ namespace Overlay.Framework
 							context = new StyleContext(style);
 							element.RouteRequest(context);
 						}
-						IPaintTheme theme = context.l();
+						IPaintTheme theme = context.GetBackground();
 						if (theme != null)
 						{
-							color = context.l().GetColor();
+							color = context.GetBackground().GetColor();
 						}
 					}
 					if (color.A > 0)
@@ -1728,7 +1728,7 @@ namespace Overlay.Framework
 					}
 				}
 			}
-			return Default.FillColor();
+			return Default.FillColor;
 		}
 
 		private void PaintContent(Graphics graphics, Element2 element, object value, Rectangle bounds, StyleContext context)
@@ -1743,7 +1743,7 @@ namespace Overlay.Framework
 				}
 				if (context != null)
 				{
-					flags = context.c();
+					flags = context.GetFontFlags();
 				}
 				Font textFont = BoxStyle.ResolveFont(element);
 				if (flags != AccessFlags.None)
@@ -1754,7 +1754,7 @@ namespace Overlay.Framework
 				{
 					case ThreeWayKind.Option1:
 					{
-						TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.h()) : BoxStyle.ResolveBackColor(element), this.textFormat);
+						TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.GetForeColor()) : BoxStyle.ResolveBackColor(element), this.textFormat);
 						break;
 					}
 					case ThreeWayKind.Option2:
@@ -1798,7 +1798,7 @@ namespace Overlay.Framework
 				}
 				if (image != null)
 				{
-					BoxStyle.DrawImage(graphics, image, bounds, this.BackgroundLayout(), this.BackgroundPlacement(), !element.IsLockedInHierarchy(), this.rightToLeft, false);
+					BoxStyle.DrawImage(graphics, image, bounds, this.BackgroundLayout, this.BackgroundPlacement, !element.IsLockedInHierarchy(), this.rightToLeft, false);
 					if (disposeResource)
 					{
 						image.Dispose();
@@ -1813,14 +1813,14 @@ namespace Overlay.Framework
 					}
 					if (context != null)
 					{
-						flags = context.c();
+						flags = context.GetFontFlags();
 					}
 					Font textFont = BoxStyle.ResolveFont(element);
 					if (flags != AccessFlags.None)
 					{
 						disposeResource = BoxStyle.ApplyFontFlags(ref textFont, flags);
 					}
-					TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.h()) : BoxStyle.ResolveBackColor(element), this.textFormat);
+					TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.GetForeColor()) : BoxStyle.ResolveBackColor(element), this.textFormat);
 					if (disposeResource)
 					{
 						textFont.Dispose();
@@ -1839,7 +1839,7 @@ namespace Overlay.Framework
 			}
 			else
 			{
-				brush = new SolidBrush(BoxStyle.EnsureColor(context.h()));
+				brush = new SolidBrush(BoxStyle.EnsureColor(context.GetForeColor()));
 				disposeBrush = true;
 			}
 			StringFormat format = this.CreateStringFormat();
@@ -1861,9 +1861,9 @@ namespace Overlay.Framework
 			else
 			{
 				IFormattable formattable = value as IFormattable;
-				if (formattable != null && this.FormatString().Length > 0)
+				if (formattable != null && this.FormatString.Length > 0)
 				{
-					return formattable.ToString(this.FormatString(), CultureInfo.CurrentCulture);
+					return formattable.ToString(this.FormatString, CultureInfo.CurrentCulture);
 				}
 				else
 				{
@@ -1879,9 +1879,9 @@ namespace Overlay.Framework
 		internal GraphicsPath CreateOutlinePath(Rectangle bounds)
 		{
 			GraphicsPath path = new GraphicsPath();
-			if (!this.corners.e())
+			if (!this.corners.IsEmpty)
 			{
-				this.AddRoundedRect(path, bounds, Padding2.a());
+				this.AddRoundedRect(path, bounds, Padding2.Empty);
 			}
 			else
 			{
@@ -1900,10 +1900,10 @@ namespace Overlay.Framework
 		private GraphicsPath CreateBorderPath(Rectangle bounds, Padding2 border)
 		{
 			GraphicsPath path = new GraphicsPath();
-			if (this.corners.e())
+			if (this.corners.IsEmpty)
 			{
 				path.AddRectangle(bounds);
-				bounds = border.c(bounds);
+				bounds = border.Deflate(bounds);
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
 					path.AddRectangle(bounds);
@@ -1911,8 +1911,8 @@ namespace Overlay.Framework
 			}
 			else
 			{
-				this.AddRoundedRect(path, bounds, Padding2.a());
-				bounds = border.c(bounds);
+				this.AddRoundedRect(path, bounds, Padding2.Empty);
+				bounds = border.Deflate(bounds);
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
 					path.CloseFigure();
@@ -1927,12 +1927,12 @@ namespace Overlay.Framework
 			Corners radii = this.corners;
 			if (this.rightToLeft)
 			{
-				radii.h();
+				radii.Mirror();
 			}
-			Rectangle topLeft = this.GetCornerRect(bounds, radii.b() - border.c(), radii.b() - border.g());
-			Rectangle topRight = this.GetCornerRect(bounds, radii.g() - border.b(), radii.g() - border.g());
-			Rectangle bottomLeft = this.GetCornerRect(bounds, radii.d() - border.c(), radii.d() - border.j());
-			Rectangle bottomRight = this.GetCornerRect(bounds, radii.c() - border.b(), radii.c() - border.j());
+			Rectangle topLeft = this.GetCornerRect(bounds, radii.TopLeft - border.Left, radii.TopLeft - border.Top);
+			Rectangle topRight = this.GetCornerRect(bounds, radii.TopRight - border.Right, radii.TopRight - border.Top);
+			Rectangle bottomLeft = this.GetCornerRect(bounds, radii.BottomLeft - border.Left, radii.BottomLeft - border.Bottom);
+			Rectangle bottomRight = this.GetCornerRect(bounds, radii.BottomRight - border.Right, radii.BottomRight - border.Bottom);
 			topRight.X = bounds.Right - topRight.Width;
 			bottomRight.X = bounds.Right - bottomRight.Width;
 			bottomLeft.Y = bounds.Bottom - bottomLeft.Height;

@@ -194,7 +194,7 @@ namespace Overlay.Framework
 		public FlowLayout(BoxStyle style, bool horizontal)
 		{
 			this.SetStyle(style);
-			this.SetFlag(Element2.StateFlags.Horizontal, horizontal);
+			this.SetFlag(Element2.StateFlags.Clipped, horizontal);
 		}
 
 		/// <summary>
@@ -230,7 +230,7 @@ namespace Overlay.Framework
 		/// </summary>
 		public System.Windows.Forms.Orientation GetOrientation()
 		{
-			if (!this.HasFlag(Element2.StateFlags.Horizontal))
+			if (!this.HasFlag(Element2.StateFlags.Clipped))
 			{
 				return System.Windows.Forms.Orientation.Vertical;
 			}
@@ -247,7 +247,7 @@ namespace Overlay.Framework
 		/// </remarks>
 		public void SetOrientation(System.Windows.Forms.Orientation orientation)
 		{
-			if (this.SetFlag(Element2.StateFlags.Horizontal, orientation == System.Windows.Forms.Orientation.Horizontal))
+			if (this.SetFlag(Element2.StateFlags.Clipped, orientation == System.Windows.Forms.Orientation.Horizontal))
 			{
 				this.InvalidateLayout();
 			}
@@ -263,22 +263,22 @@ namespace Overlay.Framework
 		/// Positions the child elements.
 		/// </summary>
 		/// <param name="g">Graphics object to draw with.</param>
-		protected override void ArrangeChildren(System.Drawing.Graphics g)
+		protected override void RenderChildren(System.Drawing.Graphics g)
 		{
 			if (this.IsDirty())
 			{
 				System.Drawing.Rectangle bounds = GetClientBounds();
 				System.Drawing.Point location = bounds.Location;
-				bool horizontal = this.HasFlag(Element2.StateFlags.Horizontal);
+				bool horizontal = this.HasFlag(Element2.StateFlags.Clipped);
 				BoxStyle style = GetEffectiveStyle();
 				int spacingX, spacingY;
 				bool reversed;
 				int lineSize;
 				bool lineStart;
 				int shift;
-				System.Drawing.Size spacing = style.MinimumSize();
+				System.Drawing.Size spacing = style.MinimumSize;
 				spacingX = spacing.Width;
-				spacingY = style.MinimumSize().Height;
+				spacingY = style.MinimumSize.Height;
 				reversed = this.IsSuspended();
 				lineSize = 0;
 				lineStart = true;
@@ -404,7 +404,7 @@ namespace Overlay.Framework
 		/// Aligns the lines of child elements.
 		/// </summary>
 		/// <param name="g">Graphics object to draw with.</param>
-		protected override void BalanceChildren(System.Drawing.Graphics g)
+		protected override void RenderOverlay(System.Drawing.Graphics g)
 		{
 			if (this.HasChildren())
 			{
@@ -417,9 +417,9 @@ namespace Overlay.Framework
 				}
 				if (start < this.GetChildren().Count)
 				{
-					if (this.HasFlag(Element2.StateFlags.Horizontal))
+					if (this.HasFlag(Element2.StateFlags.Clipped))
 					{
-						ItemKind align = style.HorizontalAlign();
+						ItemKind align = style.HorizontalAlign;
 						if (align != ItemKind.Item1 && align != ItemKind.Item2)
 						{
 							int lineY = this.GetChildren().GetItem(start).GetY();
@@ -429,18 +429,18 @@ namespace Overlay.Framework
 								if (child.IsVisible() && child.GetY() > lineY)
 								{
 									// There is a break before this item
-									this.AlignRow(bounds, align, start, i - start);
+									this.DistributeHorizontally(bounds, align, start, i - start);
 									start = i;
 									lineY = child.GetY();
 								}
 							}
 							// Last row
-							this.AlignRow(bounds, align, start, this.GetChildren().Count - start);
+							this.DistributeHorizontally(bounds, align, start, this.GetChildren().Count - start);
 						}
 					}
 					else
 					{
-						ItemKind align = style.VerticalAlign();
+						ItemKind align = style.VerticalAlign;
 						if (align != ItemKind.Item1 && align != ItemKind.Item2)
 						{
 							Element2 child = this.GetChildren().GetItem(start);
@@ -453,7 +453,7 @@ namespace Overlay.Framework
 									if (child.IsVisible() && child.GetX() > lineX)
 									{
 										// There is a break before this item
-										this.AlignColumn(bounds, align, start, i - start);
+										this.DistributeVertically(bounds, align, start, i - start);
 										start = i;
 										lineX = child.GetX();
 									}
@@ -468,14 +468,14 @@ namespace Overlay.Framework
 									child = this.GetChildren().GetItem(i);
 									if (child.IsVisible() && child.GetX() + child.GetWidth() < lineX)
 									{
-										this.AlignColumn(bounds, align, start, i - start);
+										this.DistributeVertically(bounds, align, start, i - start);
 										start = i;
 										lineX = child.GetX() + child.GetWidth();
 									}
 								}
 							}
 							// Last column
-							this.AlignColumn(bounds, align, start, this.GetChildren().Count - start);
+							this.DistributeVertically(bounds, align, start, this.GetChildren().Count - start);
 						}
 					}
 				}
@@ -506,11 +506,11 @@ namespace Overlay.Framework
 		/// <param name="columnIndex">Column number.</param>
 		public CellReference(LayoutGrid grid, int rowIndex, int columnIndex)
 		{
-			if (rowIndex < 0 || rowIndex >= grid.Rows().Count || columnIndex < 0 || columnIndex >= grid.Columns().Count)
+			if (rowIndex < 0 || rowIndex >= grid.Rows.Count || columnIndex < 0 || columnIndex >= grid.Columns.Count)
 			{
 				throw new ArgumentOutOfRangeException("Invalid cell coordinates.");
 			}
-			row = grid.Rows().GetItem(rowIndex);
+			row = grid.Rows.GetItem(rowIndex);
 			cellIndex = columnIndex;
 		}
 
@@ -832,10 +832,10 @@ namespace Overlay.Framework
 				return;
 			}
 			this.PaintBackground(g, bounds);
-			for (int count = Math.Min(GetSheet().Columns().Count, this.GetChildren().Count), i = 0; i < count; i++)
+			for (int count = Math.Min(GetSheet().Columns.Count, this.GetChildren().Count), i = 0; i < count; i++)
 			{
 				Element2 cell = this.GetChildren().GetItem(i);
-				if (cell != null && cell.IsVisible() && GetSheet().Columns().GetItem(i).IsVisible())
+				if (cell != null && cell.IsVisible() && GetSheet().Columns.GetItem(i).IsVisible())
 				{
 					System.Drawing.Rectangle cellBounds = cell.GetBounds();
 					cellBounds.Offset(bounds.Location);

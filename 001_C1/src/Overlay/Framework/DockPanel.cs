@@ -85,8 +85,8 @@ namespace Overlay.Framework
 			//copy over.
 			for (int i = 0; i < this.GetChildren().Count; ++i)
 			{
-				DockStyle dock = GetDock(this.GetChildren().GetAt(i));
-				nObj.SetDock(nObj.GetChildren().GetAt(i), dock);
+				DockStyle dock = GetDock(this.GetChildren().GetItem(i));
+				nObj.SetDock(nObj.GetChildren().GetItem(i), dock);
             }
 
 			return nObj;
@@ -96,20 +96,20 @@ namespace Overlay.Framework
 		{
 			if (this.IsDirty())
 			{
-				this.PerformLayout();
-				this.LayoutChildren(g);
+				this.ResizeToParent();
+				this.RenderChildren(g);
 				this.SetDirty(false);
 			}//end if
 		}
 
-		protected override void LayoutChildren(Graphics g)
+		protected override void RenderChildren(Graphics g)
 		{
 			//Calculate the area required by the docked elements.
 			Size size = Size.Empty;
 
 			for (int index = this.GetChildren().Count - 1; index >= 0; index--)
 			{
-				Element2 child = this.GetChildren().GetAt(index);
+				Element2 child = this.GetChildren().GetItem(index);
 
 				if (!child.IsVisible())
 				{
@@ -145,7 +145,7 @@ namespace Overlay.Framework
                 }
 			}
 
-			this.SetMinimumSize(size);
+			this.SetSize2(size);
 
 			Rectangle remaining = GetClientBounds();
 			foreach (Element2 child in this.GetChildren())

@@ -707,6 +707,9 @@ namespace Overlay.Framework
 				SetAutoSized(true);
 			}
 		}
+		public virtual void OnMouseHover(EventArgs e)
+		{
+		}
 		public virtual void OnMouseLeave(EventArgs e)
 		{
 			SetAutoSized(false);
@@ -759,16 +762,16 @@ namespace Overlay.Framework
 		{
 			return false;
 		}
-		public virtual void OnKeyDown2(KeyEventArgs e)
+		public virtual void OnKeyDown(KeyEventArgs e)
 		{
 		}
-		public virtual void OnKeyUp2(KeyEventArgs e)
+		public virtual void OnKeyUp(KeyEventArgs e)
 		{
 		}
 		public virtual void OnKeyPress2(KeyPressEventArgs e)
 		{
 		}
-		protected virtual void OnFlagChanged(StateFlags oldFlags)
+		protected virtual void OnStateChanged(StateFlags oldFlags)
 		{
 		}
 
@@ -845,7 +848,7 @@ namespace Overlay.Framework
 			{
 				if (notify)
 				{
-					OnFlagChanged(oldFlags);
+					OnStateChanged(oldFlags);
 				}
 				return true;
 			}

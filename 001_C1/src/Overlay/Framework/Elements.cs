@@ -105,25 +105,25 @@ namespace Overlay.Framework {
 		public bool ScrollBarActive {
 			get {
 				ScrollContainer container = (ScrollContainer)FindAncestor(typeof(ScrollContainer));
-				return (container != null) ? (container.VerticalScrollBar.Dragging) : (false);
+				return (container != null) ? (container.VerticalScrollBar().Dragging) : (false);
 			} set {
 				ScrollContainer container = (ScrollContainer)FindAncestor(typeof(ScrollContainer));
 				if (container != null) {
-					container.VerticalScrollBar.Dragging =
-					container.HorizontalScrollBar.Dragging = value;
+					container.VerticalScrollBar().Dragging =
+					container.HorizontalScrollBar().Dragging = value;
 				} // if
 			}
 		} // ScrollPanel.ScrollBarActive
 
 		#endregion simple scrolling
 
-		public override void Paint(System.Drawing.Graphics dc) {
+		public override void OnPaint(System.Drawing.Graphics dc) {
 			if (IsDirty() == false) {
 				return;
 			}
-			PrepareMeasurement(dc);
+			RenderChildren(dc);
 			if (HasSizeFlags()) {
-				PrepareMeasurement(Content.GetSize());
+				SetSize2(Content.GetSize());
 			}
 			System.Drawing.Point maxPos = System.Drawing.Point.Empty;
 			System.Drawing.Rectangle clientArea = GetClientBounds();
@@ -139,7 +139,7 @@ namespace Overlay.Framework {
 			SetDirty(false);
 		} // ScrollPanel.Paint
 
-		public override bool HandleMouseWheel(System.Windows.Forms.MouseEventArgs e) {
+		public override bool OnMouseWheel(System.Windows.Forms.MouseEventArgs e) {
 			int delta = e.Delta / System.Windows.Forms.SystemInformation.MouseWheelScrollDelta;
 			delta *= System.Windows.Forms.SystemInformation.MouseWheelScrollLines;
 			if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != 0) {
@@ -158,7 +158,7 @@ namespace Overlay.Framework {
 				} // if
 			} // if
 			return false;
-		} // ScrollPanel.HandleMouseWheel
+		} // ScrollPanel.OnMouseWheel
 
 		private System.Drawing.Point _minPos;
 	} // ScrollPanel
@@ -198,7 +198,7 @@ namespace Overlay.Framework {
 
 		public ScrollStrip() : this(null) {} // ScrollStrip
 
-		public override void Paint(System.Drawing.Graphics dc) {
+		public override void OnPaint(System.Drawing.Graphics dc) {
 			if (IsDirty() == false) {
 				return;
 			}
@@ -206,20 +206,20 @@ namespace Overlay.Framework {
 			Element2 buttonLast = NextButton;
 			ScrollPanel pnlContent = ContentPanel;
 			System.Drawing.Point pos = pnlContent.Offset;
-			base.Paint(dc);
+			base.OnPaint(dc);
 			buttonLast.SetVisible(ScrollingEnabled);
 			buttonFirst.SetVisible(ScrollingEnabled);
 			buttonLast.SetLocked(false);
 			buttonFirst.SetLocked(false);
 			if (GetOrientation() == System.Windows.Forms.Orientation.Vertical) {
 				pnlContent.SetHeight(GetClientBounds().Height);
-				base.Paint(dc);
+				base.OnPaint(dc);
 				if (pos.Y != 0) {
 					buttonFirst.SetVisible(true);
 					buttonFirst.SetLocked(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetHeight(pnlContent.GetHeight() - buttonFirst.GetHeight());
-						base.Paint(dc);
+						base.OnPaint(dc);
 					} // if
 				} // if
 				if (pos.Y > (pnlContent.GetHeight() - ContentElement.GetHeight())) {
@@ -227,18 +227,18 @@ namespace Overlay.Framework {
 					buttonLast.SetLocked(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetHeight(pnlContent.GetHeight() - buttonLast.GetHeight());
-						base.Paint(dc);
+						base.OnPaint(dc);
 					} // if
 				} // if
 			} else {
 				pnlContent.SetWidth(GetClientBounds().Width);
-				base.Paint(dc);
+				base.OnPaint(dc);
 				if (pos.X != 0) {
 					buttonFirst.SetVisible(true);
 					buttonFirst.SetLocked(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetWidth(pnlContent.GetWidth() - buttonFirst.GetWidth());
-						base.Paint(dc);
+						base.OnPaint(dc);
 					} // if
 				} // if
 				if (pos.X > (pnlContent.GetWidth() - ContentElement.GetWidth())) {
@@ -246,12 +246,12 @@ namespace Overlay.Framework {
 					buttonLast.SetLocked(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetWidth(pnlContent.GetWidth() - buttonLast.GetWidth());
-						base.Paint(dc);
+						base.OnPaint(dc);
 					} // if
 				} // if
 			} // else
 			pnlContent.Offset = pos;
-			pnlContent.Paint(dc);
+			pnlContent.OnPaint(dc);
 			SetDirty(false);
 		} // ScrollStrip.Paint
 
@@ -627,7 +627,7 @@ namespace Overlay.Framework {
 
 		#endregion events
 
-		public override void Paint(System.Drawing.Graphics dc) {
+		public override void OnPaint(System.Drawing.Graphics dc) {
 			if (IsDirty() == false) {
 				return;
 			}
@@ -662,12 +662,12 @@ namespace Overlay.Framework {
 			SetDirty(false);
 		} // ScrollBar.Paint
 
-		protected override void ApplyState(Element2.StateFlags flags) {
-			base.ApplyState(flags);
+		protected override void OnStateChanged(Element2.StateFlags flags) {
+			base.OnStateChanged(flags);
 			if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested)) {
 				OnRangeChanged(System.EventArgs.Empty);
 			} // if
-		} // ScrollBar.ApplyState
+		} // ScrollBar.OnStateChanged
 
 		internal void ScrollByPart(Element2 elem) {
 			int largeChange = _iLargeChange >= 0 ? (_iLargeChange) : (_iFinalSpace);
@@ -886,10 +886,10 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollArrow.Paint
 
-			protected override void ApplyState(Element2.StateFlags flags) {
-				base.ApplyState(flags);
+			protected override void OnStateChanged(Element2.StateFlags flags) {
+				base.OnStateChanged(flags);
 				Invalidate();
-			} // ScrollArrow.ApplyState
+			} // ScrollArrow.OnStateChanged
 
 			protected override void IsEnabled() {
 				ScrollBar cnt = GetParent() as ScrollBar;
@@ -915,10 +915,10 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollTrack.Paint
 
-			protected override void ApplyState(Element2.StateFlags flags) {
-				base.ApplyState(flags);
+			protected override void OnStateChanged(Element2.StateFlags flags) {
+				base.OnStateChanged(flags);
 				Invalidate();
-			} // ScrollTrack.ApplyState
+			} // ScrollTrack.OnStateChanged
 
 			protected override void IsEnabled() {
 				ScrollBar cnt = GetParent() as ScrollBar;
@@ -926,7 +926,7 @@ namespace Overlay.Framework {
 				System.Windows.Forms.Control ctl = GetHostControl();
 				if (ctl is XView) {
 					System.Drawing.Point pt = ctl.PointToClient(System.Windows.Forms.Control.MousePosition);
-					System.Drawing.Rectangle rc = ((XView)ctl).GetBoundsOf(cnt.Thumb);
+					System.Drawing.Rectangle rc = ((XView)ctl).GetElementBounds(cnt.Thumb);
 					ScrollBar.ScrollPart iPart = (ScrollBar.ScrollPart)cnt.GetChildren().IndexOf(this);
 					if (iPart == ScrollBar.ScrollPart.StartTrack) {
 						if (hor ? pt.X >= rc.Left : pt.Y >= rc.Top) {
@@ -985,10 +985,10 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollThumb.Paint
 
-			protected override void OnFlagChanged(Element2.StateFlags flags) {
-				base.OnFlagChanged(flags);
+			protected override void OnStateChanged(Element2.StateFlags flags) {
+				base.OnStateChanged(flags);
 				Invalidate();
-			} // ScrollThumb.OnFlagChanged
+			} // ScrollThumb.OnStateChanged
 		} // ScrollThumb
 
 		#endregion classScrollThumb

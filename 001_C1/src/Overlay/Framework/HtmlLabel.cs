@@ -32,7 +32,12 @@ namespace Overlay.Framework {
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void CheckLicense() {
-			Licensor.Instantiate(this);
+#if IMPORT_SERVICES
+			ProviderInfo.Validate(typeof(HtmlLabel), this);
+#else
+			// without the licensing stack (C1.Win.ImportServices) no licence can be validated
+			throw new LicenseException(typeof(HtmlLabel), this);
+#endif
 		}
 
 		#endregion
@@ -431,7 +436,7 @@ namespace Overlay.Framework {
 			if (_imageCollection != null) {
 				_html.Attributes = _imageCollection._GetImageMap();
 			}
-			_html.CreateForTag((GetHtml().Length > 0) ? this.GetHtml() : "&nbsp;");
+			_html.Html = (GetHtml().Length > 0) ? this.GetHtml() : "&nbsp;";
 
 			if (_html.HasAnimatedImages) {
 				if (_timer == null) {

@@ -148,6 +148,22 @@ namespace Overlay.Framework
 		protected virtual void RenderOverlay(Graphics g)
 		{}
 
+		// plain text as HTML: markup characters escaped, line breaks kept; with
+		// preserveWhitespace, runs of spaces and tabs are kept as well
+		internal static string TextToHtml(string text, bool preserveWhitespace)
+		{
+			if (text == null)
+			{
+				return null;
+			}
+			string html = System.Net.WebUtility.HtmlEncode(text);
+			if (preserveWhitespace)
+			{
+				html = html.Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;").Replace("  ", "&nbsp; ");
+			}
+			return html.Replace("\r\n", "<br>").Replace("\n", "<br>");
+		}
+
 		protected void DistributeHorizontally(Rectangle place, ItemKind alignment, int start, int count)
 		{
 			if (GetChildren().Count > 0)

@@ -24,6 +24,8 @@ namespace Overlay.Framework
 
 		#region Constructor
 
+		private RowCollection _cells;
+
 		public LayoutGrid(BoxStyle style, int rows, int columns)
 		{
 			this.SetStyle(style);
@@ -131,7 +133,7 @@ namespace Overlay.Framework
 
 		#region Overrides
 
-		public override void Paint(Graphics g)
+		public override void OnPaint(Graphics g)
 		{
 			if (!IsDirty())
 				return;
@@ -221,13 +223,13 @@ namespace Overlay.Framework
 			SetDirty(false);
 		}
 
-		public override void PaintRegion(Graphics g, Rectangle rect)
+		public override void Paint(Graphics g, Rectangle rect)
 		{
 			if (rect.Width <= 0 || rect.Height <= 0 || !IsVisible() || !g.IsVisible(rect))
 				return;
 
 			if (IsDirty())
-				Paint(g);
+				OnPaint(g);
 
 			PaintBackground(g, rect);
 
@@ -253,7 +255,7 @@ namespace Overlay.Framework
 					bounds.Intersect(rrect);
 					if (bounds.Top > rcell.Bottom)
 						return;
-					row.OnPaint(g, bounds);
+					row.Paint(g, bounds);
 				}
 			}
 		}
@@ -439,7 +441,7 @@ namespace Overlay.Framework
 					Rectangle parentBounds = GetParent().GetClientBounds();
 					int available = parentBounds.Width;
 					available -= (visible + 1) * Spacing;
-					available -= GetEffectiveStyle().BorderSpacing.i();
+					available -= GetEffectiveStyle().BorderSpacing.Horizontal;
 					int average = available / visible;
 					int large = 0;
 					int small = 0;

@@ -402,7 +402,7 @@ namespace Overlay.Framework
                 }
             }
             size.Height = position.Y + above + below - client.Y;
-            this.SetMeasuredSize(size);
+            this.SetSize2(size);
             if (lineStarts.Count > 0)
             {
                 this.AlignLines(lineStarts);
@@ -437,7 +437,7 @@ namespace Overlay.Framework
                     int end = (line + 1 < lineStarts.Count) ? lineStarts[line + 1] : base.GetChildren().Count;
                     if (align != ItemKind.Item5 || (base.GetChildren().GetItem(end - 1).GetElementKind() & Element2.ElementKind.Inline) == 0)
                     {
-                        this.AlignLineHorizontally(client, align, start, end - start);
+                        this.DistributeHorizontally(client, align, start, end - start);
                     }
                 }
             }

@@ -74,12 +74,12 @@ namespace Overlay.Framework
 				IImageElement textItem = FindTextItem(false);
 				if (textItem == null)
 					return null;
-				return textItem.c();
+				return textItem.GetText();
 			}
 			set
 			{
 				IImageElement textItem = FindTextItem(true);
-				textItem.a(value); 
+				textItem.SetText(value); 
 			}
 		}
         

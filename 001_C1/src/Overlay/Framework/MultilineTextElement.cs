@@ -262,7 +262,7 @@ namespace Overlay.Framework
 
 				if (Editor != null)
 				{
-					Editor.OnKeyDown2(e);
+					Editor.OnKeyDown(e);
 				}
 
 				if (e.KeyData == Keys.Tab || e.KeyData == (Keys.Shift | Keys.Tab))
@@ -294,7 +294,7 @@ namespace Overlay.Framework
 
 				if (Editor != null)
 				{
-					Editor.OnKeyUp2(e);
+					Editor.OnKeyUp(e);
 				}
 
 				base.OnKeyUp(e);

@@ -175,7 +175,7 @@ namespace Overlay.Framework
 			{
 				if (this.GetPainter() != null)
 				{
-					this.GetPainter().RightToLeft(this.IsSuspended());
+					this.GetPainter().RightToLeft = this.IsSuspended();
 					this.GetPainter().Paint(g, this, null, clipRectangle);
 				}
 				else

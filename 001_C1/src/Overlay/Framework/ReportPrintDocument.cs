@@ -211,10 +211,10 @@ namespace Overlay.Framework
             IImageElement htmlItem = item as IImageElement;
             if (htmlItem != null)
             {
-                if (htmlItem.GetContentText().IndexOf(pattern) > -1)
+                if (htmlItem.GetText().IndexOf(pattern) > -1)
                 {
-                    htmlItem.SetContentText(htmlItem.GetContentText().Replace(pattern, value.ToString()));
-                    htmlItem.SetParsed(true);
+                    htmlItem.SetText(htmlItem.GetText().Replace(pattern, value.ToString()));
+                    htmlItem.SetDirty(true);
                 }
             }
             else
@@ -242,7 +242,7 @@ namespace Overlay.Framework
                     if (this._headerItem != null)
                     {
                         this._headerItem.SetWidth(result.Width);
-                        this._headerItem.Paint(g);
+                        this._headerItem.OnPaint(g);
 
                         int headerHeight = this._headerItem.GetHeight();
                         result.Y += headerHeight;
@@ -252,7 +252,7 @@ namespace Overlay.Framework
                     if (this._footerItem != null)
                     {
                         this._footerItem.SetWidth(result.Width);
-                        this._footerItem.Paint(g);
+                        this._footerItem.OnPaint(g);
 
                         int footerHeigth = this._footerItem.GetHeight();
                         result.Height -= footerHeigth;
@@ -289,7 +289,7 @@ namespace Overlay.Framework
                 using (Graphics g = this.GetGraphics())
                 {
                     bodyPrintingItem.InvalidateLayout();
-                    bodyPrintingItem.Paint(g);
+                    bodyPrintingItem.OnPaint(g);
                 }
             }
 

@@ -71,12 +71,12 @@ namespace Overlay.Framework
 
         public Element2 GetContent()
         {
-            return this.Viewport().Content();
+            return this.Viewport().Content;
         }
 
         public void SetContent(Element2 content)
         {
-            this.Viewport().Content(content);
+            this.Viewport().Content = content;
         }
 
         public ScrollBar VerticalScrollBar()
@@ -89,7 +89,7 @@ namespace Overlay.Framework
             return this.GetChildren().GetItem(2) as ScrollBar;
         }
 
-        public override void OnRender(Graphics g)
+        public override void OnPaint(Graphics g)
         {
             if (IsDirty())
             {
@@ -97,11 +97,11 @@ namespace Overlay.Framework
                 ScrollBar horizontalScroll = HorizontalScrollBar();
                 ScrollBar verticalScroll = VerticalScrollBar();
                 int inset = GetScrollInset();
-                verticalScroll.HoverIndex(inset);
-                horizontalScroll.HoverIndex(inset);
+                verticalScroll.HoverIndex = inset;
+                horizontalScroll.HoverIndex = inset;
                 bool rightToLeft = IsSuspended();
                 TrySetSize(200, 200);
-                ea.Paint(g);
+                ea.OnPaint(g);
                 Size childrenDisplayArea = Size.Empty;
                 if (GetContent() != null)
                 {
@@ -171,8 +171,8 @@ namespace Overlay.Framework
                 }
                 horizontalScroll.SetWidth(bounds.Width);
                 horizontalScroll.SetLocation(new Point(bounds.X, bounds.Bottom));
-                verticalScroll.Maximum(Math.Max(0, childrenDisplayArea.Height - bounds.Height));
-                horizontalScroll.Maximum(Math.Max(0, childrenDisplayArea.Width - bounds.Width));
+                verticalScroll.Maximum = Math.Max(0, childrenDisplayArea.Height - bounds.Height);
+                horizontalScroll.Maximum = Math.Max(0, childrenDisplayArea.Width - bounds.Width);
                 foreach (Element2 box in this.GetChildren())
                 {
                     box.OnPaint(g);
@@ -195,14 +195,14 @@ namespace Overlay.Framework
 
         private void ViewportScrollChanged(object sender, EventArgs e)
         {
-            Point v = Viewport().Offset();
-            HorizontalScrollBar().Value(-v.X);
-            VerticalScrollBar().Value(-v.Y);
+            Point v = Viewport().Offset;
+            HorizontalScrollBar().Value = -v.X;
+            VerticalScrollBar().Value = -v.Y;
         }
 
         private void ScrollBarValueChanged(object sender, EventArgs e)
         {
-            Viewport().Offset(new Point(-HorizontalScrollBar().Value(), -VerticalScrollBar().Value()));
+            Viewport().Offset = new Point(-HorizontalScrollBar().Value, -VerticalScrollBar().Value);
         }
 
         private ScrollBars scrollBars_ = ScrollBars.Both;

@@ -38,28 +38,28 @@ namespace Overlay.Framework
 				InvalidateLayout();
 		}
 
-		public override void Paint(Graphics graphics)
+		public override void OnPaint(Graphics graphics)
 		{
 			if (IsDirty())
 			{
-				LayoutChildrenHorizontal(graphics);
-				PaintChildren(graphics);
+				RenderChildren(graphics);
+				RenderOverlay(graphics);
 				SetDirty(false);
 			}
 		}
 
-		protected override void LayoutChildrenHorizontal(Graphics graphics) // core layout handler
+		protected override void RenderChildren(Graphics graphics) // core layout handler
 		{
 			Rectangle bounds = GetClientBounds();
 			Point pt = bounds.Location;
 			Size selfSize = Size.Empty;
 			BoxStyle style = GetEffectiveStyle();
-			int spacingX = style.MinimumSize().Width;
-			int spacingY = style.MinimumSize().Height;
+			int spacingX = style.MinimumSize.Width;
+			int spacingY = style.MinimumSize.Height;
 			bool horizontal = HasFlag(StateFlags.Clipped);
 
 			// stretched children must always be laid out again
-			if (horizontal && style.VerticalAlign() == ItemKind.Item5 || !horizontal && style.HorizontalAlign() == ItemKind.Item5)
+			if (horizontal && style.VerticalAlign == ItemKind.Item5 || !horizontal && style.HorizontalAlign == ItemKind.Item5)
 			{
 				foreach (Element2 child in GetChildren())
 					child.SetFlag(StateFlags.Dirty, true);
@@ -176,13 +176,13 @@ namespace Overlay.Framework
 					}
 				}
 			}
-			base.b(selfSize);
+			base.SetSize2(selfSize);
 		}
 
 		private void LayoutChild(Graphics graphics, Element2 child, BoxStyle style, Rectangle bounds, bool horizontal)
 		{
 			bool sizeForced = false;
-			if (horizontal && style.VerticalAlign() == ItemKind.Item5)
+			if (horizontal && style.VerticalAlign == ItemKind.Item5)
 			{
 				if (!IsHeightFixed() && child.IsHeightFixed())
 				{
@@ -193,7 +193,7 @@ namespace Overlay.Framework
 				if (sizeForced)
 					child.UpdateFlag(StateFlags.HeightFixed, true, false);
 			}
-			else if (!horizontal && style.HorizontalAlign() == ItemKind.Item5)
+			else if (!horizontal && style.HorizontalAlign == ItemKind.Item5)
 			{
 				if (!IsWidthFixed() && child.IsWidthFixed())
 				{
@@ -210,7 +210,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		protected override void PaintChildren(Graphics graphics)
+		protected override void RenderOverlay(Graphics graphics)
 		{
 			if (!HasChildren())
 				return;
@@ -219,7 +219,7 @@ namespace Overlay.Framework
 			Rectangle bounds = GetClientBounds();
 			if (HasFlag(StateFlags.Clipped))
 			{
-				ItemKind align = style.VerticalAlign();
+				ItemKind align = style.VerticalAlign;
 				if (align != ItemKind.Item1 && align != ItemKind.Item2)
 				{
 					if (align == ItemKind.Item5)
@@ -227,10 +227,10 @@ namespace Overlay.Framework
 					else
 					{
 						for (int index = 0; index < GetChildren().Count; index++)
-							b(bounds, align, index, 1);
+							DistributeVertically(bounds, align, index, 1);
 					}
 				}
-				align = style.HorizontalAlign();
+				align = style.HorizontalAlign;
 				if (align != ItemKind.Item1 && align != ItemKind.Item2)
 				{
 					if (align == ItemKind.Item5 && GetChildren().Count == 1)
@@ -238,12 +238,12 @@ namespace Overlay.Framework
 						StretchChildren(graphics, true);
 						return;
 					}
-					a(bounds, align, 0, GetChildren().Count);
+					DistributeHorizontally(bounds, align, 0, GetChildren().Count);
 				}
 			}
 			else
 			{
-				ItemKind align = style.HorizontalAlign();
+				ItemKind align = style.HorizontalAlign;
 				if (align != ItemKind.Item1 && align != ItemKind.Item2)
 				{
 					if (align == ItemKind.Item5)
@@ -251,10 +251,10 @@ namespace Overlay.Framework
 					else
 					{
 						for (int index = 0; index < GetChildren().Count; index++)
-							a(bounds, align, index, 1);
+							DistributeHorizontally(bounds, align, index, 1);
 					}
 				}
-				align = style.VerticalAlign();
+				align = style.VerticalAlign;
 				if (align != ItemKind.Item1 && align != ItemKind.Item2)
 				{
 					if (align == ItemKind.Item5 && GetChildren().Count == 1)
@@ -262,7 +262,7 @@ namespace Overlay.Framework
 						StretchChildren(graphics, false);
 						return;
 					}
-					b(bounds, align, 0, GetChildren().Count);
+					DistributeVertically(bounds, align, 0, GetChildren().Count);
 				}
 			}
 		}

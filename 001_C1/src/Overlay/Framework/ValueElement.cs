@@ -49,7 +49,7 @@ namespace Overlay.Framework
 			this.SetDirty(false);
 		}
 
-		public override string ToDebugString()
+		public override string ToString()
 		{
 			return string.Concat(this.GetType(), ": [", this.GetValue(), "]");
 		}

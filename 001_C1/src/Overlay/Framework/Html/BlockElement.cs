@@ -152,8 +152,8 @@ namespace Overlay.Framework.Html
                 BlockElement nextBlock = next as BlockElement;
                 if (previousBlock != null || nextBlock != null)
                 {
-                    int bottom = previous.GetEffectiveStyle().Padding.GetBottom();
-                    int top = next.GetEffectiveStyle().Padding.GetTop();
+                    int bottom = previous.GetEffectiveStyle().Padding.Bottom;
+                    int top = next.GetEffectiveStyle().Padding.Top;
                     if (bottom > 0 || top > 0)
                     {
                         int overlap = System.Math.Min(bottom, top);

@@ -38,7 +38,7 @@ namespace Overlay.Framework.Html
 
 			if (reader != null)
 			{
-				SetStyle(reader.ApplyAttributes(GetStyle(), this, reader.GetTagName()));
+				SetStyle(reader.ParseTagStyle(GetStyle(), this, reader.TagName()));
 
 				if (reader.GetAttributes().Contains("noshade"))
 				{
@@ -82,7 +82,7 @@ namespace Overlay.Framework.Html
 		{
 		}
 
-		public override void Paint(Graphics g)
+		public override void OnPaint(Graphics g)
 		{
 			if (IsDirty())
 			{
@@ -109,7 +109,7 @@ namespace Overlay.Framework.Html
 				BoxStyle style = GetStyle();
 				SetHeight(style.Height >= 0 ? style.Height : GetChildren().GetItem(0).GetHeight() + BoxStyle.ResolveFont(this).Height / 2 + style.Padding.Vertical + style.Margin.Vertical);
 
-				base.Paint(g);
+				base.OnPaint(g);
 			}
 		}
 

@@ -1,0 +1,133 @@
+using System.Drawing;
+
+namespace Overlay.Framework
+{
+	/// <summary>
+	/// The look of a named style (a BoxStyle with Content) resolved at paint time: BoxStyle.Paint
+	/// creates it and routes it up the element tree (Element2.RouteRequest), where a host fills in
+	/// the border, brushes, image and text color from its current style set.
+	/// </summary>
+	internal class StyleContext
+	{
+		private BoxStyle style;
+		private object styleSet;
+		private Padding2 border;
+		private IPaintTheme background;
+		private Image image;
+		private Brush borderBrush;
+		private Brush leftBrush;
+		private Brush topBrush;
+		private Brush rightBrush;
+		private Brush bottomBrush;
+		private Color foreColor = Color.Empty;
+		private AccessFlags fontFlags;
+
+		public StyleContext(BoxStyle style)
+		{
+			this.style = style;
+		}
+
+		public StyleContext Clone(BoxStyle style)
+		{
+			StyleContext copy = (StyleContext)MemberwiseClone();
+			copy.style = style;
+			return copy;
+		}
+
+		public BoxStyle GetBoxStyle()
+		{
+			return style;
+		}
+
+		// the name the style stands for (its Content)
+		public string GetStyleName()
+		{
+			return style == null ? null : style.Content as string;
+		}
+
+		public object GetStyleSet()
+		{
+			return styleSet;
+		}
+
+		public void SetStyleSet(object value)
+		{
+			styleSet = value;
+		}
+
+		public Padding2 GetBorder()
+		{
+			return border;
+		}
+
+		public void SetBorder(Padding2 value)
+		{
+			border = value;
+		}
+
+		public IPaintTheme GetBackground()
+		{
+			return background;
+		}
+
+		public void SetBackground(IPaintTheme value)
+		{
+			background = value;
+		}
+
+		public Image GetImage()
+		{
+			return image;
+		}
+
+		public void SetImage(Image value)
+		{
+			image = value;
+		}
+
+		public Brush GetBorderBrush()
+		{
+			return borderBrush;
+		}
+
+		public void SetBorderBrush(Brush value)
+		{
+			borderBrush = value;
+		}
+
+		public Brush GetLeftBrush()
+		{
+			return leftBrush;
+		}
+
+		public Brush GetTopBrush()
+		{
+			return topBrush;
+		}
+
+		public Brush GetRightBrush()
+		{
+			return rightBrush;
+		}
+
+		public Brush GetBottomBrush()
+		{
+			return bottomBrush;
+		}
+
+		public Color GetForeColor()
+		{
+			return foreColor;
+		}
+
+		public void SetForeColor(Color value)
+		{
+			foreColor = value;
+		}
+
+		public AccessFlags GetFontFlags()
+		{
+			return fontFlags;
+		}
+	}
+}

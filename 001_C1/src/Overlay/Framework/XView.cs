@@ -1,0 +1,594 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Windows.Forms;
+
+namespace Overlay.Framework
+{
+	/// <summary>
+	/// The control that hosts one element tree: it lays the tree out in its client area, paints
+	/// it, and routes mouse, focus and keyboard input to the elements.
+	/// </summary>
+	[ToolboxItem(false)]
+	public class XView : Control
+	{
+		private readonly HostElement _host;
+		private Element2 _element;
+		private Element2 _focusedElement;
+		private Element2 _hotElement;
+		private Element2 _pressedElement;
+		private Point _scrollPosition;
+		private Size _scrollSize;
+		private ScrollBars _scrollBars;
+		private bool _scrollTrack = true;
+		private BorderStyle _borderStyle = BorderStyle.None;
+		private TextRenderingHint _textRenderingHint = TextRenderingHint.SystemDefault;
+		private bool _handleElementFocus;
+		private Timer _mouseMoveTimer;
+
+		public XView()
+		{
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			_host = new HostElement(this);
+		}
+
+		// the root element shown by the view
+		internal Element2 Element
+		{
+			get { return _element; }
+			set
+			{
+				if (_element == value)
+				{
+					return;
+				}
+				_focusedElement = null;
+				_hotElement = null;
+				_pressedElement = null;
+				_host.GetChildren().Clear();
+				_element = value;
+				if (_element != null)
+				{
+					_host.GetChildren().Add(_element);
+				}
+				PerformElementLayout();
+				Invalidate();
+			}
+		}
+
+		internal Element2 FocusedElement
+		{
+			get { return _focusedElement; }
+			set
+			{
+				if (_focusedElement == value)
+				{
+					return;
+				}
+				Element2 old = _focusedElement;
+				_focusedElement = value;
+				if (old != null)
+				{
+					old.OnLeave(EventArgs.Empty);
+					old.Invalidate();
+				}
+				if (_focusedElement != null)
+				{
+					_focusedElement.OnEnter(EventArgs.Empty);
+					_focusedElement.Invalidate();
+				}
+			}
+		}
+
+		// when set, the view moves focus between focusable elements itself (Tab, arrows)
+		internal bool HandleElementFocus
+		{
+			get { return _handleElementFocus; }
+			set { _handleElementFocus = value; }
+		}
+
+		[Browsable(false)]
+		public virtual Point ScrollPosition
+		{
+			get { return _scrollPosition; }
+			set
+			{
+				Point pos = ClampScroll(value);
+				if (pos != _scrollPosition)
+				{
+					_scrollPosition = pos;
+					Invalidate();
+				}
+			}
+		}
+
+		[Browsable(false)]
+		public virtual Size ScrollSize
+		{
+			get { return _scrollSize; }
+			set
+			{
+				_scrollSize = value;
+				_scrollPosition = ClampScroll(_scrollPosition);
+				Invalidate();
+			}
+		}
+
+		[DefaultValue(ScrollBars.None)]
+		public virtual ScrollBars ScrollBars
+		{
+			get { return _scrollBars; }
+			set
+			{
+				if (_scrollBars != value)
+				{
+					_scrollBars = value;
+					PerformElementLayout();
+					Invalidate();
+				}
+			}
+		}
+
+		[DefaultValue(true)]
+		public virtual bool ScrollTrack
+		{
+			get { return _scrollTrack; }
+			set { _scrollTrack = value; }
+		}
+
+		[DefaultValue(BorderStyle.None)]
+		public virtual BorderStyle BorderStyle
+		{
+			get { return _borderStyle; }
+			set
+			{
+				if (_borderStyle != value)
+				{
+					_borderStyle = value;
+					UpdateStyles();
+					Invalidate();
+				}
+			}
+		}
+
+		[DefaultValue(TextRenderingHint.SystemDefault)]
+		public TextRenderingHint TextRenderingHint
+		{
+			get { return _textRenderingHint; }
+			set
+			{
+				if (_textRenderingHint != value)
+				{
+					_textRenderingHint = value;
+					Invalidate();
+				}
+			}
+		}
+
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams cp = base.CreateParams;
+				if (_borderStyle == BorderStyle.FixedSingle)
+				{
+					cp.Style |= 0x00800000; // WS_BORDER
+				}
+				else if (_borderStyle == BorderStyle.Fixed3D)
+				{
+					cp.ExStyle |= 0x00000200; // WS_EX_CLIENTEDGE
+				}
+				return cp;
+			}
+		}
+
+		// marks the area of an element for repainting
+		internal void Invalidate(Element2 element)
+		{
+			if (element == null || element == _host || element == _element)
+			{
+				Invalidate();
+				return;
+			}
+			Rectangle rc = GetElementBounds(element);
+			if (rc.Width > 0 && rc.Height > 0)
+			{
+				rc.Inflate(1, 1);
+				Invalidate(rc);
+			}
+			else
+			{
+				Invalidate();
+			}
+		}
+
+		// bounds of an element in client coordinates of the view
+		internal Rectangle GetElementBounds(Element2 element)
+		{
+			if (element == null || !element.IsWithinElement(_host))
+			{
+				return Rectangle.Empty;
+			}
+			Rectangle rc = element.GetBoundsRelativeTo(null);
+			rc.Offset(-_scrollPosition.X, -_scrollPosition.Y);
+			return rc;
+		}
+
+		// bounds of an element as a child window would need them, optionally clipped to the
+		// client areas of its ancestors and to the view
+		internal Rectangle GetHwndRectangle(Element2 element, bool clip, bool intersect)
+		{
+			if (element == null || !element.IsWithinElement(_host))
+			{
+				return Rectangle.Empty;
+			}
+			Rectangle rc = element.ComputeBoundsRelativeTo(null, clip, intersect);
+			rc.Offset(-_scrollPosition.X, -_scrollPosition.Y);
+			if (intersect)
+			{
+				rc.Intersect(ClientRectangle);
+			}
+			return rc;
+		}
+
+		// true when some part of the element lies in the visible client area
+		internal bool IsInView(Element2 element)
+		{
+			if (element == null || !element.IsEffectivelyVisible())
+			{
+				return false;
+			}
+			Rectangle rc = GetElementBounds(element);
+			return rc.Width > 0 && rc.Height > 0 && ClientRectangle.IntersectsWith(rc);
+		}
+
+		// restarts the hover delay after the mouse moved over a hosted control
+		internal void ResetMouseMoveTimer()
+		{
+			if (_mouseMoveTimer == null)
+			{
+				_mouseMoveTimer = new Timer();
+				_mouseMoveTimer.Tick += new EventHandler(OnMouseMoveTimer);
+			}
+			_mouseMoveTimer.Stop();
+			_mouseMoveTimer.Interval = Math.Max(1, SystemInformation.MouseHoverTime);
+			_mouseMoveTimer.Start();
+		}
+
+		// asked by hosted controls: while the view handles element focus, Tab is not an input
+		// key of theirs but moves focus through ProcessDialogKey
+		internal bool IsInputKey(Control control, Keys keyData)
+		{
+			return !_handleElementFocus || (keyData & ~Keys.Shift) != Keys.Tab;
+		}
+
+		internal void PerformElementLayout()
+		{
+			if (_element == null || !IsHandleCreated)
+			{
+				return;
+			}
+			using (Graphics g = CreateGraphics())
+			{
+				PerformElementLayout(g);
+			}
+		}
+
+		private void PerformElementLayout(Graphics g)
+		{
+			Size client = ClientSize;
+			_host.SetBounds(new Rectangle(Point.Empty, client));
+			if (_element.IsWidthFixed() || _element.IsHeightFixed())
+			{
+				_element.TrySetSize(client.Width, client.Height);
+			}
+			_element.OnPaint(g);
+			_host.SetDirty(false);
+			Size content = _element.GetSize();
+			content.Width += _element.GetX();
+			content.Height += _element.GetY();
+			_scrollSize = content;
+			_scrollPosition = ClampScroll(_scrollPosition);
+		}
+
+		private Point ClampScroll(Point pos)
+		{
+			int maxX = Math.Max(0, _scrollSize.Width - ClientSize.Width);
+			int maxY = Math.Max(0, _scrollSize.Height - ClientSize.Height);
+			return new Point(Math.Max(0, Math.Min(pos.X, maxX)), Math.Max(0, Math.Min(pos.Y, maxY)));
+		}
+
+		protected virtual bool IsMouseInsideXView()
+		{
+			return ClientRectangle.Contains(PointToClient(Control.MousePosition));
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (_element != null)
+			{
+				Graphics g = e.Graphics;
+				g.TextRenderingHint = _textRenderingHint;
+				PerformElementLayout(g);
+				Rectangle rc = _element.GetBounds();
+				rc.Offset(-_scrollPosition.X, -_scrollPosition.Y);
+				_element.Paint(g, rc);
+			}
+			base.OnPaint(e);
+		}
+
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			if (_element != null)
+			{
+				_element.InvalidateLayout();
+			}
+		}
+
+		private Element2 HitTest(Point pt)
+		{
+			if (_element == null)
+			{
+				return null;
+			}
+			pt.Offset(_scrollPosition);
+			return _element.HitTest(pt);
+		}
+
+		private void SetHotElement(Element2 element, EventArgs e)
+		{
+			if (element == _hotElement)
+			{
+				return;
+			}
+			Element2 old = _hotElement;
+			_hotElement = element;
+			if (old != null)
+			{
+				old.OnMouseLeave(e);
+				old.OnUnload(e);
+			}
+			if (_hotElement != null)
+			{
+				_hotElement.OnLoad(e);
+			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			Element2 target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
+			if (_pressedElement == null)
+			{
+				SetHotElement(target, e);
+			}
+			if (target != null)
+			{
+				target.OnMouseMove(e);
+			}
+			ResetMouseMoveTimer();
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			if (_mouseMoveTimer != null)
+			{
+				_mouseMoveTimer.Stop();
+			}
+			if (_pressedElement == null)
+			{
+				SetHotElement(null, e);
+			}
+		}
+
+		private void OnMouseMoveTimer(object sender, EventArgs e)
+		{
+			_mouseMoveTimer.Stop();
+			if (_hotElement != null && IsMouseInsideXView())
+			{
+				_hotElement.OnMouseHover(e);
+			}
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			Element2 target = HitTest(e.Location);
+			SetHotElement(target, e);
+			_pressedElement = target;
+			if (target != null)
+			{
+				if (target.CanReceiveFocus())
+				{
+					if (!Focused)
+					{
+						Focus();
+					}
+					FocusedElement = target;
+				}
+				target.OnMouseDown(e);
+			}
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			Element2 target = _pressedElement;
+			_pressedElement = null;
+			if (target != null)
+			{
+				target.OnMouseUp(e);
+				if (target == HitTest(e.Location))
+				{
+					target.OnMouseClick(e);
+				}
+			}
+			SetHotElement(HitTest(e.Location), e);
+		}
+
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			for (Element2 element = HitTest(e.Location); element != null; element = element.GetParent())
+			{
+				if (element.OnMouseWheel(e))
+				{
+					return;
+				}
+			}
+			base.OnMouseWheel(e);
+		}
+
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			if (_focusedElement != null)
+			{
+				_focusedElement.OnActivated(e);
+			}
+		}
+
+		protected override void OnLostFocus(EventArgs e)
+		{
+			base.OnLostFocus(e);
+			if (_focusedElement != null)
+			{
+				_focusedElement.OnDeactivated(e);
+			}
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (_focusedElement != null && _focusedElement.OnProcessKey(keyData))
+			{
+				return true;
+			}
+			if (_handleElementFocus && (keyData & ~Keys.Shift) == Keys.Tab)
+			{
+				if (SelectNextElement((keyData & Keys.Shift) == 0, false))
+				{
+					return true;
+				}
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (_focusedElement != null && !e.Handled)
+			{
+				_focusedElement.OnKeyDown(e);
+			}
+		}
+
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			base.OnKeyUp(e);
+			if (_focusedElement != null && !e.Handled)
+			{
+				_focusedElement.OnKeyUp(e);
+			}
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			base.OnKeyPress(e);
+			if (_focusedElement != null && !e.Handled)
+			{
+				_focusedElement.OnKeyPress2(e);
+			}
+		}
+
+		// moves focus to the next (or previous) focusable element; wrap starts over at the ends
+		private bool SelectNextElement(bool forward, bool wrap)
+		{
+			System.Collections.ArrayList list = new System.Collections.ArrayList();
+			CollectFocusable(_element, list);
+			if (list.Count == 0)
+			{
+				return false;
+			}
+			int index = _focusedElement == null ? -1 : list.IndexOf(_focusedElement);
+			int next = index < 0 ? (forward ? 0 : list.Count - 1) : index + (forward ? 1 : -1);
+			if (next < 0 || next >= list.Count)
+			{
+				if (!wrap)
+				{
+					return false;
+				}
+				next = forward ? 0 : list.Count - 1;
+			}
+			FocusedElement = (Element2)list[next];
+			return true;
+		}
+
+		private static void CollectFocusable(Element2 element, System.Collections.ArrayList list)
+		{
+			if (element == null || !element.IsVisible())
+			{
+				return;
+			}
+			if (element.CanReceiveFocus())
+			{
+				list.Add(element);
+			}
+			if (element.HasChildren())
+			{
+				foreach (Element2 child in element.GetChildren())
+				{
+					CollectFocusable(child, list);
+				}
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _mouseMoveTimer != null)
+			{
+				_mouseMoveTimer.Dispose();
+				_mouseMoveTimer = null;
+			}
+			base.Dispose(disposing);
+		}
+
+		// The top of every hosted tree: Element2.GetHostControl finds the view through it.
+		private class HostElement : LayoutBase, ISite
+		{
+			private readonly XView _view;
+
+			public HostElement(XView view)
+			{
+				_view = view;
+			}
+
+			IComponent ISite.Component
+			{
+				get { return _view; }
+			}
+
+			IContainer ISite.Container
+			{
+				get { return null; }
+			}
+
+			bool ISite.DesignMode
+			{
+				get { return false; }
+			}
+
+			string ISite.Name
+			{
+				get { return null; }
+				set { }
+			}
+
+			object IServiceProvider.GetService(Type serviceType)
+			{
+				return null;
+			}
+		}
+	}
+}
