@@ -853,7 +853,10 @@ namespace ReportDesignerApp.Util
                 string name = rosub.SubreportName;
                 ReportDocument subdoc = rosub.OpenSubreport(name);
                 C1Report sub = new C1Report();
+                Dictionary<string, List<Field>> percentOfSumFields = _percentOfSumFields; // each report keeps its own
+                _percentOfSumFields = new Dictionary<string, List<Field>>();
                 Import(subdoc, sub);
+                _percentOfSumFields = percentOfSumFields;
                 sub.ReportName = Path.GetFileNameWithoutExtension(name);
                 if (rosub.EnableOnDemand)
                 {
@@ -1964,7 +1967,10 @@ namespace ReportDesignerApp.Util
                 string name = rosub.SubreportName;
                 CrystalDecisions.ReportAppServer.Controllers.SubreportClientDocument subdoc = rpt.SubreportController.GetSubreport(name);
                 C1Report sub = new C1Report();
+                Dictionary<string, List<Field>> percentOfSumFields = _percentOfSumFields; // each report keeps its own
+                _percentOfSumFields = new Dictionary<string, List<Field>>();
                 ImportSubReportRAS(subdoc, sub);
+                _percentOfSumFields = percentOfSumFields;
                 sub.ReportName = Path.GetFileNameWithoutExtension(name);
                 if (rosub.EnableOnDemand)
                 {
@@ -1974,11 +1980,11 @@ namespace ReportDesignerApp.Util
                 }
                 else
                 {
-                    string linkInfo = doc.RecordFilter.ComputeText();
+                    string linkInfo = subdoc.DataDefController.DataDefinition.RecordFilter.ComputeText();
 
                     string expr = FixFieldRef(linkInfo ?? string.Empty);
                     expr = "\"" + expr.Replace(" = ", " = \" & ");
-                    if (doc.ParameterFields.Count > 1)
+                    if (subdoc.DataDefController.DataDefinition.ParameterFields.Count > 1)
                     {
                         string warningMessage = String.Format("This report contains subreport with multiple links.\r\nThe import utility currently handles a single link. After importing, remember to set the Text property of the subreport field '{0}' to the appropriate linking expression.", c1f.Name);
                         _messages.Add(ImportMessageType.Warning, warningMessage);
