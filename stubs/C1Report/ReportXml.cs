@@ -13,7 +13,19 @@ namespace C1.C1Report
         {
             if (!string.IsNullOrEmpty(value) && value != defaultValue)
             {
-                writer.WriteElementString(name, value);
+                // carriage returns go as character references so that reading keeps "\r\n" (a reader
+                // turns a literal "\r\n" into "\n")
+                writer.WriteStartElement(name);
+                string[] parts = value.Split('\r');
+                for (int i = 0; i < parts.Length; i++)
+                {
+                    if (i > 0)
+                    {
+                        writer.WriteCharEntity('\r');
+                    }
+                    writer.WriteString(parts[i]);
+                }
+                writer.WriteEndElement();
             }
         }
 

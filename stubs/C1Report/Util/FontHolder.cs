@@ -26,7 +26,7 @@ namespace C1.C1Report.Util
                 return null;
             }
             FontHolder fh = new FontHolder();
-            fh.Name = font.Name;
+            fh.Name = font.OriginalFontName ?? font.Name;
             fh.Size = font.SizeInPoints;
             fh.Bold = font.Bold;
             fh.Italic = font.Italic;
