@@ -42,9 +42,25 @@ namespace Overlay.Framework
 			}
 		}
 
+		// the shown text; a line break at its end takes no room
 		public override object GetValue()
 		{
+			if (text != null && text.EndsWith("\n"))
+			{
+				return text.TrimEnd('\r', '\n');
+			}
 			return text;
+		}
+
+		// text ending with a line break ends its line (LineFlow starts a new line after an
+		// inline-kind element)
+		public override ElementKind GetElementKind()
+		{
+			if (text != null && text.EndsWith("\n"))
+			{
+				return ElementKind.Inline;
+			}
+			return base.GetElementKind();
 		}
 	}
 }

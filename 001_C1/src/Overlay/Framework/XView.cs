@@ -25,6 +25,7 @@ namespace Overlay.Framework
 		private BorderStyle _borderStyle = BorderStyle.None;
 		private TextRenderingHint _textRenderingHint = TextRenderingHint.SystemDefault;
 		private bool _handleElementFocus;
+		private ModeKind _autoSizeElement = ModeKind.First;
 		private Timer _mouseMoveTimer;
 
 		public XView()
@@ -77,6 +78,22 @@ namespace Overlay.Framework
 				{
 					_focusedElement.OnEnter(EventArgs.Empty);
 					_focusedElement.Invalidate();
+				}
+			}
+		}
+
+		// how the root element follows the client size: First not at all, Second its width,
+		// Third its height, Fourth both
+		internal ModeKind AutoSizeElement
+		{
+			get { return _autoSizeElement; }
+			set
+			{
+				if (_autoSizeElement != value)
+				{
+					_autoSizeElement = value;
+					PerformElementLayout();
+					Invalidate();
 				}
 			}
 		}
@@ -279,9 +296,13 @@ namespace Overlay.Framework
 		{
 			Size client = ClientSize;
 			_host.SetBounds(new Rectangle(Point.Empty, client));
-			if (_element.IsWidthFixed() || _element.IsHeightFixed())
+			if (_autoSizeElement == ModeKind.Second || _autoSizeElement == ModeKind.Fourth)
 			{
-				_element.TrySetSize(client.Width, client.Height);
+				_element.SetWidth(client.Width);
+			}
+			if (_autoSizeElement == ModeKind.Third || _autoSizeElement == ModeKind.Fourth)
+			{
+				_element.SetHeight(client.Height);
 			}
 			_element.OnPaint(g);
 			_host.SetDirty(false);
