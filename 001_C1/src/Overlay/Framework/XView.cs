@@ -441,11 +441,12 @@ namespace Overlay.Framework
 			_pressedElement = null;
 			if (target != null)
 			{
-				target.OnMouseUp(e);
+				// the click goes first, while the element still shows as pressed
 				if (target == HitTest(e.Location))
 				{
 					target.OnMouseClick(e);
 				}
+				target.OnMouseUp(e);
 			}
 			SetHotElement(HitTest(e.Location), e);
 		}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using Overlay.Framework;
+using Xunit;
+using MenuItem = Overlay.Framework.MenuItem;
+
+namespace Tests.OverlayFramework
+{
+    // the element layouts hosted in an XView, and the print document (run under xvfb-run)
+    public class LayoutTests
+    {
+        static Element2 Box(int w, int h)
+        {
+            var e = new Element2();
+            e.SetSize(new Size(w, h));
+            return e;
+        }
+
+        [Fact]
+        public void XView_DockAndStackLayoutsPlaceChildren()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 200) })
+            {
+                var view = new XView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                var rowStyle = new BoxStyle { MinimumSize = new Size(5, 0), Margin = new Padding2(2) };
+                var row = new StackPanel(rowStyle, true);
+                Element2 a = Box(30, 20), b = Box(40, 25);
+                row.GetChildren().Add(a);
+                row.GetChildren().Add(b);
+                var dock = new DockPanel();
+                dock.AddChild(row, DockStyle.Top);
+                Element2 fill = new Element2();
+                dock.AddChild(fill, DockStyle.Fill);
+                view.Element = dock;
+                view.AutoSizeElement = ModeKind.Fourth;
+                form.Show();
+                view.Refresh();
+
+                Assert.Equal(new Rectangle(0, 0, 300, 200), dock.GetBounds());
+                Assert.Equal(new Rectangle(0, 0, 300, 29), row.GetBounds());
+                Assert.Equal(new Rectangle(2, 2, 30, 20), a.GetBounds());
+                Assert.Equal(new Rectangle(37, 2, 40, 25), view.GetElementBounds(b));
+                Assert.Equal(new Rectangle(0, 29, 300, 171), fill.GetBounds());
+
+                form.ClientSize = new Size(200, 100);
+                view.Refresh();
+                Assert.Equal(new Rectangle(0, 29, 200, 71), fill.GetBounds());
+            }
+        }
+
+        [Fact]
+        public void XView_RoutesAClickToTheElementUnderTheMouse()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 100) })
+            {
+                var view = new ClickView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                var panel = new StackPanel(true);
+                var first = new MenuItem("first");
+                var second = new MenuItem("second");
+                panel.GetChildren().Add(first);
+                panel.GetChildren().Add(second);
+                view.Element = panel;
+                form.Show();
+                view.Refresh();
+                var activated = new List<object>();
+                first.AddActivated((s, e) => activated.Add(s));
+                second.AddActivated((s, e) => activated.Add(s));
+
+                Rectangle rc = view.GetElementBounds(second);
+                view.ClickAt(new Point(rc.X + 3, rc.Y + 3));
+                Assert.Equal(new object[] { second }, activated);
+                view.ClickAt(new Point(rc.Right + 50, rc.Y + 3));
+                Assert.Single(activated);
+            }
+        }
+
+        class ClickView : XView
+        {
+            public void ClickAt(Point pt)
+            {
+                var e = new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, 0);
+                OnMouseMove(e);
+                OnMouseDown(e);
+                OnMouseUp(e);
+            }
+        }
+
+        [Fact]
+        public void Grid_PlacesCellsInRowsAndColumns()
+        {
+            var grid = new LayoutGrid(2, 2) { Spacing = 4 };
+            grid.GetCell(0, 0).SetCell(Box(30, 10));
+            grid.GetCell(0, 1).SetCell(Box(50, 20));
+            grid.GetCell(1, 0).SetCell(Box(60, 15));
+            grid.GetCell(1, 1).SetCell(Box(10, 10));
+            using (var bmp = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bmp))
+                grid.OnPaint(g);
+            Rectangle c00 = grid.GetCell(0, 0).GetCell().GetBoundsRelativeTo(grid);
+            Rectangle c01 = grid.GetCell(0, 1).GetCell().GetBoundsRelativeTo(grid);
+            Rectangle c10 = grid.GetCell(1, 0).GetCell().GetBoundsRelativeTo(grid);
+            Rectangle c11 = grid.GetCell(1, 1).GetCell().GetBoundsRelativeTo(grid);
+            Assert.Equal(c00.X, c10.X);
+            Assert.Equal(c01.X, c11.X);
+            Assert.Equal(c00.Y, c01.Y);
+            Assert.True(c01.X >= c10.Right + 4, "second column starts after the widest cell of the first");
+            Assert.True(c10.Y >= c01.Bottom + 4, "second row starts after the tallest cell of the first");
+        }
+
+        [Fact]
+        public void BoxStyle_FontAndTextBrushInheritAndClonesAreIndependent()
+        {
+            var parentStyle = new BoxStyle { Font = new Font(FontFamily.GenericSansSerif, 20f), BackBrush = Brushes.Green };
+            var parent = new StackPanel(parentStyle);
+            var child = new IImageElement("x");
+            var own = new IImageElement(new BoxStyle { Font = new Font(FontFamily.GenericSansSerif, 8f) }, "y");
+            parent.GetChildren().Add(child);
+            parent.GetChildren().Add(own);
+            Assert.Same(parentStyle.Font, BoxStyle.ResolveFont(child));
+            Assert.Equal(8f, BoxStyle.ResolveFont(own).SizeInPoints);
+            Brush brush;
+            BoxStyle.ResolveBrush(own, out brush);
+            Assert.Same(Brushes.Green, brush);
+
+            var clone = parentStyle.CloneStyle();
+            clone.BorderSpacing = new Padding2(3);
+            clone.Margin = new Padding2(1, 2, 3, 4);
+            Assert.True(parentStyle.BorderSpacing.IsEmpty);
+            Assert.Equal(new Rectangle(4, 5, 90, 88), clone.RemoveInsets(new Rectangle(0, 0, 100, 100)));
+            Assert.Equal(new Rectangle(0, 0, 100, 100), clone.ApplyInsets(clone.RemoveInsets(new Rectangle(0, 0, 100, 100))));
+        }
+
+        [Fact]
+        public void ReportPrintDocument_PagesTheBodyAndFillsPageNumbersInTheHeader()
+        {
+            var body = new StackPanel(false);
+            for (int i = 0; i < 30; i++)
+                body.GetChildren().Add(Box(100, 100));
+            var seen = new List<string>();
+            var header = new RecordingText("Page [page] of [pages]", seen);
+            var doc = new PagingDocument(body, header);
+            doc.PrintAll(new Rectangle(0, 0, 850, 1100), new Rectangle(50, 50, 750, 1000));
+            Assert.True(seen.Count > 2);
+            int pages = seen.Count;
+            Assert.Equal(Enumerable.Range(1, pages).Select(p => "Page " + p + " of " + pages), seen);
+            Assert.Equal("Page [page] of [pages]", header.GetText());
+        }
+
+        // drives the document's print events as PrintDocument.Print does (no printer needed)
+        class PagingDocument : ReportPrintDocument
+        {
+            public PagingDocument(Element2 body, Element2 header) : base(body, header, null) { }
+
+            public void PrintAll(Rectangle page, Rectangle margins)
+            {
+                OnBeginPrint(new PrintEventArgs());
+                using (var bmp = new Bitmap(page.Width, page.Height))
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    PrintPageEventArgs e;
+                    do
+                    {
+                        e = new PrintPageEventArgs(g, margins, page, null);
+                        OnPrintPage(e);
+                    } while (e.HasMorePages);
+                }
+                OnEndPrint(new PrintEventArgs());
+            }
+        }
+
+        class RecordingText : IImageElement
+        {
+            readonly List<string> seen;
+            public RecordingText(string text, List<string> seen) : base(text) { this.seen = seen; }
+            public override void PaintBackground(Graphics g, Rectangle bounds)
+            {
+                seen.Add(GetText());
+                base.PaintBackground(g, bounds);
+            }
+        }
+    }
+}
