@@ -209,7 +209,7 @@ namespace CrystalDecisions.CrystalReports.Engine.Ras
         public CrFieldValueTypeEnum Type { get; }
 
         // the long name: the formula form without its braces, e.g. Orders.Region or @Total
-        public string this[CeLocale Locale = CeLocale.ceLocaleUserDefault] => FormulaForm.Trim().TrimStart('{').TrimEnd('}');
+        public string this[CeLocale Locale] => FormulaForm.Trim().TrimStart('{').TrimEnd('}');
 
         protected RasField(FieldDefinition f)
         {
@@ -426,7 +426,7 @@ namespace CrystalDecisions.CrystalReports.Engine.Ras
 
         public ISCRFont Font => this;
         public uint Color { get; }
-        public string Name => _font.Name;
+        public string Name => _font.OriginalFontName ?? _font.Name; // the name the file gives, also where the system lacks the font
         public decimal Size => (decimal)_font.SizeInPoints;
         public bool Bold => _font.Bold;
         public bool Italic => _font.Italic;
