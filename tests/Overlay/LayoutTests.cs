@@ -54,6 +54,29 @@ namespace Tests.OverlayFramework
         }
 
         [Fact]
+        public void XView_ScrollsContentTallerThanTheView()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 100) })
+            {
+                var view = new XView { Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
+                form.Controls.Add(view);
+                var column = new StackPanel(false);
+                Element2 last = null;
+                for (int i = 0; i < 10; i++)
+                    column.GetChildren().Add(last = Box(50, 40));
+                view.Element = column;
+                form.Show();
+                view.Refresh();
+                Assert.Equal(new Size(50, 400), view.ScrollSize);
+                Assert.Equal(new Rectangle(0, 360, 50, 40), view.GetElementBounds(last));
+                view.ScrollPosition = new Point(0, 1000);
+                Assert.Equal(new Point(0, 300), view.ScrollPosition);
+                Assert.Equal(new Rectangle(0, 60, 50, 40), view.GetElementBounds(last));
+                Assert.True(view.Controls.OfType<VScrollBar>().Single().Visible);
+            }
+        }
+
+        [Fact]
         public void XView_RoutesAClickToTheElementUnderTheMouse()
         {
             using (var form = new Form { ClientSize = new Size(200, 100) })

@@ -18,11 +18,6 @@ namespace Overlay.Framework
 			this.owner = owner;
 		}
 
-		public BoxStyle GetOwner()
-		{
-			return owner;
-		}
-
 		public void SetOwner(BoxStyle value)
 		{
 			owner = value;

@@ -34,11 +34,6 @@ namespace Overlay.Framework
 			return copy;
 		}
 
-		public BoxStyle GetBoxStyle()
-		{
-			return style;
-		}
-
 		// the name the style stands for (its Content)
 		public string GetStyleName()
 		{

@@ -27,6 +27,8 @@ namespace Overlay.Framework
 		private bool _handleElementFocus;
 		private ModeKind _autoSizeElement = ModeKind.First;
 		private Timer _mouseMoveTimer;
+		private VScrollBar _vScrollBar;
+		private HScrollBar _hScrollBar;
 
 		public XView()
 		{
@@ -115,6 +117,7 @@ namespace Overlay.Framework
 				if (pos != _scrollPosition)
 				{
 					_scrollPosition = pos;
+					UpdateScrollBars();
 					Invalidate();
 				}
 			}
@@ -128,6 +131,7 @@ namespace Overlay.Framework
 			{
 				_scrollSize = value;
 				_scrollPosition = ClampScroll(_scrollPosition);
+				UpdateScrollBars();
 				Invalidate();
 			}
 		}
@@ -244,7 +248,7 @@ namespace Overlay.Framework
 			rc.Offset(-_scrollPosition.X, -_scrollPosition.Y);
 			if (intersect)
 			{
-				rc.Intersect(ClientRectangle);
+				rc.Intersect(GetViewRectangle());
 			}
 			return rc;
 		}
@@ -257,7 +261,91 @@ namespace Overlay.Framework
 				return false;
 			}
 			Rectangle rc = GetElementBounds(element);
-			return rc.Width > 0 && rc.Height > 0 && ClientRectangle.IntersectsWith(rc);
+			return rc.Width > 0 && rc.Height > 0 && GetViewRectangle().IntersectsWith(rc);
+		}
+
+		// the client area less the shown scroll bars
+		private Rectangle GetViewRectangle()
+		{
+			Rectangle rc = ClientRectangle;
+			if (_vScrollBar != null && _vScrollBar.Visible)
+			{
+				rc.Width -= _vScrollBar.Width;
+			}
+			if (_hScrollBar != null && _hScrollBar.Visible)
+			{
+				rc.Height -= _hScrollBar.Height;
+			}
+			return rc;
+		}
+
+		// shows a scroll bar where ScrollBars allows one and the content is larger than the view
+		private void UpdateScrollBars()
+		{
+			bool vertical = (_scrollBars & ScrollBars.Vertical) != 0 && _scrollSize.Height > ClientSize.Height;
+			bool horizontal = (_scrollBars & ScrollBars.Horizontal) != 0 && _scrollSize.Width > ClientSize.Width - (vertical ? SystemInformation.VerticalScrollBarWidth : 0);
+			if (!vertical && horizontal)
+			{
+				vertical = (_scrollBars & ScrollBars.Vertical) != 0 && _scrollSize.Height > ClientSize.Height - SystemInformation.HorizontalScrollBarHeight;
+			}
+			if (vertical && _vScrollBar == null)
+			{
+				_vScrollBar = new VScrollBar();
+				_vScrollBar.Scroll += new ScrollEventHandler(OnScrollBarScroll);
+				Controls.Add(_vScrollBar);
+			}
+			if (horizontal && _hScrollBar == null)
+			{
+				_hScrollBar = new HScrollBar();
+				_hScrollBar.Scroll += new ScrollEventHandler(OnScrollBarScroll);
+				Controls.Add(_hScrollBar);
+			}
+			int barWidth = SystemInformation.VerticalScrollBarWidth;
+			int barHeight = SystemInformation.HorizontalScrollBarHeight;
+			if (_vScrollBar != null)
+			{
+				_vScrollBar.Visible = vertical;
+				if (vertical)
+				{
+					int view = ClientSize.Height - (horizontal ? barHeight : 0);
+					_vScrollBar.Bounds = new Rectangle(ClientSize.Width - barWidth, 0, barWidth, view);
+					_vScrollBar.Maximum = Math.Max(0, _scrollSize.Height - 1);
+					_vScrollBar.LargeChange = Math.Max(1, view);
+					_vScrollBar.SmallChange = Math.Max(1, Font.Height);
+					_vScrollBar.Value = Math.Min(_scrollPosition.Y, _vScrollBar.Maximum);
+				}
+			}
+			if (_hScrollBar != null)
+			{
+				_hScrollBar.Visible = horizontal;
+				if (horizontal)
+				{
+					int view = ClientSize.Width - (vertical ? barWidth : 0);
+					_hScrollBar.Bounds = new Rectangle(0, ClientSize.Height - barHeight, view, barHeight);
+					_hScrollBar.Maximum = Math.Max(0, _scrollSize.Width - 1);
+					_hScrollBar.LargeChange = Math.Max(1, view);
+					_hScrollBar.SmallChange = Math.Max(1, Font.Height);
+					_hScrollBar.Value = Math.Min(_scrollPosition.X, _hScrollBar.Maximum);
+				}
+			}
+		}
+
+		// with ScrollTrack the content follows the thumb while it is dragged, otherwise it moves
+		// when the thumb is released
+		private void OnScrollBarScroll(object sender, ScrollEventArgs e)
+		{
+			if (!_scrollTrack && e.Type == ScrollEventType.ThumbTrack)
+			{
+				return;
+			}
+			if (sender == _vScrollBar)
+			{
+				ScrollPosition = new Point(_scrollPosition.X, e.NewValue);
+			}
+			else
+			{
+				ScrollPosition = new Point(e.NewValue, _scrollPosition.Y);
+			}
 		}
 
 		// restarts the hover delay after the mouse moved over a hosted control
@@ -311,18 +399,20 @@ namespace Overlay.Framework
 			content.Height += _element.GetY();
 			_scrollSize = content;
 			_scrollPosition = ClampScroll(_scrollPosition);
+			UpdateScrollBars();
 		}
 
 		private Point ClampScroll(Point pos)
 		{
-			int maxX = Math.Max(0, _scrollSize.Width - ClientSize.Width);
-			int maxY = Math.Max(0, _scrollSize.Height - ClientSize.Height);
+			Size view = GetViewRectangle().Size;
+			int maxX = Math.Max(0, _scrollSize.Width - view.Width);
+			int maxY = Math.Max(0, _scrollSize.Height - view.Height);
 			return new Point(Math.Max(0, Math.Min(pos.X, maxX)), Math.Max(0, Math.Min(pos.Y, maxY)));
 		}
 
 		protected virtual bool IsMouseInsideXView()
 		{
-			return ClientRectangle.Contains(PointToClient(Control.MousePosition));
+			return GetViewRectangle().Contains(PointToClient(Control.MousePosition));
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -459,6 +549,11 @@ namespace Overlay.Framework
 				{
 					return;
 				}
+			}
+			if (_vScrollBar != null && _vScrollBar.Visible)
+			{
+				int lines = e.Delta * SystemInformation.MouseWheelScrollLines / 120;
+				ScrollPosition = new Point(_scrollPosition.X, _scrollPosition.Y - lines * Font.Height);
 			}
 			base.OnMouseWheel(e);
 		}
