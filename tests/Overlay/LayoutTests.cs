@@ -54,6 +54,32 @@ namespace Tests.OverlayFramework
         }
 
         [Fact]
+        public void XView_HostsAControlAtItsElementBounds()
+        {
+            using (var form = new Form { ClientSize = new Size(300, 100) })
+            {
+                var view = new XView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                var row = new StackPanel(true);
+                row.GetChildren().Add(Box(50, 20));
+                var box = new Panel { Size = new Size(80, 20) };
+                var overlay = new ControlOverlay(box);
+                row.GetChildren().Add(overlay);
+                view.Element = row;
+                form.Show();
+                view.Refresh();
+                Assert.Same(view, box.Parent);
+                Assert.Equal(view.GetElementBounds(overlay), box.Bounds);
+                Assert.Equal(50, box.Left);
+
+                overlay.SetVisible(false);
+                view.Refresh();
+                overlay.PositionControl();
+                Assert.Null(box.Parent);
+            }
+        }
+
+        [Fact]
         public void XView_ScrollsContentTallerThanTheView()
         {
             using (var form = new Form { ClientSize = new Size(200, 100) })
