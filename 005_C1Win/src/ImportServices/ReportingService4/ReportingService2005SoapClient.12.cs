@@ -890,10 +890,10 @@ namespace C1.Win.ImportServices.ReportingService4
         /// </summary>
         private void OnGetReportHistoryLimitCompleted(object state)
         {
-            if ((this.GetReportHistoryLimitCompleted != null))
+            if ((this.getReportHistoryLimitCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetReportHistoryLimitCompleted(this, new GetReportHistoryLimitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReportHistoryLimitCompletedHandler(this, new GetReportHistoryLimitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>

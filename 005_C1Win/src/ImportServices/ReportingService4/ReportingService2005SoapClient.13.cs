@@ -89,9 +89,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     private void OnListReportHistoryCompleted(object state) {
       // When no handler is attached, the result is dropped, and so is any fault in e.Error.
       // Nothing is thrown to the caller.
-      if ((this.ListReportHistoryCompleted != null)) {
+      if ((this.listReportHistoryCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.ListReportHistoryCompleted(this, new ListReportHistoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.listReportHistoryCompletedHandler(this, new ListReportHistoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     /// <summary>
@@ -174,9 +174,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// subscriber, both the outcome and any error are discarded.
     /// </summary>
     private void OnDeleteReportHistorySnapshotCompleted(object state) {
-      if ((this.DeleteReportHistorySnapshotCompleted != null)) {
+      if ((this.deleteReportHistorySnapshotCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.DeleteReportHistorySnapshotCompleted(this, new DeleteReportHistorySnapshotCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.deleteReportHistorySnapshotCompletedHandler(this, new DeleteReportHistorySnapshotCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     public void DeleteReportHistorySnapshotAsync(BatchHeader BatchHeader, string Report, string HistoryID) {
@@ -262,9 +262,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// and any error are discarded.
     /// </summary>
     private void OnFindItemsCompleted(object state) {
-      if ((this.FindItemsCompleted != null)) {
+      if ((this.findItemsCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.FindItemsCompleted(this, new FindItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.findItemsCompletedHandler(this, new FindItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     public void FindItemsAsync(string Folder, BooleanOperatorEnum BooleanOperator, SearchCondition[] Conditions) {
@@ -348,9 +348,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// the schedule was already created on the server.
     /// </summary>
     private void OnCreateScheduleCompleted(object state) {
-      if ((this.CreateScheduleCompleted != null)) {
+      if ((this.createScheduleCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.CreateScheduleCompleted(this, new CreateScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.createScheduleCompletedHandler(this, new CreateScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     public void CreateScheduleAsync(BatchHeader BatchHeader, string Name, ScheduleDefinition ScheduleDefinition) {
@@ -423,9 +423,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// Runs on the captured context. With no subscriber, a failed delete goes unnoticed.
     /// </summary>
     private void OnDeleteScheduleCompleted(object state) {
-      if ((this.DeleteScheduleCompleted != null)) {
+      if ((this.deleteScheduleCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.DeleteScheduleCompleted(this, new DeleteScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.deleteScheduleCompletedHandler(this, new DeleteScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     public void DeleteScheduleAsync(BatchHeader BatchHeader, string ScheduleID) {
@@ -503,9 +503,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// Runs on the captured context. With no subscriber, a failed update goes unnoticed.
     /// </summary>
     private void OnSetSchedulePropertiesCompleted(object state) {
-      if ((this.SetSchedulePropertiesCompleted != null)) {
+      if ((this.setSchedulePropertiesCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.SetSchedulePropertiesCompleted(this, new SetSchedulePropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.setSchedulePropertiesCompletedHandler(this, new SetSchedulePropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     public void SetSchedulePropertiesAsync(BatchHeader BatchHeader, string Name, string ScheduleID, ScheduleDefinition ScheduleDefinition) {
@@ -581,9 +581,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
     /// Runs on the captured context. With no subscriber, the Schedule and any error are discarded.
     /// </summary>
     private void OnGetSchedulePropertiesCompleted(object state) {
-      if ((this.GetSchedulePropertiesCompleted != null)) {
+      if ((this.getSchedulePropertiesCompletedHandler != null)) {
         System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-        this.GetSchedulePropertiesCompleted(this, new GetSchedulePropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+        this.getSchedulePropertiesCompletedHandler(this, new GetSchedulePropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
       }
     }
     /// <summary>

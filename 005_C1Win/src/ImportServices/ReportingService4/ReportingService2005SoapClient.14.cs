@@ -146,12 +146,12 @@ namespace C1.Win.ImportServices.ReportingService4 {
         private void OnListScheduledReportsCompleted(object state) {
             // With no subscriber nothing is raised, so the results, and any error the call
             // produced, are dropped without notice.
-            if ((this.ListScheduledReportsCompleted != null)) {
+            if ((this.listScheduledReportsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
                 // Re-wraps the generic completion data in the operation's own event-args type,
                 // passing results, error, cancellation flag and the caller's userState through
                 // unchanged.
-                this.ListScheduledReportsCompleted(this, new ListScheduledReportsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.listScheduledReportsCompletedHandler(this, new ListScheduledReportsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -260,9 +260,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// discarded.
         /// </summary>
         private void OnListSchedulesCompleted(object state) {
-            if ((this.ListSchedulesCompleted != null)) {
+            if ((this.listSchedulesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.ListSchedulesCompleted(this, new ListSchedulesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.listSchedulesCompletedHandler(this, new ListSchedulesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -371,9 +371,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// are none.
         /// </summary>
         private void OnPauseScheduleCompleted(object state) {
-            if ((this.PauseScheduleCompleted != null)) {
+            if ((this.pauseScheduleCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.PauseScheduleCompleted(this, new PauseScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.pauseScheduleCompletedHandler(this, new PauseScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -479,9 +479,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// Raises ResumeScheduleCompleted when it has subscribers; without them, errors go unseen.
         /// </summary>
         private void OnResumeScheduleCompleted(object state) {
-            if ((this.ResumeScheduleCompleted != null)) {
+            if ((this.resumeScheduleCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.ResumeScheduleCompleted(this, new ResumeScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.resumeScheduleCompletedHandler(this, new ResumeScheduleCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -616,9 +616,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// lost to the caller even though the server call completed.
         /// </summary>
         private void OnCreateSubscriptionCompleted(object state) {
-            if ((this.CreateSubscriptionCompleted != null)) {
+            if ((this.createSubscriptionCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateSubscriptionCompleted(this, new CreateSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createSubscriptionCompletedHandler(this, new CreateSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -758,9 +758,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// Raises CreateDataDrivenSubscriptionCompleted only when it has subscribers.
         /// </summary>
         private void OnCreateDataDrivenSubscriptionCompleted(object state) {
-            if ((this.CreateDataDrivenSubscriptionCompleted != null)) {
+            if ((this.createDataDrivenSubscriptionCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateDataDrivenSubscriptionCompleted(this, new CreateDataDrivenSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createDataDrivenSubscriptionCompletedHandler(this, new CreateDataDrivenSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

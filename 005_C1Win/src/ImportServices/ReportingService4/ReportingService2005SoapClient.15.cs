@@ -107,7 +107,7 @@ namespace C1.Win.ImportServices.ReportingService4
         {
             // With no handler attached, the results, including any error, are discarded; nothing
             // else observes them.
-            if ((this.SetSubscriptionPropertiesCompleted != null))
+            if ((this.setSubscriptionPropertiesCompletedHandler != null))
             {
                 // The state object is the InvokeAsyncCompletedEventArgs that InvokeAsync posted,
                 // so the cast holds for every call routed through SetSubscriptionPropertiesAsync.
@@ -115,7 +115,7 @@ namespace C1.Win.ImportServices.ReportingService4
                 // Results, Error, Cancelled and UserState are forwarded unchanged. When the end
                 // step threw, InvokeAsync delivers that exception in Error instead of throwing it
                 // on this thread.
-                this.SetSubscriptionPropertiesCompleted(this, new SetSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setSubscriptionPropertiesCompletedHandler(this, new SetSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -350,12 +350,12 @@ namespace C1.Win.ImportServices.ReportingService4
         /// </summary>
         private void OnSetDataDrivenSubscriptionPropertiesCompleted(object state)
         {
-            if ((this.SetDataDrivenSubscriptionPropertiesCompleted != null))
+            if ((this.setDataDrivenSubscriptionPropertiesCompletedHandler != null))
             {
                 // Wraps the posted InvokeAsyncCompletedEventArgs in the operation-specific args
                 // type, passing Results, Error, Cancelled and UserState through as received.
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetDataDrivenSubscriptionPropertiesCompleted(this, new SetDataDrivenSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setDataDrivenSubscriptionPropertiesCompletedHandler(this, new SetDataDrivenSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -536,10 +536,10 @@ namespace C1.Win.ImportServices.ReportingService4
         /// </summary>
         private void OnGetSubscriptionPropertiesCompleted(object state)
         {
-            if ((this.GetSubscriptionPropertiesCompleted != null))
+            if ((this.getSubscriptionPropertiesCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSubscriptionPropertiesCompleted(this, new GetSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSubscriptionPropertiesCompletedHandler(this, new GetSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -675,10 +675,10 @@ namespace C1.Win.ImportServices.ReportingService4
         /// </summary>
         private void OnGetDataDrivenSubscriptionPropertiesCompleted(object state)
         {
-            if ((this.GetDataDrivenSubscriptionPropertiesCompleted != null))
+            if ((this.getDataDrivenSubscriptionPropertiesCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetDataDrivenSubscriptionPropertiesCompleted(this, new GetDataDrivenSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDataDrivenSubscriptionPropertiesCompletedHandler(this, new GetDataDrivenSubscriptionPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -775,10 +775,10 @@ namespace C1.Win.ImportServices.ReportingService4
         /// </summary>
         private void OnDeleteSubscriptionCompleted(object state)
         {
-            if ((this.DeleteSubscriptionCompleted != null))
+            if ((this.deleteSubscriptionCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteSubscriptionCompleted(this, new DeleteSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteSubscriptionCompletedHandler(this, new DeleteSubscriptionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -8,8 +8,6 @@ namespace C1.Win.ImportServices.ReportingService4 {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ReportingService2005SoapClient : System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>, C1.Win.ImportServices.ReportingService4.ReportingService2005Soap {
         
         private System.IAsyncResult OnBeginPrepareQuery(object[] inValues, System.AsyncCallback callback, object asyncState) {
@@ -32,9 +30,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnPrepareQueryCompleted(object state) {
-            if ((this.PrepareQueryCompleted != null)) {
+            if ((this.prepareQueryCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.PrepareQueryCompleted(this, new C1.Win.ImportServices.ReportingService4.PrepareQueryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.prepareQueryCompletedHandler(this, new C1.Win.ImportServices.ReportingService4.PrepareQueryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -116,9 +114,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnGetExtensionSettingsCompleted(object state) {
-            if ((this.GetExtensionSettingsCompleted != null)) {
+            if ((this.getExtensionSettingsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetExtensionSettingsCompleted(this, new C1.Win.ImportServices.ReportingService4.GetExtensionSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getExtensionSettingsCompletedHandler(this, new C1.Win.ImportServices.ReportingService4.GetExtensionSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -201,9 +199,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnValidateExtensionSettingsCompleted(object state) {
-            if ((this.ValidateExtensionSettingsCompleted != null)) {
+            if ((this.validateExtensionSettingsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<C1.Win.ImportServices.ReportingService4.ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.ValidateExtensionSettingsCompleted(this, new C1.Win.ImportServices.ReportingService4.ValidateExtensionSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.validateExtensionSettingsCompletedHandler(this, new C1.Win.ImportServices.ReportingService4.ValidateExtensionSettingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

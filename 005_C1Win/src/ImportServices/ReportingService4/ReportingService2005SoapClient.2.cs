@@ -13,8 +13,8 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// the field unchanged, since delegate removal ignores a missing entry.
         /// </summary>
         public event System.EventHandler<ListSecureMethodsCompletedEventArgs> ListSecureMethodsCompleted {
-            add { wf += value; }
-            remove { wf -= value; }
+            add { listSecureMethodsCompletedHandler += value; }
+            remove { listSecureMethodsCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -22,48 +22,48 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// report completion of the other two.
         /// </summary>
         public event System.EventHandler<CreateBatchCompletedEventArgs> CreateBatchCompleted {
-            add { wg += value; }
-            remove { wg -= value; }
+            add { createBatchCompletedHandler += value; }
+            remove { createBatchCompletedHandler -= value; }
         }
         
         public event System.EventHandler<CancelBatchCompletedEventArgs> CancelBatchCompleted {
-            add { wh += value; }
-            remove { wh -= value; }
+            add { cancelBatchCompletedHandler += value; }
+            remove { cancelBatchCompletedHandler -= value; }
         }
         
         public event System.EventHandler<ExecuteBatchCompletedEventArgs> ExecuteBatchCompleted {
-            add { wi += value; }
-            remove { wi -= value; }
+            add { executeBatchCompletedHandler += value; }
+            remove { executeBatchCompletedHandler -= value; }
         }
         
         public event System.EventHandler<GetSystemPropertiesCompletedEventArgs> GetSystemPropertiesCompleted {
-            add { wj += value; }
-            remove { wj -= value; }
+            add { getSystemPropertiesCompletedHandler += value; }
+            remove { getSystemPropertiesCompletedHandler -= value; }
         }
         
         public event System.EventHandler<SetSystemPropertiesCompletedEventArgs> SetSystemPropertiesCompleted {
-            add { wk += value; }
-            remove { wk -= value; }
+            add { setSystemPropertiesCompletedHandler += value; }
+            remove { setSystemPropertiesCompletedHandler -= value; }
         }
         
         public event System.EventHandler<DeleteItemCompletedEventArgs> DeleteItemCompleted {
-            add { wl += value; }
-            remove { wl -= value; }
+            add { deleteItemCompletedHandler += value; }
+            remove { deleteItemCompletedHandler -= value; }
         }
         
         public event System.EventHandler<MoveItemCompletedEventArgs> MoveItemCompleted {
-            add { wm += value; }
-            remove { wm -= value; }
+            add { moveItemCompletedHandler += value; }
+            remove { moveItemCompletedHandler -= value; }
         }
         
         public event System.EventHandler<ListChildrenCompletedEventArgs> ListChildrenCompleted {
-            add { wn += value; }
-            remove { wn -= value; }
+            add { listChildrenCompletedHandler += value; }
+            remove { listChildrenCompletedHandler -= value; }
         }
         
         public event System.EventHandler<ListDependentItemsCompletedEventArgs> ListDependentItemsCompleted {
-            add { wo += value; }
-            remove { wo -= value; }
+            add { listDependentItemsCompletedHandler += value; }
+            remove { listDependentItemsCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -71,58 +71,58 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// hear GetPropertiesCompleted.
         /// </summary>
         public event System.EventHandler<GetPropertiesCompletedEventArgs> GetPropertiesCompleted {
-            add { wp += value; }
-            remove { wp -= value; }
+            add { getPropertiesCompletedHandler += value; }
+            remove { getPropertiesCompletedHandler -= value; }
         }
         
         public event System.EventHandler<SetPropertiesCompletedEventArgs> SetPropertiesCompleted {
-            add { wq += value; }
-            remove { wq -= value; }
+            add { setPropertiesCompletedHandler += value; }
+            remove { setPropertiesCompletedHandler -= value; }
         }
         
         public event System.EventHandler<GetItemTypeCompletedEventArgs> GetItemTypeCompleted {
-            add { wr += value; }
-            remove { wr -= value; }
+            add { getItemTypeCompletedHandler += value; }
+            remove { getItemTypeCompletedHandler -= value; }
         }
         
         public event System.EventHandler<CreateFolderCompletedEventArgs> CreateFolderCompleted {
-            add { ws += value; }
-            remove { ws -= value; }
+            add { createFolderCompletedHandler += value; }
+            remove { createFolderCompletedHandler -= value; }
         }
         
         public event System.EventHandler<CreateReportCompletedEventArgs> CreateReportCompleted {
-            add { wt += value; }
-            remove { wt -= value; }
+            add { createReportCompletedHandler += value; }
+            remove { createReportCompletedHandler -= value; }
         }
         
         public event System.EventHandler<GetReportDefinitionCompletedEventArgs> GetReportDefinitionCompleted {
-            add { wu += value; }
-            remove { wu -= value; }
+            add { getReportDefinitionCompletedHandler += value; }
+            remove { getReportDefinitionCompletedHandler -= value; }
         }
         
         public event System.EventHandler<SetReportDefinitionCompletedEventArgs> SetReportDefinitionCompleted {
-            add { wv += value; }
-            remove { wv -= value; }
+            add { setReportDefinitionCompletedHandler += value; }
+            remove { setReportDefinitionCompletedHandler -= value; }
         }
         
         public event System.EventHandler<CreateResourceCompletedEventArgs> CreateResourceCompleted {
-            add { ww += value; }
-            remove { ww -= value; }
+            add { createResourceCompletedHandler += value; }
+            remove { createResourceCompletedHandler -= value; }
         }
         
         public event System.EventHandler<SetResourceContentsCompletedEventArgs> SetResourceContentsCompleted {
-            add { wx += value; }
-            remove { wx -= value; }
+            add { setResourceContentsCompletedHandler += value; }
+            remove { setResourceContentsCompletedHandler -= value; }
         }
         
         public event System.EventHandler<GetResourceContentsCompletedEventArgs> GetResourceContentsCompleted {
-            add { wy += value; }
-            remove { wy -= value; }
+            add { getResourceContentsCompletedHandler += value; }
+            remove { getResourceContentsCompletedHandler -= value; }
         }
         
         public event System.EventHandler<GetReportParametersCompletedEventArgs> GetReportParametersCompleted {
-            add { wz += value; }
-            remove { wz -= value; }
+            add { getReportParametersCompletedHandler += value; }
+            remove { getReportParametersCompletedHandler -= value; }
         }
         
         /// <summary>
@@ -130,13 +130,13 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// with its own field when adding or reordering events.
         /// </summary>
         public event System.EventHandler<SetReportParametersCompletedEventArgs> SetReportParametersCompleted {
-            add { xa += value; }
-            remove { xa -= value; }
+            add { setReportParametersCompletedHandler += value; }
+            remove { setReportParametersCompletedHandler -= value; }
         }
         
         public event System.EventHandler<CreateLinkedReportCompletedEventArgs> CreateLinkedReportCompleted {
-            add { xb += value; }
-            remove { xb -= value; }
+            add { createLinkedReportCompletedHandler += value; }
+            remove { createLinkedReportCompletedHandler -= value; }
         }
         
         /// <summary>

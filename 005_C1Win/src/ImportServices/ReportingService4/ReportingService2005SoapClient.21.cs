@@ -100,12 +100,12 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnRegenerateModelCompleted(object state) {
-            // When aad is null the completed result is discarded and no event is raised.
-            if ((this.aad != null)) {
+            // When RegenerateModelCompleted has no handlers the completed result is discarded and no event is raised.
+            if ((this.RegenerateModelCompleted != null)) {
                 // The state is the completion args produced by InvokeAsync, carrying the results
                 // array, any error, the cancel flag and the caller's user state.
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.aad(this, new RegenerateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.RegenerateModelCompleted(this, new RegenerateModelCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -10,7 +10,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
             add {
                 // Take a snapshot of the current handler list. If another thread changes the field
                 // after this read, the swap below detects it and the loop retries.
-                System.EventHandler<GetReportHistoryLimitCompletedEventArgs> c = this.xz;
+                System.EventHandler<GetReportHistoryLimitCompletedEventArgs> c = this.getReportHistoryLimitCompletedHandler;
                 System.EventHandler<GetReportHistoryLimitCompletedEventArgs> p;
                 do {
                     // Remember the list this attempt is based on. The swap succeeds only if the
@@ -24,13 +24,13 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // CompareExchange writes d only when the field still equals p, and it always
                     // returns the value the field held before the call. That returned value feeds
                     // the loop test and becomes the snapshot for any retry.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.xz, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getReportHistoryLimitCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
                 // Removal follows the same lock-free retry pattern as add, so a removal racing
                 // with another subscription cannot drop the other change.
-                System.EventHandler<GetReportHistoryLimitCompletedEventArgs> c = this.xz;
+                System.EventHandler<GetReportHistoryLimitCompletedEventArgs> c = this.getReportHistoryLimitCompletedHandler;
                 System.EventHandler<GetReportHistoryLimitCompletedEventArgs> p;
                 do {
                     p = c;
@@ -42,7 +42,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // Under contention this may retry several times, but each failed attempt means
                     // another thread's change succeeded. The loop cannot spin while the field
                     // stays unchanged.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.xz, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getReportHistoryLimitCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -53,18 +53,18 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<ListReportHistoryCompletedEventArgs> ListReportHistoryCompleted {
             add {
-                System.EventHandler<ListReportHistoryCompletedEventArgs> c = this.ya;
+                System.EventHandler<ListReportHistoryCompletedEventArgs> c = this.listReportHistoryCompletedHandler;
                 System.EventHandler<ListReportHistoryCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ListReportHistoryCompletedEventArgs> d = ((System.EventHandler<ListReportHistoryCompletedEventArgs>)(System.Delegate.Combine(p, value)));
                     // The swap compares against p, not c. After a failed attempt, c already holds
                     // the newer list that the next pass combines with.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ya, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listReportHistoryCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<ListReportHistoryCompletedEventArgs> c = this.ya;
+                System.EventHandler<ListReportHistoryCompletedEventArgs> c = this.listReportHistoryCompletedHandler;
                 System.EventHandler<ListReportHistoryCompletedEventArgs> p;
                 do {
                     p = c;
@@ -72,7 +72,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // A stale snapshot here would silently resurrect a handler that another thread
                     // removed concurrently. The compare-and-swap prevents this by rejecting the
                     // write.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ya, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listReportHistoryCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -83,25 +83,25 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> DeleteReportHistorySnapshotCompleted {
             add {
-                System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> x = this.yb;
+                System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> x = this.deleteReportHistorySnapshotCompletedHandler;
                 System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> p;
                 do {
                     p = x;
                     System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> d = ((System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs>)(System.Delegate.Combine(p, value)));
                     // x receives the field's prior value. The loop repeats until that value is the
                     // same instance as the snapshot p.
-                    x = System.Threading.Interlocked.CompareExchange(ref this.yb, d, p);
+                    x = System.Threading.Interlocked.CompareExchange(ref this.deleteReportHistorySnapshotCompletedHandler, d, p);
                 } while ((object)x != (object)p);
             }
             remove {
-                System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> x = this.yb;
+                System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> x = this.deleteReportHistorySnapshotCompletedHandler;
                 System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> p;
                 do {
                     p = x;
                     System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs> d = ((System.EventHandler<DeleteReportHistorySnapshotCompletedEventArgs>)(System.Delegate.Remove(p, value)));
                     // Removing from an empty event leaves the field null. Combine and Remove both
                     // accept null operands.
-                    x = System.Threading.Interlocked.CompareExchange(ref this.yb, d, p);
+                    x = System.Threading.Interlocked.CompareExchange(ref this.deleteReportHistorySnapshotCompletedHandler, d, p);
                 } while ((object)x != (object)p);
             }
         }
@@ -111,18 +111,18 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<FindItemsCompletedEventArgs> FindItemsCompleted {
             add {
-                System.EventHandler<FindItemsCompletedEventArgs> c = this.yc;
+                System.EventHandler<FindItemsCompletedEventArgs> c = this.findItemsCompletedHandler;
                 System.EventHandler<FindItemsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<FindItemsCompletedEventArgs> d = ((System.EventHandler<FindItemsCompletedEventArgs>)(System.Delegate.Combine(p, value)));
                     // Handlers added from several threads end up in a single invocation list.
                     // Their order follows the order in which the swaps succeeded.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yc, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.findItemsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<FindItemsCompletedEventArgs> c = this.yc;
+                System.EventHandler<FindItemsCompletedEventArgs> c = this.findItemsCompletedHandler;
                 System.EventHandler<FindItemsCompletedEventArgs> p;
                 do {
                     p = c;
@@ -130,7 +130,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // Delegate.Remove matches on both target and method, so a handler must be
                     // removed with an equal delegate. A different lambda with the same body does
                     // not match.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yc, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.findItemsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -141,7 +141,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<CreateScheduleCompletedEventArgs> CreateScheduleCompleted {
             add {
-                System.EventHandler<CreateScheduleCompletedEventArgs> c = this.yd;
+                System.EventHandler<CreateScheduleCompletedEventArgs> c = this.createScheduleCompletedHandler;
                 System.EventHandler<CreateScheduleCompletedEventArgs> p;
                 do {
                     p = c;
@@ -149,18 +149,18 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // Once this swap succeeds, later readers see the combined list. Earlier
                     // readers keep the list they already read, because no delegate instance is
                     // ever modified.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yd, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<CreateScheduleCompletedEventArgs> c = this.yd;
+                System.EventHandler<CreateScheduleCompletedEventArgs> c = this.createScheduleCompletedHandler;
                 System.EventHandler<CreateScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<CreateScheduleCompletedEventArgs> d = ((System.EventHandler<CreateScheduleCompletedEventArgs>)(System.Delegate.Remove(p, value)));
                     // A concurrent raise that read the field before this swap can still invoke the
                     // handler being removed.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yd, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -170,21 +170,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<DeleteScheduleCompletedEventArgs> DeleteScheduleCompleted {
             add {
-                System.EventHandler<DeleteScheduleCompletedEventArgs> c = this.ye;
+                System.EventHandler<DeleteScheduleCompletedEventArgs> c = this.deleteScheduleCompletedHandler;
                 System.EventHandler<DeleteScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<DeleteScheduleCompletedEventArgs> d = ((System.EventHandler<DeleteScheduleCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ye, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.deleteScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<DeleteScheduleCompletedEventArgs> c = this.ye;
+                System.EventHandler<DeleteScheduleCompletedEventArgs> c = this.deleteScheduleCompletedHandler;
                 System.EventHandler<DeleteScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<DeleteScheduleCompletedEventArgs> d = ((System.EventHandler<DeleteScheduleCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ye, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.deleteScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -194,21 +194,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<SetSchedulePropertiesCompletedEventArgs> SetSchedulePropertiesCompleted {
             add {
-                System.EventHandler<SetSchedulePropertiesCompletedEventArgs> c = this.yf;
+                System.EventHandler<SetSchedulePropertiesCompletedEventArgs> c = this.setSchedulePropertiesCompletedHandler;
                 System.EventHandler<SetSchedulePropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetSchedulePropertiesCompletedEventArgs> d = ((System.EventHandler<SetSchedulePropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yf, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setSchedulePropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<SetSchedulePropertiesCompletedEventArgs> c = this.yf;
+                System.EventHandler<SetSchedulePropertiesCompletedEventArgs> c = this.setSchedulePropertiesCompletedHandler;
                 System.EventHandler<SetSchedulePropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetSchedulePropertiesCompletedEventArgs> d = ((System.EventHandler<SetSchedulePropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yf, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setSchedulePropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -218,21 +218,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<GetSchedulePropertiesCompletedEventArgs> GetSchedulePropertiesCompleted {
             add {
-                System.EventHandler<GetSchedulePropertiesCompletedEventArgs> c = this.yg;
+                System.EventHandler<GetSchedulePropertiesCompletedEventArgs> c = this.getSchedulePropertiesCompletedHandler;
                 System.EventHandler<GetSchedulePropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetSchedulePropertiesCompletedEventArgs> d = ((System.EventHandler<GetSchedulePropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yg, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getSchedulePropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<GetSchedulePropertiesCompletedEventArgs> c = this.yg;
+                System.EventHandler<GetSchedulePropertiesCompletedEventArgs> c = this.getSchedulePropertiesCompletedHandler;
                 System.EventHandler<GetSchedulePropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetSchedulePropertiesCompletedEventArgs> d = ((System.EventHandler<GetSchedulePropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yg, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getSchedulePropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -242,21 +242,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<ListScheduledReportsCompletedEventArgs> ListScheduledReportsCompleted {
             add {
-                System.EventHandler<ListScheduledReportsCompletedEventArgs> c = this.yh;
+                System.EventHandler<ListScheduledReportsCompletedEventArgs> c = this.listScheduledReportsCompletedHandler;
                 System.EventHandler<ListScheduledReportsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ListScheduledReportsCompletedEventArgs> d = ((System.EventHandler<ListScheduledReportsCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yh, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listScheduledReportsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<ListScheduledReportsCompletedEventArgs> c = this.yh;
+                System.EventHandler<ListScheduledReportsCompletedEventArgs> c = this.listScheduledReportsCompletedHandler;
                 System.EventHandler<ListScheduledReportsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ListScheduledReportsCompletedEventArgs> d = ((System.EventHandler<ListScheduledReportsCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yh, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listScheduledReportsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -266,21 +266,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<ListSchedulesCompletedEventArgs> ListSchedulesCompleted {
             add {
-                System.EventHandler<ListSchedulesCompletedEventArgs> c = this.yi;
+                System.EventHandler<ListSchedulesCompletedEventArgs> c = this.listSchedulesCompletedHandler;
                 System.EventHandler<ListSchedulesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ListSchedulesCompletedEventArgs> d = ((System.EventHandler<ListSchedulesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yi, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listSchedulesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<ListSchedulesCompletedEventArgs> c = this.yi;
+                System.EventHandler<ListSchedulesCompletedEventArgs> c = this.listSchedulesCompletedHandler;
                 System.EventHandler<ListSchedulesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ListSchedulesCompletedEventArgs> d = ((System.EventHandler<ListSchedulesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yi, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.listSchedulesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -290,21 +290,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<PauseScheduleCompletedEventArgs> PauseScheduleCompleted {
             add {
-                System.EventHandler<PauseScheduleCompletedEventArgs> c = this.yj;
+                System.EventHandler<PauseScheduleCompletedEventArgs> c = this.pauseScheduleCompletedHandler;
                 System.EventHandler<PauseScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<PauseScheduleCompletedEventArgs> d = ((System.EventHandler<PauseScheduleCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yj, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.pauseScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<PauseScheduleCompletedEventArgs> c = this.yj;
+                System.EventHandler<PauseScheduleCompletedEventArgs> c = this.pauseScheduleCompletedHandler;
                 System.EventHandler<PauseScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<PauseScheduleCompletedEventArgs> d = ((System.EventHandler<PauseScheduleCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yj, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.pauseScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -314,21 +314,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<ResumeScheduleCompletedEventArgs> ResumeScheduleCompleted {
             add {
-                System.EventHandler<ResumeScheduleCompletedEventArgs> c = this.yk;
+                System.EventHandler<ResumeScheduleCompletedEventArgs> c = this.resumeScheduleCompletedHandler;
                 System.EventHandler<ResumeScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ResumeScheduleCompletedEventArgs> d = ((System.EventHandler<ResumeScheduleCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yk, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.resumeScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<ResumeScheduleCompletedEventArgs> c = this.yk;
+                System.EventHandler<ResumeScheduleCompletedEventArgs> c = this.resumeScheduleCompletedHandler;
                 System.EventHandler<ResumeScheduleCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ResumeScheduleCompletedEventArgs> d = ((System.EventHandler<ResumeScheduleCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yk, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.resumeScheduleCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -339,21 +339,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<CreateSubscriptionCompletedEventArgs> CreateSubscriptionCompleted {
             add {
-                System.EventHandler<CreateSubscriptionCompletedEventArgs> c = this.yl;
+                System.EventHandler<CreateSubscriptionCompletedEventArgs> c = this.createSubscriptionCompletedHandler;
                 System.EventHandler<CreateSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<CreateSubscriptionCompletedEventArgs> d = ((System.EventHandler<CreateSubscriptionCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yl, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<CreateSubscriptionCompletedEventArgs> c = this.yl;
+                System.EventHandler<CreateSubscriptionCompletedEventArgs> c = this.createSubscriptionCompletedHandler;
                 System.EventHandler<CreateSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<CreateSubscriptionCompletedEventArgs> d = ((System.EventHandler<CreateSubscriptionCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yl, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -363,21 +363,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> CreateDataDrivenSubscriptionCompleted {
             add {
-                System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> c = this.ym;
+                System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> c = this.createDataDrivenSubscriptionCompletedHandler;
                 System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> d = ((System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ym, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createDataDrivenSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> c = this.ym;
+                System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> c = this.createDataDrivenSubscriptionCompletedHandler;
                 System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs> d = ((System.EventHandler<CreateDataDrivenSubscriptionCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ym, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.createDataDrivenSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -387,21 +387,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> SetSubscriptionPropertiesCompleted {
             add {
-                System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> c = this.yn;
+                System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> c = this.setSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yn, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> c = this.yn;
+                System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> c = this.setSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<SetSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yn, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -411,21 +411,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> SetDataDrivenSubscriptionPropertiesCompleted {
             add {
-                System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> c = this.yo;
+                System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> c = this.setDataDrivenSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yo, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setDataDrivenSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> c = this.yo;
+                System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> c = this.setDataDrivenSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<SetDataDrivenSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yo, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.setDataDrivenSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -435,21 +435,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> GetSubscriptionPropertiesCompleted {
             add {
-                System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> c = this.yp;
+                System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> c = this.getSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yp, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> c = this.yp;
+                System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> c = this.getSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<GetSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yp, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -459,25 +459,25 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> GetDataDrivenSubscriptionPropertiesCompleted {
             add {
-                System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> x = this.yq;
+                System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> x = this.getDataDrivenSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = x;
                     System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Combine(p, value)));
                     // A failed swap leaves the field untouched. x then carries the newer list into
                     // the next attempt.
-                    x = System.Threading.Interlocked.CompareExchange(ref this.yq, d, p);
+                    x = System.Threading.Interlocked.CompareExchange(ref this.getDataDrivenSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)x != (object)p);
             }
             remove {
-                System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> x = this.yq;
+                System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> x = this.getDataDrivenSubscriptionPropertiesCompletedHandler;
                 System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> p;
                 do {
                     p = x;
                     System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs> d = ((System.EventHandler<GetDataDrivenSubscriptionPropertiesCompletedEventArgs>)(System.Delegate.Remove(p, value)));
                     // Each removal builds a fresh list from the snapshot, so removing a handler
                     // from one event never affects the list held by another.
-                    x = System.Threading.Interlocked.CompareExchange(ref this.yq, d, p);
+                    x = System.Threading.Interlocked.CompareExchange(ref this.getDataDrivenSubscriptionPropertiesCompletedHandler, d, p);
                 } while ((object)x != (object)p);
             }
         }
@@ -487,21 +487,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<DeleteSubscriptionCompletedEventArgs> DeleteSubscriptionCompleted {
             add {
-                System.EventHandler<DeleteSubscriptionCompletedEventArgs> c = this.yr;
+                System.EventHandler<DeleteSubscriptionCompletedEventArgs> c = this.deleteSubscriptionCompletedHandler;
                 System.EventHandler<DeleteSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<DeleteSubscriptionCompletedEventArgs> d = ((System.EventHandler<DeleteSubscriptionCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yr, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.deleteSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<DeleteSubscriptionCompletedEventArgs> c = this.yr;
+                System.EventHandler<DeleteSubscriptionCompletedEventArgs> c = this.deleteSubscriptionCompletedHandler;
                 System.EventHandler<DeleteSubscriptionCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<DeleteSubscriptionCompletedEventArgs> d = ((System.EventHandler<DeleteSubscriptionCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yr, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.deleteSubscriptionCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -511,7 +511,7 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<PrepareQueryCompletedEventArgs> PrepareQueryCompleted {
             add {
-                System.EventHandler<PrepareQueryCompletedEventArgs> c = this.ys;
+                System.EventHandler<PrepareQueryCompletedEventArgs> c = this.prepareQueryCompletedHandler;
                 System.EventHandler<PrepareQueryCompletedEventArgs> p;
                 do {
                     p = c;
@@ -519,16 +519,16 @@ namespace C1.Win.ImportServices.ReportingService4 {
                     // The cast on Combine is needed because it returns the base Delegate type. The
                     // runtime type always matches the operands, so the cast cannot fail for
                     // non-null inputs.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ys, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.prepareQueryCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<PrepareQueryCompletedEventArgs> c = this.ys;
+                System.EventHandler<PrepareQueryCompletedEventArgs> c = this.prepareQueryCompletedHandler;
                 System.EventHandler<PrepareQueryCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<PrepareQueryCompletedEventArgs> d = ((System.EventHandler<PrepareQueryCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.ys, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.prepareQueryCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -538,21 +538,21 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<GetExtensionSettingsCompletedEventArgs> GetExtensionSettingsCompleted {
             add {
-                System.EventHandler<GetExtensionSettingsCompletedEventArgs> c = this.yt;
+                System.EventHandler<GetExtensionSettingsCompletedEventArgs> c = this.getExtensionSettingsCompletedHandler;
                 System.EventHandler<GetExtensionSettingsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetExtensionSettingsCompletedEventArgs> d = ((System.EventHandler<GetExtensionSettingsCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yt, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getExtensionSettingsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<GetExtensionSettingsCompletedEventArgs> c = this.yt;
+                System.EventHandler<GetExtensionSettingsCompletedEventArgs> c = this.getExtensionSettingsCompletedHandler;
                 System.EventHandler<GetExtensionSettingsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<GetExtensionSettingsCompletedEventArgs> d = ((System.EventHandler<GetExtensionSettingsCompletedEventArgs>)(System.Delegate.Remove(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yt, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.getExtensionSettingsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }
@@ -562,23 +562,23 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// </summary>
         public event System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> ValidateExtensionSettingsCompleted {
             add {
-                System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> c = this.yu;
+                System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> c = this.validateExtensionSettingsCompletedHandler;
                 System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> d = ((System.EventHandler<ValidateExtensionSettingsCompletedEventArgs>)(System.Delegate.Combine(p, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yu, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.validateExtensionSettingsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
             remove {
-                System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> c = this.yu;
+                System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> c = this.validateExtensionSettingsCompletedHandler;
                 System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> p;
                 do {
                     p = c;
                     System.EventHandler<ValidateExtensionSettingsCompletedEventArgs> d = ((System.EventHandler<ValidateExtensionSettingsCompletedEventArgs>)(System.Delegate.Remove(p, value)));
                     // After the last handler is removed, the field is null again. Any code that
                     // raises this event must check for null first.
-                    c = System.Threading.Interlocked.CompareExchange(ref this.yu, d, p);
+                    c = System.Threading.Interlocked.CompareExchange(ref this.validateExtensionSettingsCompletedHandler, d, p);
                 } while ((object)c != (object)p);
             }
         }

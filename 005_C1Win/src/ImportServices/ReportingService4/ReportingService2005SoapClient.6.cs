@@ -5,8 +5,6 @@ using System.ServiceModel;
 
 namespace C1.Win.ImportServices.ReportingService4
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ReportingService2005SoapClient : System.ServiceModel.ClientBase<ReportingService2005Soap>, ReportingService2005Soap
     {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -64,10 +62,10 @@ namespace C1.Win.ImportServices.ReportingService4
 
         private void OnListSecureMethodsCompleted(object state)
         {
-            if ((this.ListSecureMethodsCompleted != null))
+            if ((this.listSecureMethodsCompletedHandler != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.ListSecureMethodsCompleted(this, new ListSecureMethodsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.listSecureMethodsCompletedHandler(this, new ListSecureMethodsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -148,10 +146,10 @@ namespace C1.Win.ImportServices.ReportingService4
 
         private void OnCreateBatchCompleted(object state)
         {
-            if ((this.CreateBatchCompleted != null))
+            if ((this.createBatchCompletedHandler != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.CreateBatchCompleted(this, new CreateBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createBatchCompletedHandler(this, new CreateBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -232,10 +230,10 @@ namespace C1.Win.ImportServices.ReportingService4
 
         private void OnCancelBatchCompleted(object state)
         {
-            if ((this.CancelBatchCompleted != null))
+            if ((this.cancelBatchCompletedHandler != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.CancelBatchCompleted(this, new CancelBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cancelBatchCompletedHandler(this, new CancelBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -317,10 +315,10 @@ namespace C1.Win.ImportServices.ReportingService4
 
         private void OnExecuteBatchCompleted(object state)
         {
-            if ((this.ExecuteBatchCompleted != null))
+            if ((this.executeBatchCompletedHandler != null))
             {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.ExecuteBatchCompleted(this, new ExecuteBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.executeBatchCompletedHandler(this, new ExecuteBatchCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

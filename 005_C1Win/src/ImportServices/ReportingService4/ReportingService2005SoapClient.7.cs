@@ -83,12 +83,12 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// handler is subscribed, the outcome, including any Error, is dropped without notice.
         /// </summary>
         private void OnGetSystemPropertiesCompleted(object state) {
-            if ((this.GetSystemPropertiesCompleted != null)) {
+            if ((this.getSystemPropertiesCompletedHandler != null)) {
                 // The state passed to this SendOrPostCallback is the completion object ClientBase
                 // posts for this operation, so the cast matches every call started through
                 // GetSystemPropertiesAsync.
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetSystemPropertiesCompleted(this, new GetSystemPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSystemPropertiesCompletedHandler(this, new GetSystemPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -209,9 +209,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// Error.
         /// </summary>
         private void OnSetSystemPropertiesCompleted(object state) {
-            if ((this.SetSystemPropertiesCompleted != null)) {
+            if ((this.setSystemPropertiesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetSystemPropertiesCompleted(this, new SetSystemPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setSystemPropertiesCompletedHandler(this, new SetSystemPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -320,9 +320,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// DeleteItemCompleted, but only when a handler is attached.
         /// </summary>
         private void OnDeleteItemCompleted(object state) {
-            if ((this.DeleteItemCompleted != null)) {
+            if ((this.deleteItemCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.DeleteItemCompleted(this, new DeleteItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteItemCompletedHandler(this, new DeleteItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -432,9 +432,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// Nothing is raised when no handler is attached.
         /// </summary>
         private void OnMoveItemCompleted(object state) {
-            if ((this.MoveItemCompleted != null)) {
+            if ((this.moveItemCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.MoveItemCompleted(this, new MoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.moveItemCompletedHandler(this, new MoveItemCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -549,9 +549,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// unchanged through ListChildrenCompletedEventArgs.
         /// </summary>
         private void OnListChildrenCompleted(object state) {
-            if ((this.ListChildrenCompleted != null)) {
+            if ((this.listChildrenCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.ListChildrenCompleted(this, new ListChildrenCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.listChildrenCompletedHandler(this, new ListChildrenCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -656,9 +656,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// including any Error, is discarded.
         /// </summary>
         private void OnListDependentItemsCompleted(object state) {
-            if ((this.ListDependentItemsCompleted != null)) {
+            if ((this.listDependentItemsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.ListDependentItemsCompleted(this, new ListDependentItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.listDependentItemsCompletedHandler(this, new ListDependentItemsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -771,9 +771,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// is attached.
         /// </summary>
         private void OnGetPropertiesCompleted(object state) {
-            if ((this.GetPropertiesCompleted != null)) {
+            if ((this.getPropertiesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetPropertiesCompleted(this, new GetPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPropertiesCompletedHandler(this, new GetPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -881,9 +881,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// UserState into SetPropertiesCompletedEventArgs.
         /// </summary>
         private void OnSetPropertiesCompleted(object state) {
-            if ((this.SetPropertiesCompleted != null)) {
+            if ((this.setPropertiesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetPropertiesCompleted(this, new SetPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setPropertiesCompletedHandler(this, new SetPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -139,11 +139,11 @@ namespace C1.Win.ImportServices.ReportingService4 {
         private void OnGetItemTypeCompleted(object state) {
             // With no subscribers, nothing happens: the results and any error from the call are
             // silently dropped.
-            if ((this.GetItemTypeCompleted != null)) {
+            if ((this.getItemTypeCompletedHandler != null)) {
                 // InvokeAsync always passes its own InvokeAsyncCompletedEventArgs as the state, so
                 // this cast matches what the base class posts.
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetItemTypeCompleted(this, new GetItemTypeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getItemTypeCompletedHandler(this, new GetItemTypeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// throw.
         /// </summary>
         private void OnCreateFolderCompleted(object state) {
-            if ((this.CreateFolderCompleted != null)) {
+            if ((this.createFolderCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateFolderCompleted(this, new CreateFolderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createFolderCompletedHandler(this, new CreateFolderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// operation-specific args, but only when handlers are attached.
         /// </summary>
         private void OnCreateReportCompleted(object state) {
-            if ((this.CreateReportCompleted != null)) {
+            if ((this.createReportCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateReportCompleted(this, new CreateReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createReportCompletedHandler(this, new CreateReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -547,9 +547,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// or an Error if the call failed.
         /// </summary>
         private void OnGetReportDefinitionCompleted(object state) {
-            if ((this.GetReportDefinitionCompleted != null)) {
+            if ((this.getReportDefinitionCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetReportDefinitionCompleted(this, new GetReportDefinitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReportDefinitionCompletedHandler(this, new GetReportDefinitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -674,9 +674,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// subscribers.
         /// </summary>
         private void OnSetReportDefinitionCompleted(object state) {
-            if ((this.SetReportDefinitionCompleted != null)) {
+            if ((this.setReportDefinitionCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetReportDefinitionCompleted(this, new SetReportDefinitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setReportDefinitionCompletedHandler(this, new SetReportDefinitionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -812,9 +812,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// than as a thrown exception.
         /// </summary>
         private void OnCreateResourceCompleted(object state) {
-            if ((this.CreateResourceCompleted != null)) {
+            if ((this.createResourceCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateResourceCompleted(this, new CreateResourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createResourceCompletedHandler(this, new CreateResourceCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -942,9 +942,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         /// handlers are attached.
         /// </summary>
         private void OnSetResourceContentsCompleted(object state) {
-            if ((this.SetResourceContentsCompleted != null)) {
+            if ((this.setResourceContentsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetResourceContentsCompleted(this, new SetResourceContentsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setResourceContentsCompletedHandler(this, new SetResourceContentsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -1,6 +1,4 @@
 namespace C1.Win.ImportServices.ReportingService4 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ReportingService2005SoapClient : System.ServiceModel.ClientBase<ReportingService2005Soap>, ReportingService2005Soap {
         
         public void SetResourceContentsAsync(BatchHeader BatchHeader, string Resource, byte[] Contents, string MimeType, object userState) {
@@ -75,9 +73,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnGetResourceContentsCompleted(object state) {
-            if ((this.GetResourceContentsCompleted != null)) {
+            if ((this.getResourceContentsCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetResourceContentsCompleted(this, new GetResourceContentsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getResourceContentsCompletedHandler(this, new GetResourceContentsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -162,9 +160,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnGetReportParametersCompleted(object state) {
-            if ((this.GetReportParametersCompleted != null)) {
+            if ((this.getReportParametersCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetReportParametersCompleted(this, new GetReportParametersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReportParametersCompletedHandler(this, new GetReportParametersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -243,9 +241,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnSetReportParametersCompleted(object state) {
-            if ((this.SetReportParametersCompleted != null)) {
+            if ((this.setReportParametersCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetReportParametersCompleted(this, new SetReportParametersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setReportParametersCompletedHandler(this, new SetReportParametersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -328,9 +326,9 @@ namespace C1.Win.ImportServices.ReportingService4 {
         }
         
         private void OnCreateLinkedReportCompleted(object state) {
-            if ((this.CreateLinkedReportCompleted != null)) {
+            if ((this.createLinkedReportCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ReportingService2005Soap>.InvokeAsyncCompletedEventArgs)(state));
-                this.CreateLinkedReportCompleted(this, new CreateLinkedReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createLinkedReportCompletedHandler(this, new CreateLinkedReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
