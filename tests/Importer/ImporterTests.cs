@@ -117,6 +117,19 @@ namespace Tests.Importer
         }
 
         [Fact]
+        public void TablesOfDifferentDataSources_LeaveAWarning()
+        {
+            File.WriteAllText(Path.Combine(_dir, "two.xml"), LinkedReport.Replace("<Table name='Customers' server='srv'", "<Table name='Customers' server='other'"));
+
+            Assert.Equal(0, Run(BinDir, out _, "two.xml", "out.xml", "msg.xml"));
+
+            XElement message = XDocument.Load(Path.Combine(_dir, "msg.xml")).Root.Element("Message");
+            Assert.Equal("Warning", (string)message.Attribute("type"));
+            Assert.Contains("tables reference different data sources", message.Value);
+            Assert.Null(XDocument.Load(Path.Combine(_dir, "out.xml")).Root.Element("Report").Element("DataSource").Element("RecordSource"));
+        }
+
+        [Fact]
         public void WrongArgumentCount_PrintsBannerAndExits1()
         {
             string output;
