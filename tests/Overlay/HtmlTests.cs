@@ -155,6 +155,29 @@ namespace Tests.OverlayFramework
             }
         }
 
+        [Fact]
+        public void HtmlLabel_RenderPage_HandsOutWholeLinesPageByPage()
+        {
+            using (var label = new HtmlLabel())
+            using (var bmp = new Bitmap(200, 60))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                label.SetHtml(string.Concat(Enumerable.Range(1, 12).Select(i => "<p>line " + i + "</p>")));
+                var page = new RectangleF(0, 0, 200, 60);
+                var offsets = new List<int>();
+                int offset = 0;
+                while (offset != int.MaxValue && offsets.Count < 50)
+                {
+                    offsets.Add(offset);
+                    offset = label.RenderPage(g, page, offset);
+                }
+                Assert.Equal(int.MaxValue, offset);
+                Assert.True(offsets.Count > 2);
+                Assert.Equal(offsets.OrderBy(o => o), offsets);
+                Assert.Equal(offsets.Count, offsets.Distinct().Count());
+            }
+        }
+
         class ClickableLabel : HtmlLabel
         {
             public void ClickAt(Point pt) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, 0)); }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Overlay.Framework;
 using Xunit;
 using MenuItem = Overlay.Framework.MenuItem;
+using ScrollBar = Overlay.Framework.ScrollBar;
 
 namespace Tests.OverlayFramework
 {
@@ -138,6 +139,61 @@ namespace Tests.OverlayFramework
                 OnMouseDown(e);
                 OnMouseUp(e);
             }
+        }
+
+        static void Lay(Element2 e)
+        {
+            using (var bmp = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bmp))
+                e.OnPaint(g);
+        }
+
+        [Fact]
+        public void Flow_WrapsChildrenToTheNextRow()
+        {
+            var flow = new FlowLayout(new BoxStyle { MinimumSize = new Size(4, 6) }, true);
+            flow.SetWidth(100);
+            Element2 a = Box(40, 10), b = Box(40, 20), c = Box(40, 10);
+            flow.GetChildren().Add(a);
+            flow.GetChildren().Add(b);
+            flow.GetChildren().Add(c);
+            Lay(flow);
+            Assert.Equal(new Point(0, 0), a.GetLocation());
+            Assert.Equal(new Point(44, 0), b.GetLocation());
+            Assert.Equal(new Point(0, 26), c.GetLocation());
+        }
+
+        [Fact]
+        public void ScrollContainer_ScrollBarMovesTheContent()
+        {
+            var container = new ScrollContainer();
+            container.SetSize(new Size(100, 100));
+            var content = Box(300, 500);
+            container.SetContent(content);
+            Lay(container);
+            ScrollBar bar = container.VerticalScrollBar();
+            Assert.True(bar.Maximum > 0);
+            bar.Value = 120;
+            Assert.Equal(new Point(0, -120), container.Viewport().Offset);
+            container.Viewport().Offset = new Point(0, -40);
+            Assert.Equal(40, bar.Value);
+        }
+
+        [Fact]
+        public void TabStrip_ShowsTheSelectedTabsContent()
+        {
+            var strip = new TabStrip();
+            var first = new TabItem("one") { Content = Box(50, 50) };
+            var second = new TabItem("two") { Content = Box(50, 50) };
+            strip.TabItems.Add(first);
+            strip.TabItems.Add(second);
+            strip.SelectedTab = first;
+            Assert.True(first.Content.IsVisible());
+            strip.SelectedTab = second;
+            Assert.Same(second, strip.SelectedTab);
+            Assert.False(first.IsSelected);
+            Assert.False(first.Content.IsVisible());
+            Assert.True(second.Content.IsVisible());
         }
 
         [Fact]
