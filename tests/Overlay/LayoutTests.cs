@@ -148,6 +148,35 @@ namespace Tests.OverlayFramework
                 e.OnPaint(g);
         }
 
+        static StackPanel Row(ItemKind align, int width, params Element2[] children)
+        {
+            var row = new StackPanel(new BoxStyle { HorizontalAlign = align }, true);
+            foreach (var c in children) row.GetChildren().Add(c);
+            row.SetWidth(width);
+            row.SetHeight(20);
+            Lay(row);
+            return row;
+        }
+
+        [Fact]
+        public void Stack_SpreadsOrRightAlignsTheFreeWidth()
+        {
+            var spread = Row(ItemKind.Item5, 70, Box(10, 10), Box(10, 10), Box(10, 10), Box(10, 10));
+            Assert.Equal(new[] { 0, 20, 40, 60 }, spread.GetChildren().Cast<Element2>().Select(e => e.GetX()));
+            var right = Row(ItemKind.Item3, 70, Box(10, 10), Box(20, 10));
+            Assert.Equal(new[] { 40, 50 }, right.GetChildren().Cast<Element2>().Select(e => e.GetX()));
+        }
+
+        [Fact]
+        public void Tree_RejectsAnElementThatHasAnotherParent()
+        {
+            var child = Box(10, 10);
+            new StackPanel().GetChildren().Add(child);
+            Assert.Throws<ArgumentException>(() => new StackPanel().GetChildren().Add(child));
+            var strip = new TabStrip();
+            Assert.Throws<ArgumentException>(() => strip.SelectedTab = new TabItem("stray"));
+        }
+
         [Fact]
         public void Flow_WrapsChildrenToTheNextRow()
         {
