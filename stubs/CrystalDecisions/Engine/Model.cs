@@ -40,7 +40,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             ReportLoader.Load(this, filename);
         }
 
-        public ReportDocument OpenSubreport(string subreportName)
+        internal ReportDocument OpenSubreport(string subreportName)
         {
             ReportDocument sub;
             if (!Subreports.TryGetValue(subreportName, out sub))
@@ -97,7 +97,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Database
     {
-        public ReportCollection<Table> Tables { get; } = new ReportCollection<Table>(t => t.Name);
+        public ReportCollection<Table> Tables { get; } = new ReportCollection<Table>();
         public ReportCollection<TableLink> Links { get; } = new ReportCollection<TableLink>();
     }
 
@@ -106,7 +106,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string Name { get; internal set; }
         public string Location { get; internal set; }
         public TableLogOnInfo LogOnInfo { get; } = new TableLogOnInfo();
-        public ReportCollection<DatabaseFieldDefinition> Fields { get; } = new ReportCollection<DatabaseFieldDefinition>(f => f.Name);
+        public ReportCollection<DatabaseFieldDefinition> Fields { get; } = new ReportCollection<DatabaseFieldDefinition>();
     }
 
     public class TableLink
@@ -114,8 +114,8 @@ namespace CrystalDecisions.CrystalReports.Engine
         public LinkJoinType JoinType { get; internal set; }
         public Table SourceTable { get; internal set; }
         public Table DestinationTable { get; internal set; }
-        public ReportCollection<DatabaseFieldDefinition> SourceFields { get; } = new ReportCollection<DatabaseFieldDefinition>(f => f.Name);
-        public ReportCollection<DatabaseFieldDefinition> DestinationFields { get; } = new ReportCollection<DatabaseFieldDefinition>(f => f.Name);
+        public ReportCollection<DatabaseFieldDefinition> SourceFields { get; } = new ReportCollection<DatabaseFieldDefinition>();
+        public ReportCollection<DatabaseFieldDefinition> DestinationFields { get; } = new ReportCollection<DatabaseFieldDefinition>();
     }
 
     public class FieldDefinition
@@ -126,10 +126,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public FieldValueType ValueType { get; internal set; }
     }
 
-    public class DatabaseFieldDefinition : FieldDefinition
-    {
-        public Table Table { get; internal set; }
-    }
+    public class DatabaseFieldDefinition : FieldDefinition { }
 
     public class FormulaFieldDefinition : FieldDefinition
     {
@@ -146,17 +143,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         public Group Group { get; internal set; }
     }
-
-    public class ParameterFieldDefinition : FieldDefinition { }
-
-    public class SummaryFieldDefinition : FieldDefinition
-    {
-        public FieldDefinition SummarizedField { get; internal set; }
-    }
-
-    public class SpecialVarFieldDefinition : FieldDefinition { }
-
-    public class SQLExpressionFieldDefinition : FieldDefinition { }
 
     public class Group
     {
@@ -178,7 +164,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ReportCollection<FormulaFieldDefinition> FormulaFields { get; } = new ReportCollection<FormulaFieldDefinition>(f => f.Name);
         public ReportCollection<RunningTotalFieldDefinition> RunningTotalFields { get; } = new ReportCollection<RunningTotalFieldDefinition>(f => f.Name);
         public ReportCollection<GroupNameFieldDefinition> GroupNameFields { get; } = new ReportCollection<GroupNameFieldDefinition>(f => f.Name);
-        public ReportCollection<ParameterFieldDefinition> ParameterFields { get; } = new ReportCollection<ParameterFieldDefinition>(f => f.Name);
+        public ReportCollection<FieldDefinition> ParameterFields { get; } = new ReportCollection<FieldDefinition>();
     }
 
     public class ReportDefinition
@@ -203,10 +189,9 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Section
     {
-        public string Name { get; internal set; }
         public int Height { get; internal set; }
         public SectionFormat SectionFormat { get; } = new SectionFormat();
-        public ReportCollection<ReportObject> ReportObjects { get; } = new ReportCollection<ReportObject>(o => o.Name);
+        public ReportCollection<ReportObject> ReportObjects { get; } = new ReportCollection<ReportObject>();
     }
 
     public class SectionFormat

@@ -206,7 +206,6 @@ namespace CrystalDecisions.CrystalReports.Engine.Ras
         public string Name { get; set; }
         public string FormulaForm { get; }
         public CrFieldKindEnum Kind { get; }
-        public CrFieldValueTypeEnum Type { get; }
 
         // the long name: the formula form without its braces, e.g. Orders.Region or @Total
         public string this[CeLocale Locale] => FormulaForm.Trim().TrimStart('{').TrimEnd('}');
@@ -216,7 +215,6 @@ namespace CrystalDecisions.CrystalReports.Engine.Ras
             Name = f.Name;
             FormulaForm = f.FormulaName;
             Kind = f.Kind == Shared.FieldKind.SQLExpressionField ? CrFieldKindEnum.crFieldKindUnknownField : (CrFieldKindEnum)(int)f.Kind;
-            Type = (CrFieldValueTypeEnum)(int)f.ValueType;
         }
 
         public static ISCRField From(FieldDefinition f)

@@ -73,7 +73,6 @@ namespace CrystalDecisions.CrystalReports.Engine
                 foreach (XmlElement f in t.SelectNodes("Field"))
                 {
                     DatabaseFieldDefinition fd = new DatabaseFieldDefinition();
-                    fd.Table = table;
                     fd.Name = Required(f, "name");
                     fd.FormulaName = "{" + table.Name + "." + fd.Name + "}";
                     fd.Kind = FieldKind.DatabaseField;
@@ -109,7 +108,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
             foreach (XmlElement p in e.SelectNodes("Parameter"))
             {
-                ParameterFieldDefinition fd = new ParameterFieldDefinition();
+                FieldDefinition fd = new FieldDefinition();
                 fd.Name = Required(p, "name");
                 fd.FormulaName = "{?" + fd.Name + "}";
                 fd.Kind = FieldKind.ParameterField;
@@ -221,7 +220,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             foreach (XmlElement s in a.SelectNodes("Section"))
             {
                 Section section = new Section();
-                section.Name = Attr(s, "name", area.Kind + (area.Sections.Count + 1).ToString());
                 section.Height = Int(s, "height", 0);
                 section.SectionFormat.EnableKeepTogether = Bool(s, "keepTogether");
                 section.SectionFormat.EnableSuppress = Bool(s, "suppress");
@@ -427,7 +425,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                     case "?": fd = Find(_doc.DataDefinition.ParameterFields, name, "parameter"); break;
                     case "#": fd = Find(_doc.DataDefinition.RunningTotalFields, name, "running total"); break;
                     default:
-                        fd = new SQLExpressionFieldDefinition { Name = name, Kind = FieldKind.SQLExpressionField };
+                        fd = new FieldDefinition { Name = name, Kind = FieldKind.SQLExpressionField };
                         fd.ValueType = Type(type, FieldValueType.StringField);
                         break;
                 }
@@ -438,18 +436,15 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
             else if ((m = _function.Match(reference)).Success)
             {
-                SummaryFieldDefinition sf = new SummaryFieldDefinition();
-                sf.Name = reference;
-                sf.Kind = FieldKind.SummaryField;
-                sf.SummarizedField = Resolve(m.Groups[2].Value, null);
+                fd = new FieldDefinition { Name = reference, Kind = FieldKind.SummaryField };
+                FieldValueType summarized = Resolve(m.Groups[2].Value, null).ValueType;
                 string op = m.Groups[1].Value;
                 bool counts = op == "Count" || op == "DistinctCount" || op == "PercentOfSum";
-                sf.ValueType = Type(type, counts ? FieldValueType.NumberField : sf.SummarizedField.ValueType);
-                fd = sf;
+                fd.ValueType = Type(type, counts ? FieldValueType.NumberField : summarized);
             }
             else if (Regex.IsMatch(reference, @"^\w+$"))
             {
-                fd = new SpecialVarFieldDefinition { Name = reference, Kind = FieldKind.SpecialVarField };
+                fd = new FieldDefinition { Name = reference, Kind = FieldKind.SpecialVarField };
                 fd.ValueType = Type(type, FieldValueType.StringField);
             }
             else
