@@ -259,6 +259,7 @@ namespace Tests.Importer
             string root = Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(SourceFile())));
             string art = Path.Combine(Path.GetTempPath(), "importer-ras12-" + Guid.NewGuid().ToString("N"));
             string project = Path.Combine(root, "stubs", "CrystalDecisions", "RAS", "ClientDoc", "CrystalDecisions.ReportAppServer.ClientDoc.csproj");
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(art, true);
             string output;
             int rc = Exec("dotnet", root, out output, "build", project, "-p:RasVersion=12.0.0.0", "--artifacts-path", art, "-nologo");
             Assert.True(rc == 0, output);
