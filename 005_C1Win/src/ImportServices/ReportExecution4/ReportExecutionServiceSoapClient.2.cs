@@ -1,90 +1,6 @@
 namespace C1.Win.ImportServices.ReportExecution4 {
     public partial class ReportExecutionServiceSoapClient : System.ServiceModel.ClientBase<ReportExecutionServiceSoap>, ReportExecutionServiceSoap {
         /// <summary>
-        /// Each completion event keeps its handlers in a delegate field of its own, so adding or
-        /// removing handlers for one operation leaves the others untouched.
-        /// </summary>
-        public event System.EventHandler<RenderStreamCompletedEventArgs> RenderStreamCompleted {
-            add { this.ud += value; }
-            remove { this.ud -= value; }
-        }
-
-        public event System.EventHandler<GetExecutionInfoCompletedEventArgs> GetExecutionInfoCompleted {
-            add { this.ue += value; }
-            remove { this.ue -= value; }
-        }
-
-        public event System.EventHandler<GetExecutionInfo2CompletedEventArgs> GetExecutionInfo2Completed {
-            add { this.uf += value; }
-            remove { this.uf -= value; }
-        }
-
-        public event System.EventHandler<GetDocumentMapCompletedEventArgs> GetDocumentMapCompleted {
-            add { this.ug += value; }
-            remove { this.ug -= value; }
-        }
-
-        public event System.EventHandler<LoadDrillthroughTargetCompletedEventArgs> LoadDrillthroughTargetCompleted {
-            add { this.uh += value; }
-            remove { this.uh -= value; }
-        }
-
-        public event System.EventHandler<LoadDrillthroughTarget2CompletedEventArgs> LoadDrillthroughTarget2Completed {
-            add { this.ui += value; }
-            remove { this.ui -= value; }
-        }
-
-        public event System.EventHandler<ToggleItemCompletedEventArgs> ToggleItemCompleted {
-            add { this.uj += value; }
-            remove { this.uj -= value; }
-        }
-
-        public event System.EventHandler<NavigateDocumentMapCompletedEventArgs> NavigateDocumentMapCompleted {
-            add { this.uk += value; }
-            remove { this.uk -= value; }
-        }
-
-        public event System.EventHandler<NavigateBookmarkCompletedEventArgs> NavigateBookmarkCompleted {
-            add { this.ul += value; }
-            remove { this.ul -= value; }
-        }
-
-        public event System.EventHandler<FindStringCompletedEventArgs> FindStringCompleted {
-            add { this.um += value; }
-            remove { this.um -= value; }
-        }
-
-        public event System.EventHandler<SortCompletedEventArgs> SortCompleted {
-            add { this.un += value; }
-            remove { this.un -= value; }
-        }
-
-        public event System.EventHandler<Sort2CompletedEventArgs> Sort2Completed {
-            add { this.uo += value; }
-            remove { this.uo -= value; }
-        }
-
-        public event System.EventHandler<GetRenderResourceCompletedEventArgs> GetRenderResourceCompleted {
-            add { this.up += value; }
-            remove { this.up -= value; }
-        }
-
-        public event System.EventHandler<ListRenderingExtensionsCompletedEventArgs> ListRenderingExtensionsCompleted {
-            add { this.uq += value; }
-            remove { this.uq -= value; }
-        }
-
-        public event System.EventHandler<LogonUserCompletedEventArgs> LogonUserCompleted {
-            add { this.ur += value; }
-            remove { this.ur -= value; }
-        }
-
-        public event System.EventHandler<LogoffCompletedEventArgs> LogoffCompleted {
-            add { this.us += value; }
-            remove { this.us -= value; }
-        }
-
-        /// <summary>
         /// The explicit message-contract members are hidden from IntelliSense, so callers see the
         /// unpacked overloads with plain parameters.
         /// </summary>
@@ -154,9 +70,9 @@ namespace C1.Win.ImportServices.ReportExecution4 {
             // results and any error are dropped without notice. The state is the
             // InvokeAsyncCompletedEventArgs that ClientBase builds, and its Results array is the
             // one returned by OnEndListSecureMethods.
-            if ((this.tq != null)) {
+            if ((this.ListSecureMethodsCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.tq(this, new ListSecureMethodsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ListSecureMethodsCompleted(this, new ListSecureMethodsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -263,9 +179,9 @@ namespace C1.Win.ImportServices.ReportExecution4 {
         /// an exception held in e.Error.
         /// </summary>
         private void OnLoadReportCompleted(object state) {
-            if ((this.tr != null)) {
+            if ((this.LoadReportCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.tr(this, new LoadReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.LoadReportCompleted(this, new LoadReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -7,8 +7,6 @@ namespace C1.Win.ImportServices.ReportExecution4 {
     using System.ComponentModel;
 
 
-    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [DebuggerStepThroughAttribute()]
     public partial class ReportExecutionServiceSoapClient : System.ServiceModel.ClientBase<ReportExecutionServiceSoap>, ReportExecutionServiceSoap {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult BeginLoadReport2(TrustedUserHeader TrustedUserHeader, string Report, string HistoryID, System.AsyncCallback callback, object asyncState) {

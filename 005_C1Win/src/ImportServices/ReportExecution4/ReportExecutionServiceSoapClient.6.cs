@@ -888,5 +888,221 @@ namespace C1.Win.ImportServices.ReportExecution4 {
             Extensions = retVal.Extensions;
             return retVal.ServerInfoHeader;
         }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.BeginListRenderingExtensions(C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsRequest request, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginListRenderingExtensions(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginListRenderingExtensions(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsRequest inValue = new C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsRequest();
+            inValue.TrustedUserHeader = TrustedUserHeader;
+            return ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).BeginListRenderingExtensions(inValue, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsResponse C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.EndListRenderingExtensions(System.IAsyncResult result) {
+            return base.Channel.EndListRenderingExtensions(result);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public C1.Win.ImportServices.ReportExecution4.ServerInfoHeader EndListRenderingExtensions(System.IAsyncResult result, out C1.Win.ImportServices.ReportExecution4.Extension[] Extensions) {
+            C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsResponse retVal = ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).EndListRenderingExtensions(result);
+            Extensions = retVal.Extensions;
+            return retVal.ServerInfoHeader;
+        }
+        
+        private System.IAsyncResult OnBeginListRenderingExtensions(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader = ((C1.Win.ImportServices.ReportExecution4.TrustedUserHeader)(inValues[0]));
+            return this.BeginListRenderingExtensions(TrustedUserHeader, callback, asyncState);
+        }
+        
+        private object[] OnEndListRenderingExtensions(System.IAsyncResult result) {
+            C1.Win.ImportServices.ReportExecution4.Extension[] Extensions = this.GetDefaultValueForInitialization<C1.Win.ImportServices.ReportExecution4.Extension[]>();
+            C1.Win.ImportServices.ReportExecution4.ServerInfoHeader retVal = this.EndListRenderingExtensions(result, out Extensions);
+            return new object[] {
+                    Extensions,
+                    retVal};
+        }
+        
+        private void OnListRenderingExtensionsCompleted(object state) {
+            if ((this.ListRenderingExtensionsCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.ListRenderingExtensionsCompleted(this, new C1.Win.ImportServices.ReportExecution4.ListRenderingExtensionsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void ListRenderingExtensionsAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader) {
+            this.ListRenderingExtensionsAsync(TrustedUserHeader, null);
+        }
+        
+        public void ListRenderingExtensionsAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, object userState) {
+            if ((this.onBeginListRenderingExtensionsDelegate == null)) {
+                this.onBeginListRenderingExtensionsDelegate = new BeginOperationDelegate(this.OnBeginListRenderingExtensions);
+            }
+            if ((this.onEndListRenderingExtensionsDelegate == null)) {
+                this.onEndListRenderingExtensionsDelegate = new EndOperationDelegate(this.OnEndListRenderingExtensions);
+            }
+            if ((this.onListRenderingExtensionsCompletedDelegate == null)) {
+                this.onListRenderingExtensionsCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnListRenderingExtensionsCompleted);
+            }
+            base.InvokeAsync(this.onBeginListRenderingExtensionsDelegate, new object[] {
+                        TrustedUserHeader}, this.onEndListRenderingExtensionsDelegate, this.onListRenderingExtensionsCompletedDelegate, userState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        C1.Win.ImportServices.ReportExecution4.LogonUserResponse C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.LogonUser(C1.Win.ImportServices.ReportExecution4.LogonUserRequest request) {
+            return base.Channel.LogonUser(request);
+        }
+        
+        public C1.Win.ImportServices.ReportExecution4.ServerInfoHeader LogonUser(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, string userName, string password, string authority) {
+            C1.Win.ImportServices.ReportExecution4.LogonUserRequest inValue = new C1.Win.ImportServices.ReportExecution4.LogonUserRequest();
+            inValue.TrustedUserHeader = TrustedUserHeader;
+            inValue.userName = userName;
+            inValue.password = password;
+            inValue.authority = authority;
+            C1.Win.ImportServices.ReportExecution4.LogonUserResponse retVal = ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).LogonUser(inValue);
+            return retVal.ServerInfoHeader;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.BeginLogonUser(C1.Win.ImportServices.ReportExecution4.LogonUserRequest request, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginLogonUser(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginLogonUser(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, string userName, string password, string authority, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.LogonUserRequest inValue = new C1.Win.ImportServices.ReportExecution4.LogonUserRequest();
+            inValue.TrustedUserHeader = TrustedUserHeader;
+            inValue.userName = userName;
+            inValue.password = password;
+            inValue.authority = authority;
+            return ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).BeginLogonUser(inValue, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        C1.Win.ImportServices.ReportExecution4.LogonUserResponse C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.EndLogonUser(System.IAsyncResult result) {
+            return base.Channel.EndLogonUser(result);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public C1.Win.ImportServices.ReportExecution4.ServerInfoHeader EndLogonUser(System.IAsyncResult result) {
+            C1.Win.ImportServices.ReportExecution4.LogonUserResponse retVal = ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).EndLogonUser(result);
+            return retVal.ServerInfoHeader;
+        }
+        
+        private System.IAsyncResult OnBeginLogonUser(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader = ((C1.Win.ImportServices.ReportExecution4.TrustedUserHeader)(inValues[0]));
+            string userName = ((string)(inValues[1]));
+            string password = ((string)(inValues[2]));
+            string authority = ((string)(inValues[3]));
+            return this.BeginLogonUser(TrustedUserHeader, userName, password, authority, callback, asyncState);
+        }
+        
+        private object[] OnEndLogonUser(System.IAsyncResult result) {
+            C1.Win.ImportServices.ReportExecution4.ServerInfoHeader retVal = this.EndLogonUser(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnLogonUserCompleted(object state) {
+            if ((this.LogonUserCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.LogonUserCompleted(this, new C1.Win.ImportServices.ReportExecution4.LogonUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void LogonUserAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, string userName, string password, string authority) {
+            this.LogonUserAsync(TrustedUserHeader, userName, password, authority, null);
+        }
+        
+        public void LogonUserAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, string userName, string password, string authority, object userState) {
+            if ((this.onBeginLogonUserDelegate == null)) {
+                this.onBeginLogonUserDelegate = new BeginOperationDelegate(this.OnBeginLogonUser);
+            }
+            if ((this.onEndLogonUserDelegate == null)) {
+                this.onEndLogonUserDelegate = new EndOperationDelegate(this.OnEndLogonUser);
+            }
+            if ((this.onLogonUserCompletedDelegate == null)) {
+                this.onLogonUserCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnLogonUserCompleted);
+            }
+            base.InvokeAsync(this.onBeginLogonUserDelegate, new object[] {
+                        TrustedUserHeader,
+                        userName,
+                        password,
+                        authority}, this.onEndLogonUserDelegate, this.onLogonUserCompletedDelegate, userState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        C1.Win.ImportServices.ReportExecution4.LogoffResponse C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.Logoff(C1.Win.ImportServices.ReportExecution4.LogoffRequest request) {
+            return base.Channel.Logoff(request);
+        }
+        
+        public C1.Win.ImportServices.ReportExecution4.ServerInfoHeader Logoff(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader) {
+            C1.Win.ImportServices.ReportExecution4.LogoffRequest inValue = new C1.Win.ImportServices.ReportExecution4.LogoffRequest();
+            inValue.TrustedUserHeader = TrustedUserHeader;
+            C1.Win.ImportServices.ReportExecution4.LogoffResponse retVal = ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).Logoff(inValue);
+            return retVal.ServerInfoHeader;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.BeginLogoff(C1.Win.ImportServices.ReportExecution4.LogoffRequest request, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginLogoff(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginLogoff(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.LogoffRequest inValue = new C1.Win.ImportServices.ReportExecution4.LogoffRequest();
+            inValue.TrustedUserHeader = TrustedUserHeader;
+            return ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).BeginLogoff(inValue, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        C1.Win.ImportServices.ReportExecution4.LogoffResponse C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap.EndLogoff(System.IAsyncResult result) {
+            return base.Channel.EndLogoff(result);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public C1.Win.ImportServices.ReportExecution4.ServerInfoHeader EndLogoff(System.IAsyncResult result) {
+            C1.Win.ImportServices.ReportExecution4.LogoffResponse retVal = ((C1.Win.ImportServices.ReportExecution4.ReportExecutionServiceSoap)(this)).EndLogoff(result);
+            return retVal.ServerInfoHeader;
+        }
+        
+        private System.IAsyncResult OnBeginLogoff(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader = ((C1.Win.ImportServices.ReportExecution4.TrustedUserHeader)(inValues[0]));
+            return this.BeginLogoff(TrustedUserHeader, callback, asyncState);
+        }
+        
+        private object[] OnEndLogoff(System.IAsyncResult result) {
+            C1.Win.ImportServices.ReportExecution4.ServerInfoHeader retVal = this.EndLogoff(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnLogoffCompleted(object state) {
+            if ((this.LogoffCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.LogoffCompleted(this, new C1.Win.ImportServices.ReportExecution4.LogoffCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void LogoffAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader) {
+            this.LogoffAsync(TrustedUserHeader, null);
+        }
+        
+        public void LogoffAsync(C1.Win.ImportServices.ReportExecution4.TrustedUserHeader TrustedUserHeader, object userState) {
+            if ((this.onBeginLogoffDelegate == null)) {
+                this.onBeginLogoffDelegate = new BeginOperationDelegate(this.OnBeginLogoff);
+            }
+            if ((this.onEndLogoffDelegate == null)) {
+                this.onEndLogoffDelegate = new EndOperationDelegate(this.OnEndLogoff);
+            }
+            if ((this.onLogoffCompletedDelegate == null)) {
+                this.onLogoffCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnLogoffCompleted);
+            }
+            base.InvokeAsync(this.onBeginLogoffDelegate, new object[] {
+                        TrustedUserHeader}, this.onEndLogoffDelegate, this.onLogoffCompletedDelegate, userState);
+        }
     }
 }
