@@ -47,6 +47,25 @@ namespace C1.Win.C1Themes
             return value is T ? (T)value : defaultValue;
         }
 
+        /// <summary>Every value of the theme by its path ("A\\B\\C"), as the theme readers take it.</summary>
+        public System.Collections.Hashtable GetValues()
+        {
+            System.Collections.Hashtable values = new System.Collections.Hashtable();
+            AddValues(values, _root, null);
+            return values;
+        }
+
+        private static void AddValues(System.Collections.Hashtable values, ThemeItem item, string path)
+        {
+            foreach (ThemeItem child in item.Items)
+            {
+                string childPath = path == null ? child.Name : path + "\\" + child.Name;
+                if (child.Value != null)
+                    values[childPath] = child.Value;
+                AddValues(values, child, childPath);
+            }
+        }
+
         public void SetValue(string path, object value)
         {
             ThemeItem item = _root;

@@ -7,11 +7,11 @@ namespace C1.Win.C1Themes
     {
         /// <summary>
         /// Hands the theme to the object and, for a control, to every control below it: each one that takes a
-        /// theme (IC1ThemeControl) gets it through ThemeChanged.
+        /// theme (Shared.IC1ThemeControl) gets it through ThemeChanged.
         /// </summary>
         public static void ApplyThemeToObject(object obj, C1Theme theme)
         {
-            IC1ThemeControl themeControl = obj as IC1ThemeControl;
+            Shared.IC1ThemeControl themeControl = obj as Shared.IC1ThemeControl;
             if (themeControl != null)
                 themeControl.ThemeChanged(theme);
             Control control = obj as Control;
