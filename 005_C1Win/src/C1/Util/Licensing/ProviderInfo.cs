@@ -400,9 +400,9 @@ namespace C1.Util.Licensing {
 				// followed by the ticks of the date.
 				if (runtimeKey.StartsWith(evalInfo.ToString())) {
 					evalInfo.GetStop = true;
-					// If the ticks do not parse, the elapsed days stay at int.MaxValue and the
-					// trial counts as long over.
-					evalInfo.evalDaysElapsed = int.MaxValue;
+					// If the ticks do not parse, the elapsed days stay just under int.MaxValue
+					// (int.MaxValue itself means not computed yet) and the trial counts as long over.
+					evalInfo.evalDaysElapsed = int.MaxValue - 1;
 					string sticks = runtimeKey.Substring(evalInfo.ToString().Length);
 					long ticks = 0;
 					if (long.TryParse(sticks, out ticks)) {
