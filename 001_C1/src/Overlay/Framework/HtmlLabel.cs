@@ -32,12 +32,7 @@ namespace Overlay.Framework {
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void CheckLicense() {
-#if IMPORT_SERVICES
 			ProviderInfo.Validate(typeof(HtmlLabel), this);
-#else
-			// without the licensing stack (C1.Win.ImportServices) no licence can be validated
-			throw new LicenseException(typeof(HtmlLabel), this);
-#endif
 		}
 
 		#endregion
