@@ -334,13 +334,13 @@ namespace C1.Win.C1InputPanel
             if (inputPanel.CustomStyle)
             {
                 BackColor = InputUtil.MakeOpaque(inputPanel.InputStyle.ColorSet[StyleColor.DropDownBackground]);
-                popupStyleSet.Dispatch(inputPanel.XStyleSet);
+                popupStyleSet.ApplyLayout(inputPanel.XStyleSet);
             }
             else
             {
                 CoreStyleContext style = inputPanel.XInputPanel.PanelStyleSet;
                 this.BackColor = style.BackColor;
-                popupStyleSet.Dispatch(style);
+                popupStyleSet.ApplyStyle(style);
             }
         }
 

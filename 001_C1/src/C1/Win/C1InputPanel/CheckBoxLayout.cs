@@ -158,7 +158,7 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 			
-			protected override void OnFlagsChanged(Element2.StateFlags previousFlags)
+			protected override void OnStateChanged(Element2.StateFlags previousFlags)
 			{
 				if (this.owner != null)
 				{
@@ -186,7 +186,7 @@ namespace C1.Win.C1InputPanel
 				this.SetAutoSized(true);
 			}
 			
-			public override void OnMouseMove(MouseEventArgs e)
+			public override void OnMouseMove(EventArgs e)
 			{
 				if (this.mousePressed)
 				{
@@ -388,14 +388,14 @@ namespace C1.Win.C1InputPanel
 			ControlPaint.DrawFocusRectangle(graphics, bounds, foreColor, backColor);
 		}
 		
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			this.checkElement.RequestLayout(true);
 			base.OnEditorEnter(e);
 			this.GetInputComponent().RaiseGotFocus();
 		}
 		
-		public override void OnLostFocus(EventArgs e)
+		public override void OnLeave(EventArgs e)
 		{
 			this.checkElement.RequestLayout(false);
 			C1InputPanel panel = this.GetInputComponent().InputPanel;
@@ -409,7 +409,7 @@ namespace C1.Win.C1InputPanel
 			this.GetInputComponent().RaiseLostFocus();
 		}
 		
-		public override bool ProcessKey(Keys keyData)
+		public override bool OnProcessKey(Keys keyData)
 		{
 			if (((keyData == Keys.Escape) | (keyData == (Keys.Shift | Keys.Escape))) && this.checkElement.IsAutoSized())
 			{
@@ -452,7 +452,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnKeyPress(KeyPressEventArgs e)
+		public override void OnKeyPress2(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
 		}
@@ -577,34 +577,28 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal override int SelectionStart
+		internal override int SelectionStart()
 		{
-			get
-			{
 				if (!this.checkElement.IsHeightFixed())
 				{
 					return this.checkElement.GetHeight();
 				}
 				return -1;
 			}
-		}
 		
 		internal override void SetSelectionStart(int value)
 		{
 			this.checkElement.SetHeight(value);
 		}
 
-		internal override int SelectionLength
+		internal override int SelectionLength()
 		{
-			get
-			{
 				if (!this.checkElement.IsWidthFixed())
 				{
 					return this.checkElement.GetWidth();
 				}
 				return -1;
 			}
-		}
 		
 		internal override void SetSelectionLength(int value)
 		{
@@ -616,17 +610,14 @@ namespace C1.Win.C1InputPanel
 			return this.imageElement;
 		}
 		
-		internal override Element2 CheckElement
+		internal override Element2 CheckElement()
 		{
-			get
-			{
 				return this.checkElement;
 			}
-		}
 
 		#endregion
 
-		protected override bool ApplyPaintStyle(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = inputStyle.ColorSet;

@@ -460,7 +460,7 @@ namespace C1.Win.C1InputPanel
         /// returns false for any name it does not handle and true otherwise. IsLockedInHierarchy
         /// being false selects the disabled colors in every branch.
         /// </summary>
-        protected override bool TryApplyStyle(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = style.ColorSet;
@@ -601,7 +601,7 @@ namespace C1.Win.C1InputPanel
         /// button and the label as normal text with hotkey prefixes hidden. In both modes Left maps
         /// to Item2, Right to Item3, and Center falls to Item4.
         /// </summary>
-        internal override void ApplyStyle(InputPanelStyleSet styleSet)
+        internal override void ApplyLayout(InputPanelStyleSet styleSet)
         {
             if (!this.UsesVisualStyle())
             {
@@ -667,7 +667,7 @@ namespace C1.Win.C1InputPanel
         /// alignment plus the chosen horizontal one. Both the text entry and Element() get per-side
         /// borders taken from the context.
         /// </summary>
-        internal override void ApplyLayout(CoreStyleContext context)
+        internal override void ApplyStyle(CoreStyleContext context)
         {
             this.SetUsesVisualStyle(false);
 
@@ -753,7 +753,7 @@ namespace C1.Win.C1InputPanel
         /// cell's width, then shrunk by 2 on every side. Example: a 120x22 panel with a 16-wide
         /// cell gives 104x22, which becomes 100x18 after inflating by -2.
         /// </summary>
-        internal override void DrawFocusRectangle(Graphics graphics, C1InputPanel panel)
+        internal override void DrawFocus(Graphics graphics, C1InputPanel panel)
         {
             if (!this.IsEditable())
             {
@@ -782,7 +782,7 @@ namespace C1.Win.C1InputPanel
         /// existing style objects of Element() and the text entry. Fixed mode, or a missing panel
         /// or style, leaves everything untouched.
         /// </summary>
-        internal override void RefreshStyles()
+        internal override void UpdateStyle()
         {
             if (this.UsesVisualStyle())
             {
@@ -992,7 +992,7 @@ namespace C1.Win.C1InputPanel
         /// leaves the error shown. The pending flag is cleared before the base check and restored
         /// if the base cancels. A still-modified value is then committed with ValueCommitted.
         /// </summary>
-        public override void OnClosing(CancelEventArgs e)
+        public override void OnValidating(CancelEventArgs e)
         {
             if (this.IsModified() || this.NeedsValidation())
             {
@@ -1020,7 +1020,7 @@ namespace C1.Win.C1InputPanel
         /// mode, when HasTextFocus is false, it also claims Up and Down. Claimed keys return true
         /// before the base is asked.
         /// </summary>
-        public override bool ProcessKey(Keys key)
+        public override bool OnProcessKey(Keys key)
         {
             if (this.DropDownVisible() || this.IsModified())
             {
@@ -1113,7 +1113,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnKeyPress(KeyPressEventArgs e)
+        public override void OnKeyPress2(KeyPressEventArgs e)
         {
             if (!this.IsEditable())
             {
@@ -1129,7 +1129,7 @@ namespace C1.Win.C1InputPanel
         /// A negative delta moves to the next item and a positive one to the previous item. A zero
         /// delta returns false without moving.
         /// </summary>
-        internal override bool OnMouseWheel(MouseEventArgs e)
+        public override bool OnMouseWheel(MouseEventArgs e)
         {
             if (e.Delta < 0)
             {

@@ -18,7 +18,7 @@ namespace C1.Win.C1InputPanel
             this.SetHitTestEnabled(true);
         }
 
-        protected override void OnFlagChanged(StateFlags flags)
+        protected override void OnStateChanged(StateFlags flags)
         {
             base.OnFlagChanged(flags);
             if (IsLayoutRequested() ^ ((flags & StateFlags.LayoutRequested) == StateFlags.LayoutRequested))

@@ -178,7 +178,7 @@ namespace C1.Win.C1InputPanel
 						}
 						this.opening = true;
 						this.OpenDropDownPanel();
-						if (!this.IsEmpty)
+						if (!this.IsEmpty())
 						{
 							this.CopyToolTipSettings();
 							this.AttachItems();
@@ -233,34 +233,28 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal override int SelectionStart
+		internal override int SelectionStart()
 		{
-			get
-			{
 				if (!this.Element.IsHeightFixed())
 				{
 					return this.Element.GetHeight();
 				}
 				return -1;
 			}
-		}
 		
 		internal override void SetSelectionStart(int value)
 		{
 			this.Element.SetHeight(value);
 		}
 
-		internal override int SelectionLength
+		internal override int SelectionLength()
 		{
-			get
-			{
 				if (!this.Element.IsWidthFixed())
 				{
 					return this.Element.GetWidth();
 				}
 				return -1;
 			}
-		}
 		
 		internal override void SetSelectionLength(int value)
 		{
@@ -272,21 +266,15 @@ namespace C1.Win.C1InputPanel
 			return this.Element;
 		}
 		
-		internal virtual bool IsEmpty
+		internal virtual bool IsEmpty()
 		{
-			get
-			{
 				return this.Items.GetItems().Count == 0;
 			}
-		}
 		
-		internal virtual bool ShouldCloseOnClick
+		internal virtual bool ShouldCloseOnClick()
 		{
-			get
-			{
 				return false;
 			}
-		}
 
 		internal virtual Control GetAnchor()
 		{

@@ -384,7 +384,7 @@ namespace C1.Win.C1InputPanel
         /// the border turns hot while the root panel has IsLayoutRequested set, IsFlag3 is set or
         /// the drop-down is open.
         /// </summary>
-        protected override bool ApplyStyleElement(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
             InputStyle font = ((InputPanelStyleSet)context.f()).GetInputStyle();
             StyleColorSet colorSet = font.ColorSet;
@@ -590,7 +590,7 @@ namespace C1.Win.C1InputPanel
         /// _editor is null until GetColor has run. A repaint is requested only when the incoming
         /// Locked bit differs from the current IsLocked() value.
         /// </summary>
-        protected override void OnFlagChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element2.StateFlags flags)
         {
             if (_editor != null)
             {

@@ -104,7 +104,7 @@ namespace C1.Win.C1InputPanel
 			GetPadding();
 		}
 
-		protected override void OnFlagsChanged(StateFlags flags)
+		protected override void OnStateChanged(StateFlags flags)
 		{
 			if (host != null)
 			{
@@ -119,24 +119,24 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			this.HostedControl.Focus();
 			base.OnEditorEnter(e);
 			this.InstallFilter();
 		}
 
-		public override void OnLostFocus(EventArgs e)
+		public override void OnLeave(EventArgs e)
 		{
 			base.OnLostFocus(e);
 			this.RemoveFilter();
 		}
 
-		public override void OnPopupClosing(CancelEventArgs e)
+		public override void OnValidating(CancelEventArgs e)
 		{
 		}
 
-		public override void OnLoaded(EventArgs e)
+		public override void OnLoad(EventArgs e)
 		{
 		}
 

@@ -277,7 +277,7 @@ namespace C1.Win.C1InputPanel
 			return this.innerElement;
 		}
 
-		protected override bool TryApplyStyle(StyleContext A_0, Element2 A_1)
+		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
 		{
 			ToggleStateElement element = this.innerElement;
 			InputStyle style = ((InputPanelStyleSet)A_0.f()).GetInputStyle();
@@ -589,7 +589,7 @@ namespace C1.Win.C1InputPanel
 			button.RaiseClick(true);
 		}
 
-		public override void OnEditorEnter(EventArgs A_0)
+		public override void OnEnter(EventArgs A_0)
 		{
 			if (!this.IsFlag5())
 			{
@@ -615,7 +615,7 @@ namespace C1.Win.C1InputPanel
 			this.GetInputComponent().RaiseLostFocus();
 		}
 
-		public override bool ProcessKeyCommand(Keys A_0)
+		public override bool OnProcessKey(Keys A_0)
 		{
 			switch (A_0)
 			{
@@ -708,7 +708,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnKeyPress(KeyPressEventArgs A_0)
+		public override void OnKeyPress2(KeyPressEventArgs A_0)
 		{
 			this.GetInputComponent().RaiseKeyPress(A_0);
 		}

@@ -142,7 +142,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		[DefaultValue( HorizontalAlignment.Left )]
+		[DefaultValue( System.Windows.Forms.HorizontalAlignment.Left )]
 		[C1Category("Appearance"),
 		C1Description("InputCheckBox.CheckAlign", "Specifies where the checkbox should be placed within the component."),
 		Localizable( true )	]

@@ -977,7 +977,7 @@ namespace C1.Win.C1InputPanel
 
 	  [Localizable(true)]
 	  [C1Category("Appearance")]
-	  [DefaultValue(HorizontalAlignment.Left)]
+	  [DefaultValue(System.Windows.Forms.HorizontalAlignment.Left)]
 	  [C1Description( "InputComboBox.TextAlign", "Specifies how text is aligned in the InputComboBox.")]
 	  public HorizontalAlignment TextAlign
 	  {

@@ -228,7 +228,7 @@ namespace C1.Win.C1InputPanel
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="TextAlign"]/*'/>
 		[
-		DefaultValue(HorizontalAlignment.Left),
+		DefaultValue(System.Windows.Forms.HorizontalAlignment.Left),
 		Localizable(true),
 		C1Category("Appearance"),
 		C1Description("InputDataNavigator.TextAlign", "Gets or sets how text is aligned in the text box that displays the current position.")

@@ -14,7 +14,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void CreateElement()
 		{
-			this.XInputElement = new InputDatePickerElement(this);
+			this.XInputElement = new ElementContext(this);
 			this.XInputElement.SetSelectionLength(100);
 			this.XInputElement.SetWidth(100);
 		}
@@ -279,7 +279,7 @@ namespace C1.Win.C1InputPanel
 		[C1Description("InputDatePicker.TextAlign", "Gets or sets how text is aligned in the InputDatePicker.")]
 		[C1Category("Appearance")]
 		[Localizable(true)]
-		[DefaultValue(HorizontalAlignment.Left)]
+		[DefaultValue(System.Windows.Forms.HorizontalAlignment.Left)]
 		public HorizontalAlignment TextAlign
 		{
 			get { return this.XInputDatePicker.TextAlign; }
@@ -428,9 +428,9 @@ namespace C1.Win.C1InputPanel
 			this.XInputDatePicker.UpdateReadOnly(this.IsReadOnly);
 		}
 
-		internal InputDatePickerElement XInputDatePicker
+		internal ElementContext XInputDatePicker
 		{
-			get { return (InputDatePickerElement)this.XInputElement; }
+			get { return (ElementContext)this.XInputElement; }
 		}
 
 	}

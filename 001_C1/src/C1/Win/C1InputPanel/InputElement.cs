@@ -469,7 +469,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			ScrollPanel scroller = (ScrollPanel)FindAncestor(typeof(ScrollPanel));
 			if (scroller != null)
@@ -490,7 +490,7 @@ namespace C1.Win.C1InputPanel
 			return this;
 		}
 
-		public override void OnPopupClosing(CancelEventArgs e)
+		public override void OnValidating(CancelEventArgs e)
 		{
 			_inputComponent.RaiseValidating(e);
 			if (e.Cancel)
@@ -501,7 +501,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnLoaded(EventArgs e)
+		public override void OnLoad(EventArgs e)
 		{
 			C1InputPanel panel = GetHostControl() as C1InputPanel;
 			if (panel != null)

@@ -241,7 +241,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		[C1Description("InputGroupHeader.TextAlign", "Gets or sets how text is aligned in the InputGroupHeader.")]
 		[Localizable(true)]
-		[DefaultValue(HorizontalAlignment.Left)]
+		[DefaultValue(System.Windows.Forms.HorizontalAlignment.Left)]
 		[C1Category("Appearance")]
 		public HorizontalAlignment TextAlign
 		{

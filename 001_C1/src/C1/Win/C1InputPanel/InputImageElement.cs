@@ -84,10 +84,8 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        internal override int SelectionStart
+        internal override int SelectionStart()
         {
-            get
-            {
                 if (!imageCell.IsHeightFixed())
                 {
                     return imageCell.GetHeight();
@@ -95,17 +93,14 @@ namespace C1.Win.C1InputPanel
 
                 return -1;
             }
-        }
 
         internal override void SetSelectionStart(int value)
         {
             imageCell.SetHeight(value);
         }
 
-        internal override int SelectionLength
+        internal override int SelectionLength()
         {
-            get
-            {
                 if (!imageCell.IsWidthFixed())
                 {
                     return imageCell.GetWidth();
@@ -113,7 +108,6 @@ namespace C1.Win.C1InputPanel
 
                 return -1;
             }
-        }
 
         internal override void SetSelectionLength(int value)
         {
@@ -149,7 +143,7 @@ namespace C1.Win.C1InputPanel
             imageCell.SetStyle(node);
         }
 
-        public override void Paint(Graphics graphics)
+        public override void OnPaint(Graphics graphics)
         {
             if (imageCell.IsWidthFixed())
             {

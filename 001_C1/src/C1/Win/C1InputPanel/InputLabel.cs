@@ -31,7 +31,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		internal override void CreateElement()
 		{
-			XInputElement = new _XInputLabel(this);
+			XInputElement = new LabelElement2(this);
 			XInputElement.SetSelectable(false);
 		}
 
@@ -270,9 +270,9 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Gets the associated/strongly-typed element of this component.
 		/// </summary>
-		private _XInputLabel XInputLabel
+		private LabelElement2 XInputLabel
 		{
-			get { return (_XInputLabel)XInputElement; }
+			get { return (LabelElement2)XInputElement; }
 		}
 		#endregion
 	}

@@ -24,7 +24,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void CreateElement()
 		{
-			this.XInputElement = new BorderStyle2(this);
+			this.XInputElement = new MaskedTextBoxElement(this);
 			this.XInputElement.SetSelectionLength(100);
 			((Element2)this.XInputElement).SetWidth(100);
 		}
@@ -307,7 +307,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		[C1Description("InputMaskedTextBox.TextAlign", "Gets or sets how text is aligned in the InputMaskedTextBox."),
 		C1Category("Appearance"),
-		DefaultValue(HorizontalAlignment.Left),
+		DefaultValue(System.Windows.Forms.HorizontalAlignment.Left),
 		Localizable(true)]
 		public HorizontalAlignment TextAlign
 		{
@@ -530,9 +530,9 @@ namespace C1.Win.C1InputPanel
 			this.XInputMaskedTextBox.SetReadOnly(this.IsReadOnly);
 		}
 
-		private BorderStyle2 XInputMaskedTextBox
+		private MaskedTextBoxElement XInputMaskedTextBox
 		{
-			get { return (BorderStyle2)this.XInputElement; }
+			get { return (MaskedTextBoxElement)this.XInputElement; }
 		}
 	}
 }

@@ -7,8 +7,8 @@ using System.Xml;
 
 using Overlay.Framework;
 using C1.Win.C1InputPanel.Localization;
-using RC = C1.Win.C1InputPanel.Localization.C1Description;
-using RG = C1.Win.C1InputPanel.Localization.C1Category;
+using RC = C1.Win.C1InputPanel.Localization.C1DescriptionAttribute;
+using RG = C1.Win.C1InputPanel.Localization.C1CategoryAttribute;
 
 namespace C1.Win.C1InputPanel
 {
@@ -753,7 +753,7 @@ namespace C1.Win.C1InputPanel
         [
         Localizable( true ),
         RG("Appearance"),
-        DefaultValue(HorizontalAlignment.Left),
+        DefaultValue(System.Windows.Forms.HorizontalAlignment.Left),
         RC("InputNumericBox.TextAlign", "Gets or sets how text is aligned in the InputNumericBox.")
         ]
         public HorizontalAlignment TextAlign

@@ -217,7 +217,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="context">Argument contains renderer that should be used to paint element and control style.</param>
 		/// <param name="element">Argument specifies which part of element should be modified.</param>
 		/// <returns>True if a given part of input element is modified and should be repainted, otherwise false.</returns>
-		protected override bool ApplyStyleOverride(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
+		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = inputStyle.ColorSet;

@@ -96,7 +96,7 @@ namespace C1.Win.C1InputPanel
             labelCell.SetVisible(false);
         }
 
-        protected override bool ApplyStyleElement(StyleContext style, Element2 elem)
+        protected override bool RouteRequestFrom(StyleContext style, Element2 elem)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
@@ -574,7 +574,7 @@ namespace C1.Win.C1InputPanel
 
         #endregion Internal Properties
 
-        public override void OnClick2(EventArgs e)
+        public override void OnMouseClick(MouseEventArgs e)
         {
             if (!_buttonSet.HasFocus())
             {
@@ -593,7 +593,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnMouseMove(MouseEventArgs e)
+        public override void OnMouseMove(EventArgs e)
         {
             if (_isPressed)
             {
@@ -636,7 +636,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStyleFlagsChanged(Element2.StateFlags changedFlags)
+        protected override void OnStateChanged(Element2.StateFlags changedFlags)
         {
             if (_buttonSet != null)
             {

@@ -130,7 +130,7 @@ namespace C1.Win.C1InputPanel
 
         #endregion Other Properties
 
-        protected override bool ApplyEditorStyle(StyleContext style, Element2 elem)
+        protected override bool RouteRequestFrom(StyleContext style, Element2 elem)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
@@ -231,7 +231,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStyleFlagsChanged(Element2.StateFlags changedFlags)
+        protected override void OnStateChanged(Element2.StateFlags changedFlags)
         {
             if (_edit != null && IsLocked() ^ ((changedFlags & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
             {
@@ -239,7 +239,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnPopupClosing(CancelEventArgs e)
+        public override void OnValidating(CancelEventArgs e)
         {
             if (IsEditing() || IsValidationRequired())
             {
@@ -272,7 +272,7 @@ namespace C1.Win.C1InputPanel
             return base.IsInputKey(keyData);
         }
 
-        public override void OnEditorEnter(EventArgs e)
+        public override void OnEnter(EventArgs e)
         {
             base.OnEditorEnter(e);
             _edit.EditBox().Focus();

@@ -143,7 +143,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        [Localizable(true), C1Description("InputTextBox.TextAlign", "Gets or sets how text is aligned in the InputTextBox."), DefaultValue(HorizontalAlignment.Left), C1Category("Appearance")]
+        [Localizable(true), C1Description("InputTextBox.TextAlign", "Gets or sets how text is aligned in the InputTextBox."), DefaultValue(System.Windows.Forms.HorizontalAlignment.Left), C1Category("Appearance")]
         public HorizontalAlignment TextAlign
         {
             get

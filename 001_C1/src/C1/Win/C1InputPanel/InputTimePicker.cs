@@ -311,7 +311,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        [Localizable(true), DefaultValue(HorizontalAlignment.Left), C1Category("Appearance"), C1Description("InputTimePicker.TextAlign", "Gets or sets how text is aligned in the InputTimePicker.")]
+        [Localizable(true), DefaultValue(System.Windows.Forms.HorizontalAlignment.Left), C1Category("Appearance"), C1Description("InputTimePicker.TextAlign", "Gets or sets how text is aligned in the InputTimePicker.")]
         public HorizontalAlignment TextAlign
         {
             get

@@ -94,7 +94,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		internal override ItemList GetLayoutRoot()
+		internal override ItemList GetItems()
 		{
 			return _content.GetChildren();
 		}
@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		protected override bool TryPaintScrollPart(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;
@@ -208,7 +208,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		internal override void ApplyStyle(InputPanelStyleSet styles)
+		internal override void ApplyLayout(InputPanelStyleSet styles)
 		{
 			InputStyle style = styles.GetInputStyle();
 
@@ -245,7 +245,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		internal override void ApplyComboStyle(CoreStyleContext style)
+		internal override void ApplyStyle(CoreStyleContext style)
 		{
 			// pane:
 			BoxStyle paneStyle = style.GetStyle(ComboBoxStyles.Pane).CloneStyle();
@@ -268,7 +268,7 @@ namespace C1.Win.C1InputPanel
 			scrollBar.StartTrack.SetStyle(pageStyle);
 			scrollBar.EndTrack.SetStyle(pageStyle);
 			scrollBar.Thumb.SetStyle(style.GetStyle(ScrollBarStyles.VScrollThumb).CloneStyle());
-			base.ApplyComboStyle(style);
+			base.ApplyStyle(style);
 
 			// grip:
 			if (!GetHostElement().IsResizable())
@@ -286,7 +286,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		public override void UpdateBeforePaint(Graphics g)
+		public override void OnPaint(Graphics g)
 		{
 			base.UpdateBeforePaint(g);
 
@@ -424,8 +424,9 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden.
 		/// </summary>
-		public override void OnMouseMove(MouseEventArgs e)
+		public override void OnMouseMove(EventArgs args)
 		{
+			MouseEventArgs e = (MouseEventArgs)args;
 			base.OnMouseMove(e);
 
 			if (_resizing)

@@ -36,7 +36,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		internal override void CreateElement()
 		{
-			XInputElement = new ItemBase(this);
+			XInputElement = new TrackBarLayout(this);
 			XInputElement.SetHeight(DefaultHeight);
 			XInputElement.SetWidth(DefaultWidth);
 		}
@@ -122,9 +122,9 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Gets the native track bar element.
 		/// </summary>
-		internal ItemBase XInputTrackBar
+		internal TrackBarLayout XInputTrackBar
 		{
-			get { return (ItemBase)XInputElement; }
+			get { return (TrackBarLayout)XInputElement; }
 		}
 		#endregion
 

@@ -20,7 +20,7 @@ namespace C1.Win.C1InputPanel
 			return _parentMenu;
 		}
 
-		internal override ItemList a()
+		internal override ItemList GetItems()
 		{
 			return InputUtil.EmptyElementList;
 		}
@@ -45,7 +45,7 @@ namespace C1.Win.C1InputPanel
 		{
 		}
 
-		internal override ItemList a()
+		internal override ItemList GetItems()
 		{
 			return GetChildren();
 		}

@@ -120,7 +120,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Painting
 
-		protected override bool ApplyOuterTextStyle(StyleContext sri, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
 		{
 			InputStyle style = ((InputPanelStyleSet)sri.StyleSet).GetInputStyle();
 			StyleColorSet set = style.ColorSet;
@@ -241,7 +241,7 @@ namespace C1.Win.C1InputPanel
 				SetHitTestEnabled(true);
 			}
 
-			public override void OnClick(EventArgs e)
+			public override void OnMouseClick(MouseEventArgs e)
 			{
 				_owner.GetInputComponent().RaiseClick(true);
 			}

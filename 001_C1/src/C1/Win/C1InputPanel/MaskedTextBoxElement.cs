@@ -112,7 +112,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Painting
 
-		protected override bool ApplyTextBoxStyle(StyleContext sri, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
 		{
 			InputStyle style = ((InputPanelStyleSet)sri.StyleSet).GetInputStyle();
 			StyleColorSet set = style.ColorSet;
@@ -235,7 +235,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void OnFlagsChanged(Element2.StateFlags flags)
+		protected override void OnStateChanged(Element2.StateFlags flags)
 		{
 			// Repaints only when the Locked bit in flags differs from IsLocked. The null check
 			// skips calls that arrive before the box exists.
@@ -247,7 +247,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Overrides
 
-		public override void OnPopupClosing(System.ComponentModel.CancelEventArgs e)
+		public override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
 			// OwnerIsChanged is cleared around the base handler and set back if the handler
 			// cancels, which leaves the edit pending. Otherwise changed text is stored.
@@ -267,7 +267,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override bool ProcessDialogKey(Keys keyData)
+		public override bool OnProcessKey(Keys keyData)
 		{
 			// While an edit is pending, Enter and Escape are reported as handled instead of going
 			// to the base as dialog keys.
@@ -281,7 +281,7 @@ namespace C1.Win.C1InputPanel
 			return base.ProcessDialogKey(keyData);
 		}
 
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			base.OnEditorEnter(e);
 			_box.TextBox.Focus();

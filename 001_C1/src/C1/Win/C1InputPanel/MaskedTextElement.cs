@@ -10,11 +10,11 @@ namespace C1.Win.C1InputPanel
     {
         static readonly string measureText = "00000000";
 
-        BorderStyle2 owner;
+        MaskedTextBoxElement owner;
 
         bool readOnly;
 
-        public MaskedTextElement(BorderStyle2 owner)
+        public MaskedTextElement(MaskedTextBoxElement owner)
           : base(null, new EmbeddedMaskedTextBox())
         {
             this.owner = owner;
@@ -27,7 +27,7 @@ namespace C1.Win.C1InputPanel
             TextBox().TabStop = false;
         }
 
-        internal BorderStyle2 Owner2()
+        internal MaskedTextBoxElement Owner2()
         {
             return owner;
         }
@@ -153,7 +153,7 @@ namespace C1.Win.C1InputPanel
             RequestLayout(false);
         }
 
-        protected override void OnFlagChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element2.StateFlags flags)
         {
             base.OnFlagChanged(flags);
             if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))

@@ -249,7 +249,7 @@ namespace C1.Win.C1InputPanel
             return new PanelSection(this);
         }
 
-        protected override bool ApplyStyleElement(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
             var inputStyle = ((InputPanelStyleSet)context.f()).GetInputStyle();
             var colorSet = inputStyle.ColorSet;
@@ -452,7 +452,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnFlagChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element2.StateFlags flags)
         {
             if (!cf() && IsFlag5() &&
                !GetInputComponent().Initializing &&
@@ -480,7 +480,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnEditorEnter(EventArgs e)
+        public override void OnEnter(EventArgs e)
         {
             SetHighlight(true);
             base.OnEditorEnter(e);
@@ -526,7 +526,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnKeyPress(KeyPressEventArgs e)
+        public override void OnKeyPress2(KeyPressEventArgs e)
         {
             GetInputComponent().RaiseKeyPress(e);
         }

@@ -83,10 +83,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        bool IPaintTheme.IsEnabled
-        {
-            get { return false; }
-        }
+        bool IPaintTheme.IsEnabled() { return false; }
 
         Brush IPaintTheme.GetBrush2(Rectangle bounds)
         {
@@ -98,20 +95,11 @@ namespace C1.Win.C1InputPanel
             return backColor;
         }
 
-        Size IImageProperties.IsEnabled
-        {
-            get { return this.ImageSize; }
-        }
+        Size IImageProperties.IsEnabled() { return this.ImageSize; }
 
-        InputImageAlignment IImageProperties.GetColor
-        {
-            get { return this.ImageScaling; }
-        }
+        InputImageAlignment IImageProperties.GetColor() { return this.ImageScaling; }
 
-        InputImageScaling IImageProperties.ImageScaling
-        {
-            get { return this.ImageScaling2; }
-        }
+        InputImageScaling IImageProperties.ImageScaling() { return this.ImageScaling2; }
 
         #endregion
 
@@ -346,10 +334,8 @@ namespace C1.Win.C1InputPanel
 
         #region Layout
 
-        internal override int SelectionStart
+        internal override int SelectionStart()
         {
-            get
-            {
                 if (!outerHeaderGroup.IsHeightFixed())
                 {
                     return outerHeaderGroup.GetHeight();
@@ -357,7 +343,6 @@ namespace C1.Win.C1InputPanel
 
                 return -1;
             }
-        }
 
         internal override void SetSelectionStart(int value)
         {
@@ -373,7 +358,7 @@ namespace C1.Win.C1InputPanel
 
         #region Rendering
 
-        protected override bool ApplyStyleElement(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetOwner()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;
@@ -728,10 +713,8 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        internal override int SelectionStart
+        internal override int SelectionStart()
         {
-            get
-            {
                 if (!outerGroup.IsHeightFixed())
                 {
                     return outerGroup.GetHeight();
@@ -739,7 +722,6 @@ namespace C1.Win.C1InputPanel
 
                 return -1;
             }
-        }
 
         internal override void SetSelectionStart(int value)
         {
@@ -751,10 +733,8 @@ namespace C1.Win.C1InputPanel
             outerGroup.SetHeight(value);
         }
 
-        internal override int SelectionLength
+        internal override int SelectionLength()
         {
-            get
-            {
                 if (!outerGroup.IsWidthFixed())
                 {
                     return outerGroup.GetWidth();
@@ -762,7 +742,6 @@ namespace C1.Win.C1InputPanel
 
                 return -1;
             }
-        }
 
         internal override void SetSelectionLength(int value)
         {
@@ -779,7 +758,7 @@ namespace C1.Win.C1InputPanel
             return outerGroup;
         }
 
-        protected override bool ApplyStyleElement(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetOwner()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;

@@ -87,7 +87,7 @@ namespace C1.Win.C1InputPanel
 			#endregion
 		}
 
-		internal class NavigatorButton : MenuItem, ITitled, INavigatorLayoutItem
+		internal class NavigatorButton : Overlay.Framework.MenuItem, ITitled, INavigatorLayoutItem
 		{
 			private NavigatorPanel _owner;
 			private InputNavigatorButton _button;
@@ -100,10 +100,7 @@ namespace C1.Win.C1InputPanel
 
 			#region ITitled implementation
 
-			string ITitled.IsEnabled
-			{
-				get { return _owner.GetButtonText(_button); }
-			}
+			string ITitled.IsEnabled() { return _owner.GetButtonText(_button); }
 
 			#endregion
 
@@ -136,7 +133,7 @@ namespace C1.Win.C1InputPanel
 
 			#endregion
 
-			public override void HandleClick(EventArgs e)
+			public override void OnMouseClick(MouseEventArgs e)
 			{
 				this.RequestLayout(true);
 			}
@@ -155,10 +152,7 @@ namespace C1.Win.C1InputPanel
 
 			#region ITitled implementation
 
-			string ITitled.IsEnabled
-			{
-				get { return _owner.GetButtonText(_button); }
-			}
+			string ITitled.IsEnabled() { return _owner.GetButtonText(_button); }
 
 			#endregion
 
@@ -406,20 +400,11 @@ namespace C1.Win.C1InputPanel
 
 		#region IImageProperties implementation
 
-		Size IImageProperties.IsEnabled
-		{
-			get { return ImageSize; }
-		}
+		Size IImageProperties.IsEnabled() { return ImageSize; }
 
-		InputImageAlignment IImageProperties.GetColor
-		{
-			get { return ImageAlignment; }
-		}
+		InputImageAlignment IImageProperties.GetColor() { return ImageAlignment; }
 
-		InputImageScaling IImageProperties.ImageScaling
-		{
-			get { return ImageScaling3; }
-		}
+		InputImageScaling IImageProperties.ImageScaling() { return ImageScaling3; }
 
 		#endregion
 
@@ -724,30 +709,24 @@ namespace C1.Win.C1InputPanel
 
 		#region Overrides
 
-		internal override int SelectionLength
+		internal override int SelectionLength()
 		{
-			get
-			{
 				if (!_panel.IsWidthFixed())
 					return _panel.GetWidth();
 				return -1;
 			}
-		}
 
 		internal override void SetSelectionLength(int value)
 		{
 			_panel.SetWidth(value);
 		}
 
-		internal override int SelectionStart
+		internal override int SelectionStart()
 		{
-			get
-			{
 				if (!_panel.IsHeightFixed())
 					return _panel.GetHeight();
 				return -1;
 			}
-		}
 
 		internal override void SetSelectionStart(int value)
 		{
@@ -759,7 +738,7 @@ namespace C1.Win.C1InputPanel
 			return _positionInputBox;
 		}
 
-		protected override bool TryApplyStyle(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = inputStyle.ColorSet;
@@ -889,7 +868,7 @@ namespace C1.Win.C1InputPanel
 			UpdateCountLabel();
 		}
 
-		protected override void OnFlagsChanged(StateFlags flags)
+		protected override void OnStateChanged(StateFlags flags)
 		{
 			if (_positionInputBox != null &&
 				IsLayoutRequested() ^ ((flags & StateFlags.LayoutRequested) == StateFlags.LayoutRequested))
@@ -928,19 +907,19 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnPopupClosing(CancelEventArgs e)
+		public override void OnValidating(CancelEventArgs e)
 		{
 			if (IsChanged() && !ValidatePosition())
 				e.Cancel = true;
 		}
 
-		public override void OnLoaded(EventArgs e)
+		public override void OnLoad(EventArgs e)
 		{
 			if (IsChanged())
 				CommitPosition();
 		}
 
-		public override bool ProcessNavigationKey(Keys keyData)
+		public override bool OnProcessKey(Keys keyData)
 		{
 			if (IsChanged())
 			{
@@ -950,13 +929,13 @@ namespace C1.Win.C1InputPanel
 			return base.ProcessNavigationKey(keyData);
 		}
 
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			base.OnEditorEnter(e);
 			_positionInputBox.EditBox().Focus();
 		}
 
-		public override void ActivateOnClick(EventArgs e)
+		public override void OnMouseClick(MouseEventArgs e)
 		{
 			this.RequestLayout(true);
 		}

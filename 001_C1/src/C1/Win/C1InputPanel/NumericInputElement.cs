@@ -667,7 +667,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// paint an element
-		protected override bool ApplyElementStyle(StyleContext element, Element2 graphicalElement)
+		protected override bool RouteRequestFrom(StyleContext element, Element2 graphicalElement)
 		{
 			// get the style based on this one
 			InputStyle style = ((InputPanelStyleSet)element.f()).GetInputStyle();
@@ -899,7 +899,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// fix the heights of the spin elements and split the height between the buttons
-		protected override void OnPaint(Graphics gr)
+		public override void OnPaint(Graphics gr)
 		{
 			if(spinPanel.IsVisible())
 			{
@@ -1018,7 +1018,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// Fire state change event on control
-		protected override void OnFlagsChanged(Element2.StateFlags oldState)
+		protected override void OnStateChanged(Element2.StateFlags oldState)
 		{
 			// if it has changed we need to update the internal display
 			if(element != null && IsLocked() ^ ((oldState & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
@@ -1029,7 +1029,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// force validation
-		public override void OnPopupClosing(System.ComponentModel.CancelEventArgs e)
+		public override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
 			// Acts only when IsFlag6() or bf() is true: an out-of-range value cancels the close
 			// and keeps the message from validateValue, otherwise the base may still cancel, and a
@@ -1081,7 +1081,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// force focus onto the element control after activation
-		public override void OnEditorEnter(System.EventArgs e)
+		public override void OnEnter(System.EventArgs e)
 		{
 			base.OnEditorEnter(e);
 			// Focus goes to the inner TextBox, whose GotFocus event then runs onGotFocus.

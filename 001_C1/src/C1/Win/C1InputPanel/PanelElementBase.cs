@@ -65,7 +65,7 @@ namespace C1.Win.C1InputPanel
         /// <summary>
         /// Picks this overload for a style set and calls ApplyLayout on each item.
         /// </summary>
-        internal virtual void Dispatch(InputPanelStyleSet styles)
+        internal virtual void ApplyLayout(InputPanelStyleSet styles)
         {
             ItemList c = GetItems();
             for (int i = 0; i < c.Count; i++)
@@ -77,7 +77,7 @@ namespace C1.Win.C1InputPanel
         /// <summary>
         /// Picks this overload for a context and calls ApplyStyle instead.
         /// </summary>
-        internal virtual void Dispatch(CoreStyleContext context)
+        internal virtual void ApplyStyle(CoreStyleContext context)
         {
             ItemList c = GetItems();
             for (int i = 0; i < c.Count; i++)

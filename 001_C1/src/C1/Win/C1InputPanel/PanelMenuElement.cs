@@ -194,7 +194,7 @@ namespace C1.Win.C1InputPanel
 		/// Resolves the calendar's named styles against the current theme colours. It returns true
 		/// for the names it handles and false so the base handling applies to others.
 		/// </summary>
-		protected override bool ApplyCellStyle(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;
@@ -622,7 +622,7 @@ namespace C1.Win.C1InputPanel
 			/// colour, a layout request selects the hot colour, and otherwise the normal colour is
 			/// used.
 			/// </summary>
-			protected override bool ApplyGlyphStyle(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				string name = context.GetStyleName();
@@ -699,7 +699,7 @@ namespace C1.Win.C1InputPanel
 				this.arrow.SetSize(this.arrow.GetStyle().GetImage().Size);
 			}
 
-			protected override void OnClick()
+			protected override void IsEnabled()
 			{
 				this.owner.ShiftView(this.direction, false);
 			}
@@ -709,7 +709,7 @@ namespace C1.Win.C1InputPanel
 			/// state is copied to the arrow. This keeps the arrow's hot colour in step with the
 			/// button.
 			/// </summary>
-			protected override void OnStyleFlagsChanged(Element2.StateFlags flags)
+			protected override void OnStateChanged(Element2.StateFlags flags)
 			{
 				if (this.IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
 				{
@@ -738,7 +738,7 @@ namespace C1.Win.C1InputPanel
 				this.GetChildren().Add(this.arrow);
 			}
 
-			protected override bool ApplyGlyphStyle(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				string name = context.GetStyleName();
@@ -811,12 +811,12 @@ namespace C1.Win.C1InputPanel
 				this.arrow.SetSize(this.arrow.GetStyle().GetImage().Size);
 			}
 
-			protected override void OnClick()
+			protected override void IsEnabled()
 			{
 				this.owner.ShiftView(this.direction, true);
 			}
 
-			protected override void OnStyleFlagsChanged(Element2.StateFlags flags)
+			protected override void OnStateChanged(Element2.StateFlags flags)
 			{
 				if (this.IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
 				{
@@ -923,7 +923,7 @@ namespace C1.Win.C1InputPanel
 			/// Draws the footer's sample with the same one-pixel border the grid uses for today's
 			/// cell.
 			/// </summary>
-			protected override bool ApplyTodayStyle(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				StyleColorSet colors = style.ColorSet;

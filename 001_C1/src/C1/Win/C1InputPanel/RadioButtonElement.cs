@@ -280,7 +280,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="context">Argument contains renderer that should be used to paint element and control style.</param>
 		/// <param name="element">Argument specifies which part of element should be modified.</param>
 		/// <returns>True if a given part of input element is modified and should be repainted, otherwise false.</returns>
-		protected override bool ApplyStyleOverride(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
+		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = inputStyle.ColorSet;
@@ -519,7 +519,7 @@ namespace C1.Win.C1InputPanel
 		/// Raises the MouseEnter event. 
 		/// </summary>
 		/// <param name="e">EventArgs.</param>
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
   			if (!this.IsChecked() && !this.IsInputReadOnly())
 			{
@@ -537,7 +537,7 @@ namespace C1.Win.C1InputPanel
 		/// Raises the MouseLeave event. 
 		/// </summary>
 		/// <param name="e">EventArgs.</param>
-		public override void OnLostFocus(EventArgs e)
+		public override void OnLeave(EventArgs e)
 		{
 			checkElement.RequestLayout(false);
  			
@@ -593,7 +593,7 @@ namespace C1.Win.C1InputPanel
 		/// Raises the KeyPress event. 
 		/// </summary>
 		/// <param name="e">KeyPressEventArgs.</param>
-		public override void OnKeyPress(KeyPressEventArgs e)
+		public override void OnKeyPress2(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
 			base.OnKeyPress(e);

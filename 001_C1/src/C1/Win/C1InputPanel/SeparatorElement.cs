@@ -146,7 +146,7 @@ namespace C1.Win.C1InputPanel
 		/// Raises the click of the owner component.
 		/// </summary>
 		/// <param name="e">EventArgs.</param>
-		public override void OnClick(System.EventArgs e)
+		public override void OnMouseClick(System.Windows.Forms.MouseEventArgs e)
 		{
 			this.GetInputComponent().RaiseClick(true);
 		}

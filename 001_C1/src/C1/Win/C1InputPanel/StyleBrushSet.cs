@@ -60,12 +60,11 @@ namespace C1.Win.C1InputPanel {
 				this.index = (int)styleBrush;
 				this.activeRect = activeRect;
 			}
-			bool IPaintTheme.IsEnabled {
-				get {
+			bool IPaintTheme.IsEnabled()
+			{
 					Theme theme = owner.themes[index];
 					return (theme != null) && theme.IsGradient;
 				}
-			}
 			Brush IPaintTheme.GetBrush2(Rectangle bounds) {
 				Brush brush = owner.brushs[index];
 				if (brush != null) {

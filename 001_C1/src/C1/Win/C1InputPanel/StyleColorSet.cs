@@ -78,11 +78,10 @@ namespace C1.Win.C1InputPanel {
 				this.owner = owner;
 				this.styleColor = styleColor;
 			}
-			bool IPaintTheme.IsEnabled {
-				get {
+			bool IPaintTheme.IsEnabled()
+			{
 					return false;
 				}
-			}
 			Brush IPaintTheme.GetBrush2(Rectangle bounds) {
 				return owner.GetBrush(styleColor);
 			}

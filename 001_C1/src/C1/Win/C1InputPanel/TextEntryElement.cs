@@ -187,7 +187,7 @@ namespace C1.Win.C1InputPanel
 			this.RequestLayout(false);
 		}
 
-		protected override void OnFlagChanged(StateFlags flags)
+		protected override void OnStateChanged(StateFlags flags)
 		{
 			if (IsLocked() ^ ((flags & StateFlags.Locked) == StateFlags.Locked))
 			{

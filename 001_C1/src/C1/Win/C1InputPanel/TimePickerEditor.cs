@@ -233,7 +233,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Layout
 
-		protected override bool TryApplyElementStyle(StyleContext A_0, Element2 A_1)
+		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
 		{
 			InputStyle style = ((InputPanelStyleSet)A_0.f()).GetInputStyle();
 			StyleColorSet colorSet = style.ColorSet;
@@ -386,7 +386,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void LayoutChildrenHorizontal(Graphics A_0)
+		protected override void RenderChildren(Graphics A_0)
 		{
 			if (spinPanel.IsVisible())
 			{
@@ -462,7 +462,7 @@ namespace C1.Win.C1InputPanel
 			if (textElement != null && IsLocked() ^ ((A_0 & StateFlags.Locked) == StateFlags.Locked))
 				Invalidate();
 		}
-		public override void OnPopupClosing(System.ComponentModel.CancelEventArgs A_0)
+		public override void OnValidating(System.ComponentModel.CancelEventArgs A_0)
 		{
 			this.DeactivateSegment(true);
 			if (timeState.hasPendingEdit || this.bf())
@@ -480,7 +480,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override bool ProcessKey(Keys A_0)
+		public override bool OnProcessKey(Keys A_0)
 		{
 			if (!IsTextBoxReadOnly())
 			{
@@ -503,7 +503,7 @@ namespace C1.Win.C1InputPanel
 			}
 			return base.ProcessKey(A_0);
 		}
-		public override void OnEditorEnter(EventArgs A_0)
+		public override void OnEnter(EventArgs A_0)
 		{
 			base.OnEditorEnter(A_0);
 			textElement.EditBox().Focus();

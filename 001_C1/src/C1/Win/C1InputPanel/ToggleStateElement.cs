@@ -108,7 +108,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnFocusChanged(EventArgs A_0)
+		public override void OnLeave(EventArgs A_0)
 		{
 			if (this.TracksPressedState())
 			{
@@ -129,7 +129,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnMouseMove(MouseEventArgs A_0)
+		public override void OnMouseMove(EventArgs A_0)
 		{
 			if (this.mouseCaptured)
 			{

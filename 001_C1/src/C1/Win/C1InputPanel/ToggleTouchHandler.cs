@@ -16,7 +16,7 @@ namespace C1.Win.C1InputPanel
 
         #region Overrides
 
-        public override void OnClick(EventArgs e)
+        public override void OnMouseClick(MouseEventArgs e)
         {
             if (this.owner is SplitButtonElement)
             {
@@ -28,7 +28,7 @@ namespace C1.Win.C1InputPanel
             base.OnClick(e);
         }
 
-        public override void OnDeactivate(EventArgs e)
+        public override void OnLeave(EventArgs e)
         {
             if (!this.owner.IsFlag5() || !this.owner.DropDownVisible)
             {
@@ -54,7 +54,7 @@ namespace C1.Win.C1InputPanel
         {
         }
 
-        public override void HandleMouseUp(MouseEventArgs e)
+        public override void OnMouseUp(MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -62,7 +62,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void HandleMouseMove(MouseEventArgs e)
+        public override void OnMouseMove(EventArgs e)
         {
         }
 
@@ -79,7 +79,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void ApplyModifierChanges(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element2.StateFlags flags)
         {
             if (IsAutoSized() ^ ((flags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
             {

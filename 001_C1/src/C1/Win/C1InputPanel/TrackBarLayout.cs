@@ -357,7 +357,7 @@ namespace C1.Win.C1InputPanel
 		/// picks the disabled color, then IsAutoSized (set by ThumbInteraction while the left
 		/// button is down) picks pressed, and IsLayoutRequested picks hot.
 		/// </summary>
-		protected override bool ResolveStyle(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.f()).GetInputStyle();
 			StyleColor color;
@@ -507,7 +507,7 @@ namespace C1.Win.C1InputPanel
 		/// * travel / range: a travel of 100, range 10 and Value 3 give a left padding of 30. The
 		/// vertical layout uses Maximum - Value instead, so the maximum sits at the top.
 		/// </summary>
-		public override void PaintTicks(Graphics graphics, Rectangle clip)
+		public override void Paint(Graphics graphics, Rectangle clip)
 		{
 			double range = this.maximum - this.minimum;
 			double space;
@@ -700,7 +700,7 @@ namespace C1.Win.C1InputPanel
 		/// Returns true for the arrow, Page Up/Down, Home and End keys that OnKeyDown acts on, and
 		/// leaves all other keys to the base class.
 		/// </summary>
-		public override bool ProcessKey(Keys key)
+		public override bool OnProcessKey(Keys key)
 		{
 			switch (key)
 			{
@@ -719,7 +719,7 @@ namespace C1.Win.C1InputPanel
 			return true;
 		}
 
-		public override void OnEditorEnter(EventArgs e)
+		public override void OnEnter(EventArgs e)
 		{
 			// Marks the thumb layout-requested, which ResolveStyle draws as hot.
 			// ThumbInteraction.OnLeave keeps that state while the owner has focus.
@@ -789,7 +789,7 @@ namespace C1.Win.C1InputPanel
 			this.GetInputComponent().b(e);
 		}
 
-		public override void OnKeyPress(KeyPressEventArgs e)
+		public override void OnKeyPress2(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().a(e);
 		}
@@ -1039,8 +1039,9 @@ namespace C1.Win.C1InputPanel
 			/// A left-button drag moves the value through SetValueFromPoint, which ignores points
 			/// outside the track. When the track bar is selectable, it must already have focus.
 			/// </summary>
-			public override void OnMouseMove(MouseEventArgs e)
+			public override void OnMouseMove(EventArgs args)
 			{
+				MouseEventArgs e = (MouseEventArgs)args;
 				base.OnMouseMove(e);
 				if (e.Button == MouseButtons.Left && (!this.owner.IsSelectable() || this.owner.HasFocus()))
 				{
@@ -1116,7 +1117,7 @@ namespace C1.Win.C1InputPanel
 			/// Clears WidthFixed (horizontal) or HeightFixed (vertical) for the base paint and then
 			/// restores the saved value.
 			/// </summary>
-			protected override void OnPaint(Graphics graphics)
+			public override void OnPaint(Graphics graphics)
 			{
 				bool button3DEffect;
 				if (this.owner.GetOrientation() == Orientation.Horizontal)

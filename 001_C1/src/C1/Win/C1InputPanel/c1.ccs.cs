@@ -50,7 +50,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override bool ApplyElementStyle(StyleContext sm, Element2 child)
+        protected override bool RouteRequestFrom(StyleContext sm, Element2 child)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = inputStyle.ColorSet;
@@ -199,7 +199,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnClick(EventArgs e)
+        public override void OnMouseClick(MouseEventArgs e)
         {
             ComboBoxElement comboBox = this.owner_.OwnerComboBox;
             if (comboBox != null)
@@ -238,7 +238,7 @@ namespace C1.Win.C1InputPanel
         private VisualStyle visualStyle_;
         private CoreStyleContext defaultStyles_;
         private InputPanelStyleSet inputStyles_;
-        private InnerPanelElement innerPanel_;
+        private LayoutPanel innerPanel_;
         private ImageElement verticalStartArrow_;
         private ImageElement verticalEndArrow_;
         private ImageElement horizontalStartArrow_;
@@ -274,7 +274,7 @@ namespace C1.Win.C1InputPanel
             scrollBar.StartArrow().GetChildren().Add(this.horizontalStartArrow_);
             scrollBar.EndArrow().GetChildren().Add(this.horizontalEndArrow_);
             scrollBar.AddRangeChanged(new EventHandler(this.HorizontalScrollRangeChanged));
-            this.innerPanel_ = new InnerPanelElement(this);
+            this.innerPanel_ = new LayoutPanel(this);
             this.SetContent(this.innerPanel_);
         }
 
@@ -462,7 +462,7 @@ namespace C1.Win.C1InputPanel
             return this.inputPanel_;
         }
 
-        internal InnerPanelElement GetInnerPanel()
+        internal LayoutPanel GetInnerPanel()
         {
             return this.innerPanel_;
         }
@@ -491,7 +491,7 @@ namespace C1.Win.C1InputPanel
             this.ApplyDefaultStyles(this.GetDefaultStyleSet());
         }
 
-        protected override bool ResolveElementStyle(StyleContext sm, Element2 child)
+        protected override bool RouteRequestFrom(StyleContext sm, Element2 child)
         {
             InputStyle elem = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = elem.ColorSet;
@@ -801,7 +801,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnRender(Graphics g)
+        public override void OnPaint(Graphics g)
         {
             base.OnRender(g);
             ScrollBar verticalScroll = this.VerticalScrollBar();
