@@ -4,6 +4,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Framework;
+using Thickness = Overlay.Framework.Padding2;
 
 namespace C1.Win.C1SplitContainer
 {
