@@ -120,9 +120,9 @@ namespace C1.Win.C1InputPanel
             arrowCell = new DefaultStyledElement();
 
             this.GetChildren().Add(dockPanel);
-            dockPanel.AddChild(this.Element(), DockStyle.Right);
+            dockPanel.AddChild(this.Element, DockStyle.Right);
             dockPanel.AddChild(textEntry, DockStyle.Fill);
-            this.Element().GetChildren().Add(dropDownCell);
+            this.Element.GetChildren().Add(dropDownCell);
             textCell.GetChildren().Add(textLabel);
             dropDownCell.GetChildren().Add(arrowCell);
 
@@ -168,21 +168,21 @@ namespace C1.Win.C1InputPanel
             {
                 this.SetIsEditable(editable);
                 this.dockPanel.GetChildren().Clear();
-                this.Element().GetChildren().Clear();
+                this.Element.GetChildren().Clear();
                 this.GetChildren().Clear();
 
                 if (this.IsEditable())
                 {
                     this.GetChildren().Add(dockPanel);
-                    this.dockPanel.AddChild(this.Element(), DockStyle.Right);
+                    this.dockPanel.AddChild(this.Element, DockStyle.Right);
                     this.dockPanel.AddChild(this.textEntry, DockStyle.Fill);
-                    this.Element().GetChildren().Add(dropDownCell);
+                    this.Element.GetChildren().Add(dropDownCell);
                     this.dockPanel.SetHitTestEnabled(true);
                 }
                 else
                 {
-                    this.GetChildren().Add(this.Element());
-                    this.Element().GetChildren().Add(dockPanel);
+                    this.GetChildren().Add(this.Element);
+                    this.Element.GetChildren().Add(dockPanel);
                     this.dockPanel.AddChild(dropDownCell, DockStyle.Right);
                     this.dockPanel.AddChild(textCell, DockStyle.Fill);
                     this.dockPanel.SetHitTestEnabled(false);
@@ -380,7 +380,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal bool HasTextFocus()
         {
-            return this.textEntry.IsReadOnly();
+            return this.textEntry.IsReadOnly;
         }
 
         internal void SetTextBoxEnabled(bool value)
@@ -390,7 +390,7 @@ namespace C1.Win.C1InputPanel
 
         internal string GetTextBoxValue()
         {
-            return this.textEntry.ContentText();
+            return this.textEntry.ContentText;
         }
 
         internal void SetTextBoxValue(string value)
@@ -464,7 +464,7 @@ namespace C1.Win.C1InputPanel
         {
             InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = style.ColorSet;
-            ToggleTouchHandler host = this.Element();
+            ToggleTouchHandler host = this.Element;
 
             switch (context.GetName())
             {
@@ -479,7 +479,7 @@ namespace C1.Win.C1InputPanel
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                     }
-                    else if (this.dockPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible())
+                    else if (this.dockPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -508,7 +508,7 @@ namespace C1.Win.C1InputPanel
                 // 1-unit left margin and a hot border, and it is read from Element() rather than
                 // from this element.
                 case "ComboDropDown":
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
                     }
@@ -524,7 +524,7 @@ namespace C1.Win.C1InputPanel
                 // disabled. The box branch above tests the disabled state first.
                 case "MenuDockPanel":
                     context.SetMargin(new Padding2(1, 1, 1, 1));
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
@@ -547,7 +547,7 @@ namespace C1.Win.C1InputPanel
                     break;
 
                 case "NormalText":
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         context.SetForeground(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
                     }
@@ -569,7 +569,7 @@ namespace C1.Win.C1InputPanel
                 // Element(). The text branch above reads them from this element.
                 case "DropDownArrow":
                     StyleColor arrowColor;
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         arrowColor = StyleColor.ButtonPressedText;
                     }
@@ -620,36 +620,36 @@ namespace C1.Win.C1InputPanel
                 switch (textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        textStyle.HorizontalAlign(ItemKind.Item2);
+                        textStyle.HorizontalAlign = ItemKind.Item2;
                         break;
                     case HorizontalAlignment.Right:
-                        textStyle.HorizontalAlign(ItemKind.Item3);
+                        textStyle.HorizontalAlign = ItemKind.Item3;
                         break;
                     default:
-                        textStyle.HorizontalAlign(ItemKind.Item4);
+                        textStyle.HorizontalAlign = ItemKind.Item4;
                         break;
                 }
                 this.textEntry.SetStyle(textStyle);
-                this.Element().SetStyle(styleSet.GetCoreStyle(XCoreStyles.SpreadContents));
+                this.Element.SetStyle(styleSet.GetCoreStyle(XCoreStyles.SpreadContents));
                 this.dropDownCell.SetStyle(styleSet.GetElementStyle(XElementStyles.ComboDropDown));
             }
             else
             {
-                this.Element().SetStyle(styleSet.GetCoreStyle(XCoreStyles.SpreadContents));
+                this.Element.SetStyle(styleSet.GetCoreStyle(XCoreStyles.SpreadContents));
                 this.dockPanel.SetStyle(styleSet.GetElementStyle(XElementStyles.MenuDockPanel));
                 this.textCell.SetStyle(styleSet.GetElementStyle(XElementStyles.MenuTextCell));
                 textStyle = style.ApplyFontAndUnderline(styleSet.GetCoreStyle(XCoreStyles.NormalText), true);
-                textStyle.KeyPrefix(HotkeyPrefix.Hide);
+                textStyle.KeyPrefix = HotkeyPrefix.Hide;
                 switch (textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        textStyle.HorizontalAlign(ItemKind.Item2);
+                        textStyle.HorizontalAlign = ItemKind.Item2;
                         break;
                     case HorizontalAlignment.Right:
-                        textStyle.HorizontalAlign(ItemKind.Item3);
+                        textStyle.HorizontalAlign = ItemKind.Item3;
                         break;
                     default:
-                        textStyle.HorizontalAlign(ItemKind.Item4);
+                        textStyle.HorizontalAlign = ItemKind.Item4;
                         break;
                 }
                 this.textLabel.SetStyle(textStyle);
@@ -681,38 +681,38 @@ namespace C1.Win.C1InputPanel
             {
                 this.dockPanel.SetStyle(context.GetCoreStyle(CoreStyles.OuterElement));
                 StyleOverrides textOverrides = style.Clone();
-                textOverrides.VerticalAlignment(InputContentAlignment.Near);
+                textOverrides.VerticalAlignment = InputContentAlignment.Near;
                 switch (this.textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        textOverrides.HorizontalAlignment(InputContentAlignment.Near);
+                        textOverrides.HorizontalAlignment = InputContentAlignment.Near;
                         break;
                     case HorizontalAlignment.Center:
-                        textOverrides.HorizontalAlignment(InputContentAlignment.Center);
+                        textOverrides.HorizontalAlignment = InputContentAlignment.Center;
                         break;
                     case HorizontalAlignment.Right:
-                        textOverrides.HorizontalAlignment(InputContentAlignment.Far);
+                        textOverrides.HorizontalAlignment = InputContentAlignment.Far;
                         break;
                 }
                 boxStyle = textOverrides.ApplyToAllStyles(context.GetComboBoxStyle(ComboBoxStyles.TextArea));
-                boxStyle.Border(context.TextBorder());
-                boxStyle.BottomBox().Border(context.TextBottomBorder());
+                boxStyle.Border = context.TextBorder();
+                boxStyle.BottomBox.Border(context.TextBottomBorder());
                 // The text area's left sub-box carries the hot border, and RefreshStyles takes its
                 // fill brush for the hot state.
-                boxStyle.LeftBox().Border(context.TextHotBorder());
+                boxStyle.LeftBox.Border(context.TextHotBorder());
                 this.textEntry.SetStyle(boxStyle);
 
                 boxStyle = context.GetComboBoxStyle(ComboBoxStyles.DropDownEditable).CloneStyle();
-                boxStyle.Border(context.DropDownBorder());
-                boxStyle.LeftBox().Border(context.DropDownLeftBorder());
-                boxStyle.TopBox().Border(context.DropDownTopBorder());
-                boxStyle.BottomBox().Border(context.DropDownBottomBorder());
-                this.Element().SetStyle(boxStyle);
+                boxStyle.Border = context.DropDownBorder();
+                boxStyle.LeftBox.Border(context.DropDownLeftBorder());
+                boxStyle.TopBox.Border(context.DropDownTopBorder());
+                boxStyle.BottomBox.Border(context.DropDownBottomBorder());
+                this.Element.SetStyle(boxStyle);
             }
             else
             {
                 boxStyle = context.GetComboBoxStyle(ComboBoxStyles.DropDownNotEditable);
-                this.Element().SetStyle(boxStyle);
+                this.Element.SetStyle(boxStyle);
 
                 this.dockPanel.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DockPanel));
                 this.textCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.TextCell));
@@ -732,12 +732,12 @@ namespace C1.Win.C1InputPanel
                 // In fixed mode the label style's bottom box, when present, receives the same
                 // prefix and alignment settings, so both parts stay aligned alike.
                 this.textLabel.SetStyle(style.CreateTextStyle(context, this, false));
-                this.textLabel.GetStyle().KeyPrefix(HotkeyPrefix.None);
-                this.textLabel.GetStyle().HorizontalAlign(align);
-                if (this.textLabel.GetStyle().BottomBox() != null)
+                this.textLabel.GetStyle().KeyPrefix = HotkeyPrefix.None;
+                this.textLabel.GetStyle().HorizontalAlign = align;
+                if (this.textLabel.GetStyle().BottomBox != null)
                 {
-                    this.textLabel.GetStyle().BottomBox().KeyPrefix(HotkeyPrefix.None);
-                    this.textLabel.GetStyle().BottomBox().HorizontalAlign(align);
+                    this.textLabel.GetStyle().BottomBox.KeyPrefix(HotkeyPrefix.None);
+                    this.textLabel.GetStyle().BottomBox.HorizontalAlign(align);
                 }
             }
             this.dropDownCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DropDownCell));
@@ -745,7 +745,7 @@ namespace C1.Win.C1InputPanel
             // focus cue covers only the text part.
             this.dropDownCell.SetWidth(16);
             this.arrowCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DropDownArrow));
-            this.arrowCell.SetSize(this.arrowCell.GetStyle().BackImage().Size);
+            this.arrowCell.SetSize(this.arrowCell.GetStyle().BackImage.Size);
         }
 
         /// <summary>
@@ -791,7 +791,7 @@ namespace C1.Win.C1InputPanel
             }
             if (this.IsEditable())
             {
-                BoxStyle elementStyle = this.Element().GetStyle();
+                BoxStyle elementStyle = this.Element.GetStyle();
                 BoxStyle textStyle = this.textEntry.GetStyle();
                 C1InputPanel panel = this.GetInputComponent().InputPanel;
                 if (panel != null && elementStyle != null && textStyle != null)
@@ -800,15 +800,15 @@ namespace C1.Win.C1InputPanel
                     BoxStyle textArea = context.GetComboBoxStyle(ComboBoxStyles.TextArea);
                     if (this.dockPanel.IsLayoutRequested() || this.IsFlag3())
                     {
-                        elementStyle.Border(context.DropDownHotBorder());
-                        textStyle.Border(context.TextHotBorder());
-                        textStyle.FillBrush(textArea.LeftBox().FillBrush());
+                        elementStyle.Border = context.DropDownHotBorder();
+                        textStyle.Border = context.TextHotBorder();
+                        textStyle.FillBrush = textArea.LeftBox.FillBrush();
                     }
                     else
                     {
-                        elementStyle.Border(context.DropDownBorder());
-                        textStyle.Border(context.TextBorder());
-                        textStyle.FillBrush(textArea.FillBrush());
+                        elementStyle.Border = context.DropDownBorder();
+                        textStyle.Border = context.TextBorder();
+                        textStyle.FillBrush = textArea.FillBrush;
                     }
                     this.Invalidate();
                 }
@@ -933,7 +933,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal void EndEdit(bool raiseCommitted)
         {
-            this.DropDownVisible(false);
+            this.DropDownVisible = false;
             if (this.IsModified())
             {
                 this.SetModified(false);
@@ -1022,7 +1022,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         public override bool OnProcessKey(Keys key)
         {
-            if (this.DropDownVisible() || this.IsModified())
+            if (this.DropDownVisible || this.IsModified())
             {
                 if (key == Keys.Return || key == Keys.Escape)
                 {
@@ -1050,12 +1050,12 @@ namespace C1.Win.C1InputPanel
         {
             if (!this.IsEditable())
             {
-                this.Element().RequestLayout(true);
+                this.Element.RequestLayout(true);
             }
             base.OnEnter(e);
-            if (!this.IsSuppressed())
+            if (!this.IsSuppressed)
             {
-                if (this.DropDown() == null || !this.DropDown().IsFocusSaved())
+                if (this.DropDown == null || !this.DropDown.IsFocusSaved())
                 {
                     this.ResetTypedPrefix();
                     if (this.GetComboBox().UseDataMapping)
@@ -1081,9 +1081,9 @@ namespace C1.Win.C1InputPanel
         {
             if (!this.IsEditable())
             {
-                this.Element().RequestLayout(false);
+                this.Element.RequestLayout(false);
             }
-            if (this.DropDown() == null || !this.DropDown().IsFocusSaved())
+            if (this.DropDown == null || !this.DropDown.IsFocusSaved())
             {
                 this.GetInputComponent().RaiseLostFocus();
             }
@@ -1152,12 +1152,12 @@ namespace C1.Win.C1InputPanel
 
         internal ComboScrollBarElement GetDropDownHost()
         {
-            return (ComboScrollBarElement)this.Items();
+            return (ComboScrollBarElement)this.Items;
         }
 
         private ModalElement GetDropDownPopup()
         {
-            return (ModalElement)this.DropDown();
+            return (ModalElement)this.DropDown;
         }
 
         private InputComboBox GetComboBox()
@@ -1411,7 +1411,7 @@ namespace C1.Win.C1InputPanel
             this.highlightedItem = item;
             if (item != null)
             {
-                if (this.DropDownVisible() && scrollIntoView)
+                if (this.DropDownVisible && scrollIntoView)
                 {
                     ScrollPanel scrollPanel = this.GetDropDownHost().GetScrollPanelView();
                     Rectangle bounds = item.GetBoundsRelativeTo(scrollPanel);
@@ -1544,7 +1544,7 @@ namespace C1.Win.C1InputPanel
                 this.SetAutoCompleting(false);
                 if (this.autoCompleteMode == InputAutoCompleteMode.Suggest)
                 {
-                    this.DropDownVisible(true);
+                    this.DropDownVisible = true;
                 }
                 this.activityTicks = DateTime.UtcNow.Ticks;
             }
@@ -1558,7 +1558,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal int GetDropDownHeight()
         {
-            XView view = this.DropDown().GetContentView();
+            XView view = this.DropDown.GetContentView();
             if (this.firstVisibleElement != null && this.lastVisibleElement != null)
             {
                 int top = view.GetElementBounds(this.firstVisibleElement).Top;
@@ -1582,7 +1582,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal int GetContentHeight()
         {
-            XView view = this.DropDown().GetContentView();
+            XView view = this.DropDown.GetContentView();
             if (this.firstVisibleElement != null && this.lastVisibleElement != null)
             {
                 int top = view.GetElementBounds(this.firstVisibleElement).Top;
@@ -1661,7 +1661,7 @@ namespace C1.Win.C1InputPanel
             if (!this.HasTextFocus() && this.items.Count > 0)
             {
                 int index = 0;
-                ComboOptionPanel current = this.DropDownVisible() ? this.highlightedItem : this.selectedItem;
+                ComboOptionPanel current = this.DropDownVisible ? this.highlightedItem : this.selectedItem;
                 if (current != null)
                 {
                     int next = this.items.IndexOf(current) + 1;
@@ -1693,7 +1693,7 @@ namespace C1.Win.C1InputPanel
             if (!this.HasTextFocus() && this.items.Count > 0)
             {
                 int index = 0;
-                ComboOptionPanel current = this.DropDownVisible() ? this.highlightedItem : this.selectedItem;
+                ComboOptionPanel current = this.DropDownVisible ? this.highlightedItem : this.selectedItem;
                 if (current != null)
                 {
                     int previous = this.items.IndexOf(current) - 1;
@@ -1721,7 +1721,7 @@ namespace C1.Win.C1InputPanel
             if (!this.HasTextFocus() && this.items.Count > 0)
             {
                 int index = 0;
-                ComboOptionPanel current = this.DropDownVisible() ? this.highlightedItem : this.selectedItem;
+                ComboOptionPanel current = this.DropDownVisible ? this.highlightedItem : this.selectedItem;
                 if (current != null)
                 {
                     int next = this.items.IndexOf(current) + this.pageSize;
@@ -1750,7 +1750,7 @@ namespace C1.Win.C1InputPanel
             if (!this.HasTextFocus() && this.items.Count > 0)
             {
                 int index = 0;
-                ComboOptionPanel current = this.DropDownVisible() ? this.highlightedItem : this.selectedItem;
+                ComboOptionPanel current = this.DropDownVisible ? this.highlightedItem : this.selectedItem;
                 if (current != null)
                 {
                     int previous = this.items.IndexOf(current) - this.pageSize;
@@ -1782,7 +1782,7 @@ namespace C1.Win.C1InputPanel
                         this.ApplySelectedItemText(false, false);
                         if (!this.IsModified())
                         {
-                            this.DropDownVisible(false);
+                            this.DropDownVisible = false;
                             this.ResetTypedPrefix();
                         }
                         else if (this.ValidateItemText())
@@ -1791,11 +1791,11 @@ namespace C1.Win.C1InputPanel
                         }
                         break;
                     case Keys.Escape:
-                        this.DropDownVisible(false);
+                        this.DropDownVisible = false;
                         this.OnDropDownClosed();
                         break;
                     case Keys.F4:
-                        this.DropDownVisible(!this.DropDownVisible());
+                        this.DropDownVisible = !this.DropDownVisible;
                         break;
                     case Keys.Up:
                         this.SelectPreviousItem();
@@ -1831,11 +1831,11 @@ namespace C1.Win.C1InputPanel
             }
             if (e.Modifiers == Keys.Alt)
             {
-                if (this.DropDownVisible())
+                if (this.DropDownVisible)
                 {
                     if (e.KeyCode == Keys.Up)
                     {
-                        this.DropDownVisible(false);
+                        this.DropDownVisible = false;
                         e.Handled = true;
                     }
                 }
@@ -1843,7 +1843,7 @@ namespace C1.Win.C1InputPanel
                 {
                     // The keyboard-opening flag is set only for the duration of the open call.
                     this.SetOpeningByKeyboard(true);
-                    this.DropDownVisible(true);
+                    this.DropDownVisible = true;
                     this.SetOpeningByKeyboard(false);
                     e.Handled = true;
                 }
@@ -1884,9 +1884,9 @@ namespace C1.Win.C1InputPanel
             }
             if (e.KeyChar == ' ' && !this.IsEditable() && this.typedPrefix.Length == 0)
             {
-                if (!this.DropDownVisible())
+                if (!this.DropDownVisible)
                 {
-                    this.DropDownVisible(true);
+                    this.DropDownVisible = true;
                 }
                 e.Handled = true;
                 return;
@@ -1957,7 +1957,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         private void tb_GotFocus(object sender, EventArgs e)
         {
-            if (this.IsFlag1() || this.IsSuppressed() || (this.DropDown() != null && this.DropDown().IsFocusSaved()))
+            if (this.IsFlag1() || this.IsSuppressed || (this.DropDown != null && this.DropDown.IsFocusSaved()))
             {
                 return;
             }
@@ -1967,7 +1967,7 @@ namespace C1.Win.C1InputPanel
             }
             this.SetFlag3(true);
             this.RefreshStyles();
-            if (this.IsActivating() || this.DropDownVisible())
+            if (this.IsActivating() || this.DropDownVisible)
             {
                 this.SetFlag4(false);
                 return;
@@ -1987,7 +1987,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         private void tb_LostFocus(object sender, EventArgs e)
         {
-            if (this.IsSuppressed() || (this.DropDown() != null && this.DropDown().IsFocusSaved()))
+            if (this.IsSuppressed || (this.DropDown != null && this.DropDown.IsFocusSaved()))
             {
                 return;
             }
@@ -1995,9 +1995,9 @@ namespace C1.Win.C1InputPanel
             bool noActiveForm = false;
             if (Form.ActiveForm == null)
             {
-                if (this.DropDownVisible())
+                if (this.DropDownVisible)
                 {
-                    this.DropDown().ReleaseFocus();
+                    this.DropDown.ReleaseFocus();
                 }
                 noActiveForm = true;
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Overlay.Framework;
@@ -18,11 +19,134 @@ namespace C1.Win.C1InputPanel
 		private readonly VisualStyle _visualStyle;
 		private readonly VisualStyleImages _images;
 
+		private readonly Dictionary<Enum, BoxStyle> _styles = new Dictionary<Enum, BoxStyle>();
+		private readonly Color _borderColor;
+		private readonly Color _hotBorderColor;
+		private readonly Color _backColor;
+		private readonly Color _buttonColor;
+		private readonly Color _buttonHotColor;
+
 		private CoreStyleContext(VisualStyle visualStyle)
 		{
 			_visualStyle = visualStyle;
 			_images = VisualStyleImages.GetInstance(visualStyle);
+			_borderColor = DefaultBorderColor;
+			_hotBorderColor = Color.FromArgb(51, 153, 255);
+			_backColor = SystemColors.Window;
+			_buttonColor = SystemColors.Control;
+			_buttonHotColor = Color.FromArgb(229, 241, 251);
 		}
+
+		/// <summary>The window color of the style (popup backgrounds).</summary>
+		internal Color BackColor
+		{
+			get { return _backColor; }
+		}
+
+		/// <summary>
+		/// The style of a part, built on first use: every part gets a style named after it; text
+		/// parts take the text color, boxes a border, buttons the button face.
+		/// </summary>
+		private BoxStyle GetPartStyle(Enum part)
+		{
+			BoxStyle style;
+			if (!_styles.TryGetValue(part, out style))
+			{
+				style = new BoxStyle(this);
+				style.Name = part.ToString();
+				string name = style.Name;
+				if (name.Contains("Text") || name == "InputLabel" || name.Contains("Caption") || name.StartsWith("Day"))
+				{
+					style.ForeColor = SystemColors.ControlText;
+					style.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+				}
+				if (name.EndsWith("Element") || name.StartsWith("TextArea") || name == "Pane")
+				{
+					style.Border = CreateBorder(_borderColor, true, true, true, true);
+				}
+				if (name.Contains("Button") || name.Contains("Thumb"))
+				{
+					style.BackColor = _buttonColor;
+				}
+				if (name.Contains("Center") || name.Contains("Middle"))
+				{
+					style.HorizontalAlign = ItemKind.Item4;
+					style.VerticalAlign = ItemKind.Item4;
+				}
+				_styles.Add(part, style);
+			}
+			return style;
+		}
+
+		private BorderPainter CreateBorder(Color color, bool left, bool top, bool right, bool bottom)
+		{
+			BorderPainter border = new BorderPainter(null);
+			Brush brush = new SolidBrush(color);
+			border.LeftBrush = left ? brush : null;
+			border.TopBrush = top ? brush : null;
+			border.RightBrush = right ? brush : null;
+			border.BottomBrush = bottom ? brush : null;
+			return border;
+		}
+
+		internal BoxStyle GetStyle(CoreStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(MenuStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(CalendarStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(ComboBoxStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(ScrollBarStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(GroupStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(NavigatorStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetStyle(TrackBarStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetCoreStyle(CoreStyles part) { return GetPartStyle(part); }
+		internal BoxStyle GetComboBoxStyle(ComboBoxStyles part) { return GetPartStyle(part); }
+
+		// borders of text boxes and drop-down buttons, normal and hot (mouse over or open)
+		internal BorderPainter TextBorder() { return CreateBorder(_borderColor, true, true, true, true); }
+		internal BorderPainter TextHotBorder() { return CreateBorder(_hotBorderColor, true, true, true, true); }
+		internal BorderPainter TextBottomBorder() { return CreateBorder(_borderColor, false, false, false, true); }
+		internal BorderPainter DropDownBorder() { return CreateBorder(_borderColor, false, true, true, true); }
+		internal BorderPainter DropDownHotBorder() { return CreateBorder(_hotBorderColor, true, true, true, true); }
+		internal BorderPainter DropDownLeftBorder() { return CreateBorder(_borderColor, true, false, false, false); }
+		internal BorderPainter DropDownTopBorder() { return CreateBorder(_borderColor, false, true, false, false); }
+		internal BorderPainter DropDownBottomBorder() { return CreateBorder(_borderColor, false, false, false, true); }
+
+		// spin buttons: the normal face, the face while the editor is hot, the pressed face
+		internal Image SpinUpImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpEditorHot); }
+		internal Image SpinUpHotImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpHot); }
+		internal Image SpinUpPressedImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpPressed); }
+		internal Image SpinDownImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownEditorHot); }
+		internal Image SpinDownHotImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownHot); }
+		internal Image SpinDownPressedImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownPressed); }
+
+		// track bar ticks
+		internal Image HorizontalTickImage() { return _images.GetSliderHTickImage(); }
+		internal Image VerticalTickImage() { return _images.GetSliderVTickImage(); }
+
+		// scroll bars of drop-down lists
+		internal Image GetScrollButtonImage() { return _images.GetScrollBarVButtonImage(ScrollBarButtonState.Normal); }
+		internal Image GetActiveScrollButtonImage() { return _images.GetScrollBarVButtonImage(ScrollBarButtonState.Hot); }
+		internal Image GetScrollThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal); }
+		internal Image GetActiveScrollThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Hot); }
+		internal Image GetVerticalThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal); }
+		internal Image GetHorizontalThumbImage() { return _images.GetScrollBarHThumbImage(ScrollBarThumbState.Normal); }
+		internal Brush GetVerticalButtonBrush() { return new SolidBrush(_buttonColor); }
+		internal Brush GetVerticalButtonHotBrush() { return new SolidBrush(_buttonHotColor); }
+		internal Brush GetHorizontalButtonBrush() { return new SolidBrush(_buttonColor); }
+		internal Brush GetHorizontalButtonHotBrush() { return new SolidBrush(_buttonHotColor); }
+		internal Brush GetVerticalThumbBrush() { return new SolidBrush(_buttonColor); }
+		internal Brush GetVerticalThumbHotBrush() { return new SolidBrush(_buttonHotColor); }
+		internal Brush GetHorizontalThumbBrush() { return new SolidBrush(_buttonColor); }
+		internal Brush GetHorizontalThumbHotBrush() { return new SolidBrush(_buttonHotColor); }
+
+		// group headers
+		internal Image GetExpandImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Plus); }
+		internal Image GetCollapseImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Minus); }
+
+		/// <summary>The center of the gradients of split buttons: the middle.</summary>
+		internal Point GradientCenter() { return new Point(50, 50); }
+
+		/// <summary>Whether calendar texts use the inner text style (the Office styles do).</summary>
+		internal bool UseInnerText() { return _visualStyle != VisualStyle.System; }
 
 		/// <summary>The styles of a visual style (built once).</summary>
 		internal static CoreStyleContext FromVisualStyle(VisualStyle visualStyle)

@@ -96,9 +96,9 @@ namespace C1.Win.C1InputPanel
             _editor = new TextEntryElement(this);
             _dropDown = new DefaultStyledElement();
             this.GetChildren().Add(_rootPanel);
-            _rootPanel.AddChild(this.Element(), DockStyle.Right);
+            _rootPanel.AddChild(this.Element, DockStyle.Right);
             _rootPanel.AddChild(_editor, DockStyle.Fill);
-            this.Element().GetChildren().Add(_dropDown);
+            this.Element.GetChildren().Add(_dropDown);
 
             TextBox editor = _editor.j();
             // Enter, Escape and the arrow keys are handled by OnEditorKeyDown and
@@ -202,7 +202,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal bool IsEmptyDate()
         {
-            if (!bv() && !IsFlag3() && !this.DropDownVisible())
+            if (!bv() && !IsFlag3() && !this.DropDownVisible)
             {
                 return this.b0();
             }
@@ -299,7 +299,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal bool IsTextEditing()
         {
-            return _editor.IsReadOnly();
+            return _editor.IsReadOnly;
         }
 
         internal void SetTextEditable(bool value)
@@ -309,7 +309,7 @@ namespace C1.Win.C1InputPanel
 
         internal String GetTextValue()
         {
-            return _editor.ContentText();
+            return _editor.ContentText;
         }
 
         internal void SetTextValue(String value)
@@ -388,7 +388,7 @@ namespace C1.Win.C1InputPanel
         {
             InputStyle font = ((InputPanelStyleSet)context.f()).GetInputStyle();
             StyleColorSet colorSet = font.ColorSet;
-            ToggleTouchHandler ownerPanel = this.Element();
+            ToggleTouchHandler ownerPanel = this.Element;
             switch (context.e())
             {
                 case "BoxElement":
@@ -399,7 +399,7 @@ namespace C1.Win.C1InputPanel
                         context.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                         return true;
                     }
-                    if (_rootPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible())
+                    if (_rootPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible)
                     {
                         context.e(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.a(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -426,7 +426,7 @@ namespace C1.Win.C1InputPanel
                 // brush and a one-pixel left border are set only while the owner element has
                 // IsLayoutRequested set, and nothing is set in the remaining case.
                 case "DatePickerDropDown":
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         context.a(font.BrushSet.a(StyleBrush.ButtonPressed));
                         return true;
@@ -444,7 +444,7 @@ namespace C1.Win.C1InputPanel
                     // disabled check, disabled comes before hot, and the plain arrow colour is
                     // last.
                     StyleColor arrowColor;
-                    if (this.DropDownVisible())
+                    if (this.DropDownVisible)
                     {
                         arrowColor = StyleColor.ArrowPressed;
                     }
@@ -476,7 +476,7 @@ namespace C1.Win.C1InputPanel
             if (!this.cf())
             {
                 this.m(true);
-                this.Element().SetFlag(Element2.StateFlags.WidthFixed, true);
+                this.Element.SetFlag(Element2.StateFlags.WidthFixed, true);
             }
             InputStyle font = styles.GetInputStyle();
             StyleOverrides style = this.GetInputComponent().Style;
@@ -486,17 +486,17 @@ namespace C1.Win.C1InputPanel
             switch (_textHorizontalAlignment)
             {
                 case HorizontalAlignment.Left:
-                    textStyle.HorizontalAlign(ItemKind.Item1);
+                    textStyle.HorizontalAlign = ItemKind.Item1;
                     break;
                 case HorizontalAlignment.Right:
-                    textStyle.HorizontalAlign(ItemKind.Item3);
+                    textStyle.HorizontalAlign = ItemKind.Item3;
                     break;
                 default:
-                    textStyle.HorizontalAlign(ItemKind.Item2);
+                    textStyle.HorizontalAlign = ItemKind.Item2;
                     break;
             }
             _editor.SetStyle(textStyle);
-            this.Element().SetStyle(styles.GetElementStyle(XElementStyles.DatePickerDropDown));
+            this.Element.SetStyle(styles.GetElementStyle(XElementStyles.DatePickerDropDown));
             _dropDown.SetStyle(styles.GetCoreStyle(XCoreStyles.DropDownArrow));
             // The arrow size is the style's ExpandSize of the calendar glyph size, so padding in
             // the DropDownArrow style enlarges the button.
@@ -512,40 +512,40 @@ namespace C1.Win.C1InputPanel
         {
             this.m(false);
             StyleOverrides style = this.GetInputComponent().Style;
-            this.SetStyle(style.ApplyToAllStyles(styles.a(CoreStyles.TopAlignedElement)));
+            this.SetStyle(style.ApplyToAllStyles(styles.GetStyle(CoreStyles.TopAlignedElement)));
             this.GetPadding();
-            _rootPanel.SetStyle(styles.a(CoreStyles.OuterElement));
+            _rootPanel.SetStyle(styles.GetStyle(CoreStyles.OuterElement));
             StyleOverrides temp = style.Clone();
             // The text area is always vertically near-aligned; only the horizontal alignment
             // follows _textHorizontalAlignment, with Left, Center and Right mapped to Near, Center
             // and Far.
-            temp.VerticalAlignment(InputContentAlignment.Near);
+            temp.VerticalAlignment = InputContentAlignment.Near;
             switch (this.GetTextAlignment())
             {
                 case HorizontalAlignment.Left:
-                    temp.HorizontalAlignment(InputContentAlignment.Near);
+                    temp.HorizontalAlignment = InputContentAlignment.Near;
                     break;
                 case HorizontalAlignment.Center:
-                    temp.HorizontalAlignment(InputContentAlignment.Center);
+                    temp.HorizontalAlignment = InputContentAlignment.Center;
                     break;
                 case HorizontalAlignment.Right:
-                    temp.HorizontalAlignment(InputContentAlignment.Far);
+                    temp.HorizontalAlignment = InputContentAlignment.Far;
                     break;
             }
-            BoxStyle boxStyle = temp.ApplyToAllStyles(styles.a(ComboBoxStyles.TextArea));
-            boxStyle.Border(styles.l());
-            boxStyle.BottomBox().Border(styles.j());
-            boxStyle.LeftBox().Border(styles.w());
+            BoxStyle boxStyle = temp.ApplyToAllStyles(styles.GetStyle(ComboBoxStyles.TextArea));
+            boxStyle.Border = styles.TextBorder();
+            boxStyle.BottomBox.Border(styles.TextBottomBorder());
+            boxStyle.LeftBox.Border(styles.TextHotBorder());
             _editor.SetStyle(boxStyle);
-            boxStyle = styles.a(CoreStyles.DropDownDateElement).CloneStyle();
-            boxStyle.Border(styles.am());
-            boxStyle.LeftBox().Border(styles.ai());
-            boxStyle.TopBox().Border(styles.e());
-            boxStyle.BottomBox().Border(styles.v());
-            this.Element().SetStyle(boxStyle);
-            this.Element().SetWidth(30);
-            _dropDown.SetStyle(styles.a(CoreStyles.DropDownDateArrow));
-            _dropDown.SetSize(_dropDown.GetStyle().BackImage().Size);
+            boxStyle = styles.GetStyle(CoreStyles.DropDownDateElement).CloneStyle();
+            boxStyle.Border = styles.DropDownBorder();
+            boxStyle.LeftBox.Border(styles.DropDownLeftBorder());
+            boxStyle.TopBox.Border(styles.DropDownTopBorder());
+            boxStyle.BottomBox.Border(styles.DropDownBottomBorder());
+            this.Element.SetStyle(boxStyle);
+            this.Element.SetWidth(30);
+            _dropDown.SetStyle(styles.GetStyle(CoreStyles.DropDownDateArrow));
+            _dropDown.SetSize(_dropDown.GetStyle().BackImage.Size);
         }
 
         /// <summary>
@@ -562,24 +562,24 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                BoxStyle dropDownStyle = this.Element().GetStyle();
+                BoxStyle dropDownStyle = this.Element.GetStyle();
                 BoxStyle editorStyle = _editor.GetStyle();
                 C1InputPanel control = this.GetInputComponent().InputPanel;
                 if (((control != null) && (dropDownStyle != null)) && (editorStyle != null))
                 {
                     CoreStyleContext temp = control.XInputPanel.q();
-                    BoxStyle textArea = temp.a(ComboBoxStyles.TextArea);
-                    if ((_rootPanel.IsLayoutRequested() || this.IsFlag3()) || this.DropDownVisible())
+                    BoxStyle textArea = temp.GetStyle(ComboBoxStyles.TextArea);
+                    if ((_rootPanel.IsLayoutRequested() || this.IsFlag3()) || this.DropDownVisible)
                     {
-                        dropDownStyle.Border(temp.ag());
-                        editorStyle.Border(temp.w());
-                        editorStyle.FillBrush(textArea.LeftBox().FillBrush());
+                        dropDownStyle.Border = temp.DropDownHotBorder();
+                        editorStyle.Border = temp.TextHotBorder();
+                        editorStyle.FillBrush = textArea.LeftBox.FillBrush();
                     }
                     else
                     {
-                        dropDownStyle.Border(temp.am());
-                        editorStyle.Border(temp.l());
-                        editorStyle.FillBrush(textArea.FillBrush());
+                        dropDownStyle.Border = temp.DropDownBorder();
+                        editorStyle.Border = temp.TextBorder();
+                        editorStyle.FillBrush = textArea.FillBrush;
                     }
                     this.Invalidate();
                 }
@@ -696,7 +696,7 @@ namespace C1.Win.C1InputPanel
         public override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
-            if ((this.DropDown() == null) || (this.DropDown().IsFocusSaved() == false))
+            if ((this.DropDown == null) || (this.DropDown.IsFocusSaved() == false))
             {
                 this.GetInputComponent().y();
             }
@@ -704,7 +704,7 @@ namespace C1.Win.C1InputPanel
         }
         public override void OnDeactivated(EventArgs e)
         {
-            if ((this.DropDown() == null) || (this.DropDown().IsFocusSaved() == false))
+            if ((this.DropDown == null) || (this.DropDown.IsFocusSaved() == false))
             {
                 this.GetInputComponent().v();
             }
@@ -746,7 +746,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal void AcceptDate()
         {
-            this.DropDownVisible(false);
+            this.DropDownVisible = false;
             this.CommitCurrentSegment(true);
             if (_monthDay.isDirty)
             {
@@ -761,7 +761,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal void RevertDate()
         {
-            this.DropDownVisible(false);
+            this.DropDownVisible = false;
             this.CommitCurrentSegment(false);
             if (_monthDay.isDirty)
             {
@@ -777,7 +777,7 @@ namespace C1.Win.C1InputPanel
         #region Controls
         private ElementWrapper GetItemsWrapper()
         {
-            return (ElementWrapper)this.Items();
+            return (ElementWrapper)this.Items;
         }
 
         private InputDatePicker GetDatePicker()
@@ -1116,10 +1116,10 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void UpdateDropDownDate()
         {
-            if (this.DropDownVisible())
+            if (this.DropDownVisible)
             {
                 this.GetItemsWrapper().InnerElement().a(true);
-                this.DropDown().UpdateStyle();
+                this.DropDown.UpdateStyle();
             }
         }
 
@@ -1531,7 +1531,7 @@ namespace C1.Win.C1InputPanel
                     // F4 and Alt+Down call e() on Element() and mark the key handled.
                     case Keys.F4:
                     case Keys.Down | Keys.Alt:
-                        this.Element().e();
+                        this.Element.e();
                         e.Handled = true;
                         return;
                     // The active segment is committed before everything is selected, so the
@@ -1667,11 +1667,11 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorGotFocus(object sender, EventArgs e)
         {
-            if (this.IsFlag1() || this.DropDown() != null && this.DropDown().IsFocusSaved())
+            if (this.IsFlag1() || this.DropDown != null && this.DropDown.IsFocusSaved())
             {
                 return;
             }
-            if (!this.IsSuppressed() && this.TryFocusPanel())
+            if (!this.IsSuppressed && this.TryFocusPanel())
             {
                 return;
             }
@@ -1680,7 +1680,7 @@ namespace C1.Win.C1InputPanel
                 this.af(true);
                 this.UpdateStyle();
             }
-            if (this.ci() || this.DropDownVisible())
+            if (this.ci() || this.DropDownVisible)
             {
                 this.ab(false);
                 return;
@@ -1699,11 +1699,11 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorLostFocus(object sender, EventArgs e)
         {
-            if (this.IsSuppressed() || this.DropDown() != null && this.DropDown().IsFocusSaved())
+            if (this.IsSuppressed || this.DropDown != null && this.DropDown.IsFocusSaved())
             {
                 return;
             }
-            if (!this.IsOpening())
+            if (!this.IsOpening)
             {
                 this.CommitCurrentSegment(true);
             }

@@ -494,7 +494,7 @@ namespace C1.Win.C1InputPanel
 
 			StyleOverrides overrides = this.GetInputComponent().Style;
 
-			this.SetStyle(overrides.ApplyToAllStyles(A_0.a(CoreStyles.OuterElement)));
+			this.SetStyle(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.OuterElement)));
 
 			if (this.IsPanelSection())
 			{
@@ -504,36 +504,36 @@ namespace C1.Win.C1InputPanel
 					this.ap(true);
 				}
 
-				this.innerElement.SetStyle(A_0.a(MenuStyles.ItemInner));
-				this.dockPanel.SetStyle(A_0.a(CoreStyles.OuterElement));
+				this.innerElement.SetStyle(A_0.GetStyle(MenuStyles.ItemInner));
+				this.dockPanel.SetStyle(A_0.GetStyle(CoreStyles.OuterElement));
 
-				BoxStyle imageStyle = A_0.a(MenuStyles.ItemImageCell);
+				BoxStyle imageStyle = A_0.GetStyle(MenuStyles.ItemImageCell);
 
 				if (this.IsToggleChecked())
 				{
 					if (this.GetImageContent() != null)
 					{
-						imageStyle = A_0.a(MenuStyles.ToggleButtonImageCell);
+						imageStyle = A_0.GetStyle(MenuStyles.ToggleButtonImageCell);
 					}
 					else
 					{
-						imageStyle = A_0.a(MenuStyles.ToggleButtonNoImageCell);
+						imageStyle = A_0.GetStyle(MenuStyles.ToggleButtonNoImageCell);
 					}
 				}
 
-				this.imageCell.SetSize(imageStyle.BackImage().Size);
+				this.imageCell.SetSize(imageStyle.BackImage.Size);
 				this.imageCell.SetStyle(imageStyle);
-				this.textCell.SetStyle(A_0.a(MenuStyles.ItemTextCell));
-				this.label.b(overrides.ApplyToAllStyles(A_0.a(CoreStyles.InnerText)));
-				this.arrowCell.SetSize(new Size(A_0.a(MenuStyles.ItemArrowCell).Margin().i(), 24));
+				this.textCell.SetStyle(A_0.GetStyle(MenuStyles.ItemTextCell));
+				this.label.b(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.InnerText)));
+				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin().i(), 24));
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
 			}
 			else
 			{
 				this.GetPadding();
-				this.innerElement.SetStyle(A_0.a(CoreStyles.ButtonInner));
-				this.imageCell.SetStyle(A_0.a(CoreStyles.ButtonImageCell));
-				this.textCell.SetStyle(A_0.a(CoreStyles.ButtonTextCell));
+				this.innerElement.SetStyle(A_0.GetStyle(CoreStyles.ButtonInner));
+				this.imageCell.SetStyle(A_0.GetStyle(CoreStyles.ButtonImageCell));
+				this.textCell.SetStyle(A_0.GetStyle(CoreStyles.ButtonTextCell));
 				this.label.b(overrides.CreateTextStyle(A_0, this, false));
 			}
 

@@ -97,11 +97,11 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.TriState();
+				return this.XInputCheckBox.TriState;
 			}
 			set
 			{
-				this.XInputCheckBox.TriState( value );
+				this.XInputCheckBox.TriState = value;
 			}
 		}
 
@@ -116,11 +116,11 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.Checked();
+				return this.XInputCheckBox.Checked;
 			}
 			set
 			{
-				this.XInputCheckBox.Checked( value );
+				this.XInputCheckBox.Checked = value;
 			}
 		}
 
@@ -134,11 +134,11 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.IsEnabled();
+				return this.XInputCheckBox.IsEnabled;
 			}
 			set
 			{
-				this.XInputCheckBox.CheckValue( value );
+				this.XInputCheckBox.CheckValue = value;
 			}
 		}
 
@@ -150,11 +150,11 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.Alignment();
+				return this.XInputCheckBox.Alignment;
 			}
 			set
 			{
-				this.XInputCheckBox.Alignment( value );
+				this.XInputCheckBox.Alignment = value;
 			}
 		}
 		
@@ -163,7 +163,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.Text();
+				return this.XInputCheckBox.Text;
 			}
 			set
 			{
@@ -173,7 +173,7 @@ namespace C1.Win.C1InputPanel
 				}
 				if ( this.Text != value )
 				{
-					this.XInputCheckBox.Text( value );
+					this.XInputCheckBox.Text = value;
 					this.RaiseTextChanged();
 				}
 			}

@@ -1260,11 +1260,11 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _style.Font();
+        return _style.Font;
       }
       set
       {
-        _style.Font(value);
+        _style.Font = value;
       }
     }
 
@@ -1279,11 +1279,11 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _style.Underlined();
+        return _style.Underlined;
       }
       set
       {
-        _style.Underlined(value);
+        _style.Underlined = value;
       }
     }
 
@@ -1296,11 +1296,11 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _style.ForeColor();
+        return _style.ForeColor;
       }
       set
       {
-        _style.ForeColor(value);
+        _style.ForeColor = value;
       }
     }
     /// <summary>
@@ -1551,18 +1551,18 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _style.HorizontalAlignment();
+        return _style.HorizontalAlignment;
       }
       set
       {
         if (Initializing)
         {
-          _style.HorizontalAlignment(value);
+          _style.HorizontalAlignment = value;
           return;
         }
 
         bool oldVal = EffectiveHorizontalAlign == InputContentAlignment.Spread;
-        _style.HorizontalAlignment(value);
+        _style.HorizontalAlignment = value;
         if (oldVal ^ EffectiveHorizontalAlign == InputContentAlignment.Spread)
           ResetElementWidth();    // dimensions depend on HorizontalAlign setting
       }
@@ -1623,18 +1623,18 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _style.VerticalAlignment();
+        return _style.VerticalAlignment;
       }
       set
       {
         if (Initializing)
         {
-          _style.VerticalAlignment(value);
+          _style.VerticalAlignment = value;
           return;
         }
 
         bool oldVal = EffectiveVerticalAlign == InputContentAlignment.Spread;
-        _style.VerticalAlignment(value);
+        _style.VerticalAlignment = value;
         if (oldVal ^ EffectiveVerticalAlign == InputContentAlignment.Spread)
           ResetElementHeight();   // dimensions depend on VerticalAlign setting
       }

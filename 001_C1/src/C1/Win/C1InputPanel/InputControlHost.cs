@@ -87,7 +87,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (control == null)
 				throw new System.ArgumentNullException("control");
-			XInputControlHost.HostedControl(control);
+			XInputControlHost.HostedControl = control;
 			this.AttachControlEvents(control);
 			control.TabStop = false;
 		}
@@ -119,7 +119,7 @@ namespace C1.Win.C1InputPanel
 		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Control Control
 		{
-			get	{return XInputControlHost.HostedControl();}
+			get	{return XInputControlHost.HostedControl;}
 		}
 		/// <summary>
 		/// Gets or sets the background color of the control.

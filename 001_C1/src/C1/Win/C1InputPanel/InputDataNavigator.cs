@@ -139,7 +139,7 @@ namespace C1.Win.C1InputPanel
 			// Visible items are stored by the panel; this property, the Show*Button flags and the
 			// image and alignment settings below are plain forwards with no checks of their own.
 			get { return XInputDataNavigator.GetVisibleItems(); }
-			set { XInputDataNavigator.VisibleItems(value); }
+			set { XInputDataNavigator.VisibleItems = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ShowEditButton"]/*'/>
 		[
@@ -150,7 +150,7 @@ namespace C1.Win.C1InputPanel
 		public bool ShowEditButton
 		{
 			get { return XInputDataNavigator.GetEditEnabled(); }
-			set { XInputDataNavigator.EditEnabled(value); }
+			set { XInputDataNavigator.EditEnabled = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ShowSaveButton"]/*'/>
 		[
@@ -161,7 +161,7 @@ namespace C1.Win.C1InputPanel
 		public bool ShowSaveButton
 		{
 			get { return XInputDataNavigator.GetSaveEnabled(); }
-			set { XInputDataNavigator.SaveEnabled(value); }
+			set { XInputDataNavigator.SaveEnabled = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ShowReloadButton"]/*'/>
 		[
@@ -172,7 +172,7 @@ namespace C1.Win.C1InputPanel
 		public bool ShowReloadButton
 		{
 			get { return XInputDataNavigator.GetReloadEnabled(); }
-			set { XInputDataNavigator.ReloadEnabled(value); }
+			set { XInputDataNavigator.ReloadEnabled = value; }
 		}
 
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ImageSize"]/*'/>
@@ -184,8 +184,8 @@ namespace C1.Win.C1InputPanel
 		]
 		public Size ImageSize
 		{
-			get { return XInputDataNavigator.ImageSize(); }
-			set { XInputDataNavigator.ImageSize(value); }
+			get { return XInputDataNavigator.ImageSize; }
+			set { XInputDataNavigator.ImageSize = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ImageAlign"]/*'/>
 		[
@@ -196,8 +196,8 @@ namespace C1.Win.C1InputPanel
 		]
 		public InputImageAlignment ImageAlign
 		{
-			get { return XInputDataNavigator.ImageAlignment(); }
-			set { XInputDataNavigator.ImageAlignment(value); }
+			get { return XInputDataNavigator.ImageAlignment; }
+			set { XInputDataNavigator.ImageAlignment = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ImageScaling"]/*'/>
 		[
@@ -208,8 +208,8 @@ namespace C1.Win.C1InputPanel
 		]
 		public InputImageScaling ImageScaling
 		{
-			get { return XInputDataNavigator.ImageScaling3(); }
-			set { XInputDataNavigator.ImageScaling(value); }
+			get { return XInputDataNavigator.ImageScaling3; }
+			set { XInputDataNavigator.ImageScaling = value; }
 		}
 
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="PositionWidth"]/*'/>
@@ -223,8 +223,8 @@ namespace C1.Win.C1InputPanel
 		{
 			// The width is kept through the panel's CaretPosition members; its default of 50 is
 			// the value CreateElement sets and the value Save omits.
-			get { return XInputDataNavigator.CaretPosition(); }
-			set { XInputDataNavigator.CaretPosition(value); }
+			get { return XInputDataNavigator.CaretPosition; }
+			set { XInputDataNavigator.CaretPosition = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="TextAlign"]/*'/>
 		[
@@ -235,8 +235,8 @@ namespace C1.Win.C1InputPanel
 		]
 		public HorizontalAlignment TextAlign
 		{
-			get { return XInputDataNavigator.TextAlignment(); }
-			set { XInputDataNavigator.TextAlignment(value); }
+			get { return XInputDataNavigator.TextAlignment; }
+			set { XInputDataNavigator.TextAlignment = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="CountLabelFormat"]/*'/>
 		[
@@ -293,11 +293,11 @@ namespace C1.Win.C1InputPanel
 			// Unlike CountLabelFormat, this text is held by the panel and read and written through
 			// its CountLabelFormat accessor. A null value or one without {0} is dropped silently
 			// instead of throwing, so the previous text stays.
-			get { return XInputDataNavigator.CountLabelFormat(); }
+			get { return XInputDataNavigator.CountLabelFormat; }
 			set
 			{
 				if (value != null && value.IndexOf("{0}") >= 0)
-					XInputDataNavigator.CountLabelFormat(value);
+					XInputDataNavigator.CountLabelFormat = value;
 			}
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ShouldSerializeWrongPositionErrorText"]/*'/>
@@ -323,8 +323,8 @@ namespace C1.Win.C1InputPanel
 		{
 			// The context menu belongs to the position text box, not to the navigator itself; the
 			// TextBox property exposes that same box.
-			get { return XInputDataNavigator.PositionTextBox().ContextMenu; }
-			set { XInputDataNavigator.PositionTextBox().ContextMenu = value; }
+			get { return XInputDataNavigator.PositionTextBox.ContextMenu; }
+			set { XInputDataNavigator.PositionTextBox.ContextMenu = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="TextBox"]/*'/>
 		[
@@ -334,7 +334,7 @@ namespace C1.Win.C1InputPanel
 		]
 		public TextBox TextBox
 		{
-			get { return XInputDataNavigator.PositionTextBox(); }
+			get { return XInputDataNavigator.PositionTextBox; }
 		}
 
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MoveFirstToolTip"]/*'/>
@@ -487,7 +487,7 @@ namespace C1.Win.C1InputPanel
 			// InitializeNewItem supplies stock images and Load replaces them with what the XML
 			// holds.
 			get { return XInputDataNavigator.GetMoveFirstImage(); }
-			set { XInputDataNavigator.MoveFirstImage(value); }
+			set { XInputDataNavigator.MoveFirstImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MovePreviousImage"]/*'/>
 		[
@@ -500,7 +500,7 @@ namespace C1.Win.C1InputPanel
 		public Image MovePreviousImage
 		{
 			get { return XInputDataNavigator.GetMovePreviousImage(); }
-			set { XInputDataNavigator.MovePreviousImage(value); }
+			set { XInputDataNavigator.MovePreviousImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MoveNextImage"]/*'/>
 		[
@@ -513,7 +513,7 @@ namespace C1.Win.C1InputPanel
 		public Image MoveNextImage
 		{
 			get { return XInputDataNavigator.GetMoveNextImage(); }
-			set { XInputDataNavigator.MoveNextImage(value); }
+			set { XInputDataNavigator.MoveNextImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MoveLastImage"]/*'/>
 		[
@@ -526,7 +526,7 @@ namespace C1.Win.C1InputPanel
 		public Image MoveLastImage
 		{
 			get { return XInputDataNavigator.GetMoveLastImage(); }
-			set { XInputDataNavigator.MoveLastImage(value); }
+			set { XInputDataNavigator.MoveLastImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="AddNewImage"]/*'/>
 		[
@@ -539,7 +539,7 @@ namespace C1.Win.C1InputPanel
 		public Image AddNewImage
 		{
 			get { return XInputDataNavigator.GetAddNewImage(); }
-			set { XInputDataNavigator.AddNewImage(value); }
+			set { XInputDataNavigator.AddNewImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="DeleteImage"]/*'/>
 		[
@@ -552,7 +552,7 @@ namespace C1.Win.C1InputPanel
 		public Image DeleteImage
 		{
 			get { return XInputDataNavigator.GetDeleteImage(); }
-			set { XInputDataNavigator.DeleteImage(value); }
+			set { XInputDataNavigator.DeleteImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="EditImage"]/*'/>
 		[
@@ -565,7 +565,7 @@ namespace C1.Win.C1InputPanel
 		public Image EditImage
 		{
 			get { return XInputDataNavigator.GetEditImage(); }
-			set { XInputDataNavigator.EditImage(value); }
+			set { XInputDataNavigator.EditImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ApplyImage"]/*'/>
 		[
@@ -578,7 +578,7 @@ namespace C1.Win.C1InputPanel
 		public Image ApplyImage
 		{
 			get { return XInputDataNavigator.GetApplyImage(); }
-			set { XInputDataNavigator.ApplyImage(value); }
+			set { XInputDataNavigator.ApplyImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="CancelImage"]/*'/>
 		[
@@ -591,7 +591,7 @@ namespace C1.Win.C1InputPanel
 		public Image CancelImage
 		{
 			get { return XInputDataNavigator.GetCancelImage(); }
-			set { XInputDataNavigator.CancelImage(value); }
+			set { XInputDataNavigator.CancelImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="SaveImage"]/*'/>
 		[
@@ -604,7 +604,7 @@ namespace C1.Win.C1InputPanel
 		public Image SaveImage
 		{
 			get { return XInputDataNavigator.GetSaveImage(); }
-			set { XInputDataNavigator.SaveImage(value); }
+			set { XInputDataNavigator.SaveImage = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="ReloadImage"]/*'/>
 		[
@@ -617,7 +617,7 @@ namespace C1.Win.C1InputPanel
 		public Image ReloadImage
 		{
 			get { return XInputDataNavigator.GetReloadImage(); }
-			set { XInputDataNavigator.ReloadImage(value); }
+			set { XInputDataNavigator.ReloadImage = value; }
 		}
 
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MoveButtonPressDelay"]/*'/>
@@ -631,8 +631,8 @@ namespace C1.Win.C1InputPanel
 			// The delay and the interval below are stored through the panel's ItemOffset and
 			// ItemLimit members. Both are in milliseconds and govern repeated clicks while the
 			// previous and next buttons are held down.
-			get { return XInputDataNavigator.ItemOffset(); }
-			set { XInputDataNavigator.ItemOffset(value); }
+			get { return XInputDataNavigator.ItemOffset; }
+			set { XInputDataNavigator.ItemOffset = value; }
 		}
 		/// <include file='Doc/C1.Win.C1InputPanel.4.doc.xml' path='//Members[@name="MoveButtonPressInterval"]/*'/>
 		[
@@ -642,8 +642,8 @@ namespace C1.Win.C1InputPanel
 		]
 		public int MoveButtonPressInterval
 		{
-			get { return XInputDataNavigator.ItemLimit(); }
-			set { XInputDataNavigator.ItemLimit(value); }
+			get { return XInputDataNavigator.ItemLimit; }
+			set { XInputDataNavigator.ItemLimit = value; }
 		}
 
 		// Hide these props in the property window

@@ -20,7 +20,7 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputDropDown.DropDownVisible();
+                return XInputDropDown.DropDownVisible;
             }
             set
             {
@@ -29,7 +29,7 @@ namespace C1.Win.C1InputPanel
 
                 if (!value || (element.IsAttached() && parentControl != null && parentControl.Visible && InputPanel != null))
                 {
-                    XInputDropDown.DropDownVisible(value);
+                    XInputDropDown.DropDownVisible = value;
                 }
             }
         }

@@ -197,7 +197,7 @@ namespace C1.Win.C1InputPanel
 						if (_hoverElement is MenuItemElement)
 						{
 							MenuItemElement menuItem = (MenuItemElement)_hoverElement;
-							if (menuItem.IsLockedInHierarchy() && !menuItem.DropDownVisible() && CheckMenu())
+							if (menuItem.IsLockedInHierarchy() && !menuItem.DropDownVisible && CheckMenu())
 							{
 								menuItem.UpdateDropDown();
 								return;
@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!InDesignMode())
 				return base.HitTest(pt);
-			Rectangle bounds = GetEffectiveStyle().Padding().c(GetBounds());
+			Rectangle bounds = GetEffectiveStyle().Padding.c(GetBounds());
 			if (!IsVisible() || !bounds.Contains(pt) || !IsHitTestEnabled())
 				return null;
 			return this;
@@ -562,15 +562,15 @@ namespace C1.Win.C1InputPanel
 			BoxStyle style = GetStyle();
 			if (style != null)
 			{
-				style.Margin(componentPadding);
-				if (style.LeftBox() != null)
-					style.LeftBox().Margin(componentPadding);
-				if (style.TopBox() != null)
-					style.TopBox().Margin(componentPadding);
-				if (style.RightBox() != null)
-					style.RightBox().Margin(componentPadding);
-				if (style.BottomBox() != null)
-					style.BottomBox().Margin(componentPadding);
+				style.Margin = componentPadding;
+				if (style.LeftBox != null)
+					style.LeftBox.Margin(componentPadding);
+				if (style.TopBox != null)
+					style.TopBox.Margin(componentPadding);
+				if (style.RightBox != null)
+					style.RightBox.Margin(componentPadding);
+				if (style.BottomBox != null)
+					style.BottomBox.Margin(componentPadding);
 			}
 			return style;
 		}
@@ -587,7 +587,7 @@ namespace C1.Win.C1InputPanel
 				HostedControlElement hosted = this as HostedControlElement;
 				if (IsFocusable())
 				{
-					if (hosted == null || hosted.HostedControl().CanFocus)
+					if (hosted == null || hosted.HostedControl.CanFocus)
 					{
 						if (!selectableOnly || IsSelectable())
 						{

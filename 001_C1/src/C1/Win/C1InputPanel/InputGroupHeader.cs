@@ -201,7 +201,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.HeaderTextValue();
+				return this.XInputGroupHeader.HeaderTextValue;
 			}
 			set
 			{
@@ -228,7 +228,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.HotkeyPrefix();
+				return this.XInputGroupHeader.HotkeyPrefix;
 			}
 			set
 			{
@@ -247,7 +247,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.HeaderAlignment();
+				return this.XInputGroupHeader.HeaderAlignment;
 			}
 			set
 			{
@@ -267,7 +267,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.HeaderImage();
+				return this.XInputGroupHeader.HeaderImage;
 			}
 			set
 			{
@@ -311,7 +311,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageIndex();
+				return this.XInputGroupHeader.ImageIndex;
 			}
 			set
 			{
@@ -334,7 +334,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageKey();
+				return this.XInputGroupHeader.ImageKey;
 			}
 			set
 			{
@@ -353,7 +353,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageSize();
+				return this.XInputGroupHeader.ImageSize;
 			}
 			set
 			{
@@ -372,7 +372,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageScaling();
+				return this.XInputGroupHeader.ImageScaling;
 			}
 			set
 			{
@@ -391,7 +391,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageScaling2();
+				return this.XInputGroupHeader.ImageScaling2;
 			}
 			set
 			{
@@ -408,7 +408,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.BackColor();
+				return this.XInputGroupHeader.BackColor;
 			}
 			set
 			{
@@ -443,7 +443,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.IsCollapsible();
+				return this.XInputGroupHeader.IsCollapsible;
 			}
 			set
 			{
@@ -461,7 +461,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.IsCollapsed();
+				return this.XInputGroupHeader.IsCollapsed;
 			}
 			set
 			{

@@ -103,7 +103,7 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue(null)]
 		public Image Image
 		{
-			get { return this.XInputImage.Image(); }
+			get { return this.XInputImage.Image; }
 			set { this.XInputImage.SetImage( value ); }
 		}
 
@@ -116,7 +116,7 @@ namespace C1.Win.C1InputPanel
 		[Localization.C1Category("Appearance")]
 		public InputImageAlignment ImageAlign
 		{
-			get { return this.XInputImage.Alignment(); }
+			get { return this.XInputImage.Alignment; }
 			set { this.XInputImage.SetAlignment( value ); }
 		}
 
@@ -129,7 +129,7 @@ namespace C1.Win.C1InputPanel
 		[Localization.C1Category("Appearance")]
 		public InputImageScaling ImageScaling
 		{
-			get { return this.XInputImage.Scaling(); }
+			get { return this.XInputImage.Scaling; }
 			set { this.XInputImage.SetScaling( value ); }
 		}
 

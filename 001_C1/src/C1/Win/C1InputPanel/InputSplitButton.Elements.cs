@@ -84,13 +84,13 @@ namespace C1.Win.C1InputPanel
             arrowElement = new DefaultStyledElement();
 
             GetChildren().Add(layoutPanel);
-            layoutPanel.AddChild(Element(), DockStyle.Right);
+            layoutPanel.AddChild(Element, DockStyle.Right);
             layoutPanel.AddChild(_splitButton, DockStyle.Fill);
             _splitButton.GetChildren().Add(imageCell);
             _splitButton.GetChildren().Add(labelCell);
             imageCell.GetChildren().Add(imageElement);
             labelCell.GetChildren().Add(textElement);
-            Element().GetChildren().Add(arrowElement);
+            Element.GetChildren().Add(arrowElement);
 
             imageCell.SetVisible(false);
             labelCell.SetVisible(false);
@@ -104,12 +104,12 @@ namespace C1.Win.C1InputPanel
             {
                 case "SplitOuter":
                     style.SetBorder(new Padding2(1, 1, 1, 1));
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonPressedBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonPressed));
                     }
-                    else if (_splitButton.IsLayoutRequested() || Element().IsLayoutRequested())
+                    else if (_splitButton.IsLayoutRequested() || Element.IsLayoutRequested())
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "SplitButton":
-                    if (DropDownVisible() || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsLockedInHierarchy())
                     {
                         break;
                     }
@@ -139,18 +139,18 @@ namespace C1.Win.C1InputPanel
                     {
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
                     }
-                    else if (Element().IsLayoutRequested())
+                    else if (Element.IsLayoutRequested())
                     {
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.Button));
                     }
                     break;
                 case "SplitDropDown":
-                    if (DropDownVisible() || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsLockedInHierarchy())
                     {
                         break;
                     }
 
-                    if (Element().IsLayoutRequested())
+                    if (Element.IsLayoutRequested())
                     {
                         style.SetBorder(new Padding2(1, 0, 0, 0));
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
@@ -164,7 +164,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "NormalText":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.ButtonPressedText]));
                     }
@@ -182,7 +182,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "MenuText":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.MenuPressedText]));
                     }
@@ -201,7 +201,7 @@ namespace C1.Win.C1InputPanel
                     break;
                 case "DropDownArrow":
                     StyleColor arrowColor;
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         arrowColor = StyleColor.PressedArrow;
                     }
@@ -209,7 +209,7 @@ namespace C1.Win.C1InputPanel
                     {
                         arrowColor = StyleColor.DisabledArrow;
                     }
-                    else if (Element().IsLayoutRequested())
+                    else if (Element.IsLayoutRequested())
                     {
                         arrowColor = StyleColor.HotArrow;
                     }
@@ -221,7 +221,7 @@ namespace C1.Win.C1InputPanel
                     style.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.DropDownArrow, styleColors[arrowColor], false));
                     break;
                 case "MenuSplit":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuPressed));
                     }
@@ -231,13 +231,13 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "MenuSplitDropDown":
-                    if (DropDownVisible() || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsLockedInHierarchy())
                     {
                         break;
                     }
 
                     style.SetBorder(new Padding2(0, 1, 1, 1));
-                    if (Element().IsLayoutRequested())
+                    if (Element.IsLayoutRequested())
                     {
                         style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuHot));
                     }
@@ -248,7 +248,7 @@ namespace C1.Win.C1InputPanel
                     break;
                 case "SubmenuArrowElement":
                     StyleColor color;
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         color = StyleColor.PressedSubmenuArrow;
                     }
@@ -256,7 +256,7 @@ namespace C1.Win.C1InputPanel
                     {
                         color = StyleColor.DisabledSubmenuArrow;
                     }
-                    else if (Element().IsLayoutRequested())
+                    else if (Element.IsLayoutRequested())
                     {
                         color = StyleColor.HotSubmenuArrow;
                     }
@@ -288,7 +288,7 @@ namespace C1.Win.C1InputPanel
 
                 layoutPanel.SetStyle(item.GetMenuStyle(XMenuStyles.MenuSplit));
                 _splitButton.SetStyle(item.GetMenuStyle(XMenuStyles.MenuSplitButton));
-                Element().SetStyle(item.GetMenuStyle(XMenuStyles.MenuSplitDropDown));
+                Element.SetStyle(item.GetMenuStyle(XMenuStyles.MenuSplitDropDown));
                 imageCell.SetStyle(item.GetMenuStyle(XMenuStyles.MenuImageCell));
                 imageCell.SetSize(imageCell.GetStyle().ExpandSize(16, 16));
                 labelCell.SetStyle(item.GetMenuStyle(XMenuStyles.MenuLabelCell));
@@ -302,7 +302,7 @@ namespace C1.Win.C1InputPanel
 
                 layoutPanel.SetStyle(item.GetElementStyle(XElementStyles.SplitOuter));
                 _splitButton.SetStyle(item.GetElementStyle(XElementStyles.SplitButton));
-                Element().SetStyle(item.GetElementStyle(XElementStyles.SplitDropDown));
+                Element.SetStyle(item.GetElementStyle(XElementStyles.SplitDropDown));
                 imageCell.SetStyle(item.GetElementStyle(XElementStyles.MenuImageCell));
                 labelCell.SetStyle(item.GetElementStyle(XElementStyles.MenuTextCell));
                 arrowElement.SetStyle(item.GetCoreStyle(XCoreStyles.DropDownArrow));
@@ -330,7 +330,7 @@ namespace C1.Win.C1InputPanel
                 textElement.SetStyle(outerStyle.ApplyToAllStyles(styles.GetStyle(CoreStyles.InnerText)));
                 BoxStyle arrow = styles.GetStyle(MenuStyles.ArrowElement);
                 arrowElement.SetStyle(arrow);
-                arrowElement.SetSize(arrow.BackImage().Size);
+                arrowElement.SetSize(arrow.BackImage.Size);
                 SetCellImage(InputUtil.ScaleImageTo16x16(CellImage()));
             }
             else
@@ -344,7 +344,7 @@ namespace C1.Win.C1InputPanel
                 textElement.SetStyle(outerStyle.CreateTextStyle(styles, this, false));
                 BoxStyle arrow = styles.GetStyle(MenuStyles.DropDownArrow);
                 arrowElement.SetStyle(arrow);
-                arrowElement.SetSize(arrow.BackImage().Size);
+                arrowElement.SetSize(arrow.BackImage.Size);
             }
 
             imageElement.ApplyStyle(styles);
@@ -386,14 +386,14 @@ namespace C1.Win.C1InputPanel
                 dropDownRenderStyle = styles.GetStyle(MenuStyles.ItemSplitDropDown);
             }
 
-            if (Element().IsLayoutRequested() || Element().IsAutoSized())
+            if (Element.IsLayoutRequested() || Element.IsAutoSized())
             {
                 splitButtonRenderStyle = splitButtonRenderStyle.CloneStyle();
-                splitButtonRenderStyle.GradientCenter(styles.GradientCenter());
+                splitButtonRenderStyle.GradientCenter = styles.GradientCenter();
             }
             GetMainButton().SetStyle(splitButtonRenderStyle);
 
-            Element().SetStyle(dropDownRenderStyle);
+            Element.SetStyle(dropDownRenderStyle);
         }
 
         internal override void DrawFocus(Graphics graphics, C1InputPanel inputPanel)
@@ -433,9 +433,9 @@ namespace C1.Win.C1InputPanel
         internal override void EndPopup()
         {
             base.EndPopup();
-            if (KeepOpen())
+            if (KeepOpen)
             {
-                Element().RequestLayout(false);
+                Element.RequestLayout(false);
                 GetMainButton().RequestLayout(true);
                 InputElement.SetActiveElement(null);
             }
@@ -447,14 +447,14 @@ namespace C1.Win.C1InputPanel
         {
             base.UpdateStyle();
             ApplyInputPanelStyle();
-            UpdateDropDownState(DropDownVisible());
+            UpdateDropDownState(DropDownVisible);
         }
 
         internal void UpdateDropDownState(bool isActiveRequired)
         {
             if (IsFlag5())
             {
-                RequestLayout(isActiveRequired || GetMainButton().IsLayoutRequested() || Element().IsLayoutRequested());
+                RequestLayout(isActiveRequired || GetMainButton().IsLayoutRequested() || Element.IsLayoutRequested());
             }
         }
 
@@ -462,18 +462,18 @@ namespace C1.Win.C1InputPanel
         {
             if (InputUtil.IsElementHot(GetMainButton()))
             {
-                Element().RequestLayout(false);
+                Element.RequestLayout(false);
                 GetMainButton().RequestLayout(true);
                 return;
             }
-            else if (InputUtil.IsElementHot(Element()))
+            else if (InputUtil.IsElementHot(Element))
             {
                 GetMainButton().RequestLayout(false);
-                Element().RequestLayout(true);
+                Element.RequestLayout(true);
                 return;
             }
 
-            Element().RequestLayout(false);
+            Element.RequestLayout(false);
             GetMainButton().RequestLayout(oldValue);
         }
 
@@ -498,7 +498,7 @@ namespace C1.Win.C1InputPanel
                 (e.KeyCode == Keys.Down &&
                 e.Modifiers == Keys.Alt))
             {
-                Element().Activate();
+                Element.Activate();
                 e.Handled = true;
             }
             //handle shift-space activation
@@ -546,7 +546,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyDown(char charCode)
         {
-            Element().Activate();
+            Element.Activate();
             return true;
         }
 
@@ -579,7 +579,7 @@ namespace C1.Win.C1InputPanel
             if (!_buttonSet.HasFocus())
             {
                 this.RequestLayout(false);
-                _buttonSet.UpdateDropDownState(_buttonSet.DropDownVisible());
+                _buttonSet.UpdateDropDownState(_buttonSet.DropDownVisible);
             }
         }
 

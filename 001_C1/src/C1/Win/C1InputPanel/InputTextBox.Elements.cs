@@ -34,7 +34,7 @@ namespace C1.Win.C1InputPanel
             _edit = new TextEntryElement(this);
             GetChildren().Add(_edit);
 
-            System.Windows.Forms.TextBox textBox = _edit.EditBox();
+            System.Windows.Forms.TextBox textBox = _edit.EditBox;
             textBox.MaxLength = 250;
             textBox.AcceptsTab = false;
             textBox.TabStop = false;
@@ -72,12 +72,12 @@ namespace C1.Win.C1InputPanel
 
         internal System.Windows.Forms.TextBox GetTextBox()
         {
-            return _edit.EditBox();
+            return _edit.EditBox;
         }
 
         internal bool IsTextBoxActive()
         {
-            return _edit.IsReadOnly();
+            return _edit.IsReadOnly;
         }
 
         internal void SetTextBoxEnabled(bool value)
@@ -87,7 +87,7 @@ namespace C1.Win.C1InputPanel
 
         internal string GetText3()
         {
-            return _edit.ContentText();
+            return _edit.ContentText;
         }
 
         internal void SetText(string value)
@@ -169,13 +169,13 @@ namespace C1.Win.C1InputPanel
             switch (_textAlign)
             {
                 case HorizontalAlignment.Left:
-                    textBoxRenderStyle.HorizontalAlign(ItemKind.Item2);
+                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item2;
                     break;
                 case HorizontalAlignment.Center:
-                    textBoxRenderStyle.HorizontalAlign(ItemKind.Item4);
+                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item4;
                     break;
                 case HorizontalAlignment.Right:
-                    textBoxRenderStyle.HorizontalAlign(ItemKind.Item3);
+                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item3;
                     break;
             }
             _edit.SetStyle(textBoxRenderStyle);
@@ -188,17 +188,17 @@ namespace C1.Win.C1InputPanel
             GetPadding();
 
             StyleOverrides container = outerStyle.Clone();
-            container.VerticalAlignment(InputContentAlignment.Near);
+            container.VerticalAlignment = InputContentAlignment.Near;
             switch (_textAlign)
             {
                 case HorizontalAlignment.Left:
-                    container.HorizontalAlignment(InputContentAlignment.Near);
+                    container.HorizontalAlignment = InputContentAlignment.Near;
                     break;
                 case HorizontalAlignment.Center:
-                    container.HorizontalAlignment(InputContentAlignment.Center);
+                    container.HorizontalAlignment = InputContentAlignment.Center;
                     break;
                 case HorizontalAlignment.Right:
-                    container.HorizontalAlignment(InputContentAlignment.Far);
+                    container.HorizontalAlignment = InputContentAlignment.Far;
                     break;
             }
             _edit.SetStyle(container.ApplyToAllStyles(styles.GetStyle(CoreStyles.TextBoxElement)));
@@ -219,13 +219,13 @@ namespace C1.Win.C1InputPanel
                 BoxStyle basicTextboxStyle = panelLayout.GetStyle(CoreStyles.TextBoxElement);
                 if (_edit.IsLayoutRequested() || IsFlag3())
                 {
-                    textboxRenderingStyle.BackImage(basicTextboxStyle.LeftBox().BackImage());
-                    textboxRenderingStyle.FillBrush(basicTextboxStyle.LeftBox().FillBrush());
+                    textboxRenderingStyle.BackImage = basicTextboxStyle.LeftBox.BackImage();
+                    textboxRenderingStyle.FillBrush = basicTextboxStyle.LeftBox.FillBrush();
                 }
                 else
                 {
-                    textboxRenderingStyle.BackImage(basicTextboxStyle.BackImage());
-                    textboxRenderingStyle.FillBrush(basicTextboxStyle.FillBrush());
+                    textboxRenderingStyle.BackImage = basicTextboxStyle.BackImage;
+                    textboxRenderingStyle.FillBrush = basicTextboxStyle.FillBrush;
                 }
                 Invalidate();
             }
@@ -275,7 +275,7 @@ namespace C1.Win.C1InputPanel
         public override void OnEnter(EventArgs e)
         {
             base.OnEditorEnter(e);
-            _edit.EditBox().Focus();
+            _edit.EditBox.Focus();
         }
 
         void Edit()
@@ -416,9 +416,9 @@ namespace C1.Win.C1InputPanel
                 GetInputComponent().RaiseGotFocus();
             }
 
-            if (!InputUtil.IsMouseDownInControl(_edit.EditBox()))
+            if (!InputUtil.IsMouseDownInControl(_edit.EditBox))
             {
-                _edit.EditBox().SelectAll();
+                _edit.EditBox.SelectAll();
             }
             else
             {
@@ -429,7 +429,7 @@ namespace C1.Win.C1InputPanel
         void OnTextBoxLostFocus(object sender, EventArgs e)
         {
             //reset selection
-            System.Windows.Forms.TextBox textControl = _edit.EditBox();
+            System.Windows.Forms.TextBox textControl = _edit.EditBox;
             textControl.Select(0, 0);
             textControl.ScrollToCaret();
 
@@ -456,7 +456,7 @@ namespace C1.Win.C1InputPanel
             ForwardMouseUp(e, GetTextBox());
             if (e.Button == MouseButtons.Left && IsFlag4())
             {
-                _edit.EditBox().SelectAll();
+                _edit.EditBox.SelectAll();
             }
             this.SetPressed(false);
         }

@@ -79,11 +79,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return this.XInputTimePicker.CurrentTimeOfDay();
+                return this.XInputTimePicker.CurrentTimeOfDay;
             }
             set
             {
-                this.XInputTimePicker.Value(DateTime.MinValue.Add(value));
+                this.XInputTimePicker.Value = DateTime.MinValue.Add(value);
             }
         }
 
@@ -133,9 +133,9 @@ namespace C1.Win.C1InputPanel
                 }
                 if (this.boundToTimeField)
                 {
-                    return this.XInputTimePicker.CurrentTimeOfDay();
+                    return this.XInputTimePicker.CurrentTimeOfDay;
                 }
-                return this.XInputTimePicker.Value();
+                return this.XInputTimePicker.Value;
             }
             set
             {
@@ -147,11 +147,11 @@ namespace C1.Win.C1InputPanel
                 {
                     if (value is TimeSpan)
                     {
-                        this.XInputTimePicker.Value(DateTime.MinValue.Add((TimeSpan) value));
+                        this.XInputTimePicker.Value = DateTime.MinValue.Add((TimeSpan) value);
                     }
                     else if (value is DateTime)
                     {
-                        this.XInputTimePicker.Value((DateTime) value);
+                        this.XInputTimePicker.Value = (DateTime) value;
                     }
                     else if (value is DBNull)
                     {
@@ -159,7 +159,7 @@ namespace C1.Win.C1InputPanel
                     }
                     else if (value is IConvertible)
                     {
-                        this.XInputTimePicker.Value(((IConvertible) value).ToDateTime(this.TimeFormat));
+                        this.XInputTimePicker.Value = ((IConvertible) value).ToDateTime(this.TimeFormat);
                     }
                     else
                     {
@@ -245,7 +245,7 @@ namespace C1.Win.C1InputPanel
                 {
                     if ((value.Length > 0) && DateTime.TryParse(value, this.TimeFormat, DateTimeStyles.NoCurrentDateDefault, out DateTime time))
                     {
-                        this.XInputTimePicker.Value(time);
+                        this.XInputTimePicker.Value = time;
                     }
                     else
                     {

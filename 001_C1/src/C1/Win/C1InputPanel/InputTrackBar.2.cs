@@ -227,7 +227,7 @@ namespace C1.Win.C1InputPanel
 			scrollBar.EndTrack.SetStyle(styles.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
 			scrollBar.Thumb.SetStyle(styles.GetDropDownStyle(XDropDownStyles.VScrollBarThumb));
 			scrollBar.Thumb.Image = null;
-			base.ApplyStyle(styles);
+			base.ApplyLayout(styles);
 
 			// update grip fragment:
 			if (!GetHostElement().IsResizable())

@@ -58,7 +58,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void ApplyStyle(CoreStyleContext context)
 		{
-			SetStyle(context.a(MenuStyles.Pane).CloneStyle());
+			SetStyle(context.GetStyle(MenuStyles.Pane).CloneStyle());
 			XView view = GetHostControl() as XView;
 			if (view != null)
 				GetStyle().Font(view.Font);

@@ -119,7 +119,7 @@ namespace C1.Win.C1InputPanel
 					rowBottom = groupTop;
 					columnLeft = client.X;
 					columnRight = columnLeft;
-					inCollapsedGroup = ((GroupHeaderElement)element).IsCollapsed();
+					inCollapsedGroup = ((GroupHeaderElement)element).IsCollapsed;
 				}
 				else
 				{

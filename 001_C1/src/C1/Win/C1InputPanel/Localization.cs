@@ -172,7 +172,7 @@ namespace C1.Win.C1InputPanel.Localization
 			}
 			public static string ValueOutOfBounds
 			{
-				get { return StringsManager.GetString(MethodInfo.GetCurrentMethod(), "The value is out of bounds."); }
+				get { return StringsManager.GetString(MethodInfo.GetCurrentMethod(), "The value {0} is out of the range from {1} to {2}."); }
 			}
 			public static string ValueOutOfScope
 			{

@@ -113,7 +113,7 @@ namespace C1.Win.C1InputPanel
                 textBox.ForeColor = Color.FromArgb(255, BoxStyle.ResolveBackColor(this));
                 textBox.BackColor = Color.FromArgb(255, BoxStyle.ResolveFillColor(this));
                 textBox.Font = BoxStyle.ResolveFont(this);
-                switch (GetEffectiveStyle().HorizontalAlign())
+                switch (GetEffectiveStyle().HorizontalAlign)
                 {
                     case ItemKind.Item4:
                         textBox.TextAlign = HorizontalAlignment.Center;
@@ -130,7 +130,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnActivated(EventArgs e)
         {
-            if (!IsLayoutRequested() && SetFlag(Element2.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox() != null)
+            if (!IsLayoutRequested() && SetFlag(Element2.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox != null)
             {
                 Invalidate();
             }

@@ -50,8 +50,8 @@ namespace C1.Win.C1InputPanel
             textElement.a(String.Empty);
             arrowCell = new DefaultStyledElement();
             arrowElement = new DefaultStyledElement();
-            GetChildren().Add(Element());
-            Element().GetChildren().Add(layoutPanel);
+            GetChildren().Add(Element);
+            Element.GetChildren().Add(layoutPanel);
             layoutPanel.AddChild(imageCell,
                   DockStyle.Left);
             layoutPanel.AddChild(arrowCell,
@@ -253,12 +253,12 @@ namespace C1.Win.C1InputPanel
         {
             var inputStyle = ((InputPanelStyleSet)context.f()).GetInputStyle();
             var colorSet = inputStyle.ColorSet;
-            Element();
+            Element;
             switch (context.e())
             {
                 case "MenuDockPanel":
                     context.a(new Padding2(1, 1, 1, 1));
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         context.e(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
                         context.a(inputStyle.BrushSet.a(StyleBrush.ButtonPressed));
@@ -280,7 +280,7 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "MenuItem":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         context.a(inputStyle.BrushSet.a(StyleBrush.MenuPressed));
                     }
@@ -290,7 +290,7 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "NormalText":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
                     }
@@ -308,7 +308,7 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "MenuText":
-                    if (DropDownVisible())
+                    if (DropDownVisible)
                     {
                         context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuPressedText]));
                     }
@@ -327,7 +327,7 @@ namespace C1.Win.C1InputPanel
                     return true;
                 case "DropDownArrow":
                     context.a(inputStyle.GlyphSet.GetColored(StyleGlyph.SmallArrowDown,
-                                                   colorSet[DropDownVisible()
+                                                   colorSet[DropDownVisible
                                                            ? StyleColor.PressedDropDownArrow
                                                            : (IsLockedInHierarchy()
                                                                   ? (IsLayoutRequested()
@@ -338,7 +338,7 @@ namespace C1.Win.C1InputPanel
                     return true;
                 case "SubmenuArrowElement":
                     context.a(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow,
-                                                   colorSet[DropDownVisible()
+                                                   colorSet[DropDownVisible
                                                            ? StyleColor.PressedSubmenuArrow
                                                            : (IsLockedInHierarchy()
                                                                   ? (IsLayoutRequested()
@@ -370,7 +370,7 @@ namespace C1.Win.C1InputPanel
                 OnOpening();
                 SetCellImage(InputUtil.ScaleImageTo16x16(CellImage()));
                 SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
-                Element().SetStyle(styles.GetMenuStyle(XMenuStyles.MenuItem));
+                Element.SetStyle(styles.GetMenuStyle(XMenuStyles.MenuItem));
                 layoutPanel.SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
                 imageCell.SetStyle(styles.GetMenuStyle(XMenuStyles.MenuImageCell));
                 imageCell.SetSize(imageCell.GetStyle().ExpandSize(16, 16));
@@ -385,7 +385,7 @@ namespace C1.Win.C1InputPanel
             {
                 SetStyle(style.ApplyLayout(this,
                           styles.GetCoreStyle(XCoreStyles.SpreadContents)));
-                Element().SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
+                Element.SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
                 layoutPanel.SetStyle(styles.GetElementStyle(XElementStyles.MenuDockPanel));
                 imageCell.SetStyle(styles.GetElementStyle(XElementStyles.MenuImageCell));
                 labelCell.SetStyle(styles.GetElementStyle(XElementStyles.MenuTextCell));
@@ -405,19 +405,19 @@ namespace C1.Win.C1InputPanel
                 ImageIndex(),
                 ImageKey()));
             var style = GetInputComponent().Style;
-            SetStyle(style.ApplyToAllStyles(context.a(CoreStyles.OuterElement)));
+            SetStyle(style.ApplyToAllStyles(context.GetStyle(CoreStyles.OuterElement)));
             if (IsPanelSection())
             {
                 OnOpening();
-                Element().SetStyle(context.a(MenuStyles.ItemInner));
-                layoutPanel.SetStyle(context.a(CoreStyles.OuterElement));
-                imageCell.SetStyle(context.a(MenuStyles.ItemImageCell));
+                Element.SetStyle(context.GetStyle(MenuStyles.ItemInner));
+                layoutPanel.SetStyle(context.GetStyle(CoreStyles.OuterElement));
+                imageCell.SetStyle(context.GetStyle(MenuStyles.ItemImageCell));
                 imageCell.SetSize(new Size(25,
                               24));
-                labelCell.SetStyle(context.a(MenuStyles.ItemTextCell));
-                textElement.b(style.ApplyToAllStyles(context.a(CoreStyles.InnerText)));
-                arrowCell.SetStyle(context.a(MenuStyles.ItemArrowCell));
-                var boxStyle = context.a(MenuStyles.ArrowElement);
+                labelCell.SetStyle(context.GetStyle(MenuStyles.ItemTextCell));
+                textElement.b(style.ApplyToAllStyles(context.GetStyle(CoreStyles.InnerText)));
+                arrowCell.SetStyle(context.GetStyle(MenuStyles.ItemArrowCell));
+                var boxStyle = context.GetStyle(MenuStyles.ArrowElement);
                 arrowElement.SetStyle(boxStyle);
                 arrowElement.SetSize(boxStyle.BackImage()
                        .Size);
@@ -426,17 +426,17 @@ namespace C1.Win.C1InputPanel
             else
             {
                 GetPadding();
-                var boxStyle = context.a(MenuStyles.DropDownElement);
-                Element().SetStyle(boxStyle);
-                layoutPanel.SetStyle(context.a(MenuStyles.DockPanel));
-                imageCell.SetStyle(context.a(MenuStyles.ImageCell));
-                labelCell.SetStyle(context.a(MenuStyles.TextCell));
+                var boxStyle = context.GetStyle(MenuStyles.DropDownElement);
+                Element.SetStyle(boxStyle);
+                layoutPanel.SetStyle(context.GetStyle(MenuStyles.DockPanel));
+                imageCell.SetStyle(context.GetStyle(MenuStyles.ImageCell));
+                labelCell.SetStyle(context.GetStyle(MenuStyles.TextCell));
                 textElement.b(style.CreateTextStyle(context,
                               this,
                               false));
-                arrowCell.SetStyle(context.a(ComboBoxStyles.DropDownCell));
+                arrowCell.SetStyle(context.GetStyle(ComboBoxStyles.DropDownCell));
                 arrowCell.SetWidth(16);
-                boxStyle = context.a(MenuStyles.DropDownArrow);
+                boxStyle = context.GetStyle(MenuStyles.DropDownArrow);
                 arrowElement.SetStyle(boxStyle);
                 arrowElement.SetSize(boxStyle.BackImage()
                        .Size);
@@ -448,7 +448,7 @@ namespace C1.Win.C1InputPanel
         {
             if (!cf() && IsFlag5())
             {
-                RequestLayout(Element().IsLayoutRequested());
+                RequestLayout(Element.IsLayoutRequested());
             }
         }
 
@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
         {
             SetHighlight(true);
             base.OnEditorEnter(e);
-            if (DropDown() == null || !DropDown().v())
+            if (DropDown == null || !DropDown.v())
             {
                 GetInputComponent().RaiseGotFocus();
             }
@@ -493,7 +493,7 @@ namespace C1.Win.C1InputPanel
         public override void OnDeactivated(EventArgs e)
         {
             SetHighlight(false);
-            if (DropDown() == null || !DropDown().v())
+            if (DropDown == null || !DropDown.v())
             {
                 GetInputComponent().RaiseLostFocus();
             }
@@ -545,19 +545,19 @@ namespace C1.Win.C1InputPanel
 
         internal DropDownPanelElement HostPanel()
         {
-            return (DropDownPanelElement)Items();
+            return (DropDownPanelElement)Items;
         }
 
         internal PanelSection ContentElement()
         {
-            return (PanelSection)DropDown();
+            return (PanelSection)DropDown;
         }
 
         protected virtual void SetHighlight(bool highlight)
         {
             if (!IsFlag5())
             {
-                Element().RequestLayout(highlight);
+                Element.RequestLayout(highlight);
             }
         }
 
@@ -567,7 +567,7 @@ namespace C1.Win.C1InputPanel
                e.KeyData == Keys.F4 ||
                e.KeyCode == Keys.Down && e.Modifiers == Keys.Alt)
             {
-                Element().Activate();
+                Element.Activate();
                 e.Handled = true;
             }
         }
@@ -584,7 +584,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyDown(Char charCode)
         {
-            Element().Activate();
+            Element.Activate();
             return true;
         }
     }

@@ -378,7 +378,7 @@ namespace C1.Win.C1InputPanel
 
 			_positionFormat = InputPanelDefaults.IncorrectPositionText;
 
-			TextBox textBox = _positionInputBox.EditBox();
+			TextBox textBox = _positionInputBox.EditBox;
 			textBox.AcceptsTab = false;
 			textBox.TabStop = false;
 			textBox.AcceptsReturn = false;
@@ -702,7 +702,7 @@ namespace C1.Win.C1InputPanel
 
 		internal TextBox PositionTextBox
 		{
-			get { return _positionInputBox.EditBox(); }
+			get { return _positionInputBox.EditBox; }
 		}
 
 		#endregion
@@ -932,7 +932,7 @@ namespace C1.Win.C1InputPanel
 		public override void OnEnter(EventArgs e)
 		{
 			base.OnEditorEnter(e);
-			_positionInputBox.EditBox().Focus();
+			_positionInputBox.EditBox.Focus();
 		}
 
 		public override void OnMouseClick(MouseEventArgs e)
@@ -1544,8 +1544,8 @@ namespace C1.Win.C1InputPanel
 				UpdateStyle();
 				GetInputComponent().OnEditorGotFocus();
 			}
-			if (!InputUtil.IsMouseDownInControl(_positionInputBox.EditBox()))
-				_positionInputBox.EditBox().SelectAll();
+			if (!InputUtil.IsMouseDownInControl(_positionInputBox.EditBox))
+				_positionInputBox.EditBox.SelectAll();
 			else
 				SetWasMouseDownPosition(true);
 		}
@@ -1575,7 +1575,7 @@ namespace C1.Win.C1InputPanel
 		{
 			OnEditorMouseUp(e, PositionTextBox);
 			if (e.Button == MouseButtons.Left && IsFlag4())
-				_positionInputBox.EditBox().SelectAll();
+				_positionInputBox.EditBox.SelectAll();
 			SetWasMouseDownPosition(false);
 		}
 

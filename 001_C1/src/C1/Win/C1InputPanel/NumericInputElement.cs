@@ -615,7 +615,7 @@ namespace C1.Win.C1InputPanel
 		// read-only state of the text element
 		internal bool GetReadOnly()
 		{
-			return element.IsReadOnly();
+			return element.IsReadOnly;
 		}
 		internal void SetReadOnly(bool value)
 		{
@@ -625,7 +625,7 @@ namespace C1.Win.C1InputPanel
 		// text of the text element
 		internal string GetEditBoxText()
 		{
-			return element.ContentText();
+			return element.ContentText;
 		}
 		internal void SetEditBoxText(string value)
 		{
@@ -815,13 +815,13 @@ namespace C1.Win.C1InputPanel
 			switch(GetTextAlignment())
 			{
 				case System.Windows.Forms.HorizontalAlignment.Left:
-					updownTextBox.HorizontalAlign(ItemKind.Item2);
+					updownTextBox.HorizontalAlign = ItemKind.Item2;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Center:
-					updownTextBox.HorizontalAlign(ItemKind.Item4);
+					updownTextBox.HorizontalAlign = ItemKind.Item4;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Right:
-					updownTextBox.HorizontalAlign(ItemKind.Item3);
+					updownTextBox.HorizontalAlign = ItemKind.Item3;
 					break;
 			}
 
@@ -834,32 +834,32 @@ namespace C1.Win.C1InputPanel
 			StyleOverrides paintObject = GetInputComponent().Style;
 
 			// border element
-			this.SetStyle(paintObject.ApplyToAllStyles(definitions.a(CoreStyles.TopAlignedElement)));
+			this.SetStyle(paintObject.ApplyToAllStyles(definitions.GetStyle(CoreStyles.TopAlignedElement)));
 
 			// update elements
 			GetPadding();
 
 			// setup main box
-			outerPanel.SetStyle(definitions.a(CoreStyles.UpDownTextBox).CloneStyle());
+			outerPanel.SetStyle(definitions.GetStyle(CoreStyles.UpDownTextBox).CloneStyle());
 
 			// this time we have a different "default" paint object
 			StyleOverrides backgroundPaintObject = paintObject.Clone();
 			// The text element's style object takes vertical alignment Near and a horizontal
 			// alignment of Near, Center or Far for Left, Center or Right, matching the mapping in
 			// ApplyLayout.
-			backgroundPaintObject.VerticalAlignment(InputContentAlignment.Near);
+			backgroundPaintObject.VerticalAlignment = InputContentAlignment.Near;
 
 			// check alignment
 			switch(GetTextAlignment())
 			{
 				case System.Windows.Forms.HorizontalAlignment.Left:
-					backgroundPaintObject.HorizontalAlignment(InputContentAlignment.Near);
+					backgroundPaintObject.HorizontalAlignment = InputContentAlignment.Near;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Center:
-					backgroundPaintObject.HorizontalAlignment(InputContentAlignment.Center);
+					backgroundPaintObject.HorizontalAlignment = InputContentAlignment.Center;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Right:
-					backgroundPaintObject.HorizontalAlignment(InputContentAlignment.Far);
+					backgroundPaintObject.HorizontalAlignment = InputContentAlignment.Far;
 					break;
 			}
 
@@ -867,34 +867,34 @@ namespace C1.Win.C1InputPanel
 			if(!spinPanel.IsVisible())
 			{
 				// text box without the spinner
-				element.SetStyle(backgroundPaintObject.ApplyToAllStyles(definitions.a(CoreStyles.UpDownTextBoxElementNoUpDown)));
+				element.SetStyle(backgroundPaintObject.ApplyToAllStyles(definitions.GetStyle(CoreStyles.UpDownTextBoxElementNoUpDown)));
 			}
 			else
 			{
 				// setup elements
-				element.SetStyle(backgroundPaintObject.ApplyToAllStyles(definitions.a(CoreStyles.UpDownTextBoxElement)));
+				element.SetStyle(backgroundPaintObject.ApplyToAllStyles(definitions.GetStyle(CoreStyles.UpDownTextBoxElement)));
 
 				// the actual spin panel
-				spinPanel.SetStyle(definitions.a(CoreStyles.OuterElement));
+				spinPanel.SetStyle(definitions.GetStyle(CoreStyles.OuterElement));
 
 				// the up/down button
-				spinUpButton.SetStyle(definitions.a(CoreStyles.SpinUpButton).CloneStyle());
+				spinUpButton.SetStyle(definitions.GetStyle(CoreStyles.SpinUpButton).CloneStyle());
 				// Each spin button takes two images from definitions for its left and top boxes
 				// and is sized to the first image; the arrows are sized to their style's back
 				// image.
-				spinUpButton.GetStyle().LeftBox().BackImage(definitions.s());
-				spinUpButton.GetStyle().TopBox().BackImage(definitions.h());
-				spinUpButton.SetSize(definitions.s().Size);
-				spinDownButton.SetStyle(definitions.a(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox().BackImage(definitions.ak());
-				spinDownButton.GetStyle().TopBox().BackImage(definitions.ab());
-				spinDownButton.SetSize(definitions.ak().Size);
+				spinUpButton.GetStyle().LeftBox.BackImage(definitions.SpinUpImage());
+				spinUpButton.GetStyle().TopBox.BackImage(definitions.SpinUpPressedImage());
+				spinUpButton.SetSize(definitions.SpinUpImage().Size);
+				spinDownButton.SetStyle(definitions.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
+				spinDownButton.GetStyle().LeftBox.BackImage(definitions.SpinDownImage());
+				spinDownButton.GetStyle().TopBox.BackImage(definitions.SpinDownPressedImage());
+				spinDownButton.SetSize(definitions.SpinDownImage().Size);
 
 				// the elements of the button
-				spinUpArrow.SetStyle(definitions.a(CoreStyles.SpinUpArrow));
-				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage().Size);
-				spinDownArrow.SetStyle(definitions.a(CoreStyles.SpinDownArrow));
-				spinDownArrow.SetSize(spinDownArrow.GetStyle().BackImage().Size);
+				spinUpArrow.SetStyle(definitions.GetStyle(CoreStyles.SpinUpArrow));
+				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage.Size);
+				spinDownArrow.SetStyle(definitions.GetStyle(CoreStyles.SpinDownArrow));
+				spinDownArrow.SetSize(spinDownArrow.GetStyle().BackImage.Size);
 			}
 		}
 
@@ -964,7 +964,7 @@ namespace C1.Win.C1InputPanel
 			CoreStyleContext styles = inputPanel.XInputPanel.q();
 
 			// update
-			BoxStyle style = styles.a(CoreStyles.UpDownTextBox);
+			BoxStyle style = styles.GetStyle(CoreStyles.UpDownTextBox);
 			bool spinVisible = spinPanel.IsVisible();
 			// Hot look under the same test that ApplyElementStyle uses for BoxElement; the spin
 			// buttons get images from styles only in that state and have their images cleared
@@ -972,29 +972,29 @@ namespace C1.Win.C1InputPanel
 			if(outerPanel.IsLayoutRequested() || IsFlag3())
 			{
 				// use mouse-over colors for border and background
-				outerPanel.GetStyle().BackImage(style.LeftBox().BackImage());
-				outerPanel.GetStyle().FillBrush(style.LeftBox().FillBrush());
-				element.GetStyle().FillBrush(style.LeftBox().FillBrush());
+				outerPanel.GetStyle().BackImage = style.LeftBox.BackImage();
+				outerPanel.GetStyle().FillBrush = style.LeftBox.FillBrush();
+				element.GetStyle().FillBrush = style.LeftBox.FillBrush();
 
 				// use mouse-over colors for the buttons as well
 				if(spinVisible)
 				{
-					spinUpButton.GetStyle().BackImage(styles.i());
-					spinDownButton.GetStyle().BackImage(styles.k());
+					spinUpButton.GetStyle().BackImage = styles.SpinUpHotImage();
+					spinDownButton.GetStyle().BackImage = styles.SpinDownHotImage();
 				}
 			}
 			else
 			{
 				// use regular colors
-				outerPanel.GetStyle().BackImage(style.BackImage());
-				outerPanel.GetStyle().FillBrush(style.FillBrush());
-				element.GetStyle().FillBrush(style.FillBrush());
+				outerPanel.GetStyle().BackImage = style.BackImage;
+				outerPanel.GetStyle().FillBrush = style.FillBrush;
+				element.GetStyle().FillBrush = style.FillBrush;
 
 				// no images for the buttons
 				if(spinVisible)
 				{
-					spinUpButton.GetStyle().BackImage((Image)null);
-					spinDownButton.GetStyle().BackImage((Image)null);
+					spinUpButton.GetStyle().BackImage = (Image)null;
+					spinDownButton.GetStyle().BackImage = (Image)null;
 				}
 			}
 
@@ -1509,7 +1509,7 @@ namespace C1.Win.C1InputPanel
 				// A null value shows at most the culture's negative sign, when
 				// formatValues.IsVisible() marks a pending minus, and it is mapped entirely as
 				// literal.
-				if(formatValues.IsVisible())
+				if(formatValues.IsVisible)
 				{
 					// visualize negative sign
 					map = numberFormatInfo.NegativeSign;
@@ -1550,7 +1550,7 @@ namespace C1.Win.C1InputPanel
 						case (char)1:
 						{
 							// only remember when the integer section is in fact present
-							if(formatValues.ElementName().Length > 0)
+							if(formatValues.ElementName.Length > 0)
 							{
 								// The integer offset is noted only when integer digits exist, so a
 								// value without integer digits displays nothing there.
@@ -1561,7 +1561,7 @@ namespace C1.Win.C1InputPanel
 						case (char)2:
 						{
 							// only remember when the fractional section is present or being edited
-							if(formatValues.StyleKey().Length > 0 || currentMaskSection == NumericInputElement.CaretZone.Fraction)
+							if(formatValues.StyleKey.Length > 0 || currentMaskSection == NumericInputElement.CaretZone.Fraction)
 							{
 								// The fraction shows while it has digits or while the caret is in
 								// it, so typing the separator after "12" displays 12 and the
@@ -1573,7 +1573,7 @@ namespace C1.Win.C1InputPanel
 						case (char)3:
 						{
 							// only remember when the exponent section is present or being edited
-							if(formatValues.ImageKey().Length > 0 || currentMaskSection == NumericInputElement.CaretZone.Trailing)
+							if(formatValues.ImageKey.Length > 0 || currentMaskSection == NumericInputElement.CaretZone.Trailing)
 							{
 								exponentExpansionStart = sb.Length;
 								// An exponent noted before both digit sections is marked leading,
@@ -1596,7 +1596,7 @@ namespace C1.Win.C1InputPanel
 				if(integerExpansionStart >= 0)
 				{
 					// extract digits
-					StringBuilder numberMask = new StringBuilder(formatValues.ElementName());
+					StringBuilder numberMask = new StringBuilder(formatValues.ElementName);
 					int writeLength = numberMask.Length;
 
 					// build a placeholder for this, applying groupseparators
@@ -1644,11 +1644,11 @@ namespace C1.Win.C1InputPanel
 				if(fractionalExpansionStart >= 0)
 				{
 					// the string to append is the decimalsepator + the rest of the output
-					string toInsert = currentMask.t() + formatValues.StyleKey();
+					string toInsert = currentMask.t() + formatValues.StyleKey;
 					// The separator and the fraction digits are inserted together, the separator
 					// mapped as kDecimalSeparator so that detectSection can find the section
 					// boundary.
-					string placeHolder = new string(kDecimalSeparator, currentMask.t().Length) + new string(kFractionDigit, formatValues.StyleKey().Length);
+					string placeHolder = new string(kDecimalSeparator, currentMask.t().Length) + new string(kFractionDigit, formatValues.StyleKey.Length);
 
 					// apply element
 					sb.Insert(fractionalExpansionStart, toInsert);
@@ -1662,11 +1662,11 @@ namespace C1.Win.C1InputPanel
 				if(exponentExpansionStart >= 0)
 				{
 					// choose the exponent symbol by the sign of the exponent
-					string theString = formatValues.IsEnabled() ? currentMask.m() : currentMask.q();
+					string theString = formatValues.IsEnabled ? currentMask.m() : currentMask.q();
 
 					// the string to append is the exponent symbol + the exponent digits
-					sb.Insert(exponentExpansionStart, theString + formatValues.ImageKey());
-					sm.Insert(exponentExpansionStart, new string(kExponentSymbol, theString.Length) + new string(kExponentDigit, formatValues.ImageKey().Length));
+					sb.Insert(exponentExpansionStart, theString + formatValues.ImageKey);
+					sm.Insert(exponentExpansionStart, new string(kExponentSymbol, theString.Length) + new string(kExponentDigit, formatValues.ImageKey.Length));
 				}
 
 				// clone map string to our map
@@ -2106,9 +2106,9 @@ namespace C1.Win.C1InputPanel
 			// Returns false only for an empty selection, so any non-empty selection ends the
 			// Delete and Backspace handlers here, even one holding only literals.
 			string textBefore = GetText5();
-			StringBuilder builder1 = new StringBuilder(formatValues.ElementName());
-			StringBuilder builder2 = new StringBuilder(formatValues.StyleKey());
-			StringBuilder builder3 = new StringBuilder(formatValues.ImageKey());
+			StringBuilder builder1 = new StringBuilder(formatValues.ElementName);
+			StringBuilder builder2 = new StringBuilder(formatValues.StyleKey);
+			StringBuilder builder3 = new StringBuilder(formatValues.ImageKey);
 
 			// positions within the digit sections
 			int position1 = builder1.Length;
@@ -2185,9 +2185,9 @@ namespace C1.Win.C1InputPanel
 			}
 
 			// update format values
-			formatValues.ElementName(builder1.ToString());
-			formatValues.StyleKey(builder2.ToString());
-			formatValues.ImageKey(builder3.ToString());
+			formatValues.ElementName = builder1.ToString();
+			formatValues.StyleKey = builder2.ToString();
+			formatValues.ImageKey = builder3.ToString();
 
 			// update formatter
 			formatter.a(formatValues, true);
@@ -2357,12 +2357,12 @@ namespace C1.Win.C1InputPanel
 			// showing the pending minus changes nothing.
 			if(GetIsNull())
 			{
-				if(negateOnly || formatValues.IsVisible() ^ negateValue)
+				if(negateOnly || formatValues.IsVisible ^ negateValue)
 				{
-					formatValues.IsVisible(!formatValues.IsVisible());
+					formatValues.IsVisible = !formatValues.IsVisible;
 
 					// setup mask
-					if(formatValues.IsVisible())
+					if(formatValues.IsVisible)
 					{
 						currentMask = negativeMask;
 					}
@@ -2387,15 +2387,15 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				// sign change of the exponent
-				if(negateOnly || formatValues.IsEnabled() ^ negateValue)
+				if(negateOnly || formatValues.IsEnabled ^ negateValue)
 				{
 					// With the caret in the exponent, the sign applies to the exponent by flipping
 					// IsEnabled, which makes updatePositions switch between currentMask.m() and
 					// currentMask.q(); formatter is updated only when exponent digits exist.
-					formatValues.IsEnabled(!formatValues.IsEnabled());
+					formatValues.IsEnabled = !formatValues.IsEnabled;
 
 					// convert only when not empty
-					if(formatValues.ImageKey().Length > 0)
+					if(formatValues.ImageKey.Length > 0)
 					{
 						formatter.a(formatValues, false);
 						formatChanged = true;
@@ -2412,10 +2412,10 @@ namespace C1.Win.C1InputPanel
 		{
 			// A null box just drops the pending minus, while a non-null value switches to
 			// positiveMask and always reports a value change.
-			if(GetIsNull() && formatValues.IsVisible())
+			if(GetIsNull() && formatValues.IsVisible)
 			{
 				currentMask = positiveMask;
-				formatValues.IsVisible(false);
+				formatValues.IsVisible = false;
 				refreshText(null, true, false, valueChanged);
 				return true;
 			}
@@ -2423,7 +2423,7 @@ namespace C1.Win.C1InputPanel
 			if(formatter.e() && formatter.d())
 			{
 				currentMask = positiveMask;
-				formatValues.IsVisible(false);
+				formatValues.IsVisible = false;
 				refreshText(null, true, false, true);
 				return true;
 			}
@@ -2455,11 +2455,11 @@ namespace C1.Win.C1InputPanel
 				charsToIgnore = 0;
 
 				// clear the fraction
-				if(GetIsNull() || formatValues.StyleKey().Length > 0)
+				if(GetIsNull() || formatValues.StyleKey.Length > 0)
 				{
 					// On a null box the empty fraction is still passed to formatter and reported
 					// as a value change.
-					formatValues.StyleKey(string.Empty);
+					formatValues.StyleKey = string.Empty;
 					formatter.a(formatValues, false);
 					valueChanged = true;
 				}
@@ -2493,10 +2493,10 @@ namespace C1.Win.C1InputPanel
 				charsToIgnore = 0;
 
 				// remove any current values
-				if(formatValues.ImageKey().Length > 0)
+				if(formatValues.ImageKey.Length > 0)
 				{
 					// clear exponent
-					formatValues.ImageKey(string.Empty);
+					formatValues.ImageKey = string.Empty;
 					formatter.a(formatValues, false);
 					valueChanged = true;
 				}
@@ -2656,23 +2656,23 @@ namespace C1.Win.C1InputPanel
 			// is 0 and Delete does not cross into the fraction.
 			if(currentMaskSection == NumericInputElement.CaretZone.Integer && charsToIgnore > 0)
 			{
-				tempString = formatValues.ElementName();
-				formatValues.ElementName(tempString.Remove(tempString.Length - charsToIgnore, 1));
+				tempString = formatValues.ElementName;
+				formatValues.ElementName = tempString.Remove(tempString.Length - charsToIgnore, 1);
 				charsToIgnore--;
 			}
 			else
 			{
-				tempString = formatValues.StyleKey();
+				tempString = formatValues.StyleKey;
 				// The fraction counts from the left, so index charsToIgnore is the digit right of
 				// the caret and the count stays unchanged.
 				if(currentMaskSection == NumericInputElement.CaretZone.Fraction && charsToIgnore < tempString.Length)
 				{
-					formatValues.StyleKey(tempString.Remove(charsToIgnore, 1));
+					formatValues.StyleKey = tempString.Remove(charsToIgnore, 1);
 				}
 				else if(currentMaskSection == NumericInputElement.CaretZone.Trailing && charsToIgnore > 0)
 				{
-					tempString = formatValues.ImageKey();
-					formatValues.ImageKey(tempString.Remove(tempString.Length - charsToIgnore, 1));
+					tempString = formatValues.ImageKey;
+					formatValues.ImageKey = tempString.Remove(tempString.Length - charsToIgnore, 1);
 					charsToIgnore--;
 				}
 				else
@@ -2740,33 +2740,33 @@ namespace C1.Win.C1InputPanel
 			bool valueChanged = true;
 
 			// based on the position, fetch value and insert a character
-			string tempString = formatValues.ElementName();
+			string tempString = formatValues.ElementName;
 			// Integer insertion is limited to currentMask.i() digits and counts from the right,
 			// e.g. "1234" with count 3 and '9' gives "19234"; a None section is treated as integer
 			// with count 0, which appends.
 			if((currentMaskSection == NumericInputElement.CaretZone.Integer || currentMaskSection == NumericInputElement.CaretZone.None) && tempString.Length < currentMask.i())
 			{
-				formatValues.ElementName(tempString.Insert(tempString.Length - charsToIgnore, new string(c, 1)));
+				formatValues.ElementName = tempString.Insert(tempString.Length - charsToIgnore, new string(c, 1));
 			}
 			else
 			{
-				tempString = formatValues.StyleKey();
+				tempString = formatValues.StyleKey;
 				// Fraction insertion is limited to currentMask.d() digits and advances the count,
 				// so the next digit follows this one.
 				if(currentMaskSection == NumericInputElement.CaretZone.Fraction && tempString.Length < currentMask.d())
 				{
-					formatValues.StyleKey(tempString.Insert(charsToIgnore, new string(c, 1)));
+					formatValues.StyleKey = tempString.Insert(charsToIgnore, new string(c, 1));
 					charsToIgnore++;
 				}
 				else
 				{
 					// insertion into the exponent
-					tempString = formatValues.ImageKey();
+					tempString = formatValues.ImageKey;
 					// The exponent takes at most two digits; when the section is full, or the
 					// caret is elsewhere, the digit is dropped and nothing is redrawn.
 					if(currentMaskSection == NumericInputElement.CaretZone.Trailing && tempString.Length < 2)
 					{
-						formatValues.ImageKey(tempString.Insert(tempString.Length - charsToIgnore, new string(c, 1)));
+						formatValues.ImageKey = tempString.Insert(tempString.Length - charsToIgnore, new string(c, 1));
 					}
 					else
 					{
@@ -2806,7 +2806,7 @@ namespace C1.Win.C1InputPanel
 			bool valueRemoved = false;
 
 			// based on the position, remove the character left of the cursor or change the section
-			if(currentMaskSection == NumericInputElement.CaretZone.Fraction && formatValues.StyleKey().Length == 0)
+			if(currentMaskSection == NumericInputElement.CaretZone.Fraction && formatValues.StyleKey.Length == 0)
 			{
 				// update to integer mode
 				currentMaskSection = NumericInputElement.CaretZone.Integer;
@@ -2815,10 +2815,10 @@ namespace C1.Win.C1InputPanel
 				// the integer end.
 				charsToIgnore = 0;
 			}
-			else if(currentMaskSection == NumericInputElement.CaretZone.Trailing && formatValues.ImageKey().Length == 0)
+			else if(currentMaskSection == NumericInputElement.CaretZone.Trailing && formatValues.ImageKey.Length == 0)
 			{
 				// set the section appropriately
-				if(formatValues.StyleKey().Length > 0)
+				if(formatValues.StyleKey.Length > 0)
 				{
 					currentMaskSection = NumericInputElement.CaretZone.Fraction;
 					charsToIgnore = 29;
@@ -2832,27 +2832,27 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				// fetch region
-				string tempString = formatValues.ElementName();
+				string tempString = formatValues.ElementName;
 				if(currentMaskSection == NumericInputElement.CaretZone.Integer && charsToIgnore < tempString.Length)
 				{
 					// The digit left of the caret sits at Length minus count minus one, e.g.
 					// "1234" with count 1 removes 3.
-					formatValues.ElementName(tempString.Remove(tempString.Length - charsToIgnore - 1, 1));
+					formatValues.ElementName = tempString.Remove(tempString.Length - charsToIgnore - 1, 1);
 					valueRemoved = true;
 				}
 				else if(currentMaskSection == NumericInputElement.CaretZone.Fraction && charsToIgnore > 0)
 				{
 					// remove character just before
 					charsToIgnore--;
-					formatValues.StyleKey(formatValues.StyleKey().Remove(charsToIgnore, 1));
+					formatValues.StyleKey = formatValues.StyleKey.Remove(charsToIgnore, 1);
 					valueRemoved = true;
 				}
 				else 
 				{
-					tempString = formatValues.ImageKey();
+					tempString = formatValues.ImageKey;
 					if(currentMaskSection == NumericInputElement.CaretZone.Trailing && charsToIgnore < tempString.Length)
 					{
-						formatValues.ImageKey(tempString.Remove(tempString.Length - charsToIgnore - 1, 1));
+						formatValues.ImageKey = tempString.Remove(tempString.Length - charsToIgnore - 1, 1);
 						valueRemoved = true;
 					}
 				}

@@ -117,7 +117,7 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				this.Rebuild(true);
-				this.picker.DropDown().Invalidate();
+				this.picker.DropDown.Invalidate();
 			}
 		}
 
@@ -524,7 +524,7 @@ namespace C1.Win.C1InputPanel
 
 				this.Rebuild(false);
 
-				this.picker.DropDown().Invalidate();
+				this.picker.DropDown.Invalidate();
 			}
 		}
 

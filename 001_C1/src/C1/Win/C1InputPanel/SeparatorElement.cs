@@ -127,7 +127,7 @@ namespace C1.Win.C1InputPanel
 				this.SetStyle(styles.GetStyle(CoreStyles.OuterElement));
   				line.SetStyle(styles.GetStyle(MenuStyles.ItemSeparator));
 
-				this.SetHeight(line.GetStyle().BackImage().Height);
+				this.SetHeight(line.GetStyle().BackImage.Height);
 				this.SetWidth(-1);
 			}
 			else

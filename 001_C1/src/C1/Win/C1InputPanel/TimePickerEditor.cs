@@ -53,12 +53,12 @@ namespace C1.Win.C1InputPanel
 			spinPanel = new DockPanel();
 			spinUpButton = new PressHoldElement();
 			spinUpButton.AddActivated(new EventHandler(this.OnSpinUpClick));
-			spinUpButton.InitialDelay(500);
-			spinUpButton.RepeatInterval(150);
+			spinUpButton.InitialDelay = 500;
+			spinUpButton.RepeatInterval = 150;
 			spinDownButton = new PressHoldElement();
 			spinDownButton.AddActivated(new EventHandler(OnSpinDownClick));
-			spinDownButton.InitialDelay(500);
-			spinDownButton.RepeatInterval(150);
+			spinDownButton.InitialDelay = 500;
+			spinDownButton.RepeatInterval = 150;
 			spinUpArrow = new DefaultStyledElement();
 			spinDownArrow = new DefaultStyledElement();
 
@@ -70,7 +70,7 @@ namespace C1.Win.C1InputPanel
 			boxElement.AddChild(textElement, DockStyle.Fill);
 			this.GetChildren().Add(boxElement);
 
-			TextBox textBox = textElement.EditBox();
+			TextBox textBox = textElement.EditBox;
 			textBox.AcceptsTab = false;
 			textBox.TabStop = false;
 			textBox.AcceptsReturn = false;
@@ -156,21 +156,21 @@ namespace C1.Win.C1InputPanel
 		}
 		internal int SpinMaximum()
 		{
-			return spinUpButton.InitialDelay();
+			return spinUpButton.InitialDelay;
 		}
 		internal void SetSpinMaximum(int A_0)
 		{
-			spinUpButton.InitialDelay(A_0);
-			spinDownButton.InitialDelay(A_0);
+			spinUpButton.InitialDelay = A_0;
+			spinDownButton.InitialDelay = A_0;
 		}
 		internal int SpinMinimum()
 		{
-			return spinUpButton.RepeatInterval();
+			return spinUpButton.RepeatInterval;
 		}
 		internal void SetSpinMinimum(int A_0)
 		{
-			spinUpButton.RepeatInterval(A_0);
-			spinDownButton.RepeatInterval(A_0);
+			spinUpButton.RepeatInterval = A_0;
+			spinDownButton.RepeatInterval = A_0;
 		}
 		internal HorizontalAlignment Alignment()
 		{
@@ -190,11 +190,11 @@ namespace C1.Win.C1InputPanel
 		}
 		internal TextBox TextBox()
 		{
-			return textElement.EditBox();
+			return textElement.EditBox;
 		}
 		internal bool IsTextBoxReadOnly()
 		{
-			return textElement.IsReadOnly();
+			return textElement.IsReadOnly;
 		}
 		internal void SetTextBoxReadOnly(bool A_0)
 		{
@@ -202,7 +202,7 @@ namespace C1.Win.C1InputPanel
 		}
 		internal string Text()
 		{
-			return textElement.ContentText();
+			return textElement.ContentText;
 		}
 		internal void SetText(string A_0)
 		{
@@ -332,13 +332,13 @@ namespace C1.Win.C1InputPanel
 			switch (this.Alignment())
 			{
 				case HorizontalAlignment.Left:
-					textStyle.HorizontalAlign(ItemKind.Item2);
+					textStyle.HorizontalAlign = ItemKind.Item2;
 					break;
 				case HorizontalAlignment.Center:
-					textStyle.HorizontalAlign(ItemKind.Item4);
+					textStyle.HorizontalAlign = ItemKind.Item4;
 					break;
 				case HorizontalAlignment.Right:
-					textStyle.HorizontalAlign(ItemKind.Item3);
+					textStyle.HorizontalAlign = ItemKind.Item3;
 					break;
 			}
 			this.textElement.SetStyle(textStyle);
@@ -347,42 +347,42 @@ namespace C1.Win.C1InputPanel
 		internal override void ApplyStyle(CoreStyleContext A_0)
 		{
 			StyleOverrides overrides = GetInputComponent().Style;
-			this.SetStyle(overrides.ApplyToAllStyles(A_0.a(CoreStyles.TopAlignedElement)));
+			this.SetStyle(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.TopAlignedElement)));
 			this.GetPadding();
-			this.boxElement.SetStyle(A_0.a(CoreStyles.UpDownTextBox).CloneStyle());
+			this.boxElement.SetStyle(A_0.GetStyle(CoreStyles.UpDownTextBox).CloneStyle());
 			StyleOverrides textOverrides = overrides.Clone();
-			textOverrides.VerticalAlignment(InputContentAlignment.Near);
+			textOverrides.VerticalAlignment = InputContentAlignment.Near;
 			switch (this.Alignment())
 			{
 				case HorizontalAlignment.Left:
-					textOverrides.HorizontalAlignment(InputContentAlignment.Near);
+					textOverrides.HorizontalAlignment = InputContentAlignment.Near;
 					break;
 				case HorizontalAlignment.Center:
-					textOverrides.HorizontalAlignment(InputContentAlignment.Center);
+					textOverrides.HorizontalAlignment = InputContentAlignment.Center;
 					break;
 				case HorizontalAlignment.Right:
-					textOverrides.HorizontalAlignment(InputContentAlignment.Far);
+					textOverrides.HorizontalAlignment = InputContentAlignment.Far;
 					break;
 			}
 
 			if (!spinPanel.IsVisible())
-				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.a(CoreStyles.UpDownTextBoxElementNoUpDown)));
+				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.UpDownTextBoxElementNoUpDown)));
 			else
 			{
-				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.a(CoreStyles.UpDownTextBoxElement)));
-				spinPanel.SetStyle(A_0.a(CoreStyles.OuterElement));
-				spinUpButton.SetStyle(A_0.a(CoreStyles.SpinUpButton).CloneStyle());
-				spinUpButton.GetStyle().LeftBox().BackImage(A_0.s());
-				spinUpButton.GetStyle().TopBox().BackImage(A_0.h());
-				spinUpButton.SetSize(A_0.s().Size);
-				spinDownButton.SetStyle(A_0.a(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox().BackImage(A_0.ak());
-				spinDownButton.GetStyle().TopBox().BackImage(A_0.ab());
-				spinDownButton.SetSize(A_0.ak().Size);
-				spinUpArrow.SetStyle(A_0.a(CoreStyles.SpinUpArrow));
-				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage().Size);
-				spinDownArrow.SetStyle(A_0.a(CoreStyles.SpinDownArrow));
-				spinDownArrow.SetSize(spinDownArrow.GetStyle().BackImage().Size);
+				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.UpDownTextBoxElement)));
+				spinPanel.SetStyle(A_0.GetStyle(CoreStyles.OuterElement));
+				spinUpButton.SetStyle(A_0.GetStyle(CoreStyles.SpinUpButton).CloneStyle());
+				spinUpButton.GetStyle().LeftBox.BackImage(A_0.SpinUpImage());
+				spinUpButton.GetStyle().TopBox.BackImage(A_0.SpinUpPressedImage());
+				spinUpButton.SetSize(A_0.SpinUpImage().Size);
+				spinDownButton.SetStyle(A_0.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
+				spinDownButton.GetStyle().LeftBox.BackImage(A_0.SpinDownImage());
+				spinDownButton.GetStyle().TopBox.BackImage(A_0.SpinDownPressedImage());
+				spinDownButton.SetSize(A_0.SpinDownImage().Size);
+				spinUpArrow.SetStyle(A_0.GetStyle(CoreStyles.SpinUpArrow));
+				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage.Size);
+				spinDownArrow.SetStyle(A_0.GetStyle(CoreStyles.SpinDownArrow));
+				spinDownArrow.SetSize(spinDownArrow.GetStyle().BackImage.Size);
 			}
 		}
 
@@ -430,28 +430,28 @@ namespace C1.Win.C1InputPanel
 			if (panel == null || this.textElement.GetStyle() == null)
 				return;
 			CoreStyleContext context = panel.XInputPanel.q();
-			BoxStyle boxStyle = context.a(CoreStyles.UpDownTextBox);
+			BoxStyle boxStyle = context.GetStyle(CoreStyles.UpDownTextBox);
 			bool spinVisible = this.spinPanel.IsVisible();
 			if (boxElement.IsLayoutRequested() || this.IsFlag3())
 			{
-				boxElement.GetStyle().BackImage(boxStyle.LeftBox().BackImage());
-				boxElement.GetStyle().FillBrush(boxStyle.LeftBox().FillBrush());
-				textElement.GetStyle().FillBrush(boxStyle.LeftBox().FillBrush());
+				boxElement.GetStyle().BackImage = boxStyle.LeftBox.BackImage();
+				boxElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush();
+				textElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush();
 				if (spinVisible)
 				{
-					spinUpButton.GetStyle().BackImage(context.i());
-					spinDownButton.GetStyle().BackImage(context.k());
+					spinUpButton.GetStyle().BackImage = context.SpinUpHotImage();
+					spinDownButton.GetStyle().BackImage = context.SpinDownHotImage();
 				}
 			}
 			else
 			{
-				boxElement.GetStyle().BackImage(boxStyle.BackImage());
-				boxElement.GetStyle().FillBrush(boxStyle.FillBrush());
-				textElement.GetStyle().FillBrush(boxStyle.FillBrush());
+				boxElement.GetStyle().BackImage = boxStyle.BackImage;
+				boxElement.GetStyle().FillBrush = boxStyle.FillBrush;
+				textElement.GetStyle().FillBrush = boxStyle.FillBrush;
 				if (spinVisible)
 				{
-					spinUpButton.GetStyle().BackImage((Image)null);
-					spinDownButton.GetStyle().BackImage((Image)null);
+					spinUpButton.GetStyle().BackImage = (Image)null;
+					spinDownButton.GetStyle().BackImage = (Image)null;
 				}
 			}
 			this.Invalidate();
@@ -506,7 +506,7 @@ namespace C1.Win.C1InputPanel
 		public override void OnEnter(EventArgs A_0)
 		{
 			base.OnEditorEnter(A_0);
-			textElement.EditBox().Focus();
+			textElement.EditBox.Focus();
 		}
 		internal override bool HandleMouseDown(MouseEventArgs A_0)
 		{

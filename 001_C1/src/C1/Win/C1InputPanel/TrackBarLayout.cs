@@ -473,29 +473,29 @@ namespace C1.Win.C1InputPanel
 		internal override void ApplyStyle(CoreStyleContext styleContext)
 		{
 			StyleOverrides panelStyle = this.GetInputComponent().Style;
-			this.minusButton.SetStyle(styleContext.a(TrackBarStyles.MinusButton));
+			this.minusButton.SetStyle(styleContext.GetStyle(TrackBarStyles.MinusButton));
 			Size size = this.minusButton.GetStyle().h().Size;
 			size.Width += 2;
 			size.Height += 2;
 			this.minusButton.SetSize(size);
-			this.plusButton.SetStyle(styleContext.a(TrackBarStyles.PlusButton));
+			this.plusButton.SetStyle(styleContext.GetStyle(TrackBarStyles.PlusButton));
 			this.plusButton.SetSize(size);
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
-				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.a(TrackBarStyles.HorizontalBar)));
-				this.dockPanel.SetStyle(styleContext.a(TrackBarStyles.HorizontalDockPanel));
-				this.sliderTrack.SetStyle(styleContext.a(TrackBarStyles.HorizontalSlider).az());
+				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.HorizontalBar)));
+				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalDockPanel));
+				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalSlider).az());
 				this.sliderTrack.SetHeight(this.sliderTrack.GetStyle().h().Height);
-				this.thumbHandler.SetStyle(styleContext.a(TrackBarStyles.HorizontalThumb));
+				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalThumb));
 				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
 			}
 			else
 			{
-				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.a(TrackBarStyles.VerticalBar)));
-				this.dockPanel.SetStyle(styleContext.a(TrackBarStyles.VerticalDockPanel));
-				this.sliderTrack.SetStyle(styleContext.a(TrackBarStyles.VerticalSlider).az());
+				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.VerticalBar)));
+				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalDockPanel));
+				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalSlider).az());
 				this.sliderTrack.SetWidth(this.sliderTrack.GetStyle().h().Width);
-				this.thumbHandler.SetStyle(styleContext.a(TrackBarStyles.VerticalThumb));
+				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalThumb));
 				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
 			}
 			this.GetPadding();
@@ -597,7 +597,7 @@ namespace C1.Win.C1InputPanel
 					// The default look draws a tick image from the panel's core style context;
 					// here only the tick's left edge is tested against the thumb.
 					CoreStyleContext painterTick = panel.XInputPanel.q();
-					Image glyphTick = painterTick.x();
+					Image glyphTick = painterTick.HorizontalTickImage();
 					int tickW = glyphTick.Width;
 					int tickH = glyphTick.Height;
 					int tickY = (track.Height - tickH) / 2 + track.Y;
@@ -650,7 +650,7 @@ namespace C1.Win.C1InputPanel
 				else
 				{
 					CoreStyleContext painterTick2 = panel.XInputPanel.q();
-					Image glyphTick2 = painterTick2.g();
+					Image glyphTick2 = painterTick2.VerticalTickImage();
 					int tickW2 = glyphTick2.Width;
 					int tickH2 = glyphTick2.Height;
 					int tickX2 = (track.Width - tickW2) / 2 + track.X;
@@ -688,8 +688,8 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				CoreStyleContext painter = inputPanel.XInputPanel.q();
-				fore = painter.a(CoreStyles.OuterText).v();
-				back = painter.a(CoreStyles.InputPanel).ag();
+				fore = painter.GetStyle(CoreStyles.OuterText).v();
+				back = painter.GetStyle(CoreStyles.InputPanel).ag();
 			}
 			Rectangle rect = inputPanel.d(this.dockPanel);
 			rect.Inflate(2, 2);

@@ -154,9 +154,9 @@ namespace C1.Win.C1InputPanel
             if (!this.IsPanelStyled())
             {
                 BoxStyle style = this.optionElement_.GetStyle();
-                if (style != null && style.LeftBox() != null && !ReferenceEquals(style.BackBrush(), style.LeftBox().BackBrush()))
+                if (style != null && style.LeftBox != null && !ReferenceEquals(style.BackBrush, style.LeftBox.BackBrush()))
                 {
-                    this.textElement_.GetStyle().BackBrush(this.IsLayoutRequested() ? style.LeftBox().BackBrush() : style.BackBrush());
+                    this.textElement_.GetStyle().BackBrush = this.IsLayoutRequested() ? style.LeftBox.BackBrush() : style.BackBrush;
                 }
             }
         }
@@ -592,13 +592,13 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "VScrollBarPage":
-                    if (this.VerticalScrollBar().Thumb().IsLockedInHierarchy())
+                    if (this.VerticalScrollBar().Thumb.IsLockedInHierarchy())
                     {
                         sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarTrack));
                     }
                     return true;
                 case "HScrollBarPage":
-                    if (this.HorizontalScrollBar().Thumb().IsLockedInHierarchy())
+                    if (this.HorizontalScrollBar().Thumb.IsLockedInHierarchy())
                     {
                         sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarTrack));
                     }
@@ -611,38 +611,38 @@ namespace C1.Win.C1InputPanel
         {
             xs.GetInputStyle();
             this.innerPanel_.SetStyle(xs.GetElementStyle(XElementStyles.InnerPanel).CloneStyle());
-            this.innerPanel_.GetStyle().WrapWidth(this.inputPanel_.ChildSpacing);
+            this.innerPanel_.GetStyle().WrapWidth = this.inputPanel_.ChildSpacing;
             BoxStyle all = xs.GetElementStyle(XElementStyles.InputPanel).CloneStyle();
-            all.Margin(InputUtil.PaddingToThickness(this.inputPanel_.Padding));
+            all.Margin = InputUtil.PaddingToThickness(this.inputPanel_.Padding);
             if (this.borderWidth_ > 0)
             {
-                all.Margin(all.Margin().Multiply(this.borderWidth_));
+                all.Margin = all.Margin.Multiply(this.borderWidth_);
             }
             switch (this.backImageLayout_)
             {
                 case ImageLayout.None:
-                    all.ImageLayout(SlotKind.Slot1);
-                    all.ImagePlacement(LevelKind.Level1);
+                    all.ImageLayout = SlotKind.Slot1;
+                    all.ImagePlacement = LevelKind.Level1;
                     break;
 
                 case ImageLayout.Tile:
-                    all.ImageLayout(SlotKind.Slot4);
+                    all.ImageLayout = SlotKind.Slot4;
                     break;
 
                 case ImageLayout.Center:
-                    all.ImageLayout(SlotKind.Slot1);
-                    all.ImagePlacement(LevelKind.Level5);
+                    all.ImageLayout = SlotKind.Slot1;
+                    all.ImagePlacement = LevelKind.Level5;
                     break;
 
                 case ImageLayout.Stretch:
-                    all.ImageLayout(SlotKind.Slot2);
+                    all.ImageLayout = SlotKind.Slot2;
                     break;
 
                 case ImageLayout.Zoom:
-                    all.ImageLayout(SlotKind.Slot3);
+                    all.ImageLayout = SlotKind.Slot3;
                     break;
             }
-            all.Font(this.inputPanel_.Font);
+            all.Font = this.inputPanel_.Font;
             this.SetStyle(all);
             ScrollBar scrollBar = this.VerticalScrollBar();
             scrollBar.ProportionalThumb(true);
@@ -675,47 +675,47 @@ namespace C1.Win.C1InputPanel
         internal void ApplyDefaultStyles(CoreStyleContext xs)
         {
             this.innerPanel_.SetStyle(xs.GetStyle(CoreStyles.InnerPanel).CloneStyle());
-            this.innerPanel_.GetStyle().WrapWidth(this.inputPanel_.ChildSpacing);
+            this.innerPanel_.GetStyle().WrapWidth = this.inputPanel_.ChildSpacing;
             BoxStyle all = xs.GetStyle(CoreStyles.InputPanel).CloneStyle();
-            all.Margin(InputUtil.PaddingToThickness(this.inputPanel_.Padding));
+            all.Margin = InputUtil.PaddingToThickness(this.inputPanel_.Padding);
             if (this.backImage_ != null)
             {
-                all.BackImage(this.backImage_);
+                all.BackImage = this.backImage_;
                 switch (this.backImageLayout_)
                 {
                     case ImageLayout.None:
-                        all.ImageLayout(SlotKind.Slot1);
-                        all.ImagePlacement(LevelKind.Level1);
+                        all.ImageLayout = SlotKind.Slot1;
+                        all.ImagePlacement = LevelKind.Level1;
                         break;
 
                     case ImageLayout.Tile:
-                        all.ImageLayout(SlotKind.Slot4);
+                        all.ImageLayout = SlotKind.Slot4;
                         break;
 
                     case ImageLayout.Center:
-                        all.ImageLayout(SlotKind.Slot1);
-                        all.ImagePlacement(LevelKind.Level5);
+                        all.ImageLayout = SlotKind.Slot1;
+                        all.ImagePlacement = LevelKind.Level5;
                         break;
 
                     case ImageLayout.Stretch:
-                        all.ImageLayout(SlotKind.Slot2);
+                        all.ImageLayout = SlotKind.Slot2;
                         break;
 
                     case ImageLayout.Zoom:
-                        all.ImageLayout(SlotKind.Slot3);
+                        all.ImageLayout = SlotKind.Slot3;
                         break;
                 }
             }
             if (!this.backColor_.IsEmpty)
             {
-                all.FillColor(this.backColor_);
+                all.FillColor = this.backColor_;
             }
             if (this.borderWidth_ > 0)
             {
-                all.BorderSpacing(new Padding2(this.borderWidth_));
-                all.ForeColor(this.borderColor_);
+                all.BorderSpacing = new Padding2(this.borderWidth_);
+                all.ForeColor = this.borderColor_;
             }
-            all.Font(this.inputPanel_.Font);
+            all.Font = this.inputPanel_.Font;
             this.SetStyle(all);
             ScrollBar scrollBar = this.VerticalScrollBar();
             scrollBar.ProportionalThumb(true);
