@@ -247,7 +247,7 @@ namespace C1.Win.C1InputPanel
 			this.imageElement = new Element2();
 			this.textCell = new DefaultStyledElement();
             this.textElement = new LabelElement(this);
-			this.textElement.Text = string.Empty;
+			this.textElement.SetText(string.Empty);
 			this.imageCell.GetChildren().Add(this.imageElement);
 			this.textCell.GetChildren().Add(this.textElement);
 			this.dockPanel.AddChild(this.imageCell, DockStyle.Left);
@@ -391,7 +391,7 @@ namespace C1.Win.C1InputPanel
 		public override void OnEnter(EventArgs e)
 		{
 			this.checkElement.RequestLayout(true);
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			this.GetInputComponent().RaiseGotFocus();
 		}
 		
@@ -415,7 +415,7 @@ namespace C1.Win.C1InputPanel
 			{
 				return true;
 			}
-			return base.ProcessKey(keyData);
+			return base.OnProcessKey(keyData);
 		}
 		
 		public override void OnKeyDown(KeyEventArgs e)
@@ -545,11 +545,11 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.textElement.Text;
+				return this.textElement.GetText();
 			}
 			set
 			{
-				this.textElement.Text = value;
+				this.textElement.SetText(value);
 			}
 		}
 		
@@ -623,10 +623,10 @@ namespace C1.Win.C1InputPanel
 			StyleColorSet colors = inputStyle.ColorSet;
 			StyleBrush brush;
 			StyleColor markColor;
-			string name = context.GetName();
+			string name = context.GetStyleName();
 			if (name == "CheckImage")
 			{
-				context.SetPadding(new Padding2(1, 1, 1, 1));
+				context.SetBorder(new Padding2(1, 1, 1, 1));
 				if (!this.checkElement.IsLockedInHierarchy())
 				{
 					context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
@@ -651,7 +651,7 @@ namespace C1.Win.C1InputPanel
 					brush = StyleBrush.CheckBox;
 					markColor = StyleColor.CheckMark;
 				}
-				context.SetBackBrush(inputStyle.BrushSet.GetBrush(brush));
+				context.SetBackground(inputStyle.BrushSet.GetBrush(brush));
 				switch (this.checkElement.CheckState)
 				{
 					case CheckState.Checked:

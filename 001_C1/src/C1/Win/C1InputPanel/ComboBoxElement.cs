@@ -466,14 +466,14 @@ namespace C1.Win.C1InputPanel
             StyleColorSet colorSet = style.ColorSet;
             ToggleTouchHandler host = this.Element;
 
-            switch (context.GetName())
+            switch (context.GetStyleName())
             {
                 // Box outline: disabled colors when not locked in the hierarchy, then the hot
                 // border when the dock panel has a layout request, flag 3 is set (tb_GotFocus sets
                 // it and tb_LostFocus clears it) or the drop-down is open, and the plain border
                 // otherwise.
                 case "BoxElement":
-                    context.SetMargin(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new Padding2(1, 1, 1, 1));
                     if (!this.IsLockedInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
@@ -494,12 +494,12 @@ namespace C1.Win.C1InputPanel
                 case "ComboTextBox":
                     if (!this.IsLockedInHierarchy())
                     {
-                        context.SetForeground(colorSet[StyleColor.BoxDisabledText]);
+                        context.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                     }
                     else
                     {
-                        context.SetForeground(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
+                        context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
                     }
                     break;
@@ -514,7 +514,7 @@ namespace C1.Win.C1InputPanel
                     }
                     else if (host.IsLayoutRequested())
                     {
-                        context.SetMargin(new Padding2(1, 0, 0, 0));
+                        context.SetBorder(new Padding2(1, 0, 0, 0));
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
@@ -523,7 +523,7 @@ namespace C1.Win.C1InputPanel
                 // Button-like frame for fixed mode, checked in the order pressed, hot, enabled,
                 // disabled. The box branch above tests the disabled state first.
                 case "MenuDockPanel":
-                    context.SetMargin(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new Padding2(1, 1, 1, 1));
                     if (this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
@@ -549,19 +549,19 @@ namespace C1.Win.C1InputPanel
                 case "NormalText":
                     if (this.DropDownVisible)
                     {
-                        context.SetForeground(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
+                        context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
                     }
                     else if (this.IsLayoutRequested())
                     {
-                        context.SetForeground(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
+                        context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
                     }
                     else if (this.IsLockedInHierarchy())
                     {
-                        context.SetForeground(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
+                        context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
                     }
                     else
                     {
-                        context.SetForeground(colorSet[StyleColor.ButtonDisabledText]);
+                        context.SetForeColor(colorSet[StyleColor.ButtonDisabledText]);
                     }
                     break;
 
@@ -1036,7 +1036,7 @@ namespace C1.Win.C1InputPanel
                     return true;
                 }
             }
-            return base.ProcessKey(key);
+            return base.OnProcessKey(key);
         }
 
         /// <summary>

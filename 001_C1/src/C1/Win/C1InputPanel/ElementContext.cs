@@ -386,40 +386,40 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
-            InputStyle font = ((InputPanelStyleSet)context.f()).GetInputStyle();
+            InputStyle font = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = font.ColorSet;
             ToggleTouchHandler ownerPanel = this.Element;
-            switch (context.e())
+            switch (context.GetStyleName())
             {
                 case "BoxElement":
-                    context.a(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new Padding2(1, 1, 1, 1));
                     if (!this.IsLockedInHierarchy())
                     {
-                        context.e(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
-                        context.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
+                        context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                         return true;
                     }
                     if (_rootPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible)
                     {
-                        context.e(colorSet.GetBrush(StyleColor.BoxHotBorder));
-                        context.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
+                        context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
                     }
                     else
                     {
-                        context.e(colorSet.GetBrush(StyleColor.BoxBorder));
-                        context.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxBorder));
+                        context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
                     }
                     return true;
 
                 case "ComboTextBox":
                     if (!this.IsLockedInHierarchy())
                     {
-                        context.a(colorSet[StyleColor.BoxDisabledText]);
-                        context.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+                        context.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
+                        context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                         return true;
                     }
-                    context.a(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
-                    context.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+                    context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
+                    context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
                     return true;
 
                 // With the drop-down open the button shows the pressed brush. Otherwise the hot
@@ -428,14 +428,14 @@ namespace C1.Win.C1InputPanel
                 case "DatePickerDropDown":
                     if (this.DropDownVisible)
                     {
-                        context.a(font.BrushSet.a(StyleBrush.ButtonPressed));
+                        context.SetForeColor(font.BrushSet.a(StyleBrush.ButtonPressed));
                         return true;
                     }
                     if (ownerPanel.IsLayoutRequested())
                     {
-                        context.a(new Padding2(1, 0, 0, 0));
-                        context.e(colorSet.GetBrush(StyleColor.BoxHotBorder));
-                        context.a(font.BrushSet.a(StyleBrush.ButtonHot));
+                        context.SetBorder(new Padding2(1, 0, 0, 0));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
+                        context.SetForeColor(font.BrushSet.a(StyleBrush.ButtonHot));
                     }
                     return true;
 
@@ -460,7 +460,7 @@ namespace C1.Win.C1InputPanel
                     {
                         arrowColor = StyleColor.Arrow;
                     }
-                    context.a(font.GlyphSet.GetColored(StyleGlyph.CalendarDropDown, colorSet[arrowColor], false));
+                    context.SetImage(font.GlyphSet.GetColored(StyleGlyph.CalendarDropDown, colorSet[arrowColor], false));
                     return true;
             }
             return false;

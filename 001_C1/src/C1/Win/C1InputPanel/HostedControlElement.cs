@@ -122,13 +122,13 @@ namespace C1.Win.C1InputPanel
 		public override void OnEnter(EventArgs e)
 		{
 			this.HostedControl.Focus();
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			this.InstallFilter();
 		}
 
 		public override void OnLeave(EventArgs e)
 		{
-			base.OnLostFocus(e);
+			base.OnLeave(e);
 			this.RemoveFilter();
 		}
 

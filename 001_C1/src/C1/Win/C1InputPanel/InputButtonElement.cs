@@ -38,7 +38,7 @@ namespace C1.Win.C1InputPanel
 
 			this.textCell = new DefaultStyledElement();
 			this.label = new LabelElement(this);
-			this.label.a(String.Empty);
+			this.label.SetText(String.Empty);
 
 			this.innerElement.GetChildren().Add(this.imageCell);
 			this.innerElement.GetChildren().Add(this.textCell);
@@ -112,12 +112,12 @@ namespace C1.Win.C1InputPanel
 
 		internal string GetText2()
 		{
-			return this.label.c();
+			return this.label.GetText();
 		}
 
 		internal void SetText(string A_0)
 		{
-			this.label.a(A_0);
+			this.label.SetText(A_0);
 		}
 
 		internal Image GetImageContent()
@@ -280,20 +280,20 @@ namespace C1.Win.C1InputPanel
 		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
 		{
 			ToggleStateElement element = this.innerElement;
-			InputStyle style = ((InputPanelStyleSet)A_0.f()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;
 
 			string styleName;
-			switch (styleName = A_0.e())
+			switch (styleName = A_0.GetStyleName())
 			{
 				case "ButtonInner":
 				{
-					A_0.a(new Padding2(1, 1, 1, 1));
+					A_0.SetBorder(new Padding2(1, 1, 1, 1));
 
 					if (element.IsAutoSized())
 					{
-						A_0.e(colors.GetBrush(StyleColor.ButtonPressedBorder));
-						A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+						A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
+						A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 					}
 					else
 					{
@@ -301,33 +301,33 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.e(colors.GetBrush(StyleColor.ButtonPressedBorder));
-								A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
+								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 							}
 							else
 							{
-								A_0.e(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
-								A_0.a(style.BrushSet.a(StyleBrush.ButtonToggled));
+								A_0.SetBorderBrush(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
+								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonToggled));
 							}
 						}
 						else
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.e(colors.GetBrush(StyleColor.ButtonHotBorder));
-								A_0.a(style.BrushSet.a(StyleBrush.ButtonHot));
+								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonHotBorder));
+								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.e(colors.GetBrush(StyleColor.ButtonBorder));
-									A_0.a(style.BrushSet.a(StyleBrush.Button));
+									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonBorder));
+									A_0.SetForeColor(style.BrushSet.a(StyleBrush.Button));
 								}
 								else
 								{
-									A_0.e(colors.GetBrush(StyleColor.ButtonDisabledBorder));
-									A_0.a(style.BrushSet.a(StyleBrush.ButtonDisabled));
+									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
+									A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonDisabled));
 								}
 							}
 						}
@@ -339,7 +339,7 @@ namespace C1.Win.C1InputPanel
 				{
 					if (element.IsLayoutRequested())
 					{
-						A_0.a(style.BrushSet.a(StyleBrush.MenuHot));
+						A_0.SetForeColor(style.BrushSet.a(StyleBrush.MenuHot));
 					}
 
 					break;
@@ -348,7 +348,7 @@ namespace C1.Win.C1InputPanel
 				{
 					if (element.IsAutoSized())
 					{
-						A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+						A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
 					}
 					else
 					{
@@ -356,17 +356,17 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+								A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
+									A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
 								}
 								else
 								{
-									A_0.a(colors[StyleColor.ButtonDisabledText]);
+									A_0.SetForeColor(colors[StyleColor.ButtonDisabledText]);
 								}
 							}
 						}
@@ -374,17 +374,17 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonHotText]));
+								A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonHotText]));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
+									A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
 								}
 								else
 								{
-									A_0.a(colors[StyleColor.ButtonDisabledText]);
+									A_0.SetForeColor(colors[StyleColor.ButtonDisabledText]);
 								}
 							}
 						}
@@ -398,16 +398,16 @@ namespace C1.Win.C1InputPanel
 					{
 						if (element.IsLayoutRequested())
 						{
-							A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHotText]));
+							A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHotText]));
 						}
 						else
 						{
-							A_0.a(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuText]));
+							A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuText]));
 						}
 					}
 					else
 					{
-						A_0.a(colors[StyleColor.MenuDisabledText]);
+						A_0.SetForeColor(colors[StyleColor.MenuDisabledText]);
 					}
 
 					break;
@@ -418,12 +418,12 @@ namespace C1.Win.C1InputPanel
 					{
 						if (this.GetImageContent() == null)
 						{
-							A_0.a(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
+							A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
 						}
 
-						A_0.a(new Padding2(1));
-						A_0.e(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
-						A_0.a(style.BrushSet.a(StyleBrush.MenuCheckBox));
+						A_0.SetBorder(new Padding2(1));
+						A_0.SetBorderBrush(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
+						A_0.SetForeColor(style.BrushSet.a(StyleBrush.MenuCheckBox));
 					}
 
 					break;
@@ -468,7 +468,7 @@ namespace C1.Win.C1InputPanel
 				this.textCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuLabelCell));
 				this.arrowCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.SubmenuArrowCell));
 				this.arrowCell.SetSize(this.arrowCell.GetStyle().ExpandSize(inputStyle.GlyphSet.GetSize(StyleGlyph.SubmenuArrow)));
-				this.label.b(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.MenuText), false));
+				this.label.SetStyle(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.MenuText), false));
 			}
 			else
 			{
@@ -476,7 +476,7 @@ namespace C1.Win.C1InputPanel
 				this.innerElement.SetStyle(A_0.GetElementStyle(XElementStyles.ButtonInner));
 				this.imageCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.ImageCell));
 				this.textCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.TextCell));
-				this.label.b(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.NormalText), false));
+				this.label.SetStyle(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.NormalText), false));
 			}
 
 			this.imageHolder.a(A_0);
@@ -524,7 +524,7 @@ namespace C1.Win.C1InputPanel
 				this.imageCell.SetSize(imageStyle.BackImage.Size);
 				this.imageCell.SetStyle(imageStyle);
 				this.textCell.SetStyle(A_0.GetStyle(MenuStyles.ItemTextCell));
-				this.label.b(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.InnerText)));
+				this.label.SetStyle(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.InnerText)));
 				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin().i(), 24));
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
 			}
@@ -534,7 +534,7 @@ namespace C1.Win.C1InputPanel
 				this.innerElement.SetStyle(A_0.GetStyle(CoreStyles.ButtonInner));
 				this.imageCell.SetStyle(A_0.GetStyle(CoreStyles.ButtonImageCell));
 				this.textCell.SetStyle(A_0.GetStyle(CoreStyles.ButtonTextCell));
-				this.label.b(overrides.CreateTextStyle(A_0, this, false));
+				this.label.SetStyle(overrides.CreateTextStyle(A_0, this, false));
 			}
 
 			this.imageHolder.a(A_0);
@@ -596,7 +596,7 @@ namespace C1.Win.C1InputPanel
 				this.innerElement.RequestLayout(true);
 			}
  
-			base.OnEditorEnter(A_0);
+			base.OnEnter(A_0);
 			this.GetInputComponent().RaiseGotFocus();
 		}
 
@@ -635,7 +635,7 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 
-			return base.ProcessKeyCommand(A_0);
+			return base.OnProcessKey(A_0);
 		}
 
 		public override void OnKeyDown(KeyEventArgs A_0)

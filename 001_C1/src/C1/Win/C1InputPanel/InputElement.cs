@@ -475,7 +475,7 @@ namespace C1.Win.C1InputPanel
 			if (scroller != null)
 				scroller.ScrollIntoView(this);
 
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 		}
 
 		#region Input Handling

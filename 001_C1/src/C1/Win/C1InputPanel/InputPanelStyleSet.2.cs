@@ -220,7 +220,7 @@ namespace C1.Win.C1InputPanel
             SetElementStyle(XElementStyles.InputSeparator, xc);
 
 			StyleContext bs = new StyleContext(xc);
-			bs.SetBrush(
+			bs.SetBackground(
 				csColor.GetColorSource(StyleColor.ItemSeparator));
 			xc.AttachRenderCache(bs);
 
@@ -487,7 +487,7 @@ namespace C1.Win.C1InputPanel
             SetCalendarStyle(XCalendarStyles.Header, xc);
 
             bs = new StyleContext(xc);
-            bs.SetBrush(
+            bs.SetBackground(
                 istyle.BrushSet.GetBrushSource(StyleBrush.CalendarHeader));
             xc.AttachRenderCache(bs);
 
@@ -499,7 +499,7 @@ namespace C1.Win.C1InputPanel
 			SetCalendarStyle(XCalendarStyles.HeaderText, xc);
 
             bs = new StyleContext(xc);
-            bs.SetBrush(csColor[StyleColor.CalendarHeaderText]);
+            bs.SetForeColor(csColor[StyleColor.CalendarHeaderText]);
             xc.AttachRenderCache(bs);
 
 			xc = new BoxStyle(this);
@@ -531,7 +531,7 @@ namespace C1.Win.C1InputPanel
             bn = new StyleContext(xc);
             bn.SetBorder(new Padding2(0,0,0,1));
             bn.SetBorderBrush(csColor.GetBrush(StyleColor.MenuSeparator));
-            bn.SetBrush(csColor[StyleColor.CalendarText]);
+            bn.SetForeColor(csColor[StyleColor.CalendarText]);
             xc.AttachRenderCache(bn);
 
 			xc = new BoxStyle(this);
@@ -595,7 +595,7 @@ namespace C1.Win.C1InputPanel
             SetCalendarStyle(XCalendarStyles.TodayDemoText, xc);
 
             bs = new StyleContext(xc);
-            bs.SetBrush(csColor[StyleColor.CalendarText]);
+            bs.SetForeColor(csColor[StyleColor.CalendarText]);
             xc.AttachRenderCache(bs);
 
 			xc = new BoxStyle(this);
@@ -659,7 +659,7 @@ namespace C1.Win.C1InputPanel
             SetMenuStyle(XMenuStyles.ItemSeparator, xc);
 
             bs = new StyleContext(xc);
-            bs.SetBrush(csColor.GetColorSource(StyleColor.MenuSeparator));
+            bs.SetBackground(csColor.GetColorSource(StyleColor.MenuSeparator));
             xc.AttachRenderCache(bs);
 
             xc = new BoxStyle(this);

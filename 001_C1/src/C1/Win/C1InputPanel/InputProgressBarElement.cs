@@ -225,26 +225,26 @@ namespace C1.Win.C1InputPanel
 			switch (context.GetStyleName())
 			{
 			case "ProgressBarInner":
-				context.SetBorderThickness(new Overlay.Framework.Padding2(1, 1, 1, 1));
+				context.SetBorder(new Overlay.Framework.Padding2(1, 1, 1, 1));
 				if (!this.IsLockedInHierarchy())
 				{
 					context.SetBorderBrush(colorSet.GetBrush(StyleColor.ProgressBarDisabledBorder));
-					context.SetColor(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+					context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 				}
 				else
 				{
 					context.SetBorderBrush(colorSet.GetBrush(StyleColor.ProgressBarBorder));
-					context.SetColor(colorSet.GetColorSource(StyleColor.BoxBackground));
+					context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 				}
 				return true;
 			case "ProgressBarProgress":
 				if (!this.IsLockedInHierarchy())
 				{
-					context.SetColor(inputStyle.BrushSet.GetBrushSource(StyleBrush.ProgressBarDisabled));
+					context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ProgressBarDisabled));
 				}
 				else
 				{
-					context.SetColor(inputStyle.BrushSet.GetBrushSource(StyleBrush.ProgressBar));
+					context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ProgressBar));
 				}
 				return true;
 			}

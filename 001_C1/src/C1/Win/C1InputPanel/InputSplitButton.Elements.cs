@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
         {
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
-            switch (style.GetElementKey())
+            switch (style.GetStyleName())
             {
                 case "SplitOuter":
                     style.SetBorder(new Padding2(1, 1, 1, 1));
@@ -265,7 +265,7 @@ namespace C1.Win.C1InputPanel
                         color = StyleColor.SubmenuArrow;
                     }
 
-                    style.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow, styleColors[color], style.IsRightToLeft()));
+                    style.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow, styleColors[color], style.SetForeColor()));
                     break;
                 default:
                     return false;

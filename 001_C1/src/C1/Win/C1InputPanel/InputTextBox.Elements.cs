@@ -135,7 +135,7 @@ namespace C1.Win.C1InputPanel
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
 
-            switch (style.GetElementKey())
+            switch (style.GetStyleName())
             {
                 case "TextBoxElement":
                     style.SetBorder(new Padding2(1, 1, 1, 1));
@@ -244,7 +244,7 @@ namespace C1.Win.C1InputPanel
             if (IsEditing() || IsValidationRequired())
             {
                 this.SetValidationRequired(false);
-                base.OnPopupClosing(e);
+                base.OnValidating(e);
                 if (e.Cancel)
                 {
                     this.SetValidationRequired(true);
@@ -274,7 +274,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnEnter(EventArgs e)
         {
-            base.OnEditorEnter(e);
+            base.OnEnter(e);
             _edit.EditBox.Focus();
         }
 

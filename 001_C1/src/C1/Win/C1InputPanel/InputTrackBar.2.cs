@@ -140,14 +140,14 @@ namespace C1.Win.C1InputPanel
 					if (element.IsLockedInHierarchy())
 					{
 						StyleGlyph glyph = element == _arrowUp ? StyleGlyph.ArrowUp : StyleGlyph.ArrowDown;
-						context.SetImage(style.GlyphSet.GetColored(glyph, colors[StyleColor.ScrollBarArrow], context.GetScaling()));
+						context.SetImage(style.GlyphSet.GetColored(glyph, colors[StyleColor.ScrollBarArrow], context.IsRightToLeft()));
 					}
 					return true;
 
 				case "VScrollBarButton":
 					if (element.IsLockedInHierarchy())
 					{
-						context.SetPadding(new Padding2(1));
+						context.SetBorder(new Padding2(1));
 						StyleColor border;
 						if (element.IsAutoSized())
 						{
@@ -171,7 +171,7 @@ namespace C1.Win.C1InputPanel
 				case "VScrollBarThumb":
 					if (element.IsLockedInHierarchy())
 					{
-						context.SetPadding(new Padding2(1));
+						context.SetBorder(new Padding2(1));
 						StyleColor border;
 						if (element.IsAutoSized())
 						{
@@ -198,7 +198,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 
 				case "ComboGripHandle":
-					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.PopupResizeGripper, style.ColorSet[StyleColor.MenuResizeGripper], context.GetScaling()));
+					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.PopupResizeGripper, style.ColorSet[StyleColor.MenuResizeGripper], context.IsRightToLeft()));
 					return true;
 			}
 
@@ -288,7 +288,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		public override void OnPaint(Graphics g)
 		{
-			base.UpdateBeforePaint(g);
+			base.OnPaint(g);
 
 			if (_needRescale)
 			{

@@ -42,7 +42,7 @@ namespace C1.Win.C1InputPanel
 			SetFocusable(false);
 
 			_button = new TruncatingTextElement(this);
-			_button.Text = string.Empty;
+			_button.SetText(string.Empty);
 			GetChildren().Add(_button);
 		}
 		#endregion
@@ -80,12 +80,12 @@ namespace C1.Win.C1InputPanel
 
 		internal string GetText6()
 		{
-			return _button.Text;
+			return _button.GetText();
 		}
 
 		internal void SetText(string value)
 		{
-			_button.Text = value;
+			_button.SetText(value);
 		}
 
 		internal HotkeyPrefix GetHotkeyPrefix()
@@ -122,16 +122,16 @@ namespace C1.Win.C1InputPanel
 
 		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
 		{
-			InputStyle style = ((InputPanelStyleSet)sri.StyleSet).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)sri.GetStyleSet()).GetInputStyle();
 			StyleColorSet set = style.ColorSet;
 
-			switch (sri.ElementId)
+			switch (sri.GetStyleName())
 			{
 				case "OuterText":
 				// When IsLockedInHierarchy is false the disabled text colour is used. Returning
 				// true marks the "OuterText" id as handled; any other id falls through to false.
-				if (!element.IsLockedInHierarchy()) sri.TextBrush = set[StyleColor.DisabledText];
-				else sri.TextBrush = GetInputComponent().Style.ResolveForeColor(set[StyleColor.Text]);
+				if (!element.IsLockedInHierarchy()) sri.SetForeColor(set[StyleColor.DisabledText]);
+				else sri.SetForeColor(GetInputComponent().Style.ResolveForeColor(set[StyleColor.Text]));
 				return true;
 			}
 

@@ -114,27 +114,27 @@ namespace C1.Win.C1InputPanel
 
 		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
 		{
-			InputStyle style = ((InputPanelStyleSet)sri.StyleSet).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)sri.GetStyleSet()).GetInputStyle();
 			StyleColorSet set = style.ColorSet;
 
-			switch (sri.ElementId)
+			switch (sri.GetStyleName())
 			{
 				case "TextBoxElement":
 				// Uses one-pixel padding. When IsLockedInHierarchy is false the disabled colours
 				// apply. Otherwise the border takes the focused colour while IsFlag3 or
 				// IsLayoutRequested holds.
-				sri.Padding = new Padding2(1, 1, 1, 1);
+				sri.SetBorder(new Padding2(1, 1, 1, 1));
 				if (!IsLockedInHierarchy())
 				{
-					sri.BackBrush = set.GetColorSource(StyleColor.BoxDisabledBackground);
-					sri.TextBrush = set[StyleColor.BoxDisabledText];
-					sri.BorderPen = set.GetBrush(StyleColor.BoxDisabledBorder);
+					sri.SetBackground(set.GetColorSource(StyleColor.BoxDisabledBackground));
+					sri.SetForeColor(set[StyleColor.BoxDisabledText]);
+					sri.SetBorderBrush(set.GetBrush(StyleColor.BoxDisabledBorder));
 				}
 				else
 				{
-					sri.BackBrush = set.GetColorSource(StyleColor.BoxBackground);
-					sri.TextBrush = GetInputComponent().Style.ResolveForeColor(set[StyleColor.BoxText]);
-					sri.BorderPen = set.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxFocusedBorder : StyleColor.BoxBorder);
+					sri.SetBackground(set.GetColorSource(StyleColor.BoxBackground));
+					sri.SetForeColor(GetInputComponent().Style.ResolveForeColor(set[StyleColor.BoxText]));
+					sri.SetBorderBrush(set.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxFocusedBorder : StyleColor.BoxBorder));
 				}
 				return true;
 			}
@@ -254,7 +254,7 @@ namespace C1.Win.C1InputPanel
 			if (IsChanged || IsModifyAbandoned)
 			{
 				this.OwnerIsChanged = false;
-				base.OnPopupClosing(e);
+				base.OnValidating(e);
 				if (e.Cancel)
 				{
 					this.OwnerIsChanged = true;
@@ -278,12 +278,12 @@ namespace C1.Win.C1InputPanel
 					return true; // Handled
 				}
 			}
-			return base.ProcessDialogKey(keyData);
+			return base.OnProcessKey(keyData);
 		}
 
 		public override void OnEnter(EventArgs e)
 		{
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			_box.TextBox.Focus();
 		}
 

@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
             imageElement = new ButtonImageHolder(this);
             labelCell = new DefaultStyledElement();
             textElement = new LabelElement(this);
-            textElement.a(String.Empty);
+            textElement.SetText(String.Empty);
             arrowCell = new DefaultStyledElement();
             arrowElement = new DefaultStyledElement();
             GetChildren().Add(Element);
@@ -97,12 +97,12 @@ namespace C1.Win.C1InputPanel
 
         internal string LabelText()
         {
-            return textElement.c();
+            return textElement.GetText();
         }
 
         internal void SetLabelText(string text)
         {
-            textElement.a(text);
+            textElement.SetText(text);
             if (!IsFlag5())
             {
                 labelCell.SetVisible(text.Length > 0);
@@ -251,82 +251,82 @@ namespace C1.Win.C1InputPanel
 
         protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
-            var inputStyle = ((InputPanelStyleSet)context.f()).GetInputStyle();
+            var inputStyle = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             var colorSet = inputStyle.ColorSet;
             Element;
-            switch (context.e())
+            switch (context.GetStyleName())
             {
                 case "MenuDockPanel":
-                    context.a(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new Padding2(1, 1, 1, 1));
                     if (DropDownVisible)
                     {
-                        context.e(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
-                        context.a(inputStyle.BrushSet.a(StyleBrush.ButtonPressed));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonPressed));
                     }
                     else if (IsLayoutRequested())
                     {
-                        context.e(colorSet.GetBrush(StyleColor.ButtonHotBorder));
-                        context.a(inputStyle.BrushSet.a(StyleBrush.ButtonHot));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonHotBorder));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonHot));
                     }
                     else if (IsLockedInHierarchy())
                     {
-                        context.e(colorSet.GetBrush(StyleColor.ButtonBorder));
-                        context.a(inputStyle.BrushSet.a(StyleBrush.Button));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonBorder));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.Button));
                     }
                     else
                     {
-                        context.e(colorSet.GetBrush(StyleColor.ButtonDisabledBorder));
-                        context.a(inputStyle.BrushSet.a(StyleBrush.ButtonDisabled));
+                        context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonDisabledBorder));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonDisabled));
                     }
                     return true;
                 case "MenuItem":
                     if (DropDownVisible)
                     {
-                        context.a(inputStyle.BrushSet.a(StyleBrush.MenuPressed));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.MenuPressed));
                     }
                     else if (IsLayoutRequested())
                     {
-                        context.a(inputStyle.BrushSet.a(StyleBrush.MenuHot));
+                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.MenuHot));
                     }
                     return true;
                 case "NormalText":
                     if (DropDownVisible)
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonPressedText]));
                     }
                     else if (IsLayoutRequested())
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
                     }
                     else if (IsLockedInHierarchy())
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
                     }
                     else
                     {
-                        context.a(colorSet[StyleColor.ButtonDisabledText]);
+                        context.SetForeColor(colorSet[StyleColor.ButtonDisabledText]);
                     }
                     return true;
                 case "MenuText":
                     if (DropDownVisible)
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuPressedText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuPressedText]));
                     }
                     else if (IsLayoutRequested())
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuHotText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuHotText]));
                     }
                     else if (IsLockedInHierarchy())
                     {
-                        context.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuText]));
                     }
                     else
                     {
-                        context.a(colorSet[StyleColor.MenuDisabledText]);
+                        context.SetForeColor(colorSet[StyleColor.MenuDisabledText]);
                     }
                     return true;
                 case "DropDownArrow":
-                    context.a(inputStyle.GlyphSet.GetColored(StyleGlyph.SmallArrowDown,
+                    context.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SmallArrowDown,
                                                    colorSet[DropDownVisible
                                                            ? StyleColor.PressedDropDownArrow
                                                            : (IsLockedInHierarchy()
@@ -337,7 +337,7 @@ namespace C1.Win.C1InputPanel
                                                    false));
                     return true;
                 case "SubmenuArrowElement":
-                    context.a(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow,
+                    context.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow,
                                                    colorSet[DropDownVisible
                                                            ? StyleColor.PressedSubmenuArrow
                                                            : (IsLockedInHierarchy()
@@ -345,7 +345,7 @@ namespace C1.Win.C1InputPanel
                                                                          ? StyleColor.HotSubmenuArrow
                                                                          : StyleColor.SubmenuArrow)
                                                                   : StyleColor.DisabledSubmenuArrow)],
-                                                   context.i()));
+                                                   context.IsRightToLeft()));
                     return true;
                 default:
                     return false;
@@ -378,7 +378,7 @@ namespace C1.Win.C1InputPanel
                 arrowCell.SetStyle(styles.GetMenuStyle(XMenuStyles.SubmenuArrowCell));
                 arrowElement.SetStyle(styles.GetMenuStyle(XMenuStyles.SubmenuArrowElement));
                 arrowElement.SetSize(inputStyle.GlyphSet.GetSize(StyleGlyph.SubmenuArrow));
-                textElement.b(style.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.MenuText),
+                textElement.SetStyle(style.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.MenuText),
                               false));
             }
             else
@@ -392,7 +392,7 @@ namespace C1.Win.C1InputPanel
                 arrowCell.SetStyle(styles.GetElementStyle(XElementStyles.MenuDropDownCell));
                 arrowElement.SetStyle(styles.GetCoreStyle(XCoreStyles.DropDownArrow));
                 arrowElement.SetSize(arrowElement.GetStyle().ExpandSize(inputStyle.GlyphSet.GetSize(StyleGlyph.SmallArrowDown)));
-                textElement.b(style.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.NormalText),
+                textElement.SetStyle(style.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.NormalText),
                               false));
             }
             imageElement.a(styles);
@@ -415,7 +415,7 @@ namespace C1.Win.C1InputPanel
                 imageCell.SetSize(new Size(25,
                               24));
                 labelCell.SetStyle(context.GetStyle(MenuStyles.ItemTextCell));
-                textElement.b(style.ApplyToAllStyles(context.GetStyle(CoreStyles.InnerText)));
+                textElement.SetStyle(style.ApplyToAllStyles(context.GetStyle(CoreStyles.InnerText)));
                 arrowCell.SetStyle(context.GetStyle(MenuStyles.ItemArrowCell));
                 var boxStyle = context.GetStyle(MenuStyles.ArrowElement);
                 arrowElement.SetStyle(boxStyle);
@@ -431,7 +431,7 @@ namespace C1.Win.C1InputPanel
                 layoutPanel.SetStyle(context.GetStyle(MenuStyles.DockPanel));
                 imageCell.SetStyle(context.GetStyle(MenuStyles.ImageCell));
                 labelCell.SetStyle(context.GetStyle(MenuStyles.TextCell));
-                textElement.b(style.CreateTextStyle(context,
+                textElement.SetStyle(style.CreateTextStyle(context,
                               this,
                               false));
                 arrowCell.SetStyle(context.GetStyle(ComboBoxStyles.DropDownCell));

@@ -58,7 +58,7 @@ namespace C1.Win.C1InputPanel
             imageHolder = new ButtonImageHolder(this);
             headerTextCell = new DefaultStyledElement();
             headerText = new IImageElement();
-            headerText.Text = string.Empty;
+            headerText.SetText(string.Empty);
 
             collapsingCell.GetChildren().Add(collapsingGlyph);
             imageCell.GetChildren().Add(imageHolder);
@@ -107,12 +107,12 @@ namespace C1.Win.C1InputPanel
 
         internal string HeaderTextValue
         {
-            get { return headerText.Text; }
+            get { return headerText.GetText(); }
         }
 
         internal void SetHeaderTextValue(string value)
         {
-            headerText.Text = value;
+            headerText.SetText(value);
         }
 
         internal HotkeyPrefix HotkeyPrefix
@@ -360,47 +360,47 @@ namespace C1.Win.C1InputPanel
 
         protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
-            InputStyle style = ((InputPanelStyleSet)context.GetOwner()).GetInputStyle();
+            InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;
 
-            switch (context.GetId())
+            switch (context.GetStyleName())
             {
                 case "CollapsingGlyph":
                     StyleGlyph glyph = (this.isCollapsed) ? StyleGlyph.PlusSign : StyleGlyph.MinusSign;
                     StyleColor color = (IsLockedInHierarchy()) ? StyleColor.MenuEnabledFore : StyleColor.MenuDisabledFore;
-                    context.Replace(style.GlyphSet.GetColored(glyph, colors[color], context.GetIconColor()));
+                    context.SetImage(style.GlyphSet.GetColored(glyph, colors[color], context.IsRightToLeft()));
                     return true;
 
                 case "HeaderText":
                     if (IsLockedInHierarchy())
                     {
-                        context.Replace(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.HeaderText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.HeaderText]));
                     }
                     else
                     {
-                        context.Replace(colors[StyleColor.HeaderDisabledText]);
+                        context.SetForeColor(colors[StyleColor.HeaderDisabledText]);
                     }
                     return true;
 
                 case "MenuHeaderText":
                     if (IsLockedInHierarchy())
                     {
-                        context.Replace(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHeaderText]));
+                        context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHeaderText]));
                     }
                     else
                     {
-                        context.Replace(colors[StyleColor.MenuDisabledText]);
+                        context.SetForeColor(colors[StyleColor.MenuDisabledText]);
                     }
                     return true;
 
                 case "GroupHeaderOuter":
                     if (brush == null)
                     {
-                        context.Replace(style.BrushSet.Get(IsFlag5() ? StyleBrush.GroupHeaderAlternate : StyleBrush.GroupHeader));
+                        context.SetBackground(style.BrushSet.Get(IsFlag5() ? StyleBrush.GroupHeaderAlternate : StyleBrush.GroupHeader));
                     }
                     else
                     {
-                        context.Replace((IPaintTheme)this);
+                        context.SetBackground((IPaintTheme)this);
                     }
                     return true;
             }
@@ -760,19 +760,19 @@ namespace C1.Win.C1InputPanel
 
         protected override bool RouteRequestFrom(StyleContext context, Element2 element)
         {
-            InputStyle style = ((InputPanelStyleSet)context.GetOwner()).GetInputStyle();
+            InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;
-            string id = context.GetId();
+            string id = context.GetStyleName();
 
             if (id != null && id == "OuterText")
             {
                 if (!element.IsLockedInHierarchy())
                 {
-                    context.Replace(colors[StyleColor.DisabledText]);
+                    context.SetForeColor(colors[StyleColor.DisabledText]);
                 }
                 else
                 {
-                    context.Replace(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.Text]));
+                    context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.Text]));
                 }
 
                 return true;

@@ -755,7 +755,7 @@ namespace C1.Win.C1InputPanel
 						context.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
 					return true;
 				case "TextBoxElement":
-					context.SetPadding(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new Padding2(1, 1, 1, 1));
 					if (IsLockedInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.BoxText]));
@@ -926,12 +926,12 @@ namespace C1.Win.C1InputPanel
 				if (keyData == Keys.Enter || keyData == Keys.Escape)
 					return true;
 			}
-			return base.ProcessNavigationKey(keyData);
+			return base.OnProcessKey(keyData);
 		}
 
 		public override void OnEnter(EventArgs e)
 		{
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			_positionInputBox.EditBox.Focus();
 		}
 

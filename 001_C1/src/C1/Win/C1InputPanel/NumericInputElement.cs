@@ -670,33 +670,33 @@ namespace C1.Win.C1InputPanel
 		protected override bool RouteRequestFrom(StyleContext element, Element2 graphicalElement)
 		{
 			// get the style based on this one
-			InputStyle style = ((InputPanelStyleSet)element.f()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)element.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = style.ColorSet;
 
 			// the many painting methods
-			switch(element.e())
+			switch(element.GetStyleName())
 			{
 				// Border and background follow three states in order: disabled colours when
 				// IsLockedInHierarchy is false, hot border when the outer panel reports
 				// IsLayoutRequested or IsFlag3 is set, normal otherwise.
 				case "BoxElement":
-					element.a(new Padding2(1, 1, 1, 1));
+					element.SetBorder(new Padding2(1, 1, 1, 1));
 
 					// disabled, hot or normal box
 					if(!IsLockedInHierarchy())
 					{
-						element.e(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
-						element.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					else if(outerPanel.IsLayoutRequested() || IsFlag3())
 					{
-						element.e(colorSet.GetBrush(StyleColor.BoxHotBorder));
-						element.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						element.e(colorSet.GetBrush(StyleColor.BoxBorder));
-						element.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxBorder));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					break;
 
@@ -706,19 +706,19 @@ namespace C1.Win.C1InputPanel
 					// ResolveForeColor; the disabled case uses BoxDisabledText directly.
 					if(IsLockedInHierarchy())
 					{
-						element.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
-						element.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						element.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						element.a(colorSet[StyleColor.BoxDisabledText]);
-						element.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						element.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					break;
 
 				case "SpinPanel":
 					if(spinPanel.IsLockedInHierarchy() && spinPanel.IsLayoutRequested())
-						element.a(colorSet.GetColorSource(StyleColor.BoxHotBorder));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
 					break;
 
 				case "SpinUpButton":
@@ -729,15 +729,15 @@ namespace C1.Win.C1InputPanel
 					if(spinUpButton.IsLockedInHierarchy())
 					{
 						if(spinUpButton.IsAutoSized())
-							element.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 						else if(spinUpButton.IsLayoutRequested())
-							element.a(style.BrushSet.a(StyleBrush.ButtonHot));
+							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
 						else
-							element.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+							element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						element.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					break;
 
@@ -745,15 +745,15 @@ namespace C1.Win.C1InputPanel
 					if(spinDownButton.IsLockedInHierarchy())
 					{
 						if(spinDownButton.IsAutoSized())
-							element.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 						else if(spinDownButton.IsLayoutRequested())
-							element.a(style.BrushSet.a(StyleBrush.ButtonHot));
+							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
 						else
-							element.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+							element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						element.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					break;
 				
@@ -761,11 +761,11 @@ namespace C1.Win.C1InputPanel
 					// The arrow colour follows the same precedence as its button: GlyphPressed,
 					// then GlyphHot, then GlyphNormal, with GlyphDisabled when the button is not
 					// locked in hierarchy.
-					element.a(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, spinUpButton.IsLockedInHierarchy() ? spinUpButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
+					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, spinUpButton.IsLockedInHierarchy() ? spinUpButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
 					break;
 
 				case "SpinDownArrow":
-					element.a(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, spinDownButton.IsLockedInHierarchy() ? spinDownButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
+					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, spinDownButton.IsLockedInHierarchy() ? spinDownButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
 					break;
 
 				// unknown
@@ -1047,7 +1047,7 @@ namespace C1.Win.C1InputPanel
 				ah(false);
 
 				// base canceling
-				base.OnPopupClosing(e);
+				base.OnValidating(e);
 
 				// check for errors
 				if(e.Cancel)
@@ -1083,7 +1083,7 @@ namespace C1.Win.C1InputPanel
 		// force focus onto the element control after activation
 		public override void OnEnter(System.EventArgs e)
 		{
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			// Focus goes to the inner TextBox, whose GotFocus event then runs onGotFocus.
 			element.j().Focus();
 		}

@@ -210,7 +210,7 @@ namespace C1.Win.C1InputPanel
 				// Today's day gets a one-pixel border and then falls through to the plain day text
 				// colour.
 				case "DayToday":
-					context.SetBorderWidth(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new Padding2(1, 1, 1, 1));
 					context.SetBorderBrush(colors.GetBrush(StyleColor.DayTodayBorder));
 					goto case "Day";
                 case "DayTrail":
@@ -239,7 +239,7 @@ namespace C1.Win.C1InputPanel
 					}
 					else if (element.IsLayoutRequested())
 					{
-						context.SetBorderWidth(new Padding2(1, 1, 1, 1));
+						context.SetBorder(new Padding2(1, 1, 1, 1));
 						context.SetBorderBrush(colors.GetBrush(StyleColor.CalendarHotToggledBorder));
 
 						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarHotDay));
@@ -646,7 +646,7 @@ namespace C1.Win.C1InputPanel
 
 					context.SetImage(style.GlyphSet.GetColored(
 						(this.direction < 0) ? StyleGlyph.PrevMonthArrow : StyleGlyph.NextMonthArrow,
-						style.ColorSet[color], context.GetScale()));
+						style.ColorSet[color], context.IsRightToLeft()));
 
 					return true;
 				}
@@ -762,7 +762,7 @@ namespace C1.Win.C1InputPanel
 
 					context.SetImage(style.GlyphSet.GetColored(
 						(this.direction < 0) ? StyleGlyph.PrevYearArrow : StyleGlyph.NextYearArrow,
-						style.ColorSet[color], context.GetScale()));
+						style.ColorSet[color], context.IsRightToLeft()));
 
 					return true;
 				}
@@ -932,7 +932,7 @@ namespace C1.Win.C1InputPanel
 				switch (name)
 				{
 				case "DayToday":
-					context.SetBorderWidth(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new Padding2(1, 1, 1, 1));
 					context.SetBorderBrush(colors.GetBrush(StyleColor.DayTodayBorder));
 					return true;
 				}

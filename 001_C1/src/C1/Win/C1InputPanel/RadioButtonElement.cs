@@ -311,11 +311,11 @@ namespace C1.Win.C1InputPanel
 						}
 					}
 
-					context.SetColor(colorSet.GetColorSource(color));
+					context.SetBackground(colorSet.GetColorSource(color));
 				}
 				return true;
 			case "RadioButtonImage":
-				context.SetBorderThickness(new Overlay.Framework.Padding2(1));
+				context.SetBorder(new Overlay.Framework.Padding2(1));
 
 				StyleColor color2;
 				StyleBrush brush;
@@ -344,17 +344,17 @@ namespace C1.Win.C1InputPanel
 				}
 
 				context.SetBorderBrush(colorSet.GetBrush(color2));
-				context.SetColor(inputStyle.BrushSet.GetBrushSource(brush));
+				context.SetBackground(inputStyle.BrushSet.GetBrushSource(brush));
 
 				return true;
 			case "NormalText":
 				if (this.IsLockedInHierarchy())
 				{
-					context.SetColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.Text]));
+					context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.Text]));
 				}
 				else
 				{
-					context.SetColor(colorSet[StyleColor.DisabledText]);
+					context.SetForeColor(colorSet[StyleColor.DisabledText]);
 				}
 
 				return true;
@@ -529,7 +529,7 @@ namespace C1.Win.C1InputPanel
 
 			checkElement.RequestLayout(true);
 			
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			this.GetInputComponent().RaiseGotFocus();
 		}
 
@@ -596,7 +596,7 @@ namespace C1.Win.C1InputPanel
 		public override void OnKeyPress2(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
-			base.OnKeyPress(e);
+			base.OnKeyPress2(e);
 		}
 
 		/// <summary>

@@ -235,76 +235,76 @@ namespace C1.Win.C1InputPanel
 
 		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
 		{
-			InputStyle style = ((InputPanelStyleSet)A_0.f()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = style.ColorSet;
 
-			switch (A_0.e())
+			switch (A_0.GetStyleName())
 			{
 				case "BoxElement":
-					A_0.a(new Padding2(1, 1, 1, 1));
+					A_0.SetBorder(new Padding2(1, 1, 1, 1));
 					if (!this.IsLockedInHierarchy())
 					{
-						A_0.e(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					else if (boxElement.IsLayoutRequested() || this.IsFlag3())
 					{
-						A_0.e(colorSet.GetBrush(StyleColor.BoxHotBorder));
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						A_0.e(colorSet.GetBrush(StyleColor.BoxBorder));
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxBorder));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					return true;
 				case "UpDownTextBox":
 					if (this.IsLockedInHierarchy())
 					{
-						A_0.a(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+						A_0.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						A_0.a(colorSet[StyleColor.BoxDisabledText]);
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						A_0.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					return true;
 				case "SpinPanel":
 					if (spinPanel.IsLockedInHierarchy() && spinPanel.IsLayoutRequested())
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxHotBorder));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
 					return true;
 				case "SpinUpButton":
 					if (spinUpButton.IsLockedInHierarchy())
 					{
 						if (spinUpButton.IsAutoSized())
-							A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 						else if (spinUpButton.IsLayoutRequested())
-							A_0.a(style.BrushSet.a(StyleBrush.ButtonHot));
+							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
 						else
-							A_0.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinUpArrow":
-					A_0.a(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsLockedInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsLockedInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 				case "SpinDownButton":
 					if (spinDownButton.IsLockedInHierarchy())
 					{
 						if (spinDownButton.IsAutoSized())
-							A_0.a(style.BrushSet.a(StyleBrush.ButtonPressed));
+							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
 						else if (spinDownButton.IsLayoutRequested())
-							A_0.a(style.BrushSet.a(StyleBrush.ButtonHot));
+							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
 						else
-							A_0.a(colorSet.GetColorSource(StyleColor.BoxBackground));
+							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
-						A_0.a(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinDownArrow":
-					A_0.a(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsLockedInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsLockedInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 			}
 			return false;
@@ -394,7 +394,7 @@ namespace C1.Win.C1InputPanel
 				this.spinDownButton.SetFlag(StateFlags.HeightFixed, true);
 				this.spinPanel.SetFlag(StateFlags.HeightFixed, true);
 			}
-			base.LayoutChildrenHorizontal(A_0);
+			base.RenderChildren(A_0);
 			if (spinPanel.IsVisible())
 			{
 				int height;
@@ -468,7 +468,7 @@ namespace C1.Win.C1InputPanel
 			if (timeState.hasPendingEdit || this.bf())
 			{
 				this.ah(false);
-				base.OnPopupClosing(A_0);
+				base.OnValidating(A_0);
 				if (A_0.Cancel)
 				{
 					this.ah(true);
@@ -501,11 +501,11 @@ namespace C1.Win.C1InputPanel
 				if (A_0 == Keys.Return || A_0 == Keys.Escape)
 					return true;
 			}
-			return base.ProcessKey(A_0);
+			return base.OnProcessKey(A_0);
 		}
 		public override void OnEnter(EventArgs A_0)
 		{
-			base.OnEditorEnter(A_0);
+			base.OnEnter(A_0);
 			textElement.EditBox.Focus();
 		}
 		internal override bool HandleMouseDown(MouseEventArgs A_0)

@@ -25,7 +25,7 @@ namespace C1.Win.C1InputPanel
                 button.UpdateDropDownState(button.DropDownVisible);
             }
 
-            base.OnClick(e);
+            base.OnMouseClick(e);
         }
 
         public override void OnLeave(EventArgs e)

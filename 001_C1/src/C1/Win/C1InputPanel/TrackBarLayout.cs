@@ -359,9 +359,9 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
 		{
-			InputStyle style = ((InputPanelStyleSet)context.f()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColor color;
-			switch (context.e())
+			switch (context.GetStyleName())
 			{
 			case "TrackBarButton":
 				if (!element.IsLockedInHierarchy())
@@ -382,7 +382,7 @@ namespace C1.Win.C1InputPanel
 				}
 				// One branch serves both buttons; the glyph is chosen by comparing element with
 				// minusButton.
-				context.a(style.GlyphSet.GetColored((element == this.minusButton) ? StyleGlyph.MinusButton : StyleGlyph.PlusButton, style.ColorSet[color], context.i()));
+				context.SetImage(style.GlyphSet.GetColored((element == this.minusButton) ? StyleGlyph.MinusButton : StyleGlyph.PlusButton, style.ColorSet[color], context.IsRightToLeft()));
 				return true;
 			case "TrackBarSliderHorizontal":
 			{
@@ -390,18 +390,18 @@ namespace C1.Win.C1InputPanel
 				// top gets height - height/2 - 1 and the bottom height/2: height 6 gives 2 and 3,
 				// and height 7 gives 3 and 3.
 				int paddingW = this.sliderTrack.GetHeight();
-				context.a(new Padding2(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
+				context.SetBorder(new Padding2(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
-				context.a(style.ColorSet.a(color));
+				context.SetForeColor(style.ColorSet.a(color));
 				return true;
 			}
 			case "TrackBarSliderVertical":
 			{
 				// Splits the track's width the same way for the vertical layout.
 				int paddingH = this.sliderTrack.GetWidth();
-				context.a(new Padding2(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
+				context.SetBorder(new Padding2(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
-				context.a(style.ColorSet.a(color));
+				context.SetForeColor(style.ColorSet.a(color));
 				return true;
 			}
 			case "TrackBarThumb":
@@ -423,7 +423,7 @@ namespace C1.Win.C1InputPanel
 				{
 					color = StyleColor.TrackBarGlyph;
 				}
-				context.a(style.ColorSet.a(color));
+				context.SetForeColor(style.ColorSet.a(color));
 				return true;
 			default:
 				return false;
@@ -541,7 +541,7 @@ namespace C1.Win.C1InputPanel
 				}
 				p.OnPaint(graphics);
 			}
-			base.PaintTicks(graphics, clip);
+			base.Paint(graphics, clip);
 			// Ticks are drawn only when 0 < TickFrequency < Maximum - Minimum, and only when the
 			// element is on a panel.
 			if (this.tickFrequency <= 0 || this.tickFrequency >= this.maximum - this.minimum)
@@ -714,7 +714,7 @@ namespace C1.Win.C1InputPanel
 			case Keys.End:
 				break;
 			default:
-				return base.ProcessKey(key);
+				return base.OnProcessKey(key);
 			}
 			return true;
 		}
@@ -724,7 +724,7 @@ namespace C1.Win.C1InputPanel
 			// Marks the thumb layout-requested, which ResolveStyle draws as hot.
 			// ThumbInteraction.OnLeave keeps that state while the owner has focus.
 			this.thumbHandler.RequestLayout(true);
-			base.OnEditorEnter(e);
+			base.OnEnter(e);
 			this.GetInputComponent().y();
 		}
 

@@ -54,7 +54,7 @@ namespace C1.Win.C1InputPanel
         {
             InputStyle inputStyle = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = inputStyle.ColorSet;
-            switch (sm.GetName())
+            switch (sm.GetStyleName())
             {
                 case "OptionElement":
                     if (this.optionElement_.IsLayoutRequested())
@@ -209,7 +209,7 @@ namespace C1.Win.C1InputPanel
                     return;
                 }
             }
-            base.OnClick(e);
+            base.OnMouseClick(e);
         }
 
         protected override void OnStateChanged(Element2.StateFlags flags)
@@ -495,7 +495,7 @@ namespace C1.Win.C1InputPanel
         {
             InputStyle elem = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = elem.ColorSet;
-            switch (sm.GetName())
+            switch (sm.GetStyleName())
             {
                 case "InputPanel":
                     if (this.backBrush_ != null)
@@ -525,7 +525,7 @@ namespace C1.Win.C1InputPanel
                         {
                             arrowGlyph = StyleGlyph.ArrowDown;
                         }
-                        sm.SetImage(elem.GlyphSet.GetColored(arrowGlyph, elem.ColorSet[StyleColor.ScrollBarArrow], sm.GetState()));
+                        sm.SetImage(elem.GlyphSet.GetColored(arrowGlyph, elem.ColorSet[StyleColor.ScrollBarArrow], sm.IsRightToLeft()));
                     }
                     return true;
                 case "HScrollArrow":
@@ -540,7 +540,7 @@ namespace C1.Win.C1InputPanel
                         {
                             arrowGlyph = StyleGlyph.ArrowRight;
                         }
-                        sm.SetImage(elem.GlyphSet.GetColored(arrowGlyph, elem.ColorSet[StyleColor.ScrollBarArrow], sm.GetState()));
+                        sm.SetImage(elem.GlyphSet.GetColored(arrowGlyph, elem.ColorSet[StyleColor.ScrollBarArrow], sm.IsRightToLeft()));
                     }
                     return true;
                 case "VScrollBarButton":
@@ -803,7 +803,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnPaint(Graphics g)
         {
-            base.OnRender(g);
+            base.OnPaint(g);
             ScrollBar verticalScroll = this.VerticalScrollBar();
             this.verticalStartArrow_.SetSize(verticalScroll.StartArrow().GetSize());
             this.verticalEndArrow_.SetSize(verticalScroll.EndArrow().GetSize());

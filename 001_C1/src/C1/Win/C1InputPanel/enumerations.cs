@@ -200,7 +200,8 @@ namespace C1.Win.C1InputPanel {
     public enum InputElementType {
         ContentElement,
         ToolTippedElement,
-        WholeComponent
+        WholeComponent,
+        RootToolTippedElement,
     }
     [System.ComponentModel.Editor("C1.Win.C1InputPanel.Design.ImageAlignmentEditor, C1.Win.C1InputPanel.4.Design, Version=4.0.20152.74", typeof(System.Drawing.Design.UITypeEditor))]
     public enum InputImageAlignment {
@@ -498,6 +499,7 @@ namespace C1.Win.C1InputPanel {
         ScrollBarButtonHot,
         ScrollBarButtonPressed,
         ScrollBarTrack,
+        GroupHeaderAlternate,
     }
     public enum StyleColor {
         None,
@@ -573,6 +575,30 @@ namespace C1.Win.C1InputPanel {
         ScrollBarButtonHotBorder,
         ScrollBarButtonPressedBorder,
         ScrollBarArrow,
+        GlyphNormal,
+        GlyphHot,
+        GlyphPressed,
+        GlyphDisabled,
+        TrackBarTick,
+        TrackBarTickDisabled,
+        ButtonGlyph,
+        ButtonHotGlyph,
+        ButtonPressedGlyph,
+        Arrow,
+        HotArrow,
+        PressedArrow,
+        DisabledArrow,
+        ArrowHot,
+        ArrowPressed,
+        ArrowDisabled,
+        HotDropDownArrow,
+        PressedDropDownArrow,
+        DisabledDropDownArrow,
+        MenuEnabledFore,
+        MenuDisabledFore,
+        ButtonToggledBorder,
+        ButtonToggledBorderDisabled,
+        BoxFocusedBorder,
     }
     public enum StyleConst {
         None,
@@ -628,6 +654,9 @@ namespace C1.Win.C1InputPanel {
         SmallArrowDown,
         SmallArrowUp,
         SubmenuArrow,
+        DropDownArrow,
+        MinusSign,
+        PlusSign,
     }
     internal enum SubMenuArrowState {
         Normal,

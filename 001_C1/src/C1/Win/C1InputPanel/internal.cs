@@ -17,7 +17,11 @@ namespace C1.Win.C1InputPanel {
         Flag5 = 0x10,
         Flag6 = 0x20,
         Flag7 = 0x40,
-        Flag8 = 0x80
+        Flag8 = 0x80,
+        // the same flags under the names the image component uses: no tab stop, no text, no font
+        Location2 = Flag5,
+        Default2 = Flag6,
+        Appearance = Flag7
     }
     internal interface IImageProperties {
         Size IsEnabled();
