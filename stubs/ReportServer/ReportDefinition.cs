@@ -90,7 +90,9 @@ namespace StandIn.ReportServer
         {
             if (string.IsNullOrEmpty(reportPath))
                 return null;
-            string[] parts = reportPath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            // ReportSession separates with Path.AltDirectorySeparatorChar, which Mono makes '\\'
+            // under MONO_IOMAP=all, so both separators are read.
+            string[] parts = reportPath.Split(new[] { '/', '\\' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0 || parts.Any(p => p == "." || p == ".."))
                 return null;
             string folder = System.IO.Path.Combine(new[] { root }.Concat(parts).ToArray());
