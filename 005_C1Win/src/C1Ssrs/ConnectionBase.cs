@@ -352,7 +352,9 @@ namespace C1.Win.C1Ssrs
 		/// <summary>
 		/// Alternative path separator used by report server.
 		/// </summary>
-		public static readonly string AltDirectorySeparator = new string(System.IO.Path.AltDirectorySeparatorChar, 1);
+		// The report server's separator is always '/'; Path.AltDirectorySeparatorChar is the local
+		// file system's, which is '\' under Mono with MONO_IOMAP.
+		public static readonly string AltDirectorySeparator = new string('/', 1);
 
 		/// <summary>
 		/// Combines two alt path strings.

@@ -27,5 +27,12 @@ namespace Tests.ImportServices
                 Assert.Null(session.ReportPath);
             }
         }
+
+        [Fact]
+        public void ReportPathsUseTheServersSeparator()
+        {
+            Assert.Equal("/Samples/Sales", ReportSession.CheckReportPath("Samples/Sales"));
+            Assert.Equal("http://127.0.0.1/ReportServer/ReportExecution2005.asmx", ConnectionBase.Combine("http://127.0.0.1/ReportServer", "/ReportExecution2005.asmx"));
+        }
     }
 }
