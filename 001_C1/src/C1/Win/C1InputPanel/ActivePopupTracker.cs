@@ -326,7 +326,7 @@ namespace C1.Win.C1InputPanel
             // No-op when the owner has no input panel. Otherwise the background colour and the
             // item styles come either from the panel's custom input style or from its default
             // panel style set.
-            C1InputPanel inputPanel = manager.GetCore().InputPanel;
+            C1InputPanel inputPanel = manager.GetInputComponent().InputPanel;
             if (inputPanel == null)
                 return;
 
@@ -559,7 +559,7 @@ namespace C1.Win.C1InputPanel
             // Otherwise any background image is tile-stretched over the client.
             if (HasCustomBorder())
             {
-                InputStyle style = this.GetOwner().Theme;
+                InputStyle style = this.GetOwner().GetInputStyle();
                 e.Graphics.Clear(InputUtil.MakeOpaque(style.ColorSet[StyleColor.DropDownBackground]));
                 System.Drawing.Pen pen = new System.Drawing.Pen(style.ColorSet[StyleColor.DropDownBorder]);
                 e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);

@@ -25,7 +25,7 @@ namespace C1.Win.C1InputPanel
     /// refills. savedText is the rollback point that OnDropDownClosed restores when an edit is
     /// abandoned.
     /// </summary>
-    internal class ComboBoxElement : DropDownBase
+    internal partial class ComboBoxElement : DropDownBase
     {
         // Fields
         private DockPanel dockPanel;
@@ -107,7 +107,7 @@ namespace C1.Win.C1InputPanel
         {
             base.GetColor();
 
-            this.SetTransparent(true);
+            this.SetHitTestEnabled(true);
             this.SetFocusable(true);
             this.SetIsEditable(true);
 
@@ -878,9 +878,9 @@ namespace C1.Win.C1InputPanel
 
         private void ClearError()
         {
-            if (this.HasErrorText())
+            if ((this.GetOverrideText().Length > 0))
             {
-                this.SetErrorText(string.Empty);
+                this.SetOverrideText(string.Empty);
             }
         }
 
@@ -914,13 +914,13 @@ namespace C1.Win.C1InputPanel
                 {
                     if (invalidItemMessage.IndexOf("{0}") >= 0)
                     {
-                        this.SetErrorText(string.Format(CultureInfo.CurrentCulture, invalidItemMessage, text));
+                        this.SetOverrideText(string.Format(CultureInfo.CurrentCulture, invalidItemMessage, text));
                     }
                     else
                     {
-                        this.SetErrorText(invalidItemMessage);
+                        this.SetOverrideText(invalidItemMessage);
                     }
-                    this.SetErrorVisible(true);
+                    this.SetFlag28(true);
                 }
             }
             return valid;
@@ -1002,7 +1002,7 @@ namespace C1.Win.C1InputPanel
                     return;
                 }
                 this.SetNeedsValidation(false);
-                base.OnClosing(e);
+                base.OnValidating(e);
                 if (e.Cancel)
                 {
                     this.SetNeedsValidation(true);
@@ -1261,7 +1261,7 @@ namespace C1.Win.C1InputPanel
             {
                 this.textEntry.GetTextBox().AutoCompleteCustomSource = this.autoCompleteList;
             }
-            this.SetLayoutDirty(true);
+            this.SetDirty(true);
         }
 
         internal void SelectItem(ComboOptionPanel item, bool commit)
@@ -1966,7 +1966,7 @@ namespace C1.Win.C1InputPanel
                 return;
             }
             this.SetFlag3(true);
-            this.RefreshStyles();
+            this.UpdateStyle();
             if (this.IsActivating() || this.DropDownVisible)
             {
                 this.SetFlag4(false);
@@ -2006,7 +2006,7 @@ namespace C1.Win.C1InputPanel
             if (this.IsFlag3())
             {
                 this.SetFlag3(false);
-                this.RefreshStyles();
+                this.UpdateStyle();
                 if (noActiveForm)
                 {
                     this.GetInputComponent().RaiseLostFocus();

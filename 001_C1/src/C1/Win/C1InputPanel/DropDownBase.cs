@@ -266,6 +266,12 @@ namespace C1.Win.C1InputPanel
 			return this.Element;
 		}
 		
+		/// <summary>Whether the popup fades in through its opacity (off: shown at once).</summary>
+		internal bool EnableOpacity { get; set; }
+
+		/// <summary>Whether the popup is a top-level window of its own (else a child window).</summary>
+		internal bool NonClientPopup { get; set; } = true;
+
 		internal virtual bool IsEmpty()
 		{
 				return this.Items.GetItems().Count == 0;

@@ -1722,7 +1722,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorMouseDown(object sender, MouseEventArgs e)
         {
-            this.a(e, this.GetTextBox());
+            this.MouseDownHandler(e, this.GetTextBox());
             this.ai(false);
             if (e.Button == MouseButtons.Left)
             {
@@ -1752,7 +1752,7 @@ namespace C1.Win.C1InputPanel
 
         void OnEditorMouseMove(object sender, MouseEventArgs e)
         {
-            this.b(e, this.GetTextBox());
+            this.MouseMoveHandler(e, this.GetTextBox());
         }
 
         /// <summary>
@@ -1762,7 +1762,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorMouseUp(object sender, MouseEventArgs e)
         {
-            this.c(e, this.GetTextBox());
+            this.MouseUpHandler(e, this.GetTextBox());
             if (this.b6() && e.Button == MouseButtons.Left)
             {
                 this.l(false);

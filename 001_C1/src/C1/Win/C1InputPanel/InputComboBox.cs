@@ -63,7 +63,7 @@ namespace C1.Win.C1InputPanel
    	  
       internal override Overlay.Framework.ItemList GetElements()
    	  {
-   	  	return this.XInputComboBox.a4().a();
+   	  	return this.XInputComboBox.GetDropDownHost().GetItems();
    	  }
    	  
    	  internal override NewItemType[] GetEditorNewTypes()
@@ -398,14 +398,14 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return base.XInputElement.bg();
+		  return this.XInputComboBox.IsFormattingEnabled();
 		}
 
 		set
 		{
-		  if (base.XInputElement.bg() != value)
+		  if (this.XInputComboBox.IsFormattingEnabled() != value)
 		  {
-		    base.XInputElement.t( value );
+		    this.XInputComboBox.SetFormattingEnabled( value );
 		    this.SyncItemsWithList();
 		    this.NotifyFormattingEnabledChanged();
 		  }
@@ -427,14 +427,14 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return base.XInputElement.cg();
+		  return this.XInputComboBox.IsUpdateListPosition();
 		}
 
 		set
 		{
-		  if (base.XInputElement.cg() != value)
+		  if (this.XInputComboBox.IsUpdateListPosition() != value)
 		  {
-            base.XInputElement.u( value );
+            this.XInputComboBox.SetUpdateListPosition( value );
 		    this.SyncListPosition();
 		  }
 		}
@@ -752,14 +752,14 @@ namespace C1.Win.C1InputPanel
                 }
 
                 var cb = this.XInputComboBox;
-                cb.ac(true);
+                cb.SetListChanged(true);
 
-                this.XInputComboBox.q( false );
-		    	this.XInputComboBox.a( (ComboOptionPanel) null, false );
+                this.XInputComboBox.RefreshLayout( false );
+		    	this.XInputComboBox.HighlightItem( (ComboOptionPanel) null, false );
                 
                 if (!this.UpdateListPosition)
                 {
-                    cb.b( (ComboOptionPanel) null );
+                    cb.SetSelectedItem( (ComboOptionPanel) null );
                 }
                 else if (selected >= 0 || !this.HasActiveBinding)
                 {
@@ -772,7 +772,7 @@ namespace C1.Win.C1InputPanel
 
 	  internal void RebuildItemsFromList()
 	  {
-		if( this.XInputComboBox.b9() && this.HasDataManager )
+		if( this.XInputComboBox.IsListChanged() && this.HasDataManager )
 		{
 			this.items.Clear();
 			IList list = this.dataManager.List;
@@ -780,8 +780,8 @@ namespace C1.Win.C1InputPanel
 			{
 				this.items.Add( new InputOption( GetItemText( list[i] ) ) );
 			}
-			this.XInputComboBox.ac( false );
-			this.XInputComboBox.s();
+			this.XInputComboBox.SetListChanged( false );
+			this.XInputComboBox.RebuildItems();
    		    if( this.valueProperty != null )
    		    {
    		    	if( lastSelectedValue is System.DBNull )
@@ -837,7 +837,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-            if (!this.XInputComboBox.br())
+            if (!this.XInputComboBox.IsEditable())
 			{
                 return InputComboBoxStyle.DropDownList;
 			}
@@ -845,7 +845,7 @@ namespace C1.Win.C1InputPanel
 		}
 		set
 		{
-            this.XInputComboBox.b(value != InputComboBoxStyle.DropDownList);
+            this.XInputComboBox.ApplyEditableLayout(value != InputComboBoxStyle.DropDownList);
 		}
 	  }
 	  
@@ -856,11 +856,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.y();
+		  return this.XInputComboBox.GetAutoCompleteMode();
 		}
 		set
 		{
-		  this.XInputComboBox.a( value );
+		  this.XInputComboBox.SetAutoCompleteMode( value );
 		}
 	  }
 
@@ -883,7 +883,7 @@ namespace C1.Win.C1InputPanel
 		{
 		  if( this.HasDataManager )
 		  {
-		    this.XInputComboBox.e(false);
+		    this.XInputComboBox.RefreshLayout(false);
 		  }
 		  return this.items;
 		}
@@ -915,7 +915,7 @@ namespace C1.Win.C1InputPanel
 		  }
 		  else
 		  {
-		    text = this.XInputComboBox.ak();
+		    text = this.XInputComboBox.GetText();
 		  }
 		  return text;
 		}
@@ -925,7 +925,7 @@ namespace C1.Win.C1InputPanel
 		  {
 		    value = string.Empty;
 		  }
-		  this.XInputComboBox.b( value );
+		  this.XInputComboBox.SetText( value );
 		}
 	  }
 
@@ -943,7 +943,7 @@ namespace C1.Win.C1InputPanel
 		{
 		  if (this.AutoEllipsis != value)
 		  {
-      	    this.XInputComboBox.s( value );
+      	    this.XInputComboBox.SetFlag2( value );
       	    C1InputPanel panel = this.InputPanel;
       	    if (panel != null)
       	    {
@@ -967,11 +967,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.ac().MaxLength;
+		  return this.XInputComboBox.GetTextBox().MaxLength;
 		}
 		set
 		{
-		  this.XInputComboBox.ac().MaxLength = value;
+		  this.XInputComboBox.GetTextBox().MaxLength = value;
 		}
 	  }
 
@@ -983,11 +983,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.al();
+		  return this.XInputComboBox.GetTextAlignment();
 		}
 		set
 		{
-		  this.XInputComboBox.a( value );
+		  this.XInputComboBox.SetTextAlignment( value );
 		}
 	  }
 
@@ -999,11 +999,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.ay();
+		  return this.XInputComboBox.GetTextBoxValue();
 		}
 		set
 		{
-		  this.XInputComboBox.c( value );
+		  this.XInputComboBox.SetTextBoxValue( value );
 		}
 	  }
 	  
@@ -1022,7 +1022,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.r();
+		  return this.XInputComboBox.GetPageSize();
 		}
 		set
 		{
@@ -1034,7 +1034,7 @@ namespace C1.Win.C1InputPanel
 		  {
 		     InputUtil.ConstraintLE( value, 100, "MaxDropDownItems" );
 		  }
-		  this.XInputComboBox.c( value );
+		  this.XInputComboBox.SetPageSize( value );
 		}
 	  }
 	  
@@ -1054,11 +1054,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		   return this.XInputComboBox.bq();
+		   return this.XInputComboBox.IsResizable();
 		}
 		set
 		{
-		   this.XInputComboBox.ao( value );
+		   this.XInputComboBox.SetResizable( value );
 		}
 	  }
 
@@ -1069,7 +1069,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.ag();
+		  return this.XInputComboBox.GetInvalidItemMessage();
 		}
 		set
 		{
@@ -1077,7 +1077,7 @@ namespace C1.Win.C1InputPanel
 		  {
 		    value = string.Empty;
 		  }
-		  this.XInputComboBox.d( value );
+		  this.XInputComboBox.SetInvalidItemMessage( value );
 		}
 	  }
 
@@ -1104,13 +1104,13 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		   return this.XInputElement.b3();
+		   return this.XInputElement.IsReadOnly();
 		}
 		set
 		{
-		   if( this.XInputElement.b3() != value )
+		   if( this.XInputElement.IsReadOnly() != value )
 		   {
-		   	   this.XInputElement.w( value );
+		   	   this.XInputElement.SetReadOnly( value );
 		       this.UpdateReadOnly();
 		   }
 		}
@@ -1118,7 +1118,7 @@ namespace C1.Win.C1InputPanel
 	  
 	  internal override void UpdateReadOnly()
 	  {
-		  this.XInputComboBox.c( this.IsReadOnly );
+		  this.XInputComboBox.SetTextBoxEnabled( this.IsReadOnly );
 	  }
 
 	  /// <summary>
@@ -1139,7 +1139,7 @@ namespace C1.Win.C1InputPanel
 		  {
 		  	return this.selectingIndex;
 		  }
-		  return this.XInputComboBox.ad();
+		  return this.XInputComboBox.GetSelectedIndex();
 		}
 		
 		set
@@ -1150,21 +1150,21 @@ namespace C1.Win.C1InputPanel
 		  	  {
 		  	  	selectingIndex = value;
 		  	  	
-				this.XInputComboBox.e( false );
+				this.XInputComboBox.RefreshLayout( false );
 				if( value < 0 || value >= items.Count )
 				{
 					if( value != -1 )
 					{
 						throw new IndexOutOfRangeException( "The value of the SelectedIndex property is out of range." );
 					}
-				    this.XInputComboBox.b( (ComboOptionPanel) null, true );
+				    this.XInputComboBox.SelectItem( (ComboOptionPanel) null, true );
 				}
 				else
 				{
 					InputOption option = items[ value ] as InputOption;
 					if( option != null )
 					{
-						this.XInputComboBox.b( option.XInputOption, true );
+						this.XInputComboBox.SelectItem( option.XInputOption, true );
 					}
 				}
 		  	  }
@@ -1191,7 +1191,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		   ComboOptionPanel x = this.XInputComboBox.w();
+		   ComboOptionPanel x = this.XInputComboBox.GetSelectedItem();
 		   if( x != null )
 		   {
 		     return (InputOption) x.GetInputComponent();
@@ -1201,14 +1201,14 @@ namespace C1.Win.C1InputPanel
 
 		set
 		{
-		  this.XInputComboBox.e( false );
+		  this.XInputComboBox.RefreshLayout( false );
 		  if( value == null )
 		  {
-		    this.XInputComboBox.b( (ComboOptionPanel) null, true );
+		    this.XInputComboBox.SelectItem( (ComboOptionPanel) null, true );
 		  }
 		  else if( items.IndexOf( value ) >= 0 )
 		  {
-		    this.XInputComboBox.b( value.XInputOption, true );
+		    this.XInputComboBox.SelectItem( value.XInputOption, true );
 		  }
 		}
 	  }
@@ -1219,17 +1219,17 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.z();
+		  return this.XInputComboBox.GetHighlightedIndex();
 		}
 
 		set
 		{
-		  this.XInputComboBox.e( false );
+		  this.XInputComboBox.RefreshLayout( false );
 		  if( value < 0 || value >= items.Count )
 		  {
 		    if( value == -1 )
 		    {
-		      this.XInputComboBox.a( (ComboOptionPanel) null );
+		      this.XInputComboBox.SetHighlightedItem( (ComboOptionPanel) null );
 		      return;
 		    }
 		    throw new IndexOutOfRangeException( "The value of the HighlightedIndex property is out of range." );
@@ -1237,7 +1237,7 @@ namespace C1.Win.C1InputPanel
 		  InputOption option = items[ value ] as InputOption;
 		  if( option != null )
 		  {
-		    this.XInputComboBox.a( option.XInputOption );
+		    this.XInputComboBox.SetHighlightedItem( option.XInputOption );
 		  }
 		}
 	  }
@@ -1248,7 +1248,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  ComboOptionPanel x = this.XInputComboBox.a0();
+		  ComboOptionPanel x = this.XInputComboBox.GetHighlightedItem();
 		  if( x != null )
 		  {
 		    return (InputOption) x.GetInputComponent();
@@ -1258,14 +1258,14 @@ namespace C1.Win.C1InputPanel
 
 		set
 		{
-		  this.XInputComboBox.e( false );
+		  this.XInputComboBox.RefreshLayout( false );
 		  if( value == null )
 		  {
-		    this.XInputComboBox.a( (ComboOptionPanel) null );
+		    this.XInputComboBox.SetHighlightedItem( (ComboOptionPanel) null );
 		  }
 		  else if( this.items.IndexOf( value ) >= 0 )
 		  {
-		    this.XInputComboBox.a( value.XInputOption );
+		    this.XInputComboBox.SetHighlightedItem( value.XInputOption );
 		  }
 		}
 	  }
@@ -1285,11 +1285,11 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.ac().ContextMenu;
+		  return this.XInputComboBox.GetTextBox().ContextMenu;
 		}
 		set
 		{
-		  this.XInputComboBox.ac().ContextMenu = value;
+		  this.XInputComboBox.GetTextBox().ContextMenu = value;
 		}
 	  }
 
@@ -1303,7 +1303,7 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.ac();
+		  return this.XInputComboBox.GetTextBox();
 		}
 	  }
 
@@ -1763,7 +1763,7 @@ namespace C1.Win.C1InputPanel
 		  obj2 = item;
 		}
 
-		if ( this.XInputElement.bg() )
+		if ( this.XInputComboBox.IsFormattingEnabled() )
 		{
 		  ListControlConvertEventArgs e = new ListControlConvertEventArgs( obj2, typeof(string), item );
 		  this.RaiseFormat( e );

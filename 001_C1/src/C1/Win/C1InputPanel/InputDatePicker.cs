@@ -262,12 +262,12 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue(false)]
 		public bool ReadOnly
 		{
-			get { return this.XInputElement.ReadOnly; }
+			get { return this.XInputElement.IsReadOnly(); }
 			set
 			{
-				if (this.XInputElement.ReadOnly != value)
+				if (this.XInputElement.IsReadOnly() != value)
 				{
-					this.XInputElement.ReadOnly = value;
+					this.XInputElement.SetReadOnly(value);
 					UpdateReadOnly();
 				}
 			}

@@ -25,9 +25,9 @@ namespace C1.Win.C1InputPanel
             set
             {
                 InputElement element = XInputElement;
-                System.Windows.Forms.Control parentControl = element.GetParentControl();
+                System.Windows.Forms.Control parentControl = element.GetHostControl();
 
-                if (!value || (element.IsAttached() && parentControl != null && parentControl.Visible && InputPanel != null))
+                if (!value || (element.GetHostControl() != null && parentControl != null && parentControl.Visible && InputPanel != null))
                 {
                     XInputDropDown.DropDownVisible = value;
                 }

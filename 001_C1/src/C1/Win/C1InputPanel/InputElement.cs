@@ -8,7 +8,7 @@ using Overlay.Framework;
 namespace C1.Win.C1InputPanel
 {
 	// base class for input panel stuff
-	internal abstract class InputElement : StackPanel, ITitled
+	internal abstract partial class InputElement : StackPanel, ITitled
 	{
 		#region Fields
 

@@ -225,13 +225,13 @@ namespace C1.Win.C1InputPanel
 		DefaultValue(false)]
 		public bool ReadOnly
 		{
-			get { return this.XInputElement.GetReadOnly(); }
+			get { return this.XInputElement.IsReadOnly(); }
 			set
 			{
-				if (this.XInputElement.GetReadOnly() == value)
+				if (this.XInputElement.IsReadOnly() == value)
 					return;
 
-				this.XInputElement.SetReadOnlyValue(value);
+				this.XInputElement.SetReadOnly(value);
 				this.UpdateReadOnly();
 			}
 		}

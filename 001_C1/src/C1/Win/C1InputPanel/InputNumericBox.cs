@@ -735,13 +735,13 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputElement.ReadOnly;
+				return this.XInputElement.IsReadOnly();
 			}
 			set
 			{
-                if (this.XInputElement.ReadOnly != value)
+                if (this.XInputElement.IsReadOnly() != value)
 				{
-					this.XInputElement.ReadOnly = value;
+					this.XInputElement.SetReadOnly(value);
 					this.UpdateReadOnly();
 				}
 			}

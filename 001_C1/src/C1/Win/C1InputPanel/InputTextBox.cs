@@ -131,11 +131,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return this.XInputElement.GetReadOnly();
+                return this.XInputElement.IsReadOnly();
             }
             set
             {
-                if (this.XInputElement.GetReadOnly() != value)
+                if (this.XInputElement.IsReadOnly() != value)
                 {
                     this.XInputElement.SetReadOnly(value);
                     this.UpdateReadOnly();

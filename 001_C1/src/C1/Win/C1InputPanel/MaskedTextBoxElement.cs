@@ -489,17 +489,17 @@ namespace C1.Win.C1InputPanel
 
 		private void OnTextBoxMouseDown(object sender, MouseEventArgs e)
 		{
-			InvokeMouseDown(e, GetMaskedTextBox());
+			MouseDownHandler(e, GetMaskedTextBox());
 		}
 
 		private void OnTextBoxMouseMove(object sender, MouseEventArgs e)
 		{
-			InvokeMouseMove(e, GetMaskedTextBox());
+			MouseMoveHandler(e, GetMaskedTextBox());
 		}
 
 		private void OnTextBoxMouseUp(object sender, MouseEventArgs e)
 		{
-			InvokeMouseUp(e, GetMaskedTextBox());
+			MouseUpHandler(e, GetMaskedTextBox());
 			if (e.Button == MouseButtons.Left && IsFlag4())
 			{
 				_box.TextBox.SelectAll();

@@ -483,7 +483,7 @@ namespace C1.Win.C1InputPanel
         public override void OnEnter(EventArgs e)
         {
             SetHighlight(true);
-            base.OnEditorEnter(e);
+            base.OnEnter(e);
             if (DropDown == null || !DropDown.v())
             {
                 GetInputComponent().RaiseGotFocus();

@@ -112,7 +112,7 @@ namespace C1.Win.C1InputPanel
 
         protected override Image GetBackgroundImage()
         {
-            return this.GetOwner().GetCore().InputPanel.XInputPanel.PanelStyleSet.BackgroundImage;
+            return this.GetOwner().GetInputComponent().InputPanel.XInputPanel.PanelStyleSet.BackgroundImage;
         }
 
         internal override XView CreateView()
@@ -142,7 +142,7 @@ namespace C1.Win.C1InputPanel
             int dropDownHeight = _comboBox.GetDropDownHeight();
             scroll.SetHeight(dropDownHeight);
 
-            int sizingGripHeight = _comboBox.ResizableList ? _scrollHost.GetGripPanel().GetHeight() : 0;
+            int sizingGripHeight = _comboBox.IsResizable() ? _scrollHost.GetGripPanel().GetHeight() : 0;
             int contentHeight = _comboBox.GetContentHeight();
             _scrollHost.SetScrollOffset(sizingGripHeight + Math.Min(contentHeight, 40));
 
@@ -188,7 +188,7 @@ namespace C1.Win.C1InputPanel
             // A vertical bar is forced when the visible list area (height minus grip and border)
             // is shorter than the content, or when the list is resizable. The bar's width is then
             // added to the popup.
-            if (((height - sizingGripHeight - 4) < contentHeight) || _comboBox.ResizableList)
+            if (((height - sizingGripHeight - 4) < contentHeight) || _comboBox.IsResizable())
             {
                 scroll.SetForceScrollBars(true);
                 prefWidth += scroll.VerticalScrollBar.GetWidth();
@@ -266,7 +266,7 @@ namespace C1.Win.C1InputPanel
             // typed-character handling runs only if the key is still unhandled.
             if (this.IsChildWindow() && !e.Handled)
             {
-                _comboBox.GetCore().HandleKeyDown(e);
+                _comboBox.OnKeyDown(e);
                 if (!e.Handled)
                 {
                     _comboBox.HandleNavigationKey(e);
@@ -280,7 +280,7 @@ namespace C1.Win.C1InputPanel
 
             if (this.IsChildWindow() && !e.Handled)
             {
-                _comboBox.GetCore().HandleKeyUp(e);
+                _comboBox.OnKeyUp(e);
             }
         }
 
@@ -292,7 +292,7 @@ namespace C1.Win.C1InputPanel
             // they are in child-window mode.
             if (this.IsChildWindow() && !e.Handled)
             {
-                _comboBox.GetCore().HandleKeyPress(e);
+                _comboBox.OnKeyPress2(e);
                 if (!e.Handled)
                 {
                     _comboBox.HandleTypedCharacter(e);

@@ -1345,8 +1345,8 @@ namespace C1.Win.C1InputPanel
 
 		private void ClearErrorText()
 		{
-			if (HasErrorText())
-				SetErrorText(string.Empty);
+			if ((GetOverrideText().Length > 0))
+				SetOverrideText(string.Empty);
 		}
 
 		private bool ValidatePosition()
@@ -1363,8 +1363,8 @@ namespace C1.Win.C1InputPanel
 				{
 					CultureInfo ci = CultureInfo.CurrentCulture;
 					string s = _positionFormat;
-					SetErrorText(string.Format(ci, s, _positionInputBox.EditText()));
-					SetErrorStyle(true);
+					SetOverrideText(string.Format(ci, s, _positionInputBox.EditText()));
+					SetFlag28(true);
 					result = false;
 				}
 			}
@@ -1563,17 +1563,17 @@ namespace C1.Win.C1InputPanel
 
 		private void PositionInputBox_MouseDown(object sender, MouseEventArgs e)
 		{
-			OnEditorMouseDown(e, PositionTextBox);
+			MouseDownHandler(e, PositionTextBox);
 		}
 
 		private void PositionInputBox_MouseMove(object sender, MouseEventArgs e)
 		{
-			OnEditorMouseMove(e, PositionTextBox);
+			MouseMoveHandler(e, PositionTextBox);
 		}
 
 		private void PositionInputBox_MouseUp(object sender, MouseEventArgs e)
 		{
-			OnEditorMouseUp(e, PositionTextBox);
+			MouseUpHandler(e, PositionTextBox);
 			if (e.Button == MouseButtons.Left && IsFlag4())
 				_positionInputBox.EditBox.SelectAll();
 			SetWasMouseDownPosition(false);

@@ -111,7 +111,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void NotifyScreen()
         {
-            if (!this.OwnerComboBox.IsUpdating())
+            if (!this.OwnerComboBox.IsUpdatingText())
             {
                 base.NotifyScreen();
             }
@@ -204,7 +204,7 @@ namespace C1.Win.C1InputPanel
             ComboBoxElement comboBox = this.owner_.OwnerComboBox;
             if (comboBox != null)
             {
-                if ((DateTime.UtcNow.Ticks - comboBox.GetLastDropDownTicks()) < 1500000L)
+                if ((DateTime.UtcNow.Ticks - comboBox.GetActivityTicks()) < 1500000L)
                 {
                     return;
                 }
