@@ -41,6 +41,8 @@ namespace C1.Win.C1Command
             foreach (C1CommandLink link in links)
             {
                 C1Command command = link.Command;
+                if (command == null)
+                    continue;
                 ToolStripButton button = new ToolStripButton(command.Text);
                 button.Tag = command;
                 if (CommandHolder != null && CommandHolder.ImageList != null
@@ -74,6 +76,12 @@ namespace C1.Win.C1Command
                 button.Checked = command.Pressed;
                 button.Text = command.Text;
             }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            RebuildButtons();
         }
 
         protected override void OnVisibleChanged(EventArgs e)

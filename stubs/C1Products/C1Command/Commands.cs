@@ -62,8 +62,26 @@ namespace C1.Win.C1Command
 
     public class C1CommandLink : Component
     {
-        public C1Command Command { get; set; }
-        public int SortOrder { get; set; }
+        private C1Command _command;
+        private int _sortOrder;
+        internal event EventHandler Changed;
+
+        public C1Command Command
+        {
+            get { return _command; }
+            set { _command = value; OnChanged(); }
+        }
+
+        public int SortOrder
+        {
+            get { return _sortOrder; }
+            set { _sortOrder = value; OnChanged(); }
+        }
+
+        private void OnChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
     }
 
     public class C1CommandLinks : List<C1CommandLink>
@@ -73,12 +91,18 @@ namespace C1.Win.C1Command
         public new void Add(C1CommandLink link)
         {
             base.Add(link);
-            if (Changed != null) Changed(this, EventArgs.Empty);
+            link.Changed += LinkChanged;
+            LinkChanged(link, EventArgs.Empty);
         }
 
         public new void AddRange(IEnumerable<C1CommandLink> links)
         {
-            base.AddRange(links);
+            foreach (C1CommandLink link in links)
+                Add(link);
+        }
+
+        private void LinkChanged(object sender, EventArgs e)
+        {
             if (Changed != null) Changed(this, EventArgs.Empty);
         }
     }

@@ -187,8 +187,11 @@ namespace C1.Win.C1Input
         }
     }
 
-    public class C1ComboBox : ComboBox, IC1ThemeControl
+    public class C1ComboBox : ComboBox, ISupportInitialize, IC1ThemeControl
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public bool AutoOpen { get; set; }
         public int GapHeight { get; set; }
         public Padding ImagePadding { get; set; }
