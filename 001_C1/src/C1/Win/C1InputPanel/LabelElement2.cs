@@ -275,7 +275,7 @@ namespace C1.Win.C1InputPanel
 							// the text is found too big.
 							if (!hasTip)
 							{
-								_owner.ToolTip = InputUtil.StringToToolTip(text);
+								_owner.SetDefaultText(InputUtil.StringToToolTip(text));
 								hasTip = true;
 							}
 							textLen--;
@@ -307,7 +307,7 @@ namespace C1.Win.C1InputPanel
 
 					// Clearing here removes a tooltip left over from an earlier paint in which the
 					// text was cut.
-					if (!hasTip) _owner.ToolTip = string.Empty;
+					if (!hasTip) _owner.SetDefaultText(string.Empty);
 					style.Paint(graphics, this, text, clipRect);
 
 			}

@@ -188,7 +188,7 @@ namespace C1.Win.C1InputPanel
                         img.Image = InputUtil.ReadImage(childNode, "image");
                         if (img.Key.Length > 0 && img.Image != null)
                         {
-                            Images.Add(img);
+                            Images.Add(img.Key, img.Image);
                         }
                     }
                 }
