@@ -338,7 +338,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                CoreStyleContext style = inputPanel.XInputPanel.PanelStyleSet;
+                CoreStyleContext style = inputPanel.XInputPanel.GetDefaultStyleSet();
                 this.BackColor = style.BackColor;
                 popupStyleSet.ApplyStyle(style);
             }
@@ -590,7 +590,7 @@ namespace C1.Win.C1InputPanel
             // The anchor control is cast to XView and used without a null check, so popups must be
             // anchored to an XView.
             XView view = GetAnchorControl() as XView;
-            Rectangle r = view.ElementToClient(manager.GetElement());
+            Rectangle r = view.GetElementBounds(manager.GetElement());
             r = view.RectangleToScreen(r);
 
             int nx = 0, ny = 0, nwidth = 0, nheight = 0;
@@ -630,7 +630,7 @@ namespace C1.Win.C1InputPanel
             SetRepositioning(false);
             // Refreshing and NotifyOpened happen only after the repositioning flag is cleared, so
             // size changes they trigger are handled normally.
-            GetContentView().RefreshView();
+            GetContentView().Invalidate();
             NotifyOpened();
         }
 

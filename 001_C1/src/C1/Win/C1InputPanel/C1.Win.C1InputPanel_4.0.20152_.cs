@@ -1066,7 +1066,7 @@ namespace C1.Win.C1InputPanel {
 
         public string GetToolTip(Control control) {
             if (ReferenceEquals(control, this))
-                return _xInputPanel.GetCaption();
+                return ((ITitled)_xInputPanel).IsEnabled();
             return (ToolTip.GetToolTip(control));
         }
 
@@ -1294,7 +1294,7 @@ namespace C1.Win.C1InputPanel {
                 if (inputPanel != null) {
                     InputElement element = inputComponent.XInputElement;
                     if (element.IsEffectivelyVisible() && ReferenceEquals(element.GetHostControl(), inputPanel))
-                        r = inputPanel.GetBoundsRelativeToClientArea(element);
+                        r = inputPanel.GetElementBounds(element);
                 }
             }
             return (r);
@@ -1324,7 +1324,7 @@ namespace C1.Win.C1InputPanel {
                             element = ((InputElement)element).GetElement();
                         else if (elementType == InputElementType.ToolTippedElement)
                             element = ((InputElement)element).CheckElement();
-                        r = inputPanel.GetBoundsRelativeToClientArea(element);
+                        r = inputPanel.GetElementBounds(element);
                     }
                 }
             }

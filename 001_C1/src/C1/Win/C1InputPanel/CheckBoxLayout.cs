@@ -116,7 +116,7 @@ namespace C1.Win.C1InputPanel
 				C1InputPanel panel = this.owner.GetInputComponent().InputPanel;
 				if (panel != null)
 				{
-					return panel.XInputPanel.GetStyleContext().GetCheckBoxImage(state);
+					return panel.XInputPanel.GetDefaultStyleSet().GetCheckBoxImage(state);
 				}
 				return null;
 			}
@@ -378,7 +378,7 @@ namespace C1.Win.C1InputPanel
 			}
 			else
 			{
-				CoreStyleContext context = panel.XInputPanel.GetStyleContext();
+				CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
 				foreColor = context.GetStyle(CoreStyles.OuterText).BackColor;
 				backColor = context.GetStyle(CoreStyles.InputPanel).FillColor;
 			}

@@ -796,7 +796,7 @@ namespace C1.Win.C1InputPanel
                 C1InputPanel panel = this.GetInputComponent().InputPanel;
                 if (panel != null && elementStyle != null && textStyle != null)
                 {
-                    CoreStyleContext context = panel.XInputPanel.GetStyleContext();
+                    CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
                     BoxStyle textArea = context.GetComboBoxStyle(ComboBoxStyles.TextArea);
                     if (this.dockPanel.IsLayoutRequested() || this.IsFlag3())
                     {
@@ -944,7 +944,7 @@ namespace C1.Win.C1InputPanel
                 savedText = this.GetTextBox().Text;
                 if (raiseCommitted)
                 {
-                    this.GetInputComponent().RaiseValueCommitted();
+                    this.GetInputComponent().RaiseChangeCommitted();
                 }
             }
             this.ResetTypedPrefix();
@@ -977,7 +977,7 @@ namespace C1.Win.C1InputPanel
                 }
                 this.SetModified(false);
                 this.SetValueSynced(true);
-                this.GetInputComponent().CancelEdit();
+                this.GetInputComponent().RaiseChangeCanceled();
                 this.textEntry.SelectAllText();
                 if (this.NeedsValidation())
                 {

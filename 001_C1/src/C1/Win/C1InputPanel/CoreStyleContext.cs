@@ -138,6 +138,15 @@ namespace C1.Win.C1InputPanel
 		internal Brush GetHorizontalThumbBrush() { return new SolidBrush(_buttonColor); }
 		internal Brush GetHorizontalThumbHotBrush() { return new SolidBrush(_buttonHotColor); }
 
+		/// <summary>The background image of drop-down popups.</summary>
+		internal Image BackgroundImage
+		{
+			get { return _images.GetComboBoxPopupBackgroundImage(); }
+		}
+
+		internal Image GetCheckBoxImage(int state) { return _images.GetCheckBoxImage(state); }
+		internal Image GetRadioButtonImage(int state) { return _images.GetRadioButtonImage(state); }
+
 		// group headers
 		internal Image GetExpandImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Plus); }
 		internal Image GetCollapseImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Minus); }

@@ -343,7 +343,7 @@ namespace C1.Win.C1InputPanel
 		private void CopyToolTipSettings()
 		{
 			XView view = this.GetHostControl() as XView;
-			XView popupView = this.dropDown.GetView();
+			XView popupView = this.dropDown.GetContentView();
 			if ((view != null) && view.ShowToolTips)
 			{
 				popupView.ShowToolTips = true;

@@ -567,7 +567,7 @@ namespace C1.Win.C1InputPanel
                 C1InputPanel control = this.GetInputComponent().InputPanel;
                 if (((control != null) && (dropDownStyle != null)) && (editorStyle != null))
                 {
-                    CoreStyleContext temp = control.XInputPanel.q();
+                    CoreStyleContext temp = control.XInputPanel.GetDefaultStyleSet();
                     BoxStyle textArea = temp.GetStyle(ComboBoxStyles.TextArea);
                     if ((_rootPanel.IsLayoutRequested() || this.IsFlag3()) || this.DropDownVisible)
                     {
@@ -698,7 +698,7 @@ namespace C1.Win.C1InputPanel
             base.OnActivated(e);
             if ((this.DropDown == null) || (this.DropDown.IsFocusSaved() == false))
             {
-                this.GetInputComponent().y();
+                this.GetInputComponent().RaiseGotFocus();
             }
             _editor.j().Focus();
         }
@@ -706,7 +706,7 @@ namespace C1.Win.C1InputPanel
         {
             if ((this.DropDown == null) || (this.DropDown.IsFocusSaved() == false))
             {
-                this.GetInputComponent().v();
+                this.GetInputComponent().RaiseLostFocus();
             }
         }
         #endregion
@@ -1132,7 +1132,7 @@ namespace C1.Win.C1InputPanel
         {
             this.ah(false);
             CancelEventArgs e = new CancelEventArgs(false);
-            this.GetInputComponent().b(e);
+            this.GetInputComponent().RaiseValidating(e);
             if (e.Cancel)
             {
                 this.ah(true);
@@ -1143,7 +1143,7 @@ namespace C1.Win.C1InputPanel
                 this.ApplyValue();
                 this.GetTextBox().SelectAll();
             }
-            this.GetInputComponent().f(EventArgs.Empty);
+            this.GetInputComponent().RaiseValidated(EventArgs.Empty);
         }
 
         /// <summary>
@@ -1157,7 +1157,7 @@ namespace C1.Win.C1InputPanel
             _currentDate = _monthDay.ToDateTime2();
             _monthDay.isDirty = false;
             this.UpdateText(PanelPartKind.Part3);
-            this.GetInputComponent().ab();
+            this.GetInputComponent().RaiseChangeCommitted();
         }
 
         /// <summary>
@@ -1167,7 +1167,7 @@ namespace C1.Win.C1InputPanel
         void RestoreValue()
         {
             this.UpdateFromDate();
-            this.GetInputComponent().w();
+            this.GetInputComponent().RaiseChangeCanceled();
             this.GetTextBox().SelectAll();
         }
 
@@ -1380,12 +1380,12 @@ namespace C1.Win.C1InputPanel
 
         void OnEditorDoubleClick(object sender, EventArgs e)
         {
-            this.GetInputComponent().b(true);
+            this.GetInputComponent().RaiseDoubleClick(true);
         }
 
         void OnEditorClick(object sender, EventArgs e)
         {
-            this.GetInputComponent().a(true);
+            this.GetInputComponent().RaiseClick(true);
         }
 
         /// <summary>
@@ -1454,7 +1454,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
-            this.GetInputComponent().a(e);
+            this.GetInputComponent().RaiseKeyDown(e);
             if (!e.Handled)
             {
                 Keys keyData = e.KeyData;
@@ -1574,7 +1574,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void OnEditorKeyPress(object sender, KeyPressEventArgs e)
         {
-            this.GetInputComponent().a(e);
+            this.GetInputComponent().RaiseKeyPress(e);
             if (!e.Handled)
             {
                 int keyCode = e.KeyChar;
@@ -1656,7 +1656,7 @@ namespace C1.Win.C1InputPanel
         }
         void OnEditorKeyUp(object sender, KeyEventArgs e)
         {
-            this.GetInputComponent().b(e);
+            this.GetInputComponent().RaiseKeyUp(e);
         }
         /// <summary>
         /// Returns early when IsFlag1 is set, when the drop-down holds saved focus, or when

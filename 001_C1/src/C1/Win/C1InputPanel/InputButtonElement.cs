@@ -544,7 +544,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!this.IsFlag5())
 			{
-				Rectangle bounds = A_1.d(this.innerElement);
+				Rectangle bounds = A_1.GetElementBounds(this.innerElement);
 				bounds.Inflate(-2, -2);
 
 				ControlPaint.DrawFocusRectangle(A_0, bounds, Color.Black, Color.White);

@@ -2325,7 +2325,7 @@ namespace C1.Win.C1InputPanel
       {
         string text = ErrorText.Length > 0 ? ErrorText : ToolTipText;
         _inputPanel.ToolTip.SetToolTip(ContainedControl, text);
-        _inputPanel.RefreshErrors();
+        _inputPanel.Invalidate();
       }
     }
 

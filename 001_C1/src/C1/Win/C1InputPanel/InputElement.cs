@@ -260,7 +260,7 @@ namespace C1.Win.C1InputPanel
 				{
 					// get mouse coordinates
 					Point local = xview.PointToClient(Control.MousePosition);
-					if (!xview.d(element).Contains(local))
+					if (!xview.GetElementBounds(element).Contains(local))
 						name = string.Empty;
 				}
 			}
@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!InDesignMode())
 				return base.HitTest(pt);
-			Rectangle bounds = GetEffectiveStyle().Padding.c(GetBounds());
+			Rectangle bounds = GetEffectiveStyle().Padding.Deflate(GetBounds());
 			if (!IsVisible() || !bounds.Contains(pt) || !IsHitTestEnabled())
 				return null;
 			return this;
@@ -633,7 +633,7 @@ namespace C1.Win.C1InputPanel
 				C1InputPanel panel = _inputComponent.InputPanel;
 				if (panel != null)
 				{
-					panel.f((Element2)null);
+					panel.FocusedElement = null;
 					bool handleFocus = panel.HandleElementFocus;
 					panel.HandleElementFocus = false;
 					panel.Focus();

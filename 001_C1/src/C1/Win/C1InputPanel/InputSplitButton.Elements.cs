@@ -357,7 +357,7 @@ namespace C1.Win.C1InputPanel
                 C1InputPanel inputPanel = GetInputComponent().InputPanel;
                 if (inputPanel != null)
                 {
-                    CoreStyleContext style = inputPanel.XInputPanel.GetStyleContext();
+                    CoreStyleContext style = inputPanel.XInputPanel.GetDefaultStyleSet();
                     if (style != null)
                     {
                         LoadSpreadInnerBackground(style);

@@ -215,7 +215,7 @@ namespace C1.Win.C1InputPanel
             C1InputPanel inputPanel = GetInputComponent().InputPanel;
             if (inputPanel != null && textboxRenderingStyle != null)
             {
-                CoreStyleContext panelLayout = inputPanel.XInputPanel.GetStyleContext();
+                CoreStyleContext panelLayout = inputPanel.XInputPanel.GetDefaultStyleSet();
                 BoxStyle basicTextboxStyle = panelLayout.GetStyle(CoreStyles.TextBoxElement);
                 if (_edit.IsLayoutRequested() || IsFlag3())
                 {

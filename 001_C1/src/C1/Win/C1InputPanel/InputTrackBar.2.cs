@@ -307,7 +307,7 @@ namespace C1.Win.C1InputPanel
 				C1InputPanel panel = GetOwnerElement().GetInputComponent().InputPanel;
 				if (panel != null && thumb.GetHeight() >= 14)
 				{
-					thumb.Image = panel.XInputPanel.ActiveStyle.DropDownImage;
+					thumb.Image = panel.XInputPanel.GetDefaultStyleSet().GetScrollThumbImage();
 					return;
 				}
 				thumb.Image = null;
@@ -328,7 +328,7 @@ namespace C1.Win.C1InputPanel
 				C1InputPanel panel = GetOwnerElement().GetInputComponent().InputPanel;
 				if (panel != null && upStyle != null && downStyle != null && thumbStyle != null)
 				{
-					CoreStyleContext styles = panel.XInputPanel.ActiveStyle;
+					CoreStyleContext styles = panel.XInputPanel.GetDefaultStyleSet();
 					if (scrollBar.IsLayoutRequested())
 					{
 						upStyle.BackImage = styles.GetActiveScrollButtonImage();

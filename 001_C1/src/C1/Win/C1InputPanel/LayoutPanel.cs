@@ -204,9 +204,9 @@ namespace C1.Win.C1InputPanel
 			// inner width. Both are reduced while the vertical scroll bar shows.
 			int availableWidth = _panel.GetEffectiveStyle().RemoveInsets(panel.ClientRectangle).Width;
 			int contentWidth = client.Width;
-			if (_panel.GetVerticalScrollBar().IsVisible())
+			if (_panel.VerticalScrollBar().IsVisible())
 			{
-				availableWidth -= _panel.GetVerticalScrollBar().GetWidth() + 2;
+				availableWidth -= _panel.VerticalScrollBar().GetWidth() + 2;
 				contentWidth -= 2;
 			}
 			client.Width = Math.Max(contentWidth, availableWidth);

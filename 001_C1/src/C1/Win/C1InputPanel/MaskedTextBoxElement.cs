@@ -216,7 +216,7 @@ namespace C1.Win.C1InputPanel
 
 			if (panel != null && boxStyle != null)
 			{
-				CoreStyleContext style = panel.XInputPanel.Style2003;
+				CoreStyleContext style = panel.XInputPanel.GetDefaultStyleSet();
 
 				BoxStyle textBoxStyle = style.GetStyle(CoreStyles.TextBoxElement);
 

@@ -102,7 +102,7 @@ namespace C1.Win.C1InputPanel
                     C1InputPanel inputPanel = owner.GetInputComponent().InputPanel;
                     if (inputPanel != null)
                     {
-                        inputPanel.f(null);
+                        inputPanel.FocusedElement = null;
                         var handleFocus = inputPanel.HandleElementFocus;
                         inputPanel.HandleElementFocus = false;
                         inputPanel.Focus();

@@ -469,7 +469,7 @@ namespace C1.Win.C1InputPanel
         {
             if (!IsFlag5())
             {
-                var bounds = panel.d(layoutPanel);
+                var bounds = panel.GetElementBounds(layoutPanel);
                 bounds.Width -= arrowCell.GetWidth();
                 bounds.Inflate(-2,
                          -2);

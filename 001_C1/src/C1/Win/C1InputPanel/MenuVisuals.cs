@@ -320,7 +320,7 @@ namespace C1.Win.C1InputPanel
                 {
                     if (value)
                     {
-                        panel.SetFocusedElement(null);
+                        panel.FocusedElement = null;
                     }
 
                     panel.RefreshLayout();

@@ -112,7 +112,7 @@ namespace C1.Win.C1InputPanel
 
         protected override Image GetBackgroundImage()
         {
-            return this.GetOwner().GetInputComponent().InputPanel.XInputPanel.PanelStyleSet.BackgroundImage;
+            return this.GetOwner().GetInputComponent().InputPanel.XInputPanel.GetDefaultStyleSet().BackgroundImage;
         }
 
         internal override XView CreateView()

@@ -891,7 +891,7 @@ namespace C1.Win.C1InputPanel
 			C1InputPanel panel = GetInputComponent().InputPanel;
 			if (panel != null && style != null)
 			{
-				CoreStyleContext context = panel.XInputPanel.GetStyleContext();
+				CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
 				BoxStyle textBoxStyle = context.GetStyle(CoreStyles.TextBoxElement);
 				if (IsLayoutRequested() || IsFlag3())
 				{
@@ -1384,7 +1384,7 @@ namespace C1.Win.C1InputPanel
 					try
 					{
 						DataNavigator.Position = val;
-						GetInputComponent().ApplyStyle();
+						GetInputComponent().RaiseChangeCommitted();
 					}
 					catch (Exception err)
 					{
@@ -1400,7 +1400,7 @@ namespace C1.Win.C1InputPanel
 		private void CancelPosition()
 		{
 			ResetPositionText();
-			GetInputComponent().ResetContentState();
+			GetInputComponent().RaiseChangeCanceled();
 			PositionTextBox.SelectAll();
 		}
 
@@ -1469,7 +1469,7 @@ namespace C1.Win.C1InputPanel
 
 		private void PositionInputBox_KeyDown(object sender, KeyEventArgs e)
 		{
-			GetInputComponent().OnEditorKeyDown(e);
+			GetInputComponent().RaiseKeyDown(e);
 			if (e.Handled) return;
 			if (e.KeyData == Keys.Enter)
 			{
@@ -1523,7 +1523,7 @@ namespace C1.Win.C1InputPanel
 
 		private void PositionInputBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			GetInputComponent().OnEditorKeyPress(e);
+			GetInputComponent().RaiseKeyPress(e);
 			if (e.Handled) return;
 			int code = e.KeyChar;
 			if (code == 0x0D || code == 0x1B)
@@ -1532,7 +1532,7 @@ namespace C1.Win.C1InputPanel
 
 		private void PositionInputBox_KeyUp(object sender, KeyEventArgs e)
 		{
-			GetInputComponent().OnEditorKeyUp(e);
+			GetInputComponent().RaiseKeyUp(e);
 		}
 
 		private void PositionInputBox_GotFocus(object sender, EventArgs e)
@@ -1542,7 +1542,7 @@ namespace C1.Win.C1InputPanel
 			{
 				SetTextFocus(true);
 				UpdateStyle();
-				GetInputComponent().OnEditorGotFocus();
+				GetInputComponent().RaiseGotFocus();
 			}
 			if (!InputUtil.IsMouseDownInControl(_positionInputBox.EditBox))
 				_positionInputBox.EditBox.SelectAll();
@@ -1557,7 +1557,7 @@ namespace C1.Win.C1InputPanel
 			{
 				SetTextFocus(false);
 				UpdateStyle();
-				GetInputComponent().OnEditorLostFocus();
+				GetInputComponent().RaiseLostFocus();
 			}
 		}
 

@@ -961,7 +961,7 @@ namespace C1.Win.C1InputPanel
 				return;
 
 			// the global current style
-			CoreStyleContext styles = inputPanel.XInputPanel.q();
+			CoreStyleContext styles = inputPanel.XInputPanel.GetDefaultStyleSet();
 
 			// update
 			BoxStyle style = styles.GetStyle(CoreStyles.UpDownTextBox);
@@ -1283,7 +1283,7 @@ namespace C1.Win.C1InputPanel
 			updatePositions();
 
 			// close editing
-			GetInputComponent().ab();
+			GetInputComponent().RaiseChangeCommitted();
 		}
 
 		// revert to the value before editing
@@ -1320,7 +1320,7 @@ namespace C1.Win.C1InputPanel
 			}
 
 			// close editing
-			GetInputComponent().w();
+			GetInputComponent().RaiseChangeCanceled();
 			// All text is selected after cancelling, as after accepting in onAcceptEvent.
 			element.SelectAllText();
 		}
@@ -1703,7 +1703,7 @@ namespace C1.Win.C1InputPanel
 
 			// fire event
 			System.ComponentModel.CancelEventArgs args = new System.ComponentModel.CancelEventArgs(false);
-			GetInputComponent().b(args);
+			GetInputComponent().RaiseValidating(args);
 			if(args.Cancel)
 			{
 				// prevent recursion
@@ -1718,7 +1718,7 @@ namespace C1.Win.C1InputPanel
 				}
 
 				// send event
-				GetInputComponent().f(EventArgs.Empty);
+				GetInputComponent().RaiseValidated(EventArgs.Empty);
 			}
 		}
 
@@ -2879,12 +2879,12 @@ namespace C1.Win.C1InputPanel
 		private void onClick(object sender, EventArgs e)
 		{
 			// pass through
-			GetInputComponent().a(true);
+			GetInputComponent().RaiseClick(true);
 		}
 		private void onDoubleClick(object sender, EventArgs e)
 		{
 			// pass through
-			GetInputComponent().b(true);
+			GetInputComponent().RaiseDoubleClick(true);
 		}
 		/// <summary>
 		/// Acts only when bm() is false: empty text makes the value null, and any other text is
@@ -3101,7 +3101,7 @@ namespace C1.Win.C1InputPanel
 				UpdateStyle();
 
 				// then do editor-specific stuff
-				GetInputComponent().y();
+				GetInputComponent().RaiseGotFocus();
 			}
 
 			// check for double-click-select
@@ -3141,7 +3141,7 @@ namespace C1.Win.C1InputPanel
 				UpdateStyle();
 
 				// notify the component
-				GetInputComponent().v();
+				GetInputComponent().RaiseLostFocus();
 			}
 		}
 		private void onMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -339,7 +339,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		internal void ApplyStyle(CoreStyleContext context)
 		{
-			this.SetStyle(context.GetStyle(CalendarStyles.PaneGrid).Clone());
+			this.SetStyle(context.GetStyle(CalendarStyles.PaneGrid).CloneStyle());
             
             // When the host control is an XView, its font is set on the grid's style.
             var host = GetHostControl() as XView;
@@ -672,7 +672,7 @@ namespace C1.Win.C1InputPanel
 
 				// The button is sized to the glyph plus its style's outer spacing, and the arrow
 				// child is given the bare glyph size.
-				this.SetSize(this.GetStyle().GetOuterSize(size));
+				this.SetSize(this.GetStyle().ExpandSize(size));
 
 				this.arrow.SetStyle(styles.GetCalendarStyle(XCalendarStyles.PrevNextArrow));
 				this.arrow.SetSize(size);
@@ -786,7 +786,7 @@ namespace C1.Win.C1InputPanel
 					size = style.GlyphSet.GetSize(StyleGlyph.NextYearArrow);
 				}
 
-				this.SetSize(this.GetStyle().GetOuterSize(size));
+				this.SetSize(this.GetStyle().ExpandSize(size));
 
 				this.arrow.SetStyle(styles.GetCalendarStyle(XCalendarStyles.PrevNextArrow));
 				this.arrow.SetSize(size);

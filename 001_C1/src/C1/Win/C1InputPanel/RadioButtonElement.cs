@@ -503,7 +503,7 @@ namespace C1.Win.C1InputPanel
 			}
    			else
 			{
-				CoreStyleContext styles = inputPanel.XInputPanel.GetCoreStyles();
+				CoreStyleContext styles = inputPanel.XInputPanel.GetDefaultStyleSet();
 				foreColor = styles.GetStyle(CoreStyles.OuterText).BackColor();
 				backColor = styles.GetStyle(CoreStyles.InputPanel).FillColor();
 			}
@@ -830,7 +830,7 @@ namespace C1.Win.C1InputPanel
 				C1InputPanel inputPanel = radioElement.GetInputComponent().InputPanel;
 				if (inputPanel != null)
 				{
-					return inputPanel.XInputPanel.GetCoreStyles().GetRadioButtonImage(state);
+					return inputPanel.XInputPanel.GetDefaultStyleSet().GetRadioButtonImage(state);
 				}
 				else
 				{

@@ -142,7 +142,7 @@ namespace C1.Win.C1InputPanel
 					C1InputPanel panel = owner.GetInputComponent().InputPanel;
 					if (panel != null)
 					{
-						panel.SetFocusElement((Element2)null);
+						panel.FocusedElement = null;
 						bool handleElementFocus = panel.HandleElementFocus;
 						panel.HandleElementFocus = false;
 						panel.Focus();

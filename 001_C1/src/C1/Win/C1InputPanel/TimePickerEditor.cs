@@ -429,7 +429,7 @@ namespace C1.Win.C1InputPanel
 			C1InputPanel panel = this.GetInputComponent().InputPanel;
 			if (panel == null || this.textElement.GetStyle() == null)
 				return;
-			CoreStyleContext context = panel.XInputPanel.q();
+			CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
 			BoxStyle boxStyle = context.GetStyle(CoreStyles.UpDownTextBox);
 			bool spinVisible = this.spinPanel.IsVisible();
 			if (boxElement.IsLayoutRequested() || this.IsFlag3())

@@ -442,23 +442,23 @@ namespace C1.Win.C1InputPanel
 			StyleOverrides panelStyle = this.GetInputComponent().Style;
 			this.minusButton.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarButton));
 			Size size = style.GlyphSet.GetSize(StyleGlyph.MinusButton);
-			this.minusButton.SetSize(this.minusButton.GetStyle().b(size));
+			this.minusButton.SetSize(this.minusButton.GetStyle().ExpandSize(size));
 			this.plusButton.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarButton));
 			size = style.GlyphSet.GetSize(StyleGlyph.PlusButton);
-			this.plusButton.SetSize(this.plusButton.GetStyle().b(size));
+			this.plusButton.SetSize(this.plusButton.GetStyle().ExpandSize(size));
 			Size thumbSize;
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
 				this.SetStyle(panelStyle.ApplyLayout(this, styleSet.GetElementStyle(XElementStyles.TrackBarHorizontal)));
 				this.dockPanel.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarDockHorizontal));
-				this.sliderTrack.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarSliderHorizontal).az());
+				this.sliderTrack.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarSliderHorizontal).CloneStyle());
 				thumbSize = new Size(style.ConstSet[StyleConst.TrackBarThumbWidth], style.ConstSet[StyleConst.TrackBarThumbHeight]);
 			}
 			else
 			{
 				this.SetStyle(panelStyle.ApplyLayout(this, styleSet.GetElementStyle(XElementStyles.TrackBarVertical)));
 				this.dockPanel.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarDockVertical));
-				this.sliderTrack.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarSliderVertical).az());
+				this.sliderTrack.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarSliderVertical).CloneStyle());
 				thumbSize = new Size(style.ConstSet[StyleConst.TrackBarThumbHeight], style.ConstSet[StyleConst.TrackBarThumbWidth]);
 			}
 			this.thumbHandler.SetStyle(styleSet.GetElementStyle(XElementStyles.TrackBarThumb));
@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
 			{
 				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.HorizontalBar)));
 				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalDockPanel));
-				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalSlider).az());
+				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalSlider).CloneStyle());
 				this.sliderTrack.SetHeight(this.sliderTrack.GetStyle().h().Height);
 				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalThumb));
 				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
@@ -493,7 +493,7 @@ namespace C1.Win.C1InputPanel
 			{
 				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.VerticalBar)));
 				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalDockPanel));
-				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalSlider).az());
+				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalSlider).CloneStyle());
 				this.sliderTrack.SetWidth(this.sliderTrack.GetStyle().h().Width);
 				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalThumb));
 				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
@@ -530,7 +530,7 @@ namespace C1.Win.C1InputPanel
 			// Only when Padding2.a accepts the existing and the new padding is the padding stored
 			// on the track's style. Layout is then invalidated and the whole tree is repainted
 			// from its root into this same graphics.
-			if (this.sliderTrack.GetStyle() != null && Padding2.a(this.sliderTrack.GetStyle().e(), paddings))
+			if (this.sliderTrack.GetStyle() != null && Padding2.AreDifferent(this.sliderTrack.GetStyle().e(), paddings))
 			{
 				this.sliderTrack.GetStyle().c(paddings);
 				this.InvalidateLayout();
@@ -553,8 +553,8 @@ namespace C1.Win.C1InputPanel
 			{
 				return;
 			}
-			Rectangle track = panel.d(this.sliderTrack);
-			Rectangle thumb = panel.d(this.thumbHandler);
+			Rectangle track = panel.GetElementBounds(this.sliderTrack);
+			Rectangle thumb = panel.GetElementBounds(this.thumbHandler);
 			double currenttickoffset = 0.0;
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
@@ -596,7 +596,7 @@ namespace C1.Win.C1InputPanel
 				{
 					// The default look draws a tick image from the panel's core style context;
 					// here only the tick's left edge is tested against the thumb.
-					CoreStyleContext painterTick = panel.XInputPanel.q();
+					CoreStyleContext painterTick = panel.XInputPanel.GetDefaultStyleSet();
 					Image glyphTick = painterTick.HorizontalTickImage();
 					int tickW = glyphTick.Width;
 					int tickH = glyphTick.Height;
@@ -649,7 +649,7 @@ namespace C1.Win.C1InputPanel
 				}
 				else
 				{
-					CoreStyleContext painterTick2 = panel.XInputPanel.q();
+					CoreStyleContext painterTick2 = panel.XInputPanel.GetDefaultStyleSet();
 					Image glyphTick2 = painterTick2.VerticalTickImage();
 					int tickW2 = glyphTick2.Width;
 					int tickH2 = glyphTick2.Height;
@@ -687,11 +687,11 @@ namespace C1.Win.C1InputPanel
 			}
 			else
 			{
-				CoreStyleContext painter = inputPanel.XInputPanel.q();
+				CoreStyleContext painter = inputPanel.XInputPanel.GetDefaultStyleSet();
 				fore = painter.GetStyle(CoreStyles.OuterText).v();
 				back = painter.GetStyle(CoreStyles.InputPanel).ag();
 			}
-			Rectangle rect = inputPanel.d(this.dockPanel);
+			Rectangle rect = inputPanel.GetElementBounds(this.dockPanel);
 			rect.Inflate(2, 2);
 			ControlPaint.DrawFocusRectangle(graphics, rect, fore, back);
 		}
@@ -725,7 +725,7 @@ namespace C1.Win.C1InputPanel
 			// ThumbInteraction.OnLeave keeps that state while the owner has focus.
 			this.thumbHandler.RequestLayout(true);
 			base.OnEnter(e);
-			this.GetInputComponent().y();
+			this.GetInputComponent().RaiseGotFocus();
 		}
 
 		public override void OnLeave(EventArgs e)
@@ -734,11 +734,11 @@ namespace C1.Win.C1InputPanel
 			C1InputPanel inputPanel = this.GetInputComponent().InputPanel;
 			if (inputPanel != null)
 			{
-				Rectangle rect = inputPanel.d(this.dockPanel);
+				Rectangle rect = inputPanel.GetElementBounds(this.dockPanel);
 				rect.Inflate(2, 2);
 				inputPanel.Invalidate(rect);
 			}
-			this.GetInputComponent().v();
+			this.GetInputComponent().RaiseLostFocus();
 		}
 
 		/// <summary>
@@ -748,7 +748,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		public override void OnKeyDown(KeyEventArgs e)
 		{
-			this.GetInputComponent().a(e);
+			this.GetInputComponent().RaiseKeyDown(e);
 			if (e.Handled)
 			{
 				return;
@@ -786,12 +786,12 @@ namespace C1.Win.C1InputPanel
 
 		public override void OnKeyUp(KeyEventArgs e)
 		{
-			this.GetInputComponent().b(e);
+			this.GetInputComponent().RaiseKeyUp(e);
 		}
 
 		public override void OnKeyPress2(KeyPressEventArgs e)
 		{
-			this.GetInputComponent().a(e);
+			this.GetInputComponent().RaiseKeyPress(e);
 		}
 
 		/// <summary>
@@ -1161,12 +1161,12 @@ namespace C1.Win.C1InputPanel
 				{
 					return;
 				}
-				Rectangle track = inputPanel.d(this);
+				Rectangle track = inputPanel.GetElementBounds(this);
 				if (!track.Contains(x, y))
 				{
 					return;
 				}
-				Rectangle thumb = inputPanel.d(this.owner.GetThumbHandler());
+				Rectangle thumb = inputPanel.GetElementBounds(this.owner.GetThumbHandler());
 				double percent;
 				int margin;
 				if (this.owner.GetOrientation() == Orientation.Horizontal)
