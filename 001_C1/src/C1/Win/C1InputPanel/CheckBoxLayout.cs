@@ -374,7 +374,7 @@ namespace C1.Win.C1InputPanel
 			{
 				InputStyle inputStyle = panel.InputStyle;
 				foreColor = inputStyle.ColorSet[StyleColor.Text];
-				backColor = inputStyle.BrushSet.GetBrush(StyleBrush.Panel).GetColor();
+				backColor = inputStyle.BrushSet.GetBrushSource(StyleBrush.Panel).GetColor();
 			}
 			else
 			{
@@ -651,7 +651,7 @@ namespace C1.Win.C1InputPanel
 					brush = StyleBrush.CheckBox;
 					markColor = StyleColor.CheckMark;
 				}
-				context.SetBackground(inputStyle.BrushSet.GetBrush(brush));
+				context.SetBackground(inputStyle.BrushSet.GetBrushSource(brush));
 				switch (this.checkElement.CheckState)
 				{
 					case CheckState.Checked:

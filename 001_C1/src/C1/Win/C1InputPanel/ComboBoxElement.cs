@@ -130,7 +130,7 @@ namespace C1.Win.C1InputPanel
 
             // The inner TextBox is single-line, capped at 250 characters and kept out of the tab
             // order.
-            TextBox tb = textEntry.GetTextBox();
+            TextBox tb = textEntry.EditBox;
             tb.MaxLength = 250;
             tb.Multiline = false;
             tb.AcceptsReturn = false;
@@ -222,7 +222,7 @@ namespace C1.Win.C1InputPanel
         {
             if (autoCompleteMode != value)
             {
-                TextBox tb = this.textEntry.GetTextBox();
+                TextBox tb = this.textEntry.EditBox;
                 if (autoCompleteMode == InputAutoCompleteMode.Suggest)
                 {
                     tb.AutoCompleteMode = AutoCompleteMode.None;
@@ -371,7 +371,7 @@ namespace C1.Win.C1InputPanel
 
         internal TextBox GetTextBox()
         {
-            return this.textEntry.GetTextBox();
+            return this.textEntry.EditBox;
         }
 
         /// <summary>
@@ -696,17 +696,17 @@ namespace C1.Win.C1InputPanel
                 }
                 boxStyle = textOverrides.ApplyToAllStyles(context.GetComboBoxStyle(ComboBoxStyles.TextArea));
                 boxStyle.Border = context.TextBorder();
-                boxStyle.BottomBox.Border(context.TextBottomBorder());
+                boxStyle.BottomBox.Border = context.TextBottomBorder();
                 // The text area's left sub-box carries the hot border, and RefreshStyles takes its
                 // fill brush for the hot state.
-                boxStyle.LeftBox.Border(context.TextHotBorder());
+                boxStyle.LeftBox.Border = context.TextHotBorder();
                 this.textEntry.SetStyle(boxStyle);
 
                 boxStyle = context.GetComboBoxStyle(ComboBoxStyles.DropDownEditable).CloneStyle();
                 boxStyle.Border = context.DropDownBorder();
-                boxStyle.LeftBox.Border(context.DropDownLeftBorder());
-                boxStyle.TopBox.Border(context.DropDownTopBorder());
-                boxStyle.BottomBox.Border(context.DropDownBottomBorder());
+                boxStyle.LeftBox.Border = context.DropDownLeftBorder();
+                boxStyle.TopBox.Border = context.DropDownTopBorder();
+                boxStyle.BottomBox.Border = context.DropDownBottomBorder();
                 this.Element.SetStyle(boxStyle);
             }
             else
@@ -736,8 +736,8 @@ namespace C1.Win.C1InputPanel
                 this.textLabel.GetStyle().HorizontalAlign = align;
                 if (this.textLabel.GetStyle().BottomBox != null)
                 {
-                    this.textLabel.GetStyle().BottomBox.KeyPrefix(HotkeyPrefix.None);
-                    this.textLabel.GetStyle().BottomBox.HorizontalAlign(align);
+                    this.textLabel.GetStyle().BottomBox.KeyPrefix = HotkeyPrefix.None;
+                    this.textLabel.GetStyle().BottomBox.HorizontalAlign = align;
                 }
             }
             this.dropDownCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DropDownCell));
@@ -802,7 +802,7 @@ namespace C1.Win.C1InputPanel
                     {
                         elementStyle.Border = context.DropDownHotBorder();
                         textStyle.Border = context.TextHotBorder();
-                        textStyle.FillBrush = textArea.LeftBox.FillBrush();
+                        textStyle.FillBrush = textArea.LeftBox.FillBrush;
                     }
                     else
                     {
@@ -1069,7 +1069,7 @@ namespace C1.Win.C1InputPanel
             }
             if (this.textEntry.IsVisible())
             {
-                this.textEntry.GetTextBox().Focus();
+                this.textEntry.EditBox.Focus();
             }
         }
 
@@ -1234,7 +1234,7 @@ namespace C1.Win.C1InputPanel
             this.items.Clear();
             if (this.autoCompleteMode == InputAutoCompleteMode.Suggest)
             {
-                this.textEntry.GetTextBox().AutoCompleteCustomSource = null;
+                this.textEntry.EditBox.AutoCompleteCustomSource = null;
             }
             this.autoCompleteList.Clear();
             foreach (InputElement element in this.GetDropDownHost().GetLayoutRoot())
@@ -1259,7 +1259,7 @@ namespace C1.Win.C1InputPanel
             }
             if (this.autoCompleteMode == InputAutoCompleteMode.Suggest)
             {
-                this.textEntry.GetTextBox().AutoCompleteCustomSource = this.autoCompleteList;
+                this.textEntry.EditBox.AutoCompleteCustomSource = this.autoCompleteList;
             }
             this.SetDirty(true);
         }
@@ -1972,9 +1972,9 @@ namespace C1.Win.C1InputPanel
                 this.SetFlag4(false);
                 return;
             }
-            if (!InputUtil.IsMouseDownInControl(this.textEntry.GetTextBox()))
+            if (!InputUtil.IsMouseDownInControl(this.textEntry.EditBox))
             {
-                this.textEntry.GetTextBox().SelectAll();
+                this.textEntry.EditBox.SelectAll();
                 return;
             }
             this.SetFlag4(true);
@@ -2001,7 +2001,7 @@ namespace C1.Win.C1InputPanel
                 }
                 noActiveForm = true;
             }
-            this.textEntry.GetTextBox().Select(0, 0);
+            this.textEntry.EditBox.Select(0, 0);
 
             if (this.IsFlag3())
             {
@@ -2098,7 +2098,7 @@ namespace C1.Win.C1InputPanel
             // cleared after every button release, so this runs only once.
             if (e.Button == MouseButtons.Left && this.IsFlag4())
             {
-                this.textEntry.GetTextBox().SelectAll();
+                this.textEntry.EditBox.SelectAll();
             }
             this.SetFlag4(false);
         }

@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
             _rootPanel.AddChild(_editor, DockStyle.Fill);
             this.Element.GetChildren().Add(_dropDown);
 
-            TextBox editor = _editor.j();
+            TextBox editor = _editor.EditBox;
             // Enter, Escape and the arrow keys are handled by OnEditorKeyDown and
             // OnEditorKeyPress, so the TextBox stays single-line and does not take Return or Tab
             // itself.
@@ -290,7 +290,7 @@ namespace C1.Win.C1InputPanel
 
         internal TextBox GetTextBox()
         {
-            return _editor.j();
+            return _editor.EditBox;
         }
 
         /// <summary>
@@ -428,14 +428,14 @@ namespace C1.Win.C1InputPanel
                 case "DatePickerDropDown":
                     if (this.DropDownVisible)
                     {
-                        context.SetForeColor(font.BrushSet.a(StyleBrush.ButtonPressed));
+                        context.SetBackground(font.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
                         return true;
                     }
                     if (ownerPanel.IsLayoutRequested())
                     {
                         context.SetBorder(new Padding2(1, 0, 0, 0));
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
-                        context.SetForeColor(font.BrushSet.a(StyleBrush.ButtonHot));
+                        context.SetBackground(font.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     return true;
 
@@ -534,14 +534,14 @@ namespace C1.Win.C1InputPanel
             }
             BoxStyle boxStyle = temp.ApplyToAllStyles(styles.GetStyle(ComboBoxStyles.TextArea));
             boxStyle.Border = styles.TextBorder();
-            boxStyle.BottomBox.Border(styles.TextBottomBorder());
-            boxStyle.LeftBox.Border(styles.TextHotBorder());
+            boxStyle.BottomBox.Border = styles.TextBottomBorder();
+            boxStyle.LeftBox.Border = styles.TextHotBorder();
             _editor.SetStyle(boxStyle);
             boxStyle = styles.GetStyle(CoreStyles.DropDownDateElement).CloneStyle();
             boxStyle.Border = styles.DropDownBorder();
-            boxStyle.LeftBox.Border(styles.DropDownLeftBorder());
-            boxStyle.TopBox.Border(styles.DropDownTopBorder());
-            boxStyle.BottomBox.Border(styles.DropDownBottomBorder());
+            boxStyle.LeftBox.Border = styles.DropDownLeftBorder();
+            boxStyle.TopBox.Border = styles.DropDownTopBorder();
+            boxStyle.BottomBox.Border = styles.DropDownBottomBorder();
             this.Element.SetStyle(boxStyle);
             this.Element.SetWidth(30);
             _dropDown.SetStyle(styles.GetStyle(CoreStyles.DropDownDateArrow));
@@ -573,7 +573,7 @@ namespace C1.Win.C1InputPanel
                     {
                         dropDownStyle.Border = temp.DropDownHotBorder();
                         editorStyle.Border = temp.TextHotBorder();
-                        editorStyle.FillBrush = textArea.LeftBox.FillBrush();
+                        editorStyle.FillBrush = textArea.LeftBox.FillBrush;
                     }
                     else
                     {
@@ -700,7 +700,7 @@ namespace C1.Win.C1InputPanel
             {
                 this.GetInputComponent().RaiseGotFocus();
             }
-            _editor.j().Focus();
+            _editor.EditBox.Focus();
         }
         public override void OnDeactivated(EventArgs e)
         {

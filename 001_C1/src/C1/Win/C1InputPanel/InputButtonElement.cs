@@ -293,7 +293,7 @@ namespace C1.Win.C1InputPanel
 					if (element.IsAutoSized())
 					{
 						A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
-						A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 					}
 					else
 					{
@@ -302,12 +302,12 @@ namespace C1.Win.C1InputPanel
 							if (element.IsLayoutRequested())
 							{
 								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
-								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 							}
 							else
 							{
 								A_0.SetBorderBrush(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
-								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonToggled));
+								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonToggled));
 							}
 						}
 						else
@@ -315,19 +315,19 @@ namespace C1.Win.C1InputPanel
 							if (element.IsLayoutRequested())
 							{
 								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonHotBorder));
-								A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
+								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
 									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonBorder));
-									A_0.SetForeColor(style.BrushSet.a(StyleBrush.Button));
+									A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.Button));
 								}
 								else
 								{
 									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
-									A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonDisabled));
+									A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonDisabled));
 								}
 							}
 						}
@@ -339,7 +339,7 @@ namespace C1.Win.C1InputPanel
 				{
 					if (element.IsLayoutRequested())
 					{
-						A_0.SetForeColor(style.BrushSet.a(StyleBrush.MenuHot));
+						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuHot));
 					}
 
 					break;
@@ -423,7 +423,7 @@ namespace C1.Win.C1InputPanel
 
 						A_0.SetBorder(new Padding2(1));
 						A_0.SetBorderBrush(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
-						A_0.SetForeColor(style.BrushSet.a(StyleBrush.MenuCheckBox));
+						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuCheckBox));
 					}
 
 					break;
@@ -525,7 +525,7 @@ namespace C1.Win.C1InputPanel
 				this.imageCell.SetStyle(imageStyle);
 				this.textCell.SetStyle(A_0.GetStyle(MenuStyles.ItemTextCell));
 				this.label.SetStyle(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.InnerText)));
-				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin().i(), 24));
+				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin.i(), 24));
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
 			}
 			else

@@ -58,7 +58,7 @@ namespace C1.Win.C1InputPanel
 			}
 			else
 			{
-				this.CheckAlign = HorizontalAlignment.Left;
+				this.CheckAlign = System.Windows.Forms.HorizontalAlignment.Left;
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace C1.Win.C1InputPanel
 				writer.WriteAttributeString( "checkState", this.CheckState.ToString() );
 			}
 			InputUtil.Write( writer, "autoEllipsis", this.AutoEllipsis, true ); 
-			if ( this.CheckAlign != HorizontalAlignment.Left )
+			if ( this.CheckAlign != System.Windows.Forms.HorizontalAlignment.Left )
 			{
 				writer.WriteAttributeString( "checkAlign", this.CheckAlign.ToString() );
 			}

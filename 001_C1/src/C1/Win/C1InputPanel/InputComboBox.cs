@@ -123,7 +123,7 @@ namespace C1.Win.C1InputPanel
    		}
    		else
    		{
-   			this.TextAlign = HorizontalAlignment.Left;
+   			this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
    		}
          
          this.CueBanner = C1.Win.C1InputPanel.InputUtil.Read( node, "cueBanner", "" );
@@ -174,7 +174,7 @@ namespace C1.Win.C1InputPanel
 		 
 		 InputUtil.Write( writer, "readOnly", this.ReadOnly, false );
 
-		 if( this.TextAlign != HorizontalAlignment.Left )
+		 if( this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left )
 		 {
 		 	writer.WriteAttributeString( "textAlign", this.TextAlign.ToString() );
 		 }

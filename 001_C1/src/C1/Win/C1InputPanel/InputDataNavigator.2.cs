@@ -57,7 +57,7 @@ namespace C1.Win.C1InputPanel
 
 			string textAlign = InputUtil.Read(node, "textAlign", string.Empty);
 			if (textAlign.Length > 0) TextAlign = (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), textAlign);
-			else TextAlign = HorizontalAlignment.Left;
+			else TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 
 			string countLabelFormat = InputUtil.Read(node, "countLabelFormat", string.Empty);
 			// A missing or empty format falls back to the default; a non-empty format without {0}
@@ -132,7 +132,7 @@ namespace C1.Win.C1InputPanel
 
 			InputUtil.Write(writer, "positionWidth", PositionWidth, 50);
 
-			if (TextAlign != HorizontalAlignment.Left) writer.WriteAttributeString("textAlign", TextAlign.ToString());
+			if (TextAlign != System.Windows.Forms.HorizontalAlignment.Left) writer.WriteAttributeString("textAlign", TextAlign.ToString());
 
 			// Reuses the designer's ShouldSerialize checks, so the comparison with each default is
 			// made in one place.

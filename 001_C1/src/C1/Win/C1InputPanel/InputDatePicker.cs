@@ -43,7 +43,7 @@ namespace C1.Win.C1InputPanel
 			if (s.Length > 0)
 				this.TextAlign = (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), s);
 			else
-				this.TextAlign = HorizontalAlignment.Left;
+				this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 
 			this.CueBanner = InputUtil.Read(node, "cueBanner", string.Empty);
 		}
@@ -60,7 +60,7 @@ namespace C1.Win.C1InputPanel
 			InputUtil.Write(writer, "showToday", this.ShowToday, true);
 			InputUtil.Write(writer, "readOnly", this.ReadOnly, false);
 
-			if (this.TextAlign != HorizontalAlignment.Left)
+			if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
 				writer.WriteAttributeString("textAlign", this.TextAlign.ToString());
 
 			InputUtil.Write(writer, "cueBanner", this.CueBanner, string.Empty);

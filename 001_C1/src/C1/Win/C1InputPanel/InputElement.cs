@@ -564,13 +564,13 @@ namespace C1.Win.C1InputPanel
 			{
 				style.Margin = componentPadding;
 				if (style.LeftBox != null)
-					style.LeftBox.Margin(componentPadding);
+					style.LeftBox.Margin = componentPadding;
 				if (style.TopBox != null)
-					style.TopBox.Margin(componentPadding);
+					style.TopBox.Margin = componentPadding;
 				if (style.RightBox != null)
-					style.RightBox.Margin(componentPadding);
+					style.RightBox.Margin = componentPadding;
 				if (style.BottomBox != null)
-					style.BottomBox.Margin(componentPadding);
+					style.BottomBox.Margin = componentPadding;
 			}
 			return style;
 		}

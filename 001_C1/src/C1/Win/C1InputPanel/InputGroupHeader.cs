@@ -99,7 +99,7 @@ namespace C1.Win.C1InputPanel
 			}
 			else
 			{
-				this.TextAlign = HorizontalAlignment.Left;
+				this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 			}
 
 			System.ComponentModel.TypeConverter conv =
@@ -160,7 +160,7 @@ namespace C1.Win.C1InputPanel
 				writer.WriteAttributeString("hotkeyPrefix", this.HotkeyPrefix.ToString());
 			}
 
-			if (this.TextAlign != HorizontalAlignment.Left)
+			if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
 			{
 				writer.WriteAttributeString("textAlign", this.TextAlign.ToString());
 			}

@@ -75,7 +75,7 @@ namespace C1.Win.C1InputPanel
 			if (s.Length > 0)
 				this.TextAlign = (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), s);
 			else
-				this.TextAlign = HorizontalAlignment.Left;
+				this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 		}
 
 		internal override void Save(XmlWriter writer)
@@ -105,7 +105,7 @@ namespace C1.Win.C1InputPanel
 			InputUtil.Write(writer, "readOnly", this.ReadOnly, false);
 
 			//other
-			if (this.TextAlign != HorizontalAlignment.Left)
+			if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
 				writer.WriteAttributeString("textAlign", this.TextAlign.ToString());
 
 			writer.WriteEndElement();

@@ -83,7 +83,7 @@ namespace C1.Win.C1InputPanel
 			if (value.Length > 0)
 				TextAlign = (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), value);
 			else
-				TextAlign = HorizontalAlignment.Left;
+				TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 
 			CueBanner = InputUtil.Read(node, "cueBanner", string.Empty);
 
@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
 			InputUtil.Write(writer,  "spinButtonPressInterval"  ,  SpinButtonPressInterval,  150);
 			InputUtil.Write(writer,  "readOnly" ,  ReadOnly,  false);
 
-			if (this.TextAlign != HorizontalAlignment.Left)
+			if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
 				writer.WriteAttributeString("textAlign", TextAlign.ToString());
 
 			InputUtil.Write(writer,  "cueBanner" ,  CueBanner,  string.Empty);

@@ -107,22 +107,22 @@ namespace C1.Win.C1InputPanel
                     if (DropDownVisible)
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonPressedBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonPressed));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
                     }
                     else if (_splitButton.IsLayoutRequested() || Element.IsLayoutRequested())
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     else if (IsLockedInHierarchy())
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.Button));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
                     }
                     else
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonDisabledBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonDisabled));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonDisabled));
                     }
                     break;
                 case "SplitButton":
@@ -133,15 +133,15 @@ namespace C1.Win.C1InputPanel
 
                     if (_splitButton.IsAutoSized())
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonPressed));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
                     }
                     else if (_splitButton.IsLayoutRequested())
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     else if (Element.IsLayoutRequested())
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.Button));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
                     }
                     break;
                 case "SplitDropDown":
@@ -154,13 +154,13 @@ namespace C1.Win.C1InputPanel
                     {
                         style.SetBorder(new Padding2(1, 0, 0, 0));
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     else if (_splitButton.IsLayoutRequested())
                     {
                         style.SetBorder(new Padding2(1, 0, 0, 0));
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.Button));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
                     }
                     break;
                 case "NormalText":
@@ -223,11 +223,11 @@ namespace C1.Win.C1InputPanel
                 case "MenuSplit":
                     if (DropDownVisible)
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuPressed));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuPressed));
                     }
                     else if (IsLayoutRequested())
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuHot));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuHot));
                     }
                     break;
                 case "MenuSplitDropDown":
@@ -239,7 +239,7 @@ namespace C1.Win.C1InputPanel
                     style.SetBorder(new Padding2(0, 1, 1, 1));
                     if (Element.IsLayoutRequested())
                     {
-                        style.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuHot));
+                        style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuHot));
                     }
                     else
                     {

@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                this.TextAlign = HorizontalAlignment.Left;
+                this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             }
             this.CueBanner = InputUtil.Read(node, "cueBanner", string.Empty);
         }
@@ -67,7 +67,7 @@ namespace C1.Win.C1InputPanel
             }
             InputUtil.Write(writer, "useSystemPasswordChar", this.UseSystemPasswordChar, false);
             InputUtil.Write(writer, "readOnly", this.ReadOnly, false);
-            if (this.TextAlign != HorizontalAlignment.Left)
+            if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
             {
                 writer.WriteAttributeString("textAlign", this.TextAlign.ToString());
             }

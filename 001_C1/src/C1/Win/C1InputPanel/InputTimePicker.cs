@@ -48,7 +48,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                this.TextAlign = HorizontalAlignment.Left;
+                this.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             }
             this.CueBanner = InputUtil.Read(node, "cueBanner", string.Empty);
         }
@@ -66,7 +66,7 @@ namespace C1.Win.C1InputPanel
             InputUtil.Write(writer, "spinButtonPressDelay", this.SpinButtonPressDelay, 500);
             InputUtil.Write(writer, "spinButtonPressInterval", this.SpinButtonPressInterval, 150);
             InputUtil.Write(writer, "readOnly", this.ReadOnly, false);
-            if (this.TextAlign != HorizontalAlignment.Left)
+            if (this.TextAlign != System.Windows.Forms.HorizontalAlignment.Left)
             {
                 writer.WriteAttributeString("textAlign", this.TextAlign.ToString());
             }

@@ -152,17 +152,17 @@ namespace C1.Win.C1InputPanel
 						if (element.IsAutoSized())
 						{
 							border = StyleColor.ScrollBarButtonPressedBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarButtonPressed));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarButtonPressed));
 						}
 						else if (element.IsLayoutRequested())
 						{
 							border = StyleColor.ScrollBarButtonHotBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarButtonHot));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarButtonHot));
 						}
 						else
 						{
 							border = StyleColor.ScrollBarButtonBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarButton));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarButton));
 						}
 						context.SetBorderBrush(colors.GetBrush(border));
 					}
@@ -176,17 +176,17 @@ namespace C1.Win.C1InputPanel
 						if (element.IsAutoSized())
 						{
 							border = StyleColor.ScrollBarThumbPressedBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarThumbPressed));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumbPressed));
 						}
 						else if (element.IsLayoutRequested())
 						{
 							border = StyleColor.ScrollBarThumbHotBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarThumbHot));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumbHot));
 						}
 						else
 						{
 							border = StyleColor.ScrollBarThumbBorder;
-							context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarThumb));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumb));
 						}
 						context.SetBorderBrush(colors.GetBrush(border));
 					}
@@ -194,7 +194,7 @@ namespace C1.Win.C1InputPanel
 
 				case "VScrollBarPage":
 					if (_scroll.VerticalScrollBar.Thumb.IsLockedInHierarchy())
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.ScrollBarTrack));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
 					return true;
 
 				case "ComboGripHandle":

@@ -261,32 +261,32 @@ namespace C1.Win.C1InputPanel
                     if (DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonPressed));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
                     }
                     else if (IsLayoutRequested())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonHotBorder));
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonHot));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     else if (IsLockedInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonBorder));
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.Button));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
                     }
                     else
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonDisabledBorder));
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.ButtonDisabled));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonDisabled));
                     }
                     return true;
                 case "MenuItem":
                     if (DropDownVisible)
                     {
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.MenuPressed));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuPressed));
                     }
                     else if (IsLayoutRequested())
                     {
-                        context.SetForeColor(inputStyle.BrushSet.a(StyleBrush.MenuHot));
+                        context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuHot));
                     }
                     return true;
                 case "NormalText":
@@ -419,7 +419,7 @@ namespace C1.Win.C1InputPanel
                 arrowCell.SetStyle(context.GetStyle(MenuStyles.ItemArrowCell));
                 var boxStyle = context.GetStyle(MenuStyles.ArrowElement);
                 arrowElement.SetStyle(boxStyle);
-                arrowElement.SetSize(boxStyle.BackImage()
+                arrowElement.SetSize(boxStyle.BackImage
                        .Size);
                 SetCellImage(InputUtil.ScaleImageTo16x16(CellImage()));
             }
@@ -438,7 +438,7 @@ namespace C1.Win.C1InputPanel
                 arrowCell.SetWidth(16);
                 boxStyle = context.GetStyle(MenuStyles.DropDownArrow);
                 arrowElement.SetStyle(boxStyle);
-                arrowElement.SetSize(boxStyle.BackImage()
+                arrowElement.SetSize(boxStyle.BackImage
                        .Size);
             }
             imageElement.a(context);

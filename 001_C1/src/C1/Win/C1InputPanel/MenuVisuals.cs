@@ -396,7 +396,7 @@ namespace C1.Win.C1InputPanel
                 case "GroupHeaderOuter":
                     if (brush == null)
                     {
-                        context.SetBackground(style.BrushSet.Get(IsFlag5() ? StyleBrush.GroupHeaderAlternate : StyleBrush.GroupHeader));
+                        context.SetBackground(style.BrushSet.GetBrushSource(IsFlag5() ? StyleBrush.GroupHeaderAlternate : StyleBrush.GroupHeader));
                     }
                     else
                     {

@@ -750,9 +750,9 @@ namespace C1.Win.C1InputPanel
 				case "NavigatorButton":
 					MenuItem button = (MenuItem)element;
 					if (button.IsAutoSized())
-						context.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonPressed));
+						context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 					else if (button.IsLayoutRequested())
-						context.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.ButtonHot));
+						context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 					return true;
 				case "TextBoxElement":
 					context.SetBorder(new Padding2(1, 1, 1, 1));

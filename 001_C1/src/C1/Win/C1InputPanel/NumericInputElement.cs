@@ -185,7 +185,7 @@ namespace C1.Win.C1InputPanel
 			GetChildren().Add(outerPanel);
 
 			// initialize the TextBox
-			TextBox textBox = element.j();
+			TextBox textBox = element.EditBox;
 			// The text is rebuilt from the digit state after each edit, so the box stays
 			// single-line and out of the tab order, accepting neither Tab nor Return.
 			textBox.MaxLength = 250;
@@ -213,14 +213,14 @@ namespace C1.Win.C1InputPanel
 			textBox.MouseUp += onMouseUp;
 
 			// setup spin calculator
-			spinUpButton.a(500);
-			spinUpButton.b(150);
+			spinUpButton.InitialDelay = 500;
+			spinUpButton.RepeatInterval = 150;
 			// Both buttons get the same delay and interval through the calls SetInitialDelay and
 			// SetRepeatInterval make, and the getters read them back from spinUpButton only.
-			spinUpButton.b(new EventHandler(onSpinUpClick));
-			spinDownButton.a(500);
-			spinDownButton.b(150);
-			spinDownButton.b(new EventHandler(onSpinDownClick));
+			spinUpButton.AddActivated(new EventHandler(onSpinUpClick));
+			spinDownButton.InitialDelay = 500;
+			spinDownButton.RepeatInterval = 150;
+			spinDownButton.AddActivated(new EventHandler(onSpinDownClick));
 		}
 
 
@@ -561,7 +561,7 @@ namespace C1.Win.C1InputPanel
 		// backing field for the spinButton click delay
 		internal int GetInitialDelay()
 		{
-			return spinUpButton.d();
+			return spinUpButton.InitialDelay;
 		}
 		/// <summary>
 		/// Both buttons are written while GetInitialDelay reads spinUpButton alone, so the two stay
@@ -570,20 +570,20 @@ namespace C1.Win.C1InputPanel
 		internal void SetInitialDelay(int value)
 		{
 			// update controls
-			spinUpButton.a(value);
-			spinDownButton.a(value);
+			spinUpButton.InitialDelay = value;
+			spinDownButton.InitialDelay = value;
 		}
 
 		// backing field for the spinButton repeat rate
 		internal int GetRepeatInterval()
 		{
-			return spinUpButton.e();
+			return spinUpButton.RepeatInterval;
 		}
 		internal void SetRepeatInterval(int value)
 		{
 			// update controls
-			spinUpButton.b(value);
-			spinDownButton.b(value);
+			spinUpButton.RepeatInterval = value;
+			spinDownButton.RepeatInterval = value;
 		}
 
 		// backing field for out of range text
@@ -607,7 +607,7 @@ namespace C1.Win.C1InputPanel
 		// Property: TextBox -> returns the TextBox used inside the editor
 		internal TextBox GetEditBox()
 		{
-			return element.j();
+			return element.EditBox;
 		}
 
 		#endregion
@@ -729,9 +729,9 @@ namespace C1.Win.C1InputPanel
 					if(spinUpButton.IsLockedInHierarchy())
 					{
 						if(spinUpButton.IsAutoSized())
-							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if(spinUpButton.IsLayoutRequested())
-							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
+							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
 							element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
@@ -745,9 +745,9 @@ namespace C1.Win.C1InputPanel
 					if(spinDownButton.IsLockedInHierarchy())
 					{
 						if(spinDownButton.IsAutoSized())
-							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if(spinDownButton.IsLayoutRequested())
-							element.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
+							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
 							element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
@@ -882,12 +882,12 @@ namespace C1.Win.C1InputPanel
 				// Each spin button takes two images from definitions for its left and top boxes
 				// and is sized to the first image; the arrows are sized to their style's back
 				// image.
-				spinUpButton.GetStyle().LeftBox.BackImage(definitions.SpinUpImage());
-				spinUpButton.GetStyle().TopBox.BackImage(definitions.SpinUpPressedImage());
+				spinUpButton.GetStyle().LeftBox.BackImage = definitions.SpinUpImage();
+				spinUpButton.GetStyle().TopBox.BackImage = definitions.SpinUpPressedImage();
 				spinUpButton.SetSize(definitions.SpinUpImage().Size);
 				spinDownButton.SetStyle(definitions.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox.BackImage(definitions.SpinDownImage());
-				spinDownButton.GetStyle().TopBox.BackImage(definitions.SpinDownPressedImage());
+				spinDownButton.GetStyle().LeftBox.BackImage = definitions.SpinDownImage();
+				spinDownButton.GetStyle().TopBox.BackImage = definitions.SpinDownPressedImage();
 				spinDownButton.SetSize(definitions.SpinDownImage().Size);
 
 				// the elements of the button
@@ -972,9 +972,9 @@ namespace C1.Win.C1InputPanel
 			if(outerPanel.IsLayoutRequested() || IsFlag3())
 			{
 				// use mouse-over colors for border and background
-				outerPanel.GetStyle().BackImage = style.LeftBox.BackImage();
-				outerPanel.GetStyle().FillBrush = style.LeftBox.FillBrush();
-				element.GetStyle().FillBrush = style.LeftBox.FillBrush();
+				outerPanel.GetStyle().BackImage = style.LeftBox.BackImage;
+				outerPanel.GetStyle().FillBrush = style.LeftBox.FillBrush;
+				element.GetStyle().FillBrush = style.LeftBox.FillBrush;
 
 				// use mouse-over colors for the buttons as well
 				if(spinVisible)
@@ -1085,7 +1085,7 @@ namespace C1.Win.C1InputPanel
 		{
 			base.OnEnter(e);
 			// Focus goes to the inner TextBox, whose GotFocus event then runs onGotFocus.
-			element.j().Focus();
+			element.EditBox.Focus();
 		}
 
 		// revert edits to number
@@ -3112,13 +3112,13 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				// if the mouse is down in the control, select on mouse up; else select all now
-				if(InputUtil.IsMouseDownInControl(element.j()))
+				if(InputUtil.IsMouseDownInControl(element.EditBox))
 				{
 					ab(true);
 				}
 				else
 				{
-					element.j().SelectAll();
+					element.EditBox.SelectAll();
 				}
 			}
 		}
@@ -3129,7 +3129,7 @@ namespace C1.Win.C1InputPanel
 		private void onLostFocus(object sender, EventArgs e)
 		{
 			// clear the selection
-			element.j().Select(0, 0);
+			element.EditBox.Select(0, 0);
 
 			// see if the focus actually left this container
 			if(IsFlag3())
@@ -3161,7 +3161,7 @@ namespace C1.Win.C1InputPanel
 
 			// select all after a focusing click
 			if(e.Button == MouseButtons.Left && IsFlag4())
-				element.j().SelectAll();
+				element.EditBox.SelectAll();
 
 			ab(false);
 		}

@@ -71,13 +71,13 @@ namespace C1.Win.C1InputPanel
 			this.prevYear.Caption = Strings.Misc.PreviousYear;
 			this.nextYear.Caption = Strings.Misc.NextYear;
 
-			this.GetCell(0, 0).SetElement(this.header);
+			this.GetCell(0, 0).SetCell(this.header);
 			this.GetCell(0, 0).SetColumnSpan(7);
 
 			// Row 1 holds one weekday-name element per column; Rebuild fills in their text.
 			for (col = 0; col < 7; col++)
 			{
-				this.GetCell(1, col).SetElement(new IImageElement());
+				this.GetCell(1, col).SetCell(new IImageElement());
 			}
 
 			// Rows 2 to 7 give six weeks, which is enough for any month once the grid backs up to
@@ -91,13 +91,13 @@ namespace C1.Win.C1InputPanel
 					DefaultStyledElement cell = new DefaultStyledElement();
 					cell.GetChildren().Add(new PanelMenuElement.DayCell(this));
 
-					this.GetCell(row, dayCol).SetElement(cell);
+					this.GetCell(row, dayCol).SetCell(cell);
 				}
 			}
 
 			// The footer spans all seven columns, like the header. ApplyStyle shows it only when
 			// the picker allows an empty value.
-			this.GetCell(8, 0).SetElement(this.footerCell);
+			this.GetCell(8, 0).SetCell(this.footerCell);
 			this.GetCell(8, 0).SetColumnSpan(7);
 		}
 
@@ -167,7 +167,7 @@ namespace C1.Win.C1InputPanel
 			// order always follows FirstDayOfWeek.
 			for (col = 0; col < 7; col++)
 			{
-				IImageElement dayHeader = (IImageElement)this.GetCell(1, col).GetElement();
+				IImageElement dayHeader = (IImageElement)this.GetCell(1, col).GetCell();
 				dayHeader.SetText(format.GetShortestDayName(day.DayOfWeek));
 				day = day.AddDays(1);
 			}
@@ -180,7 +180,7 @@ namespace C1.Win.C1InputPanel
 			{
 				for (dayCol = 0; dayCol < 7; dayCol++)
 				{
-					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetElement();
+					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetCell();
 					PanelMenuElement.DayCell dayCell = (PanelMenuElement.DayCell)cell.GetChildren().GetItem(0);
 
 					dayCell.Date = day;
@@ -222,11 +222,11 @@ namespace C1.Win.C1InputPanel
 				case "DayCell":
 					if (element.GetChildren().GetItem(0).IsAutoSized())
 					{
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarPressedDay));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarPressedDay));
 					}
 					else if (element.IsLayoutRequested())
 					{
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarHotDay));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarHotDay));
 					}
 
 					return true;
@@ -235,18 +235,18 @@ namespace C1.Win.C1InputPanel
 				case "DayCellFocused":
 					if (element.GetChildren().GetItem(0).IsAutoSized())
 					{
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarPressedDay));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarPressedDay));
 					}
 					else if (element.IsLayoutRequested())
 					{
 						context.SetBorder(new Padding2(1, 1, 1, 1));
 						context.SetBorderBrush(colors.GetBrush(StyleColor.CalendarHotToggledBorder));
 
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarHotDay));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarHotDay));
 					}
 					else
 					{
-						context.SetBackground(style.BrushSet.GetBrush(StyleBrush.CalendarToggledDay));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarToggledDay));
 					}
 
 					return true;
@@ -277,7 +277,7 @@ namespace C1.Win.C1InputPanel
 
 			for (col = 0; col < 7; col++)
 			{
-				this.GetCell(1, col).GetElement().SetStyle(styles.GetCalendarStyle(XCalendarStyles.DayHeader));
+				this.GetCell(1, col).GetCell().SetStyle(styles.GetCalendarStyle(XCalendarStyles.DayHeader));
 			}
 
 			DateTime selected = this.picker.GetEffectiveDate();
@@ -287,7 +287,7 @@ namespace C1.Win.C1InputPanel
 			{
 				for (int dayCol = 0; dayCol < 7; dayCol++)
 				{
-					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetElement();
+					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetCell();
 					PanelMenuElement.DayCell dayCell = (PanelMenuElement.DayCell)cell.GetChildren().GetItem(0);
 
 					DateTime date = dayCell.Date;
@@ -357,7 +357,7 @@ namespace C1.Win.C1InputPanel
 
 			for (col = 0; col < 7; col++)
 			{
-				this.GetCell(1, col).GetElement().SetStyle(context.GetStyle(CalendarStyles.DayHeader));
+				this.GetCell(1, col).GetCell().SetStyle(context.GetStyle(CalendarStyles.DayHeader));
 			}
 
 			DateTime selected = this.picker.GetEffectiveDate();
@@ -368,7 +368,7 @@ namespace C1.Win.C1InputPanel
 			{
 				for (int dayCol = 0; dayCol < 7; dayCol++)
 				{
-					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetElement();
+					DefaultStyledElement cell = (DefaultStyledElement)this.GetCell(row, dayCol).GetCell();
 					PanelMenuElement.DayCell dayCell = (PanelMenuElement.DayCell)cell.GetChildren().GetItem(0);
 
 					DateTime date = dayCell.Date;

@@ -504,8 +504,8 @@ namespace C1.Win.C1InputPanel
    			else
 			{
 				CoreStyleContext styles = inputPanel.XInputPanel.GetDefaultStyleSet();
-				foreColor = styles.GetStyle(CoreStyles.OuterText).BackColor();
-				backColor = styles.GetStyle(CoreStyles.InputPanel).FillColor();
+				foreColor = styles.GetStyle(CoreStyles.OuterText).BackColor;
+				backColor = styles.GetStyle(CoreStyles.InputPanel).FillColor;
 			}
 			
   			Rectangle bounds = inputPanel.GetElementBounds((Overlay.Framework.Element2) this.label);

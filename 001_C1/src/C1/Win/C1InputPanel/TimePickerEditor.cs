@@ -278,9 +278,9 @@ namespace C1.Win.C1InputPanel
 					if (spinUpButton.IsLockedInHierarchy())
 					{
 						if (spinUpButton.IsAutoSized())
-							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if (spinUpButton.IsLayoutRequested())
-							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
+							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
 							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
@@ -294,9 +294,9 @@ namespace C1.Win.C1InputPanel
 					if (spinDownButton.IsLockedInHierarchy())
 					{
 						if (spinDownButton.IsAutoSized())
-							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonPressed));
+							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if (spinDownButton.IsLayoutRequested())
-							A_0.SetForeColor(style.BrushSet.a(StyleBrush.ButtonHot));
+							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
 							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
@@ -372,12 +372,12 @@ namespace C1.Win.C1InputPanel
 				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.UpDownTextBoxElement)));
 				spinPanel.SetStyle(A_0.GetStyle(CoreStyles.OuterElement));
 				spinUpButton.SetStyle(A_0.GetStyle(CoreStyles.SpinUpButton).CloneStyle());
-				spinUpButton.GetStyle().LeftBox.BackImage(A_0.SpinUpImage());
-				spinUpButton.GetStyle().TopBox.BackImage(A_0.SpinUpPressedImage());
+				spinUpButton.GetStyle().LeftBox.BackImage = A_0.SpinUpImage();
+				spinUpButton.GetStyle().TopBox.BackImage = A_0.SpinUpPressedImage();
 				spinUpButton.SetSize(A_0.SpinUpImage().Size);
 				spinDownButton.SetStyle(A_0.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox.BackImage(A_0.SpinDownImage());
-				spinDownButton.GetStyle().TopBox.BackImage(A_0.SpinDownPressedImage());
+				spinDownButton.GetStyle().LeftBox.BackImage = A_0.SpinDownImage();
+				spinDownButton.GetStyle().TopBox.BackImage = A_0.SpinDownPressedImage();
 				spinDownButton.SetSize(A_0.SpinDownImage().Size);
 				spinUpArrow.SetStyle(A_0.GetStyle(CoreStyles.SpinUpArrow));
 				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage.Size);
@@ -434,9 +434,9 @@ namespace C1.Win.C1InputPanel
 			bool spinVisible = this.spinPanel.IsVisible();
 			if (boxElement.IsLayoutRequested() || this.IsFlag3())
 			{
-				boxElement.GetStyle().BackImage = boxStyle.LeftBox.BackImage();
-				boxElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush();
-				textElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush();
+				boxElement.GetStyle().BackImage = boxStyle.LeftBox.BackImage;
+				boxElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush;
+				textElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush;
 				if (spinVisible)
 				{
 					spinUpButton.GetStyle().BackImage = context.SpinUpHotImage();

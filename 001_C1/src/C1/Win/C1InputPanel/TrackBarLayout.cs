@@ -51,12 +51,12 @@ namespace C1.Win.C1InputPanel
 			this.dockPanel = new DockPanel();
 			this.minusButton = new PressHoldElement();
 			this.minusButton.AddActivated(new EventHandler(this.OnMinusButtonActivated));
-			this.minusButton.a(500);
-			this.minusButton.b(150);
+			this.minusButton.InitialDelay = 500;
+			this.minusButton.RepeatInterval = 150;
 			this.plusButton = new PressHoldElement();
 			this.plusButton.AddActivated(new EventHandler(this.OnPlusButtonActivated));
-			this.plusButton.a(500);
-			this.plusButton.b(150);
+			this.plusButton.InitialDelay = 500;
+			this.plusButton.RepeatInterval = 150;
 			this.sliderTrack = new SliderTrack(this);
 			this.thumbHandler = new ThumbInteraction(this);
 			this.GetChildren().Add(this.dockPanel);
@@ -147,12 +147,12 @@ namespace C1.Win.C1InputPanel
 			{
 				// Read from the plus button only; every setter and GetColor give both buttons the
 				// same value.
-				return this.plusButton.d();
+				return this.plusButton.InitialDelay;
 			}
 			set
 			{
-				this.minusButton.a(value);
-				this.plusButton.a(value);
+				this.minusButton.InitialDelay = value;
+				this.plusButton.InitialDelay = value;
 			}
 		}
 
@@ -160,12 +160,12 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.plusButton.e();
+				return this.plusButton.RepeatInterval;
 			}
 			set
 			{
-				this.minusButton.b(value);
-				this.plusButton.b(value);
+				this.minusButton.RepeatInterval = value;
+				this.plusButton.RepeatInterval = value;
 			}
 		}
 
@@ -683,7 +683,7 @@ namespace C1.Win.C1InputPanel
 			{
 				InputStyle style = inputPanel.InputStyle;
 				fore = style.ColorSet[StyleColor.Text];
-				back = style.BrushSet.a(StyleBrush.Panel).b();
+				back = style.BrushSet.GetBrushSource(StyleBrush.Panel).GetColor();
 			}
 			else
 			{

@@ -59,7 +59,7 @@ namespace C1.Win.C1InputPanel
                 case "OptionElement":
                     if (this.optionElement_.IsLayoutRequested())
                     {
-                        sm.SetBackground(inputStyle.BrushSet.GetBrush(StyleBrush.MenuHot));
+                        sm.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuHot));
                     }
                     return true;
                 case "OptionText":
@@ -154,9 +154,9 @@ namespace C1.Win.C1InputPanel
             if (!this.IsPanelStyled())
             {
                 BoxStyle style = this.optionElement_.GetStyle();
-                if (style != null && style.LeftBox != null && !ReferenceEquals(style.BackBrush, style.LeftBox.BackBrush()))
+                if (style != null && style.LeftBox != null && !ReferenceEquals(style.BackBrush, style.LeftBox.BackBrush))
                 {
-                    this.textElement_.GetStyle().BackBrush = this.IsLayoutRequested() ? style.LeftBox.BackBrush() : style.BackBrush;
+                    this.textElement_.GetStyle().BackBrush = this.IsLayoutRequested() ? style.LeftBox.BackBrush : style.BackBrush;
                 }
             }
         }
@@ -504,7 +504,7 @@ namespace C1.Win.C1InputPanel
                     }
                     else
                     {
-                        sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.Panel));
+                        sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.Panel));
                     }
                     if (this.borderWidth_ > 0 && this.borderBrush_ != null)
                     {
@@ -552,17 +552,17 @@ namespace C1.Win.C1InputPanel
                         if (child.IsAutoSized())
                         {
                             borderColor = StyleColor.ScrollBarButtonPressedBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarButtonPressed));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarButtonPressed));
                         }
                         else if (child.IsLayoutRequested())
                         {
                             borderColor = StyleColor.ScrollBarButtonHotBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarButtonHot));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarButtonHot));
                         }
                         else
                         {
                             borderColor = StyleColor.ScrollBarButtonBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarButton));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarButton));
                         }
                         sm.SetBorderBrush(colorSet.GetBrush(borderColor));
                     }
@@ -576,17 +576,17 @@ namespace C1.Win.C1InputPanel
                         if (child.IsAutoSized())
                         {
                             borderColor = StyleColor.ScrollBarThumbPressedBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarThumbPressed));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumbPressed));
                         }
                         else if (child.IsLayoutRequested())
                         {
                             borderColor = StyleColor.ScrollBarThumbHotBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarThumbHot));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumbHot));
                         }
                         else
                         {
                             borderColor = StyleColor.ScrollBarThumbBorder;
-                            sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarThumb));
+                            sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarThumb));
                         }
                         sm.SetBorderBrush(colorSet.GetBrush(borderColor));
                     }
@@ -594,13 +594,13 @@ namespace C1.Win.C1InputPanel
                 case "VScrollBarPage":
                     if (this.VerticalScrollBar().Thumb.IsLockedInHierarchy())
                     {
-                        sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarTrack));
+                        sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
                     }
                     return true;
                 case "HScrollBarPage":
                     if (this.HorizontalScrollBar().Thumb.IsLockedInHierarchy())
                     {
-                        sm.SetBackground(elem.BrushSet.GetBrush(StyleBrush.ScrollBarTrack));
+                        sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
                     }
                     return true;
             }
