@@ -33,6 +33,8 @@ namespace GardeRel.PreviewForm
         private GardeRel.Controls.PreviewPrimitives.C1OutBarPrimitive c1OutBarPrimitive1;
         private C1.Win.C1Command.C1DockingTabPage cdtpC1Chart;
         private GardeRel.Controls.PreviewPrimitives.C1ChartPrimitive c1ChartPrimitive1;
+        private C1.Win.C1Command.C1DockingTabPage cdtpC1ReportDesigner;
+        private GardeRel.Controls.PreviewControls.C1ReportDesignerPreview c1ReportDesignerPreview1;
         private GardeRel.Controls.PreviewPrimitives.C1MainMenuPrimitive c1MainMenuPrimitive1;
         private GardeRel.Controls.PreviewPrimitives.C1StatesToolbar c1StatesToolbar1;
         private GardeRel.Controls.PreviewPrimitives.C1FormatToolbar c1FormatToolbar1;
@@ -91,6 +93,8 @@ namespace GardeRel.PreviewForm
             this.c1SchedulePrimitive1 = new GardeRel.Controls.PreviewPrimitives.C1SchedulePrimitive();
             this.cdtpC1Chart = new C1.Win.C1Command.C1DockingTabPage();
             this.c1ChartPrimitive1 = new GardeRel.Controls.PreviewPrimitives.C1ChartPrimitive();
+            this.cdtpC1ReportDesigner = new C1.Win.C1Command.C1DockingTabPage();
+            this.c1ReportDesignerPreview1 = new GardeRel.Controls.PreviewControls.C1ReportDesignerPreview();
             this.c1NavBarPrimitiveNew1 = new GardeRel.Controls.PreviewPrimitives.C1NavBarPrimitive();
             this.c1StatusBarPrimitive1 = new GardeRel.Controls.PreviewPrimitives.C1StatusBarPrimitive();
             ((System.ComponentModel.ISupportInitialize)(this.ccdTop)).BeginInit();
@@ -113,6 +117,7 @@ namespace GardeRel.PreviewForm
             this.cdtpC1TrueDBGrid.SuspendLayout();
             this.cdtpSchedule.SuspendLayout();
             this.cdtpC1Chart.SuspendLayout();
+            this.cdtpC1ReportDesigner.SuspendLayout();
             this.SuspendLayout();
             // 
             // ilSmall
@@ -342,6 +347,7 @@ namespace GardeRel.PreviewForm
             this.cdtMain.Controls.Add(this.cdtpC1TrueDBGrid);
             this.cdtMain.Controls.Add(this.cdtpSchedule);
             this.cdtMain.Controls.Add(this.cdtpC1Chart);
+            this.cdtMain.Controls.Add(this.cdtpC1ReportDesigner);
             this.cdtMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cdtMain.Location = new System.Drawing.Point(473, 74);
             this.cdtMain.Name = "cdtMain";
@@ -417,6 +423,23 @@ namespace GardeRel.PreviewForm
             this.c1ChartPrimitive1.Size = new System.Drawing.Size(459, 324);
             this.c1ChartPrimitive1.TabIndex = 1;
             // 
+            // cdtpC1ReportDesigner
+            // 
+            this.cdtpC1ReportDesigner.Controls.Add(this.c1ReportDesignerPreview1);
+            this.cdtpC1ReportDesigner.Location = new System.Drawing.Point(1, 24);
+            this.cdtpC1ReportDesigner.Name = "cdtpC1ReportDesigner";
+            this.cdtpC1ReportDesigner.Size = new System.Drawing.Size(459, 324);
+            this.cdtpC1ReportDesigner.TabIndex = 4;
+            this.cdtpC1ReportDesigner.Text = "C1ReportDesigner";
+            // 
+            // c1ReportDesignerPreview1
+            // 
+            this.c1ReportDesignerPreview1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.c1ReportDesignerPreview1.Location = new System.Drawing.Point(0, 0);
+            this.c1ReportDesignerPreview1.Name = "c1ReportDesignerPreview1";
+            this.c1ReportDesignerPreview1.Size = new System.Drawing.Size(459, 324);
+            this.c1ReportDesignerPreview1.TabIndex = 0;
+            // 
             // c1NavBarPrimitiveNew1
             // 
             this.c1NavBarPrimitiveNew1.AutoSize = true;
@@ -474,6 +497,7 @@ namespace GardeRel.PreviewForm
             this.cdtpC1TrueDBGrid.ResumeLayout(false);
             this.cdtpSchedule.ResumeLayout(false);
             this.cdtpC1Chart.ResumeLayout(false);
+            this.cdtpC1ReportDesigner.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -98,6 +98,7 @@ namespace GardeRel.PreviewForm
             this.c1SettingPrimitive1.ApplyTheme(theme);
             this.c1InputPrimitive1.ApplyTheme(theme);
             this.c1ChartPrimitive1.ApplyTheme(theme);
+            this.c1ReportDesignerPreview1.Theme = theme;
             // do container pages as well... (they don't "know" to apply their properties)...
             this.cdtMain.ThemeChanged(theme);
             this.cdtRight.ThemeChanged(theme);

@@ -15,6 +15,9 @@ namespace C1.Win.C1Command
         {
             _links.Changed += delegate { RebuildButtons(); };
             GripStyle = ToolStripGripStyle.Hidden;
+            // placed by its Location in a command dock
+            Dock = DockStyle.None;
+            AutoSize = false;
         }
 
         public C1CommandLinks CommandLinks { get { return _links; } }

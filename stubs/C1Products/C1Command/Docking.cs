@@ -10,6 +10,11 @@ namespace C1.Win.C1Command
     /// <summary>An area docked to a side of its form that holds toolbars or docking tabs.</summary>
     public class C1CommandDock : Panel, ISupportInitialize, IC1ThemeControl
     {
+        public C1CommandDock()
+        {
+            Dock = DockStyle.Top;
+        }
+
         public int Id { get; set; }
         public object Theme { get; private set; }
 

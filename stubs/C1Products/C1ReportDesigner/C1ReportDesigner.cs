@@ -75,7 +75,7 @@ namespace C1.Win.C1ReportDesigner
             Graphics g = e.Graphics;
             g.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
             float width = Scale(_report.Layout.Width > 0 ? _report.Layout.Width : 9360), y = 8;
-            foreach (Section section in _report.Sections)
+            foreach (Section section in SectionsInPageOrder())
             {
                 if (!section.Visible)
                     continue;
@@ -102,6 +102,37 @@ namespace C1.Win.C1ReportDesigner
                 y += height;
             }
             AutoScrollMinSize = new Size((int)width + 16, (int)y + 8);
+        }
+
+        // header, page header, group headers, detail, group footers (inner first), page footer, footer
+        private List<Section> SectionsInPageOrder()
+        {
+            List<Section> headers = new List<Section>(), footers = new List<Section>();
+            Section detail = null, header = null, footer = null, pageHeader = null, pageFooter = null;
+            foreach (Section section in _report.Sections)
+            {
+                switch (section.Type)
+                {
+                    case SectionTypeEnum.Detail: detail = section; break;
+                    case SectionTypeEnum.Header: header = section; break;
+                    case SectionTypeEnum.Footer: footer = section; break;
+                    case SectionTypeEnum.PageHeader: pageHeader = section; break;
+                    case SectionTypeEnum.PageFooter: pageFooter = section; break;
+                    default:
+                        if ((int)section.Type % 2 == 1) headers.Add(section); else footers.Insert(0, section);
+                        break;
+                }
+            }
+            List<Section> order = new List<Section>();
+            order.Add(header);
+            order.Add(pageHeader);
+            order.AddRange(headers);
+            order.Add(detail);
+            order.AddRange(footers);
+            order.Add(pageFooter);
+            order.Add(footer);
+            order.RemoveAll(s => s == null);
+            return order;
         }
 
         private Field FieldAt(Point location)

@@ -73,18 +73,24 @@ namespace C1.Win.C1Themes.Serialization
                         continue;
                     XElement list = new XElement(prop.Name);
                     foreach (object item in (IList)value)
-                        list.Add(ValueElement("Value", item));
+                        list.Add(ValueElement("Value", item, ItemType(prop.PropertyType)));
                     element.Add(list);
                 }
                 else if (prop.CanWrite)
                 {
-                    element.Add(ValueElement(prop.Name, value));
+                    element.Add(ValueElement(prop.Name, value, prop.PropertyType));
                 }
             }
             return element;
         }
 
-        private XElement ValueElement(string name, object value)
+        private static Type ItemType(Type listType)
+        {
+            return listType.IsGenericType ? listType.GetGenericArguments()[0] : typeof(object);
+        }
+
+        // a value of another type than the property's is written with its type name
+        private XElement ValueElement(string name, object value, Type declaredType)
         {
             XElement element = new XElement(name);
             if (NameOf(value.GetType()) != null)
@@ -94,7 +100,8 @@ namespace C1.Win.C1Themes.Serialization
             else
             {
                 Type type = value.GetType();
-                element.SetAttributeValue("Type", type.FullName + ", " + type.Assembly.GetName().Name);
+                if (type != declaredType)
+                    element.SetAttributeValue("Type", type.FullName + ", " + type.Assembly.GetName().Name);
                 element.Value = TypeDescriptor.GetConverter(type).ConvertToString(null, CultureInfo.InvariantCulture, value);
             }
             return element;
@@ -112,23 +119,23 @@ namespace C1.Win.C1Themes.Serialization
                 {
                     IList list = (IList)prop.GetValue(obj, null);
                     foreach (XElement item in child.Elements())
-                        list.Add(ReadValue(item));
+                        list.Add(ReadValue(item, ItemType(prop.PropertyType)));
                 }
                 else
                 {
-                    prop.SetValue(obj, ReadValue(child), null);
+                    prop.SetValue(obj, ReadValue(child, prop.PropertyType), null);
                 }
             }
             return obj;
         }
 
-        private object ReadValue(XElement element)
+        private object ReadValue(XElement element, Type declaredType)
         {
             XElement nested = element.Elements().FirstOrDefaultElement();
             if (nested != null)
                 return FromElement(nested);
             string typeName = (string)element.Attribute("Type");
-            Type type = typeName == null ? typeof(string) : Type.GetType(typeName, true);
+            Type type = typeName == null ? declaredType : Type.GetType(typeName, true);
             return TypeDescriptor.GetConverter(type).ConvertFromString(null, CultureInfo.InvariantCulture, element.Value);
         }
     }
