@@ -107,7 +107,7 @@ namespace C1.Win.C1InputPanel {
         /// Initializes a new instance of the <see cref="C1InputPanel"/> class.
         /// </summary>
         public C1InputPanel() {
-            C1.Util.Licensing.Validator.ValidateComponent(typeof(C1InputPanel), this);
+            C1.Util.Licensing.ProviderInfo.Validate(typeof(C1InputPanel), this);
             _flags = FLAG_INITIALIZING;
             _xInputPanel = new InputPanelElement(this);
             Element = _xInputPanel;
@@ -743,8 +743,8 @@ namespace C1.Win.C1InputPanel {
         [C1Category("Behavior"), C1Description("C1InputPanel.SmoothScrolling", "Indicates whether to scroll the panel smoothly.")]
         [DefaultValue(false)]
         public bool SmoothScrolling {
-            get { return _xInputPanel.Viewport().GetSmoothScrolling(); }
-            set { _xInputPanel.Viewport().SetSmoothScrolling(value); }
+            get { return _xInputPanel.Viewport().SmoothScrolling; }
+            set { _xInputPanel.Viewport().SmoothScrolling = value; }
         }
 
         /// <summary>
@@ -752,8 +752,8 @@ namespace C1.Win.C1InputPanel {
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Point ScrollPosition {
-            get { return _xInputPanel.Viewport().GetScrollPosition(); }
-            set { _xInputPanel.Viewport().SetScrollPosition(value); }
+            get { return _xInputPanel.Viewport().Offset; }
+            set { _xInputPanel.Viewport().Offset = value; }
         }
 
         /// <summary>
@@ -762,7 +762,7 @@ namespace C1.Win.C1InputPanel {
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Point ScrollLimits {
-            get { return new Point(-_xInputPanel.HorizontalScrollBar().GetMaximum(), -_xInputPanel.VerticalScrollBar().GetMaximum()); }
+            get { return new Point(-_xInputPanel.HorizontalScrollBar().Maximum, -_xInputPanel.VerticalScrollBar().Maximum); }
         }
 
         /// <summary>
@@ -1489,7 +1489,7 @@ namespace C1.Win.C1InputPanel {
             if ((_flags & FLAG_DISPOSE_METHOD_CALLED) == 0 && Form.ActiveForm == null && FocusedElement != null) {
                 FocusedElement.OnDeactivated(e);
                 if (FocusedElement != null)
-                    ResetFocusedElement(FocusedElement);
+                    FocusedElement = null;
             }
         }
 
@@ -1604,7 +1604,7 @@ namespace C1.Win.C1InputPanel {
 
         internal bool ShowComponentContextMenu(InputComponent component, int x, int y) {
             if (x == -1 && y == -1) {
-                Rectangle bounds = RectangleToScreen(GetBoundsRelativeToClientArea(component.XInputElement.GetElement()));
+                Rectangle bounds = RectangleToScreen(GetElementBounds(component.XInputElement.GetElement()));
                 x = (bounds.Width >> 1) + bounds.X;
                 y = (bounds.Height >> 1) + bounds.Y;
             }
@@ -1673,7 +1673,7 @@ namespace C1.Win.C1InputPanel {
         }
 
         private InputComponent GetItemAtCore(Point clientPoint, Point screenPoint, bool ignoreLockState) {
-            Element2 element = HitTestElement(clientPoint);
+            Element2 element = HitTest(clientPoint);
             if (element == null) {
                 IntPtr hwnd = NativeMethods.WindowFromPoint(new NativePoint(screenPoint));
                 if (hwnd != IntPtr.Zero) {
@@ -2329,7 +2329,7 @@ namespace C1.Win.C1InputPanel {
             if (themeArgs.HasProperty(path)) {
                 IThemeBrushBase brushBase = ThemeUtil.GetElement(themeArgs, path);
                 if (brushBase != null)
-                    istyle.BrushSet.SetBrush(styleBrush, brushBase);
+                    istyle.BrushSet.SetTheme(styleBrush, brushBase as Theme);
             }
         }
 
@@ -2346,7 +2346,7 @@ namespace C1.Win.C1InputPanel {
         private static void ApplyGlyph(ThemeArguments themeArgs, InputStyle istyle, StyleGlyph styleGlyph, string path) {
             if (themeArgs.HasProperty(path)) {
                 object value = themeArgs.GetProperty(path);
-                istyle.GlyphSet.Update(styleGlyph, value, false);
+                istyle.GlyphSet.Update(styleGlyph, value as Image, false);
             }
         }
 

@@ -473,9 +473,9 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal override void ApplyLayout(InputPanelStyleSet styles)
         {
-            if (!this.cf())
+            if (!this.IsCustomStyled())
             {
-                this.m(true);
+                this.SetCustomStyled(true);
                 this.Element.SetFlag(Element2.StateFlags.WidthFixed, true);
             }
             InputStyle font = styles.GetInputStyle();
@@ -510,7 +510,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal override void ApplyStyle(CoreStyleContext styles)
         {
-            this.m(false);
+            this.SetCustomStyled(false);
             StyleOverrides style = this.GetInputComponent().Style;
             this.SetStyle(style.ApplyToAllStyles(styles.GetStyle(CoreStyles.TopAlignedElement)));
             this.GetPadding();
@@ -556,7 +556,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal override void UpdateStyle()
         {
-            if (this.cf())
+            if (this.IsCustomStyled())
             {
                 this.Invalidate();
             }

@@ -122,12 +122,12 @@ namespace C1.Win.C1InputPanel
 
 		internal Image GetImageContent()
 		{
-			return this.imageHolder.b();
+			return this.imageHolder.Image;
 		}
 
 		internal void SetImageContent(Image A_0)
 		{
-			this.imageHolder.a(A_0);
+			this.imageHolder.Image = A_0;
 		}
 
 		internal Image GetImage()
@@ -439,9 +439,9 @@ namespace C1.Win.C1InputPanel
 
 		internal override void ApplyLayout(InputPanelStyleSet A_0)
 		{
-			if (!this.cf())
+			if (!this.IsCustomStyled())
 			{
-				this.m(true);
+				this.SetCustomStyled(true);
 				this.innerElement.SetAutoSized(false);
 			}
 
@@ -479,14 +479,14 @@ namespace C1.Win.C1InputPanel
 				this.label.SetStyle(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.NormalText), false));
 			}
 
-			this.imageHolder.a(A_0);
+			this.imageHolder.ApplyLayout(A_0);
 		}
 
 		internal override void ApplyStyle(CoreStyleContext A_0)
 		{
-			if (this.cf())
+			if (this.IsCustomStyled())
 			{
-				this.m(false);
+				this.SetCustomStyled(false);
 				this.innerElement.SetAutoSized(this.innerElement.IsActive() && !this.IsPanelSection());
 			}
 
@@ -537,7 +537,7 @@ namespace C1.Win.C1InputPanel
 				this.label.SetStyle(overrides.CreateTextStyle(A_0, this, false));
 			}
 
-			this.imageHolder.a(A_0);
+			this.imageHolder.ApplyStyle(A_0);
 		}
 
 		internal override void DrawFocus(Graphics A_0, C1InputPanel A_1)
@@ -606,7 +606,7 @@ namespace C1.Win.C1InputPanel
 			{
 				this.innerElement.RequestLayout(false);
 
-				if (!this.IsToggleChecked() || this.cf())
+				if (!this.IsToggleChecked() || this.IsCustomStyled())
 				{
 					this.innerElement.SetAutoSized(false);
 				}
@@ -687,7 +687,7 @@ namespace C1.Win.C1InputPanel
 							{
 								this.innerElement.Activate();
 
-								if (this.cf())
+								if (this.IsCustomStyled())
 								{
 									this.innerElement.SetAutoSized(false);
 								}

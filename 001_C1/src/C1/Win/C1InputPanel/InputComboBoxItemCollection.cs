@@ -11,20 +11,5 @@ namespace C1.Win.C1InputPanel
 		internal InputComboBoxItemCollection(InputComboBox owner) : base(owner)
 		{
 		}
-
-		/// <summary>Removes every item; with <paramref name="dispose"/> the items are disposed too.</summary>
-		internal void Clear(bool dispose)
-		{
-			InputComponent[] items = new InputComponent[Count];
-			CopyTo(items, 0);
-			Clear();
-			if (dispose)
-			{
-				foreach (InputComponent item in items)
-				{
-					item.Dispose();
-				}
-			}
-		}
 	}
 }

@@ -91,6 +91,21 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
+		/// <summary>Removes every component; with <paramref name="dispose"/> the components are disposed too.</summary>
+		internal void Clear(bool dispose)
+		{
+			InputComponent[] items = new InputComponent[Count];
+			CopyTo(items, 0);
+			Clear();
+			if (dispose)
+			{
+				foreach (InputComponent item in items)
+				{
+					item.Dispose();
+				}
+			}
+		}
+
 		/// <summary>Gives the elements the order of the components (after initialization).</summary>
 		internal void AssertCreationSequenceOrder()
 		{

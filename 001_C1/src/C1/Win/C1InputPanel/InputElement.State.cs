@@ -15,6 +15,7 @@ namespace C1.Win.C1InputPanel
 		private bool _savedEnabled = true;
 		private bool _causesValidation;
 		private bool _activating;
+		private bool _customStyled;
 
 		/// <summary>Whether the user cannot change the value.</summary>
 		internal bool IsReadOnly()
@@ -59,6 +60,17 @@ namespace C1.Win.C1InputPanel
 		internal void SetActivating(bool value)
 		{
 			_activating = value;
+		}
+
+		/// <summary>Whether the element's parts are built for the Custom visual style (else for a built-in one).</summary>
+		internal bool IsCustomStyled()
+		{
+			return _customStyled;
+		}
+
+		internal void SetCustomStyled(bool value)
+		{
+			_customStyled = value;
 		}
 
 		/// <summary>Gives the element the focus of its panel.</summary>

@@ -112,14 +112,14 @@ namespace C1.Win.C1InputPanel
 
         internal Image CellImage()
         {
-            return imageElement.b();
+            return imageElement.Image;
         }
 
         internal void SetCellImage(Image value)
         {
-            if (imageElement.b() != value)
+            if (imageElement.Image != value)
             {
-                imageElement.a(value);
+                imageElement.Image = value;
                 if (!IsFlag5())
                 {
                     imageCell.SetVisible(value != null);
@@ -354,7 +354,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyLayout(InputPanelStyleSet styles)
         {
-            if (!cf())
+            if (!IsCustomStyled())
             {
                 m(true);
                 arrowCell.SetFlag(Element2.StateFlags.WidthFixed, true);
@@ -395,7 +395,7 @@ namespace C1.Win.C1InputPanel
                 textElement.SetStyle(style.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.NormalText),
                               false));
             }
-            imageElement.a(styles);
+            imageElement.ApplyLayout(styles);
         }
 
         internal override void ApplyStyle(CoreStyleContext context)
@@ -441,12 +441,12 @@ namespace C1.Win.C1InputPanel
                 arrowElement.SetSize(boxStyle.BackImage
                        .Size);
             }
-            imageElement.a(context);
+            imageElement.ApplyStyle(context);
         }
 
         internal override void UpdateStyle()
         {
-            if (!cf() && IsFlag5())
+            if (!IsCustomStyled() && IsFlag5())
             {
                 RequestLayout(Element.IsLayoutRequested());
             }
@@ -454,7 +454,7 @@ namespace C1.Win.C1InputPanel
 
         protected override void OnStateChanged(Element2.StateFlags flags)
         {
-            if (!cf() && IsFlag5() &&
+            if (!IsCustomStyled() && IsFlag5() &&
                !GetInputComponent().Initializing &&
                (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested)))
             {

@@ -19,7 +19,7 @@ namespace C1.Win.C1InputPanel
 
 		private bool TracksPressedState()
 		{
-			return !this.owner.cf() && !this.owner.IsFlag5();
+			return !this.owner.IsCustomStyled() && !this.owner.IsFlag5();
 		}
 
 		internal InputButtonElement GetOwner()
@@ -78,7 +78,7 @@ namespace C1.Win.C1InputPanel
 					}
 					else
 					{
-						if (!this.owner.cf())
+						if (!this.owner.IsCustomStyled())
 						{
 							this.SetAutoSized(A_0);
 						}
@@ -148,7 +148,7 @@ namespace C1.Win.C1InputPanel
 					this.owner.TryEnsureFocus(true);
 					this.OnActivate();
 
-					if (!this.pinned || this.owner.cf() || this.owner.IsFlag5())
+					if (!this.pinned || this.owner.IsCustomStyled() || this.owner.IsFlag5())
 					{
 						this.SetAutoSized(false);
 					}
