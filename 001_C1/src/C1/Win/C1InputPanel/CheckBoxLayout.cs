@@ -165,7 +165,7 @@ namespace C1.Win.C1InputPanel
 					if (this.IsAutoSized() ^ ((previousFlags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
 					{
 						this.owner.SetAutoSized(this.IsAutoSized());
-						this.owner.RefreshPressedState();
+						this.owner.UpdateStyle();
 					}
 					if (this.IsLayoutRequested() ^ ((previousFlags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
 					{
@@ -240,7 +240,7 @@ namespace C1.Win.C1InputPanel
 		protected override void GetColor()
 		{
 			base.GetColor();
-			this.SetTabStop(true);
+			this.SetSelectable(true);
 			this.checkElement = new CheckBoxElement(this);
 			this.dockPanel = new DockPanel();
 			this.imageCell = new DefaultStyledElement();

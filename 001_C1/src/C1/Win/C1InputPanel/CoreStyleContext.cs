@@ -144,8 +144,9 @@ namespace C1.Win.C1InputPanel
 			get { return _images.GetComboBoxPopupBackgroundImage(); }
 		}
 
-		internal Image GetCheckBoxImage(int state) { return _images.GetCheckBoxImage(state); }
-		internal Image GetRadioButtonImage(int state) { return _images.GetRadioButtonImage(state); }
+		// the strips hold one image per state, in the order of the state enumerations (which start at 1)
+		internal Image GetCheckBoxImage(System.Windows.Forms.VisualStyles.CheckBoxState state) { return _images.GetCheckBoxImage((int)state - 1); }
+		internal Image GetRadioButtonImage(System.Windows.Forms.VisualStyles.RadioButtonState state) { return _images.GetRadioButtonImage((int)state - 1); }
 
 		// group headers
 		internal Image GetExpandImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Plus); }

@@ -56,7 +56,7 @@ namespace C1.Win.C1InputPanel
 			this.CloseDropDown();
 			if (this.items != null)
 			{
-				this.items.Release();
+				this.items.RefreshItems();
 				this.items = null;
 			}
 		}
@@ -190,15 +190,15 @@ namespace C1.Win.C1InputPanel
 							{
 								this.element.RequestLayout(true);
 							}
-							this.dropDown.PrepareLayout();
-							this.dropDown.ShowDropDown();
+							this.dropDown.UpdateStyle();
+							this.dropDown.ShowPopup();
 						}
 						this.opening = false;
 						return;
 					}
 					if ((this.dropDown != null) && !this.dropDown.IsClosing())
 					{
-						this.dropDown.HideDropDown();
+						this.dropDown.CloseKeepingState();
 					}
 				}
 			}

@@ -29,7 +29,7 @@ namespace C1.Win.C1InputPanel
 		{
 			base.GetColor();
 
-			this.s(true);
+			this.SetSelectable(true);
 
 			this.innerElement = new ToggleStateElement(this);
 
@@ -456,7 +456,7 @@ namespace C1.Win.C1InputPanel
 				if (!this.IsFlag5())
 				{
 					this.BuildMenuLayout();
-					this.ap(true);
+					this.SetFlag5(true);
 				}
 
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
@@ -501,7 +501,7 @@ namespace C1.Win.C1InputPanel
 				if (!this.IsFlag5())
 				{
 					this.BuildMenuLayout();
-					this.ap(true);
+					this.SetFlag5(true);
 				}
 
 				this.innerElement.SetStyle(A_0.GetStyle(MenuStyles.ItemInner));
@@ -525,7 +525,7 @@ namespace C1.Win.C1InputPanel
 				this.imageCell.SetStyle(imageStyle);
 				this.textCell.SetStyle(A_0.GetStyle(MenuStyles.ItemTextCell));
 				this.label.SetStyle(overrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.InnerText)));
-				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin.i(), 24));
+				this.arrowCell.SetSize(new Size(A_0.GetStyle(MenuStyles.ItemArrowCell).Margin.Horizontal, 24));
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
 			}
 			else

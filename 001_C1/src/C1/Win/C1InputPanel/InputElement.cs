@@ -215,12 +215,12 @@ namespace C1.Win.C1InputPanel
 			ActivePopupTracker paneHover = _hoverElement.StyleScreen();
 			while (true)
 			{
-				ActivePopupTracker menu = ActivePopupTracker.k();
+				ActivePopupTracker menu = ActivePopupTracker.GetActivePopup();
 				if (menu == null || menu == paneHover)
 					return true; // ours
 				if (menu is ModalElement)
 					return false; // not ours
-				menu.z();
+				menu.CloseKeepingState();
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace C1.Win.C1InputPanel
 		{
 			ActivePopupTracker activeMenu = _activeMenu;
 			if (activeMenu != null && activeMenu.Visible)
-				activeMenu.a(this);
+				activeMenu.Close(this);
 		}
 
 		internal virtual bool HandleMouseDown(MouseEventArgs e)

@@ -415,7 +415,7 @@ namespace C1.Win.C1InputPanel
 			{
 				ActivePopupTracker pp = _owner.GetOwnerElement().GetPopup();
 				if (pp != null)
-					pp.EndPopupSize();
+					pp.UpdateRegion();
 
 				_resizing = false;
 			}

@@ -72,7 +72,7 @@ namespace C1.Win.C1InputPanel
                 labelCell.SetVisible(true);
                 imageCell.SetVisible(true);
 
-                ap(true);
+                SetFlag5(true);
             }
         }
 
@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
         {
             SetHighlight(true);
             base.OnEnter(e);
-            if (DropDown == null || !DropDown.v())
+            if (DropDown == null || !DropDown.Visible)
             {
                 GetInputComponent().RaiseGotFocus();
             }
@@ -493,7 +493,7 @@ namespace C1.Win.C1InputPanel
         public override void OnDeactivated(EventArgs e)
         {
             SetHighlight(false);
-            if (DropDown == null || !DropDown.v())
+            if (DropDown == null || !DropDown.Visible)
             {
                 GetInputComponent().RaiseLostFocus();
             }

@@ -1,6 +1,7 @@
 namespace C1.Win.C1InputPanel
 {
     using Overlay.Framework;
+    using ScrollBar = Overlay.Framework.ScrollBar;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
@@ -131,8 +132,8 @@ namespace C1.Win.C1InputPanel
             bool tracking = false;
             if (this.StyleScreen() != null)
             {
-                tracking = this.StyleScreen().IsTracking();
-                this.StyleScreen().SetTracking(true);
+                tracking = this.StyleScreen().IsLocked();
+                this.StyleScreen().SetLocked(true);
             }
             if (visible)
             {
@@ -145,7 +146,7 @@ namespace C1.Win.C1InputPanel
             }
             if (this.StyleScreen() != null)
             {
-                this.StyleScreen().SetTracking(tracking);
+                this.StyleScreen().SetLocked(tracking);
             }
         }
 
@@ -611,12 +612,12 @@ namespace C1.Win.C1InputPanel
         {
             xs.GetInputStyle();
             this.innerPanel_.SetStyle(xs.GetElementStyle(XElementStyles.InnerPanel).CloneStyle());
-            this.innerPanel_.GetStyle().WrapWidth = this.inputPanel_.ChildSpacing;
+            this.innerPanel_.GetStyle().MinimumSize = this.inputPanel_.ChildSpacing;
             BoxStyle all = xs.GetElementStyle(XElementStyles.InputPanel).CloneStyle();
             all.Margin = InputUtil.PaddingToThickness(this.inputPanel_.Padding);
             if (this.borderWidth_ > 0)
             {
-                all.Margin = all.Margin.Multiply(this.borderWidth_);
+                all.Margin = new Padding2(all.Margin.Left + this.borderWidth_, all.Margin.Top + this.borderWidth_, all.Margin.Right + this.borderWidth_, all.Margin.Bottom + this.borderWidth_);
             }
             switch (this.backImageLayout_)
             {
@@ -675,7 +676,7 @@ namespace C1.Win.C1InputPanel
         internal void ApplyDefaultStyles(CoreStyleContext xs)
         {
             this.innerPanel_.SetStyle(xs.GetStyle(CoreStyles.InnerPanel).CloneStyle());
-            this.innerPanel_.GetStyle().WrapWidth = this.inputPanel_.ChildSpacing;
+            this.innerPanel_.GetStyle().MinimumSize = this.inputPanel_.ChildSpacing;
             BoxStyle all = xs.GetStyle(CoreStyles.InputPanel).CloneStyle();
             all.Margin = InputUtil.PaddingToThickness(this.inputPanel_.Padding);
             if (this.backImage_ != null)
@@ -758,15 +759,15 @@ namespace C1.Win.C1InputPanel
                 {
                     if (verticalScroll.IsLayoutRequested())
                     {
-                        startArrowStyle.GetBrushColor(styles.GetVerticalButtonHotBrush());
-                        endArrowStyle.GetBrushColor(styles.GetVerticalButtonHotBrush());
-                        thumbStyle.GetBrushColor(styles.GetVerticalThumbHotBrush());
+                        startArrowStyle.BackBrush = styles.GetVerticalButtonHotBrush();
+                        endArrowStyle.BackBrush = styles.GetVerticalButtonHotBrush();
+                        thumbStyle.BackBrush = styles.GetVerticalThumbHotBrush();
                     }
                     else
                     {
-                        startArrowStyle.GetBrushColor(styles.GetVerticalButtonBrush());
-                        endArrowStyle.GetBrushColor(styles.GetVerticalButtonBrush());
-                        thumbStyle.GetBrushColor(styles.GetVerticalThumbBrush());
+                        startArrowStyle.BackBrush = styles.GetVerticalButtonBrush();
+                        endArrowStyle.BackBrush = styles.GetVerticalButtonBrush();
+                        thumbStyle.BackBrush = styles.GetVerticalThumbBrush();
                     }
                     verticalScroll.Invalidate();
                 }
@@ -786,15 +787,15 @@ namespace C1.Win.C1InputPanel
                 {
                     if (horizontalScroll.IsLayoutRequested())
                     {
-                        startArrowStyle.GetBrushColor(styles.GetHorizontalButtonHotBrush());
-                        endArrowStyle.GetBrushColor(styles.GetHorizontalButtonHotBrush());
-                        thumbStyle.GetBrushColor(styles.GetHorizontalThumbHotBrush());
+                        startArrowStyle.BackBrush = styles.GetHorizontalButtonHotBrush();
+                        endArrowStyle.BackBrush = styles.GetHorizontalButtonHotBrush();
+                        thumbStyle.BackBrush = styles.GetHorizontalThumbHotBrush();
                     }
                     else
                     {
-                        startArrowStyle.GetBrushColor(styles.GetHorizontalButtonBrush());
-                        endArrowStyle.GetBrushColor(styles.GetHorizontalButtonBrush());
-                        thumbStyle.GetBrushColor(styles.GetHorizontalThumbBrush());
+                        startArrowStyle.BackBrush = styles.GetHorizontalButtonBrush();
+                        endArrowStyle.BackBrush = styles.GetHorizontalButtonBrush();
+                        thumbStyle.BackBrush = styles.GetHorizontalThumbBrush();
                     }
                     horizontalScroll.Invalidate();
                 }
