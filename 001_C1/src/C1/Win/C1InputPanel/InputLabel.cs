@@ -91,7 +91,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get 
 			{
-				return XInputLabel.LabelText;				
+				return XInputLabel.GetText6();				
 			}
 			set 
 			{
@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
 				
 				if (Text != value)
 				{
-					XInputLabel.LabelText = value;					
+					XInputLabel.SetText(value);					
 					RaiseTextChanged();
 				}
 			}
@@ -119,12 +119,12 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public bool AutoEllipsis
 		{
-			get { return XInputLabel.AutoEllipsis; }
+			get { return XInputLabel.IsFlag2(); }
 			set 
 			{
 				if (AutoEllipsis != value)
 				{
-					XInputLabel.AutoEllipsis = value;
+					XInputLabel.SetFlag2(value);
 					var inputPanel = InputPanel;
 					if (inputPanel != null)
 						inputPanel.Invalidate();
@@ -141,10 +141,10 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public HotkeyPrefix HotkeyPrefix
 		{
-			get { return XInputLabel.HotkeyPrefix; }
+			get { return XInputLabel.GetHotkeyPrefix(); }
 			set 
 			{
-				XInputLabel.HotkeyPrefix = value; 
+				XInputLabel.SetHotkeyPrefix(value); 
 			}
 		}
 		
@@ -159,10 +159,10 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue(true)]
 		public bool WordWrap
 		{
-			get { return XInputLabel.WordWrap; }
+			get { return XInputLabel.GetShowOuterText(); }
 			set 
 			{ 
-				XInputLabel.WordWrap = value;
+				XInputLabel.SetShowOuterText(value);
 			}
 		}
 		

@@ -36,7 +36,7 @@ namespace C1.Win.C1InputPanel
 		{
 			base.GetColor();
 
-			SplitFlags = true;
+			SetFlag2(true);
 			SetBreakType(BreakType.None);
 
 			SetFocusable(false);
@@ -248,7 +248,7 @@ namespace C1.Win.C1InputPanel
 
 			public override void Paint(Graphics graphics, Rectangle clipRect)
 			{
-					string text = Text;
+					string text = GetText();
 
 					BoxStyle style = GetEffectiveStyle();
 

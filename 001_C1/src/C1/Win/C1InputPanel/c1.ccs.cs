@@ -79,9 +79,9 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyLayout(InputPanelStyleSet xs)
         {
-            if (!this.IsPanelStyled())
+            if (!this.IsCustomStyled())
             {
-                this.SetPanelStyled(true);
+                this.SetCustomStyled(true);
             }
             StyleOverrides s = this.GetInputComponent().Style;
             this.SetStyle(xs.GetCoreStyle(XCoreStyles.SpreadContents));
@@ -92,9 +92,9 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyStyle(CoreStyleContext xs)
         {
-            if (this.IsPanelStyled())
+            if (this.IsCustomStyled())
             {
-                this.SetPanelStyled(false);
+                this.SetCustomStyled(false);
             }
             StyleOverrides s = this.GetInputComponent().Style;
             this.SetStyle(s.ApplyToAllStyles(xs.GetStyle(ComboBoxStyles.OptionOuter)));
@@ -152,7 +152,7 @@ namespace C1.Win.C1InputPanel
 
         private void SyncTextBrush()
         {
-            if (!this.IsPanelStyled())
+            if (!this.IsCustomStyled())
             {
                 BoxStyle style = this.optionElement_.GetStyle();
                 if (style != null && style.LeftBox != null && !ReferenceEquals(style.BackBrush, style.LeftBox.BackBrush))
@@ -220,7 +220,7 @@ namespace C1.Win.C1InputPanel
                 if (this.IsAutoSized() != ((flags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
                 {
                     this.owner_.SetAutoSized(this.IsAutoSized());
-                    this.owner_.RefreshState();
+                    this.owner_.UpdateStyle();
                 }
                 if (this.IsLayoutRequested() != ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
                 {
