@@ -75,9 +75,12 @@ namespace C1.Win.C1Command
                 if (command == null || button == null)
                     continue;
                 command.QueryState();
-                button.Enabled = command.Enabled;
-                button.Checked = command.Pressed;
-                button.Text = command.Text;
+                if (button.Enabled != command.Enabled)
+                    button.Enabled = command.Enabled;
+                if (button.Checked != command.Pressed)
+                    button.Checked = command.Pressed;
+                if (button.Text != command.Text)
+                    button.Text = command.Text;
             }
         }
 
@@ -85,6 +88,20 @@ namespace C1.Win.C1Command
         {
             base.OnHandleCreated(e);
             RebuildButtons();
+            // the buttons follow their commands' state whenever the application is idle
+            Application.Idle += ApplicationIdle;
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            Application.Idle -= ApplicationIdle;
+            base.OnHandleDestroyed(e);
+        }
+
+        private void ApplicationIdle(object sender, EventArgs e)
+        {
+            if (Visible)
+                UpdateStates();
         }
 
         protected override void OnVisibleChanged(EventArgs e)

@@ -314,7 +314,7 @@ namespace C1.Win.C1FlexGrid
             bool isFixed = r < _rows.Fixed || c < _cols.Fixed;
             bool selected = !isFixed && IsSelected(r, c);
             Color back = isFixed ? _fixedBackColor : selected ? SystemColors.Highlight
-                : row.IsNode ? ControlPaint.Dark(BackColor, 0.05f - 0.01f * row.Level) : BackColor;
+                : row.IsNode ? ControlPaint.LightLight(_fixedBackColor) : BackColor;
             using (Brush brush = new SolidBrush(back))
                 g.FillRectangle(brush, rect);
             using (Pen pen = new Pen(isFixed ? SystemColors.ControlDark : SystemColors.ControlLight))
@@ -327,7 +327,7 @@ namespace C1.Win.C1FlexGrid
             }
             object value = row[c];
             if (value != null)
-                TextRenderer.DrawText(g, Format(value), row.IsNode ? new Font(Font, FontStyle.Bold) : Font, text,
+                TextRenderer.DrawText(g, Format(value), row.IsNode ? NodeFont : Font, text,
                     selected ? SystemColors.HighlightText : ForeColor,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             if (ShowCursor && c == 0 && r == Row)
@@ -339,6 +339,18 @@ namespace C1.Win.C1FlexGrid
                         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     g.DrawRectangle(pen, rect.X + 1, rect.Y + 1, rect.Width - 3, rect.Height - 3);
                 }
+        }
+
+        private Font _nodeFont;
+
+        private Font NodeFont
+        {
+            get
+            {
+                if (_nodeFont == null || _nodeFont.FontFamily.Name != Font.FontFamily.Name || _nodeFont.Size != Font.Size)
+                    _nodeFont = new Font(Font, FontStyle.Bold);
+                return _nodeFont;
+            }
         }
 
         private bool IsSelected(int r, int c)
