@@ -1237,7 +1237,7 @@ namespace C1.Win.C1InputPanel
                 this.textEntry.EditBox.AutoCompleteCustomSource = null;
             }
             this.autoCompleteList.Clear();
-            foreach (InputElement element in this.GetDropDownHost().GetLayoutRoot())
+            foreach (InputElement element in this.GetDropDownHost().GetItems())
             {
                 if (element.IsVisible())
                 {
@@ -1415,7 +1415,7 @@ namespace C1.Win.C1InputPanel
                 {
                     ScrollPanel scrollPanel = this.GetDropDownHost().GetScrollPanelView();
                     Rectangle bounds = item.GetBoundsRelativeTo(scrollPanel);
-                    ItemList list = this.GetDropDownHost().GetLayoutRoot();
+                    ItemList list = this.GetDropDownHost().GetItems();
                     int index = list.IndexOf(item);
                     while (index > 0)
                     {
@@ -2078,7 +2078,7 @@ namespace C1.Win.C1InputPanel
             }
 
             ScrollPanel scrollPanel = this.GetDropDownHost().GetScrollPanelView();
-            scrollPanel.Offset(new Point(0, scrollPanel.Offset().Y + num));
+            scrollPanel.Offset = new Point(0, scrollPanel.Offset.Y + num);
         }
 
         private void tb_MouseDown(object sender, MouseEventArgs e)

@@ -20,7 +20,7 @@ namespace C1.Win.C1InputPanel
 
         protected override void OnStateChanged(StateFlags flags)
         {
-            base.OnFlagChanged(flags);
+            base.OnStateChanged(flags);
             if (IsLayoutRequested() ^ ((flags & StateFlags.LayoutRequested) == StateFlags.LayoutRequested))
             {
                 element.UpdateStyle();

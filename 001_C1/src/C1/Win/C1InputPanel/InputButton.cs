@@ -469,7 +469,7 @@ namespace C1.Win.C1InputPanel
 
 		public void PerformClick()
 		{
-			this.XInputButton.ToggleElement().GetElement();
+			this.XInputButton.ToggleElement().Activate();
 		}
 
 		#endregion

@@ -752,7 +752,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!IsDisposed)
 			{
-				if(this.XInputControlHost.GetVisible() != Control.Visible || !this.XInputControlHost.ConsumeFocusRequest())
+				if(this.XInputControlHost.IsVisible() != Control.Visible || !this.XInputControlHost.ConsumeFocusRequest())
 					return;
 				OnVisibleChanged(e);
 			}

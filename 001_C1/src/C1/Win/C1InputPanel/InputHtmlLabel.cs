@@ -51,7 +51,7 @@ namespace C1.Win.C1InputPanel
 				}
 				if (Text != value)
 				{
-					XHtmlLabel.LabelText = value;
+					XHtmlLabel.SetLabelText(value);
 					RaiseTextChanged();
 				}
 			}

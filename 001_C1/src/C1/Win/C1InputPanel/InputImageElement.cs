@@ -155,7 +155,7 @@ namespace C1.Win.C1InputPanel
                 imageCell.SetHeight(-1);
             }
 
-            base.Paint(graphics);
+            base.OnPaint(graphics);
             this.SetDirty(false);
         }
 

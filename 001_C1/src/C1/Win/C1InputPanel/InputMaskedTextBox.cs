@@ -284,7 +284,7 @@ namespace C1.Win.C1InputPanel
 				//nulls are not allowed.
 				if (value == null) value = string.Empty;
 
-				this.XInputMaskedTextBox.Do_SetText(value);
+				this.XInputMaskedTextBox.SetCommittedText(value);
 			}
 		}
 
@@ -311,8 +311,8 @@ namespace C1.Win.C1InputPanel
 		Localizable(true)]
 		public HorizontalAlignment TextAlign
 		{
-			get { return this.XInputMaskedTextBox.GetTextAlign(); }
-			set { this.XInputMaskedTextBox.SetTextAlign(value); }
+			get { return this.XInputMaskedTextBox.GetTextAlignment(); }
+			set { this.XInputMaskedTextBox.SetTextAlignment(value); }
 		}
 		#endregion
 

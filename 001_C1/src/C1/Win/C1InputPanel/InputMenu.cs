@@ -74,7 +74,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override ItemList GetElements()
 		{
-			return this.XInputMenu.Items.GetItemList();
+			return this.XInputMenu.Items.GetItems();
 		}
 
 		internal override NewItemType[] GetEditorNewTypes() 

@@ -265,7 +265,7 @@ namespace C1.Win.C1InputPanel
                         color = StyleColor.SubmenuArrow;
                     }
 
-                    style.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow, styleColors[color], style.SetForeColor()));
+                    style.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow, styleColors[color], style.IsRightToLeft()));
                     break;
                 default:
                     return false;
@@ -276,7 +276,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyLayout(InputPanelStyleSet item)
         {
-            SetTopLevel(true);
+            SetCustomStyled(true);
             InputStyle inputStyle = item.GetInputStyle();
             SetCellImage(SelectImage(Image(), ImageIndex(), ImageKey()));
             StyleOverrides outerStyle = GetInputComponent().Style;
@@ -315,7 +315,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyStyle(CoreStyleContext styles)
         {
-            SetTopLevel(false);
+            SetCustomStyled(false);
             SetCellImage(SelectImage(Image(), ImageIndex(), ImageKey()));
             LoadSpreadInnerBackground(styles);
             StyleOverrides outerStyle = GetInputComponent().Style;
@@ -352,7 +352,7 @@ namespace C1.Win.C1InputPanel
 
         internal void ApplyInputPanelStyle()
         {
-            if (!IsInMenu())
+            if (!IsPanelSection())
             {
                 C1InputPanel inputPanel = GetInputComponent().InputPanel;
                 if (inputPanel != null)
@@ -402,7 +402,7 @@ namespace C1.Win.C1InputPanel
             {
                 Rectangle focusRect = inputPanel.GetElementBounds(_splitButton);
 
-                if (!IsInMenu())
+                if (!IsPanelSection())
                 {
                     focusRect.Inflate(-2, -2);
                 }
@@ -643,7 +643,7 @@ namespace C1.Win.C1InputPanel
                 if (IsAutoSized() ^ ((changedFlags & Element2.StateFlags.Clipped) == Element2.StateFlags.Clipped))
                 {
                     _buttonSet.SetAutoSized(IsAutoSized());
-                    _buttonSet.RefreshState();
+                    _buttonSet.UpdateStyle();
                 }
                 if (IsLayoutRequested() ^ ((changedFlags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
                 {

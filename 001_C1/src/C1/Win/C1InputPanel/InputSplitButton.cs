@@ -23,7 +23,7 @@ namespace C1.Win.C1InputPanel
 
         public void PerformClick()
         {
-            this.XInputSplitButton.GetMainButton().PerformClick();
+            this.XInputSplitButton.GetMainButton().Activate();
         }
 
         internal override void InitializeNewItem(InputComponentCollection collection)

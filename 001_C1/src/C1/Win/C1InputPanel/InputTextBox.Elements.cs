@@ -6,7 +6,7 @@ using Overlay.Framework;
 
 namespace C1.Win.C1InputPanel
 {
-    internal class InputTextBoxEditor : InputElement
+    internal partial class InputTextBoxEditor : InputElement
     {
         #region Fields
 
@@ -241,7 +241,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnValidating(CancelEventArgs e)
         {
-            if (IsEditing() || IsValidationRequired())
+            if (IsModified() || IsValidationRequired())
             {
                 this.SetValidationRequired(false);
                 base.OnValidating(e);
@@ -251,7 +251,7 @@ namespace C1.Win.C1InputPanel
                 }
                 else
                 {
-                    if (IsEditing())
+                    if (IsModified())
                     {
                         this.Edit();
                     }
@@ -261,7 +261,7 @@ namespace C1.Win.C1InputPanel
 
         public override bool IsInputKey(Keys keyData)
         {
-            if (IsEditing())
+            if (IsModified())
             {
                 if (keyData == Keys.Return || keyData == Keys.Escape)
                 {
@@ -319,9 +319,9 @@ namespace C1.Win.C1InputPanel
         {
             _currentText = newValue;
             this.SetModified(false);
-            this.SetIgnoreTextChanges(true);
+            this.SetModified(true);
             GetTextBox().Text = newValue;
-            this.SetIgnoreTextChanges(false);
+            this.SetModified(false);
         }
 
         void OnTextBoxClick(object sender, EventArgs e)
@@ -359,7 +359,7 @@ namespace C1.Win.C1InputPanel
                 else if (e.KeyData == Keys.Return && !GetTextBox().AcceptsReturn)
                 {
                     e.Handled = true;
-                    if (IsEditing())
+                    if (IsModified())
                     {
                         this.Validate(true);
                     }
@@ -367,7 +367,7 @@ namespace C1.Win.C1InputPanel
                 else if (e.KeyData == Keys.Escape)
                 {
                     e.Handled = true;
-                    if (IsEditing())
+                    if (IsModified())
                     {
                         this.Cancel();
 
@@ -407,8 +407,8 @@ namespace C1.Win.C1InputPanel
 
             if (!IsFlag3())
             {
-                this.SetFocusedState(true);
-                if (!IsEditing())
+                this.SetFlag3(true);
+                if (!IsModified())
                 {
                     _currentText = GetTextBox().Text;
                 }
@@ -435,7 +435,7 @@ namespace C1.Win.C1InputPanel
 
             if (IsFlag3())
             {
-                this.SetFocusedState(false);
+                this.SetFlag3(false);
                 this.UpdateStyle();
                 GetInputComponent().RaiseLostFocus();
             }

@@ -14,7 +14,7 @@ using Overlay.Framework;
 
 namespace C1.Win.C1InputPanel
 {
-	internal class MaskedTextBoxElement : InputElement
+	internal partial class MaskedTextBoxElement : InputElement
 	{
 		#region Constructor
 		internal MaskedTextBoxElement(InputMaskedTextBox owner)
@@ -32,7 +32,7 @@ namespace C1.Win.C1InputPanel
 			_box = new MaskedTextElement(this);
 			GetChildren().Add(_box);
 
-			MaskedTextBox textBox = _box.TextBox;
+			MaskedTextBox textBox = _box.TextBox();
 			textBox.MaskChanged += new EventHandler(OnTextBoxMaskChanged);
 			textBox.IsOverwriteModeChanged += new EventHandler(OnTextBoxOverwriteModeChanged);
 			textBox.MaskInputRejected += new MaskInputRejectedEventHandler(OnTextBoxInputRejected);
@@ -70,12 +70,12 @@ namespace C1.Win.C1InputPanel
 
 		internal MaskedTextBox GetMaskedTextBox()
 		{
-			return _box.TextBox;
+			return _box.TextBox();
 		}
 
 		internal bool IsEditing()
 		{
-			return _box.IsOverwriteMode;
+			return _box.TextBox().IsOverwriteMode;
 		}
 
 		internal void SetEditing(bool value)
@@ -251,7 +251,7 @@ namespace C1.Win.C1InputPanel
 		{
 			// OwnerIsChanged is cleared around the base handler and set back if the handler
 			// cancels, which leaves the edit pending. Otherwise changed text is stored.
-			if (IsChanged || IsModifyAbandoned)
+			if (IsChanged || OwnerIsChanged)
 			{
 				this.OwnerIsChanged = false;
 				base.OnValidating(e);
@@ -284,7 +284,7 @@ namespace C1.Win.C1InputPanel
 		public override void OnEnter(EventArgs e)
 		{
 			base.OnEnter(e);
-			_box.TextBox.Focus();
+			_box.TextBox().Focus();
 		}
 
 		#endregion
@@ -310,7 +310,7 @@ namespace C1.Win.C1InputPanel
 		{
 			IsChanged = false;
 			_asciiText = GetMaskedTextBox().Text;
-			GetInputComponent().RaiseValidated();
+			GetInputComponent().RaiseValidated(EventArgs.Empty);
 		}
 
 		private void RestoreText()
@@ -345,7 +345,7 @@ namespace C1.Win.C1InputPanel
 				_box.Reset();
 			}
 
-			GetInputComponent().RaiseChangeCommitted(EventArgs.Empty);
+			GetInputComponent().RaiseChangeCommitted();
 		}
 
 		#region Event Handlers
@@ -392,7 +392,7 @@ namespace C1.Win.C1InputPanel
 
 		private void OnTextBoxKeyDown(object sender, KeyEventArgs e)
 		{
-			Box.OnKeyDown(e);
+			Box.RaiseKeyDown(e);
 
 			if (!e.Handled)
 			{
@@ -414,7 +414,7 @@ namespace C1.Win.C1InputPanel
 					if (IsChanged)
 					{
 						RestoreText();
-						if (IsModifyAbandoned)
+						if (OwnerIsChanged)
 						{
 							CommitText(false);
 						}
@@ -425,7 +425,7 @@ namespace C1.Win.C1InputPanel
 
 		private void OnTextBoxKeyPress(object sender, KeyPressEventArgs e)
 		{
-			Box.OnKeyPress(e);
+			Box.RaiseKeyPress(e);
 			if (!e.Handled)
 			{
 				int charCode = (int)e.KeyChar;
@@ -440,7 +440,7 @@ namespace C1.Win.C1InputPanel
 
 		private void OnTextBoxKeyUp(object sender, KeyEventArgs e)
 		{
-			Box.OnKeyUp(e);
+			Box.RaiseKeyUp(e);
 		}
 
 		private void OnTextBoxGotFocus(object sender, EventArgs e)
@@ -451,7 +451,7 @@ namespace C1.Win.C1InputPanel
 
 			if (!IsFlag3())
 			{
-				HasFocus = true;
+				SetFlag3(true);
 
 				if (!IsChanged)
 				{
@@ -460,14 +460,14 @@ namespace C1.Win.C1InputPanel
 
 				UpdateStyle();
 
-				Box.RaiseEnter();
+				Box.RaiseGotFocus();
 			}
 
 			// Keyboard focus selects all of the text. A mouse press sets MustDeselectOnMouseUp
 			// instead, and OnTextBoxMouseUp selects all on a left release when IsFlag4 holds.
-			if (!InputUtil.IsMouseDownInControl(_box.TextBox))
+			if (!InputUtil.IsMouseDownInControl(_box.TextBox()))
 			{
-				_box.TextBox.SelectAll();
+				_box.TextBox().SelectAll();
 			}
 			else
 			{
@@ -478,12 +478,12 @@ namespace C1.Win.C1InputPanel
 		private void OnTextBoxLostFocus(object sender, EventArgs e)
 		{
 			// Collapses the selection on leaving; the leave logic runs only while IsFlag3 holds.
-			_box.TextBox.Select(0, 0);
+			_box.TextBox().Select(0, 0);
 			if (IsFlag3())
 			{
-				HasFocus = false;
+				SetFlag3(false);
 				UpdateStyle();
-				Box.RaiseLeave();
+				Box.RaiseLostFocus();
 			}
 		}
 
@@ -502,7 +502,7 @@ namespace C1.Win.C1InputPanel
 			MouseUpHandler(e, GetMaskedTextBox());
 			if (e.Button == MouseButtons.Left && IsFlag4())
 			{
-				_box.TextBox.SelectAll();
+				_box.TextBox().SelectAll();
 			}
 			MustDeselectOnMouseUp = false;
 		}

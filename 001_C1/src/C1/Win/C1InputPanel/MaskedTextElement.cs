@@ -155,7 +155,7 @@ namespace C1.Win.C1InputPanel
 
         protected override void OnStateChanged(Element2.StateFlags flags)
         {
-            base.OnFlagChanged(flags);
+            base.OnStateChanged(flags);
             if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
             {
                 owner.UpdateStyle();
@@ -188,7 +188,7 @@ namespace C1.Win.C1InputPanel
                 var element = Tag as MaskedTextElement;
                 if (element != null)
                 {
-                    element.OnKeyDown2(e);
+                    element.OnKeyDown(e);
                 }
                 if (e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift))
                 {
@@ -212,7 +212,7 @@ namespace C1.Win.C1InputPanel
                 var element = Tag as MaskedTextElement;
                 if (element != null)
                 {
-                    element.OnKeyUp2(e);
+                    element.OnKeyUp(e);
                 }
                 base.OnKeyUp(e);
             }

@@ -671,7 +671,7 @@ namespace C1.Win.C1InputPanel
 
             this.content = new BodyElement(new BoxStyle(), false);
             content.AutoRefresh = true;
-            content.CreateForTag(string.Empty);
+            content.Html = string.Empty;
             this.outerGroup = new DefaultStyledElement();
             outerGroup.GetChildren().Add(content);
             this.GetChildren().Add(outerGroup);
@@ -689,7 +689,7 @@ namespace C1.Win.C1InputPanel
         internal void SetLabelText(string value)
         {
             BoxStyle style = content.GetStyle();
-            content.CreateForTag(value);
+            content.Html = value;
             content.SetStyle(style);
 
             StyleOverrides overrides = GetInputComponent().Style;
@@ -790,8 +790,8 @@ namespace C1.Win.C1InputPanel
             this.outerGroup.SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
 
             string html = content.Html;
-            content.CreateForTag(string.Empty);
-            content.CreateForTag(html);
+            content.Html = string.Empty;
+            content.Html = html;
 
             content.SetStyle(overrides.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.OuterText), false));
 
@@ -810,8 +810,8 @@ namespace C1.Win.C1InputPanel
             this.outerGroup.SetStyle(context.GetStyle(CoreStyles.OuterElement));
 
             string html = content.Html;
-            content.CreateForTag(string.Empty);
-            content.CreateForTag(html);
+            content.Html = string.Empty;
+            content.Html = html;
 
             content.SetStyle(overrides.CreateTextStyle(context, this, true));
 

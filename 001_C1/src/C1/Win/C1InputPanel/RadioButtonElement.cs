@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
 		{
 			base.GetColor();
 
-			this.SetTabStop(true);
+			this.SetSelectable(true);
 
 			this.SetFlag(Overlay.Framework.Element2.StateFlags.Highlighted, false);
 
@@ -812,7 +812,7 @@ namespace C1.Win.C1InputPanel
   					if (this.IsAutoSized() ^ ((flags & Overlay.Framework.Element2.StateFlags.AutoSized) == Overlay.Framework.Element2.StateFlags.AutoSized))
 					{
 						radioElement.SetAutoSized(this.IsAutoSized());
-						radioElement.RefreshState();
+						radioElement.UpdateStyle();
 					}
 
 					if (this.IsLayoutRequested() ^ ((flags & Overlay.Framework.Element2.StateFlags.LayoutRequested) == Overlay.Framework.Element2.StateFlags.LayoutRequested))

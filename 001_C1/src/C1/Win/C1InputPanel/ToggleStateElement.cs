@@ -200,7 +200,7 @@ namespace C1.Win.C1InputPanel
 				if (this.IsAutoSized() ^ ((A_0 & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
 				{
 					this.owner.SetAutoSized(this.IsAutoSized());
-					this.owner.bt();
+					this.owner.UpdateStyle();
 
 					if (!this.pinned)
 					{

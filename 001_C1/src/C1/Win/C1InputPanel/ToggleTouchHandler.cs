@@ -84,7 +84,7 @@ namespace C1.Win.C1InputPanel
             if (IsAutoSized() ^ ((flags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
             {
                 owner.GetElement().SetAutoSized(IsAutoSized());
-                owner.RefreshSize();
+                owner.UpdateStyle();
             }
 
             if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))

@@ -116,7 +116,7 @@ namespace C1.Win.C1InputPanel
             {
                 base.NotifyScreen();
             }
-            this.Option.SetSelected(true);
+            this.OwnerComboBox.ChangeSelection(this, true, true);
         }
 
         private InputOption Option
@@ -266,14 +266,14 @@ namespace C1.Win.C1InputPanel
             this.verticalStartArrow_ = new ImageElement();
             this.verticalEndArrow_ = new ImageElement();
             ScrollBar scrollBar = this.VerticalScrollBar();
-            scrollBar.StartArrow().GetChildren().Add(this.verticalStartArrow_);
-            scrollBar.EndArrow().GetChildren().Add(this.verticalEndArrow_);
+            scrollBar.StartArrow.GetChildren().Add(this.verticalStartArrow_);
+            scrollBar.EndArrow.GetChildren().Add(this.verticalEndArrow_);
             scrollBar.AddRangeChanged(new EventHandler(this.VerticalScrollRangeChanged));
             this.horizontalStartArrow_ = new ImageElement();
             this.horizontalEndArrow_ = new ImageElement();
             scrollBar = this.HorizontalScrollBar();
-            scrollBar.StartArrow().GetChildren().Add(this.horizontalStartArrow_);
-            scrollBar.EndArrow().GetChildren().Add(this.horizontalEndArrow_);
+            scrollBar.StartArrow.GetChildren().Add(this.horizontalStartArrow_);
+            scrollBar.EndArrow.GetChildren().Add(this.horizontalEndArrow_);
             scrollBar.AddRangeChanged(new EventHandler(this.HorizontalScrollRangeChanged));
             this.innerPanel_ = new LayoutPanel(this);
             this.SetContent(this.innerPanel_);
@@ -646,27 +646,27 @@ namespace C1.Win.C1InputPanel
             all.Font = this.inputPanel_.Font;
             this.SetStyle(all);
             ScrollBar scrollBar = this.VerticalScrollBar();
-            scrollBar.ProportionalThumb(true);
+            scrollBar.ProportionalThumb = true;
             scrollBar.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBar));
             this.verticalStartArrow_.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollArrow));
             this.verticalEndArrow_.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollArrow));
-            scrollBar.StartArrow().SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarButton));
-            scrollBar.EndArrow().SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarButton));
-            scrollBar.StartTrack().SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
-            scrollBar.EndTrack().SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
-            scrollBar.Thumb().SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarThumb));
-            scrollBar.Thumb().SetImage((Image)null);
+            scrollBar.StartArrow.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarButton));
+            scrollBar.EndArrow.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarButton));
+            scrollBar.StartTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
+            scrollBar.EndTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
+            scrollBar.Thumb.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarThumb));
+            scrollBar.Thumb.SetImage((Image)null);
             scrollBar = this.HorizontalScrollBar();
-            scrollBar.ProportionalThumb(true);
+            scrollBar.ProportionalThumb = true;
             scrollBar.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBar));
             this.horizontalStartArrow_.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollArrow));
             this.horizontalEndArrow_.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollArrow));
-            scrollBar.StartArrow().SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarButton));
-            scrollBar.EndArrow().SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarButton));
-            scrollBar.StartTrack().SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
-            scrollBar.EndTrack().SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
-            scrollBar.Thumb().SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarThumb));
-            scrollBar.Thumb().SetImage((Image)null);
+            scrollBar.StartArrow.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarButton));
+            scrollBar.EndArrow.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarButton));
+            scrollBar.StartTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
+            scrollBar.EndTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
+            scrollBar.Thumb.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarThumb));
+            scrollBar.Thumb.SetImage((Image)null);
             foreach (InputComponent input in this.inputPanel_.Items)
             {
                 input.XInputElement.ApplyLayout(xs);
@@ -719,27 +719,27 @@ namespace C1.Win.C1InputPanel
             all.Font = this.inputPanel_.Font;
             this.SetStyle(all);
             ScrollBar scrollBar = this.VerticalScrollBar();
-            scrollBar.ProportionalThumb(true);
+            scrollBar.ProportionalThumb = true;
             this.verticalStartArrow_.SetStyle(xs.GetStyle(ScrollBarStyles.ArrowUp));
             this.verticalEndArrow_.SetStyle(xs.GetStyle(ScrollBarStyles.ArrowDown));
             BoxStyle style = xs.GetStyle(ScrollBarStyles.VScrollButton);
-            scrollBar.StartArrow().SetStyle(style.CloneStyle());
-            scrollBar.EndArrow().SetStyle(style.CloneStyle());
+            scrollBar.StartArrow.SetStyle(style.CloneStyle());
+            scrollBar.EndArrow.SetStyle(style.CloneStyle());
             style = xs.GetStyle(ScrollBarStyles.VScrollPage);
-            scrollBar.StartTrack().SetStyle(style);
-            scrollBar.EndTrack().SetStyle(style);
-            scrollBar.Thumb().SetStyle(xs.GetStyle(ScrollBarStyles.VScrollThumb).CloneStyle());
+            scrollBar.StartTrack.SetStyle(style);
+            scrollBar.EndTrack.SetStyle(style);
+            scrollBar.Thumb.SetStyle(xs.GetStyle(ScrollBarStyles.VScrollThumb).CloneStyle());
             scrollBar = this.HorizontalScrollBar();
-            scrollBar.ProportionalThumb(true);
+            scrollBar.ProportionalThumb = true;
             this.horizontalStartArrow_.SetStyle(xs.GetStyle(ScrollBarStyles.ArrowLeft));
             this.horizontalEndArrow_.SetStyle(xs.GetStyle(ScrollBarStyles.ArrowRight));
             style = xs.GetStyle(ScrollBarStyles.HScrollButton);
-            scrollBar.StartArrow().SetStyle(style.CloneStyle());
-            scrollBar.EndArrow().SetStyle(style.CloneStyle());
+            scrollBar.StartArrow.SetStyle(style.CloneStyle());
+            scrollBar.EndArrow.SetStyle(style.CloneStyle());
             style = xs.GetStyle(ScrollBarStyles.HScrollPage);
-            scrollBar.StartTrack().SetStyle(style);
-            scrollBar.EndTrack().SetStyle(style);
-            scrollBar.Thumb().SetStyle(xs.GetStyle(ScrollBarStyles.HScrollThumb).CloneStyle());
+            scrollBar.StartTrack.SetStyle(style);
+            scrollBar.EndTrack.SetStyle(style);
+            scrollBar.Thumb.SetStyle(xs.GetStyle(ScrollBarStyles.HScrollThumb).CloneStyle());
             foreach (InputComponent input in this.inputPanel_.Items)
             {
                 input.XInputElement.ApplyStyle(xs);
@@ -751,9 +751,9 @@ namespace C1.Win.C1InputPanel
             if (this.IsCustomStyle() == false)
             {
                 ScrollBar verticalScroll = this.VerticalScrollBar();
-                BoxStyle startArrowStyle = verticalScroll.StartArrow().GetStyle();
-                BoxStyle endArrowStyle = verticalScroll.EndArrow().GetStyle();
-                BoxStyle thumbStyle = verticalScroll.Thumb().GetStyle();
+                BoxStyle startArrowStyle = verticalScroll.StartArrow.GetStyle();
+                BoxStyle endArrowStyle = verticalScroll.EndArrow.GetStyle();
+                BoxStyle thumbStyle = verticalScroll.Thumb.GetStyle();
                 CoreStyleContext styles = this.GetDefaultStyleSet();
                 if (startArrowStyle != null && endArrowStyle != null && thumbStyle != null)
                 {
@@ -779,9 +779,9 @@ namespace C1.Win.C1InputPanel
             if (this.IsCustomStyle() == false)
             {
                 ScrollBar horizontalScroll = this.HorizontalScrollBar();
-                BoxStyle startArrowStyle = horizontalScroll.StartArrow().GetStyle();
-                BoxStyle endArrowStyle = horizontalScroll.EndArrow().GetStyle();
-                BoxStyle thumbStyle = horizontalScroll.Thumb().GetStyle();
+                BoxStyle startArrowStyle = horizontalScroll.StartArrow.GetStyle();
+                BoxStyle endArrowStyle = horizontalScroll.EndArrow.GetStyle();
+                BoxStyle thumbStyle = horizontalScroll.Thumb.GetStyle();
                 CoreStyleContext styles = this.GetDefaultStyleSet();
                 if (startArrowStyle != null && endArrowStyle != null && thumbStyle != null)
                 {
@@ -806,14 +806,14 @@ namespace C1.Win.C1InputPanel
         {
             base.OnPaint(g);
             ScrollBar verticalScroll = this.VerticalScrollBar();
-            this.verticalStartArrow_.SetSize(verticalScroll.StartArrow().GetSize());
-            this.verticalEndArrow_.SetSize(verticalScroll.EndArrow().GetSize());
+            this.verticalStartArrow_.SetSize(verticalScroll.StartArrow.GetSize());
+            this.verticalEndArrow_.SetSize(verticalScroll.EndArrow.GetSize());
             ScrollBar horizontalScroll = this.HorizontalScrollBar();
-            this.horizontalStartArrow_.SetSize(horizontalScroll.StartArrow().GetSize());
-            this.horizontalEndArrow_.SetSize(horizontalScroll.EndArrow().GetSize());
+            this.horizontalStartArrow_.SetSize(horizontalScroll.StartArrow.GetSize());
+            this.horizontalEndArrow_.SetSize(horizontalScroll.EndArrow.GetSize());
             if (this.IsCustomStyle() == false)
             {
-                ScrollBar.ScrollThumb thumb = verticalScroll.Thumb();
+                ScrollBar.ScrollThumb thumb = verticalScroll.Thumb;
                 if (verticalScroll.IsLockedInHierarchy() && thumb.GetHeight() >= 14)
                 {
                     thumb.SetImage(this.GetDefaultStyleSet().GetVerticalThumbImage());
@@ -822,7 +822,7 @@ namespace C1.Win.C1InputPanel
                 {
                     thumb.SetImage((Image)null);
                 }
-                thumb = horizontalScroll.Thumb();
+                thumb = horizontalScroll.Thumb;
                 if (horizontalScroll.IsLockedInHierarchy() && thumb.GetWidth() >= 14)
                 {
                     thumb.SetImage(this.GetDefaultStyleSet().GetHorizontalThumbImage());
