@@ -35,7 +35,7 @@ namespace C1.Win.C1InputPanel
 			GetChildren().Add(_gripPanel);
 			_gripPanel.GetChildren().Add(_gripHandle);
 
-			ScrollBar scrollBar = _scroll.VerticalScrollBar;
+			ScrollBar scrollBar = _scroll.VerticalScrollBar();
 			scrollBar.StartArrow.GetChildren().Add(_arrowUp);
 			scrollBar.EndArrow.GetChildren().Add(_arrowDown);
 			scrollBar.AddRangeChanged(new EventHandler(scrollBar_RangeChanged));
@@ -76,8 +76,8 @@ namespace C1.Win.C1InputPanel
 					GetChildren().Add(_scroll);
 					GetChildren().Add(_gripPanel);
 				}
-				if (GetOwnerElement().IsPopupOpen())
-					GetOwnerElement().GetPopup().RefreshPopupBounds();
+				if (GetOwner().IsPopupOpen())
+					GetOwner().GetPopup().RefreshPopupBounds();
 			}
 		}
 
@@ -106,7 +106,7 @@ namespace C1.Win.C1InputPanel
 
 		internal ScrollPanel GetScrollPanelView()
 		{
-			return _scroll.Viewport;
+			return _scroll.Viewport();
 		}
 
 		internal DefaultStyledElement GetGripPanel()
@@ -116,7 +116,7 @@ namespace C1.Win.C1InputPanel
 
 		internal ComboBoxElement GetHostElement()
 		{
-			return (ComboBoxElement)GetOwnerElement();
+			return (ComboBoxElement)GetOwner();
 		}
 
 		#endregion Properties
@@ -193,7 +193,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 
 				case "VScrollBarPage":
-					if (_scroll.VerticalScrollBar.Thumb.IsLockedInHierarchy())
+					if (_scroll.VerticalScrollBar().Thumb.IsLockedInHierarchy())
 						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
 					return true;
 
@@ -216,7 +216,7 @@ namespace C1.Win.C1InputPanel
 			SetStyle(styles.GetDropDownStyle(XDropDownStyles.Panel));
 			_scroll.SetStyle(styles.GetDropDownStyle(XDropDownStyles.Panel));
 			_content.SetStyle(styles.GetDropDownStyle(XDropDownStyles.Panel));
-			ScrollBar scrollBar = _scroll.VerticalScrollBar;
+			ScrollBar scrollBar = _scroll.VerticalScrollBar();
 			scrollBar.ProportionalThumb = true;
 			scrollBar.SetStyle(styles.GetDropDownStyle(XDropDownStyles.VScrollBar));
 			_arrowUp.SetStyle(styles.GetDropDownStyle(XDropDownStyles.VScrollArrow));
@@ -257,7 +257,7 @@ namespace C1.Win.C1InputPanel
 			_content.SetStyle(style.GetStyle(ComboBoxStyles.Pane));
 
 			// scroll bar:
-			ScrollBar scrollBar = _scroll.VerticalScrollBar;
+			ScrollBar scrollBar = _scroll.VerticalScrollBar();
 			scrollBar.ProportionalThumb = true;
 			_arrowUp.SetStyle(style.GetStyle(ScrollBarStyles.ArrowUp));
 			_arrowDown.SetStyle(style.GetStyle(ScrollBarStyles.ArrowDown));
@@ -293,18 +293,18 @@ namespace C1.Win.C1InputPanel
 			if (_needRescale)
 			{
 				_needRescale = false;
-				ComboOptionPanel options = GetHostElement().GetChildStyle();
+				ComboOptionPanel options = GetHostElement().GetHighlightedItem();
 				if (options != null)
-					GetHostElement().ApplyChildStyle(options, true);
+					GetHostElement().HighlightItem(options, true);
 			}
 
-			ScrollBar scrollBar = _scroll.VerticalScrollBar;
+			ScrollBar scrollBar = _scroll.VerticalScrollBar();
 			_arrowUp.SetSize(scrollBar.StartArrow.GetSize());
 			_arrowDown.SetSize(scrollBar.EndArrow.GetSize());
-			if (!IsDetached())
+			if (GetHostControl() != null)
 			{
 				ScrollBar.ScrollThumb thumb = scrollBar.Thumb;
-				C1InputPanel panel = GetOwnerElement().GetInputComponent().InputPanel;
+				C1InputPanel panel = GetOwner().GetInputComponent().InputPanel;
 				if (panel != null && thumb.GetHeight() >= 14)
 				{
 					thumb.Image = panel.XInputPanel.GetDefaultStyleSet().GetScrollThumbImage();
@@ -319,13 +319,13 @@ namespace C1.Win.C1InputPanel
 
 		private void scrollBar_RangeChanged(object sender, EventArgs e)
 		{
-			if (!IsDetached())
+			if (GetHostControl() != null)
 			{
-				ScrollBar scrollBar = _scroll.VerticalScrollBar;
+				ScrollBar scrollBar = _scroll.VerticalScrollBar();
 				BoxStyle upStyle = scrollBar.StartArrow.GetStyle();
 				BoxStyle downStyle = scrollBar.EndArrow.GetStyle();
 				BoxStyle thumbStyle = scrollBar.Thumb.GetStyle();
-				C1InputPanel panel = GetOwnerElement().GetInputComponent().InputPanel;
+				C1InputPanel panel = GetOwner().GetInputComponent().InputPanel;
 				if (panel != null && upStyle != null && downStyle != null && thumbStyle != null)
 				{
 					CoreStyleContext styles = panel.XInputPanel.GetDefaultStyleSet();
@@ -389,7 +389,7 @@ namespace C1.Win.C1InputPanel
 
 			if (e.Button == MouseButtons.Left)
 			{
-				Form form = _owner.GetOwnerElement().GetPopup();
+				Form form = _owner.GetOwner().GetPopup();
 				XView view = _owner.GetHostControl() as XView;
 				if (form != null && view != null)
 				{
@@ -413,7 +413,7 @@ namespace C1.Win.C1InputPanel
 
 			if (e.Button == MouseButtons.Left)
 			{
-				ActivePopupTracker pp = _owner.GetOwnerElement().GetPopup();
+				ActivePopupTracker pp = _owner.GetOwner().GetPopup();
 				if (pp != null)
 					pp.UpdateRegion();
 
@@ -431,7 +431,7 @@ namespace C1.Win.C1InputPanel
 
 			if (_resizing)
 			{
-				ActivePopupTracker pp = _owner.GetOwnerElement().GetPopup();
+				ActivePopupTracker pp = _owner.GetOwner().GetPopup();
 				XView view = _owner.GetHostControl() as XView;
 				if (pp != null && view != null)
 				{

@@ -27,7 +27,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void ApplyLayout(InputPanelStyleSet styles)
 		{
-			_parentMenu.ApplyLayout(styles);
+			_parentMenu.ApplyStyle(styles);
 		}
 
 		internal override void ApplyStyle(CoreStyleContext context)
@@ -61,13 +61,13 @@ namespace C1.Win.C1InputPanel
 			SetStyle(context.GetStyle(MenuStyles.Pane).CloneStyle());
 			XView view = GetHostControl() as XView;
 			if (view != null)
-				GetStyle().Font(view.Font);
+				((Element2)this).GetStyle().Font = view.Font;
 			base.ApplyStyle(context);
 		}
 
 		internal MenuItemElement OwnerPanel()
 		{
-			return (MenuItemElement)i();
+			return (MenuItemElement)GetOwner();
 		}
 	}
 	#endregion DropDownPanelElement

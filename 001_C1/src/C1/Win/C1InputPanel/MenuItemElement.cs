@@ -33,7 +33,7 @@ namespace C1.Win.C1InputPanel
         protected override void GetColor()
         {
             base.GetColor();
-            s(true);
+            SetSelectable(true);
             IsEnabled();
         }
 
@@ -253,7 +253,7 @@ namespace C1.Win.C1InputPanel
         {
             var inputStyle = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             var colorSet = inputStyle.ColorSet;
-            Element;
+            _ = Element;
             switch (context.GetStyleName())
             {
                 case "MenuDockPanel":
@@ -356,7 +356,7 @@ namespace C1.Win.C1InputPanel
         {
             if (!IsCustomStyled())
             {
-                m(true);
+                SetCustomStyled(true);
                 arrowCell.SetFlag(Element2.StateFlags.WidthFixed, true);
             }
 
@@ -400,7 +400,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyStyle(CoreStyleContext context)
         {
-            m(false);
+            SetCustomStyled(false);
             SetCellImage(SelectImage(Image(),
                 ImageIndex(),
                 ImageKey()));

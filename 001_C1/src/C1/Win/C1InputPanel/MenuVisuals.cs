@@ -410,9 +410,9 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyLayout(InputPanelStyleSet styles)
         {
-            if (!IsThemed())
+            if (!IsCustomStyled())
             {
-                this.SetThemed(true);
+                this.SetCustomStyled(true);
                 collapsingGlyph.Image = null;
             }
 
@@ -424,7 +424,7 @@ namespace C1.Win.C1InputPanel
 
             if (IsScreenModal() || IsPanelSection())
             {
-                this.SetMenuMode(true);
+                this.SetFlag5(true);
                 collapsingCell.SetVisible(false);
                 isCollapsible = false;
 
@@ -440,7 +440,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                this.SetMenuMode(false);
+                this.SetFlag5(false);
 
                 this.SetStyle(overrides.ApplyLayout(this, styles.GetCoreStyle(XCoreStyles.TopAlignedContents)));
                 headerGroup.SetStyle(styles.GetElementStyle(XElementStyles.GroupHeaderInner));
@@ -476,9 +476,9 @@ namespace C1.Win.C1InputPanel
 
         internal override void ApplyStyle(CoreStyleContext context)
         {
-            if (IsThemed())
+            if (IsCustomStyled())
             {
-                this.SetThemed(false);
+                this.SetCustomStyled(false);
                 collapsingGlyph.SetFlag(StateFlags.WidthFixed, true);
                 collapsingGlyph.SetFlag(StateFlags.HeightFixed, true);
                 collapsingGlyph.SetStyle(null);

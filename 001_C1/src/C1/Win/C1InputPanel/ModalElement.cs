@@ -127,7 +127,7 @@ namespace C1.Win.C1InputPanel
             ScrollContainer scroll = _scrollHost.GetScrollPanel();
             scroll.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
 
-            scroll.Viewport.ScrollTo(System.Drawing.Point.Empty);
+            scroll.Viewport().ScrollTo(System.Drawing.Point.Empty);
             scroll.GetContent().SetWidth(-1);
             scroll.SetWidth(-1);
 
@@ -191,7 +191,7 @@ namespace C1.Win.C1InputPanel
             if (((height - sizingGripHeight - 4) < contentHeight) || _comboBox.IsResizable())
             {
                 scroll.SetForceScrollBars(true);
-                prefWidth += scroll.VerticalScrollBar.GetWidth();
+                prefWidth += scroll.VerticalScrollBar().GetWidth();
                 scroll.SetWidth(prefWidth);
                 width = prefWidth + 4;
             }
@@ -211,7 +211,7 @@ namespace C1.Win.C1InputPanel
                 prefWidth = width - 4;
                 scroll.SetWidth(prefWidth);
                 if (scroll.GetForceScrollBars())
-                    prefWidth -= scroll.VerticalScrollBar.GetWidth();
+                    prefWidth -= scroll.VerticalScrollBar().GetWidth();
 
                 scroll.GetContent().SetWidth(prefWidth);
             }
@@ -411,7 +411,7 @@ namespace C1.Win.C1InputPanel
                 // beside the panel drops the hover item and the highlight.
                 if (_capturing && _parent.GetHoverItem() != null)
                 {
-                    cr = ElementToClient(_parent.GetScrollHost().GetScrollPanel());
+                    cr = GetElementBounds(_parent.GetScrollHost().GetScrollPanel());
                     if (e.Y <= cr.Top)
                     {
                         ModalElement._listScrollSpeed = -1;
@@ -441,7 +441,7 @@ namespace C1.Win.C1InputPanel
                 // Offers the wheel to the first element, from FirstElement up its parents, that is
                 // locked and reports it handled. It then marks the event handled when the
                 // arguments allow it; otherwise the base view handles the wheel.
-                for (Element2 element = this.FirstElement; element != null; element = element.GetParent())
+                for (Element2 element = this.HitTest(e.Location); element != null; element = element.GetParent())
                 {
                     if (element.IsLocked() && element.OnMouseWheel(e))
                     {

@@ -816,19 +816,19 @@ namespace C1.Win.C1InputPanel
                 ScrollBar.ScrollThumb thumb = verticalScroll.Thumb;
                 if (verticalScroll.IsLockedInHierarchy() && thumb.GetHeight() >= 14)
                 {
-                    thumb.SetImage(this.GetDefaultStyleSet().GetVerticalThumbImage());
+                    thumb.Image = this.GetDefaultStyleSet().GetVerticalThumbImage();
                 }
                 else
                 {
-                    thumb.SetImage((Image)null);
+                    thumb.Image = (Image)null;
                 }
                 thumb = horizontalScroll.Thumb;
                 if (horizontalScroll.IsLockedInHierarchy() && thumb.GetWidth() >= 14)
                 {
-                    thumb.SetImage(this.GetDefaultStyleSet().GetHorizontalThumbImage());
+                    thumb.Image = this.GetDefaultStyleSet().GetHorizontalThumbImage();
                     return;
                 }
-                thumb.SetImage((Image)null);
+                thumb.Image = (Image)null;
             }
         }
     }
