@@ -375,7 +375,7 @@ namespace C1.Win.C1InputPanel
 
         internal override ActivePopupTracker CreateDropDown()
         {
-            return new a5(this);
+            return new DatePickerPopup(this);
         }
 
         /// <summary>

@@ -76,8 +76,8 @@ namespace C1.Win.C1InputPanel
 					GetChildren().Add(_scroll);
 					GetChildren().Add(_gripPanel);
 				}
-				if (GetOwner().IsPopupOpen())
-					GetOwner().GetPopup().RefreshPopupBounds();
+				if (GetOwner().DropDownVisible)
+					GetOwner().DropDown.UpdateRegion();
 			}
 		}
 
@@ -389,7 +389,7 @@ namespace C1.Win.C1InputPanel
 
 			if (e.Button == MouseButtons.Left)
 			{
-				Form form = _owner.GetOwner().GetPopup();
+				Form form = _owner.GetOwner().DropDown;
 				XView view = _owner.GetHostControl() as XView;
 				if (form != null && view != null)
 				{
@@ -413,7 +413,7 @@ namespace C1.Win.C1InputPanel
 
 			if (e.Button == MouseButtons.Left)
 			{
-				ActivePopupTracker pp = _owner.GetOwner().GetPopup();
+				ActivePopupTracker pp = _owner.GetOwner().DropDown;
 				if (pp != null)
 					pp.UpdateRegion();
 
@@ -431,7 +431,7 @@ namespace C1.Win.C1InputPanel
 
 			if (_resizing)
 			{
-				ActivePopupTracker pp = _owner.GetOwner().GetPopup();
+				ActivePopupTracker pp = _owner.GetOwner().DropDown;
 				XView view = _owner.GetHostControl() as XView;
 				if (pp != null && view != null)
 				{

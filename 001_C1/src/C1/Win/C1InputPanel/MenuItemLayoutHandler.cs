@@ -18,8 +18,8 @@ namespace C1.Win.C1InputPanel
         internal override void Activate()
         {
             base.Activate();
-            Element().ContentElement()
-               .l();
+            Element().ContentElement().SelectFirstItem();
+
         }
     }
 }

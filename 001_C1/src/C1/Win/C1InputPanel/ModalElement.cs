@@ -127,7 +127,7 @@ namespace C1.Win.C1InputPanel
             ScrollContainer scroll = _scrollHost.GetScrollPanel();
             scroll.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
 
-            scroll.Viewport().ScrollTo(System.Drawing.Point.Empty);
+            scroll.Viewport().Offset = System.Drawing.Point.Empty;
             scroll.GetContent().SetWidth(-1);
             scroll.SetWidth(-1);
 

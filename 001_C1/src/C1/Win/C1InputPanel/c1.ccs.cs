@@ -655,7 +655,7 @@ namespace C1.Win.C1InputPanel
             scrollBar.StartTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
             scrollBar.EndTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarPage));
             scrollBar.Thumb.SetStyle(xs.GetDropDownStyle(XDropDownStyles.VScrollBarThumb));
-            scrollBar.Thumb.SetImage((Image)null);
+            scrollBar.Thumb.Image = (Image)null;
             scrollBar = this.HorizontalScrollBar();
             scrollBar.ProportionalThumb = true;
             scrollBar.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBar));
@@ -666,7 +666,7 @@ namespace C1.Win.C1InputPanel
             scrollBar.StartTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
             scrollBar.EndTrack.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarPage));
             scrollBar.Thumb.SetStyle(xs.GetDropDownStyle(XDropDownStyles.HScrollBarThumb));
-            scrollBar.Thumb.SetImage((Image)null);
+            scrollBar.Thumb.Image = (Image)null;
             foreach (InputComponent input in this.inputPanel_.Items)
             {
                 input.XInputElement.ApplyLayout(xs);
