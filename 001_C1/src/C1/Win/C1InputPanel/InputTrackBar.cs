@@ -270,8 +270,8 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Appearance")]
 		public int TickFrequency
 		{
-			get { return XInputTrackBar.GetTickFrequency(); }
-			set { XInputTrackBar.SetTickFrequency(value); }
+			get { return XInputTrackBar.TickFrequency; }
+			set { XInputTrackBar.TickFrequency = value; }
 		}
 
 		/// <summary>
@@ -338,8 +338,8 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public int Value
 		{
-			get { return XInputTrackBar.GetValue(); }
-			set { XInputTrackBar.SetValue(value); }
+			get { return XInputTrackBar.Value; }
+			set { XInputTrackBar.Value = value; }
 		}
 
 		/// <summary>
@@ -351,8 +351,8 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public int Minimum
 		{
-			get { return XInputTrackBar.GetMinimum(); }
-			set { XInputTrackBar.SetMinimum(value); }
+			get { return XInputTrackBar.Minimum; }
+			set { XInputTrackBar.Minimum = value; }
 		}
 
 		/// <summary>
@@ -364,8 +364,8 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public int Maximum
 		{
-			get { return XInputTrackBar.GetMaximum(); }
-			set { XInputTrackBar.SetMaximum(value); }
+			get { return XInputTrackBar.Maximum; }
+			set { XInputTrackBar.Maximum = value; }
 		}
 
 		/// <summary>
@@ -376,8 +376,8 @@ namespace C1.Win.C1InputPanel
 		[C1Description("InputTrackBar.StepFrequency", "Specifies the delta between thumb positions on the InputTrackBar.")]
 		public int StepFrequency
 		{
-			get { return XInputTrackBar.GetStepFrequency(); }
-			set { XInputTrackBar.SetStepFrequency(value); }
+			get { return XInputTrackBar.StepFrequency; }
+			set { XInputTrackBar.StepFrequency = value; }
 		}
 
 		/// <summary>
@@ -388,8 +388,8 @@ namespace C1.Win.C1InputPanel
 		[C1Description("InputTrackBar.ButtonPressDelay", "The interval before the '+' and '-' buttons start firing click events, in milliseconds.")]
 		public int ButtonPressDelay
 		{
-			get { return XInputTrackBar.GetButtonPressDelay(); }
-			set { XInputTrackBar.SetButtonPressDelay(value); }
+			get { return XInputTrackBar.RepeatDelay; }
+			set { XInputTrackBar.RepeatDelay = value; }
 		}
 
 		/// <summary>
@@ -400,8 +400,8 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue(150)]
 		public int ButtonPressInterval
 		{
-			get { return XInputTrackBar.GetButtonPressInterval(); }
-			set { XInputTrackBar.SetButtonPressInterval(value); }
+			get { return XInputTrackBar.RepeatInterval; }
+			set { XInputTrackBar.RepeatInterval = value; }
 		}
 
 		/// <summary>

@@ -72,7 +72,7 @@ namespace C1.Win.C1InputPanel
 			this.nextYear.Caption = Strings.Misc.NextYear;
 
 			this.GetCell(0, 0).SetCell(this.header);
-			this.GetCell(0, 0).SetColumnSpan(7);
+			this.GetCell(0, 0).SetHeight(7);
 
 			// Row 1 holds one weekday-name element per column; Rebuild fills in their text.
 			for (col = 0; col < 7; col++)
@@ -98,7 +98,7 @@ namespace C1.Win.C1InputPanel
 			// The footer spans all seven columns, like the header. ApplyStyle shows it only when
 			// the picker allows an empty value.
 			this.GetCell(8, 0).SetCell(this.footerCell);
-			this.GetCell(8, 0).SetColumnSpan(7);
+			this.GetCell(8, 0).SetHeight(7);
 		}
 
 		/// <summary>
@@ -344,7 +344,7 @@ namespace C1.Win.C1InputPanel
             // When the host control is an XView, its font is set on the grid's style.
             var host = GetHostControl() as XView;
             if (host != null)
-                GetStyle().SetFont(((XView)host).Font);
+                GetStyle().Font = ((XView)host).Font;
 
 			this.header.SetStyle(context.GetStyle(CalendarStyles.Header));
 			this.headerText.SetStyle(context.GetStyle(CalendarStyles.MonthCaption));
@@ -362,7 +362,7 @@ namespace C1.Win.C1InputPanel
 
 			DateTime selected = this.picker.GetEffectiveDate();
 			DateTime today = DateTime.Now.Date;
-			Size todaySize = context.GetStyle(CalendarStyles.DayToday).GetImage().Size;
+			Size todaySize = context.GetStyle(CalendarStyles.DayToday).BackImage.Size;
 
 			for (int row = 2; row < 8; row++)
 			{
@@ -696,7 +696,7 @@ namespace C1.Win.C1InputPanel
 					this.arrow.SetStyle(context.GetStyle(CalendarStyles.NextMonth));
 				}
 
-				this.arrow.SetSize(this.arrow.GetStyle().GetImage().Size);
+				this.arrow.SetSize(this.arrow.GetStyle().BackImage.Size);
 			}
 
 			protected override void IsEnabled()
@@ -808,7 +808,7 @@ namespace C1.Win.C1InputPanel
 					this.arrow.SetStyle(context.GetStyle(CalendarStyles.NextYear));
 				}
 
-				this.arrow.SetSize(this.arrow.GetStyle().GetImage().Size);
+				this.arrow.SetSize(this.arrow.GetStyle().BackImage.Size);
 			}
 
 			protected override void IsEnabled()

@@ -392,7 +392,7 @@ namespace C1.Win.C1InputPanel
 				int paddingW = this.sliderTrack.GetHeight();
 				context.SetBorder(new Padding2(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
-				context.SetForeColor(style.ColorSet.a(color));
+				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
 			}
 			case "TrackBarSliderVertical":
@@ -401,7 +401,7 @@ namespace C1.Win.C1InputPanel
 				int paddingH = this.sliderTrack.GetWidth();
 				context.SetBorder(new Padding2(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
-				context.SetForeColor(style.ColorSet.a(color));
+				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
 			}
 			case "TrackBarThumb":
@@ -423,7 +423,7 @@ namespace C1.Win.C1InputPanel
 				{
 					color = StyleColor.TrackBarGlyph;
 				}
-				context.SetForeColor(style.ColorSet.a(color));
+				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
 			default:
 				return false;
@@ -474,7 +474,7 @@ namespace C1.Win.C1InputPanel
 		{
 			StyleOverrides panelStyle = this.GetInputComponent().Style;
 			this.minusButton.SetStyle(styleContext.GetStyle(TrackBarStyles.MinusButton));
-			Size size = this.minusButton.GetStyle().h().Size;
+			Size size = this.minusButton.GetStyle().BackImage.Size;
 			size.Width += 2;
 			size.Height += 2;
 			this.minusButton.SetSize(size);
@@ -485,18 +485,18 @@ namespace C1.Win.C1InputPanel
 				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.HorizontalBar)));
 				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalDockPanel));
 				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalSlider).CloneStyle());
-				this.sliderTrack.SetHeight(this.sliderTrack.GetStyle().h().Height);
+				this.sliderTrack.SetHeight(this.sliderTrack.GetStyle().BackImage.Height);
 				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.HorizontalThumb));
-				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
+				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().BackImage.Size);
 			}
 			else
 			{
 				this.SetStyle(panelStyle.ApplyToAllStyles(styleContext.GetStyle(TrackBarStyles.VerticalBar)));
 				this.dockPanel.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalDockPanel));
 				this.sliderTrack.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalSlider).CloneStyle());
-				this.sliderTrack.SetWidth(this.sliderTrack.GetStyle().h().Width);
+				this.sliderTrack.SetWidth(this.sliderTrack.GetStyle().BackImage.Width);
 				this.thumbHandler.SetStyle(styleContext.GetStyle(TrackBarStyles.VerticalThumb));
-				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().h().Size);
+				this.thumbHandler.SetSize(this.thumbHandler.GetStyle().BackImage.Size);
 			}
 			this.GetPadding();
 		}
@@ -516,23 +516,23 @@ namespace C1.Win.C1InputPanel
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
 				length = this.thumbHandler.GetWidth();
-				space = this.dockPanel.GetWidth() - this.dockPanel.GetStyle().an().i() - this.minusButton.GetWidth() - this.plusButton.GetWidth() - length;
+				space = this.dockPanel.GetWidth() - this.dockPanel.GetStyle().Margin.i() - this.minusButton.GetWidth() - this.plusButton.GetWidth() - length;
 				length = (int)((double)((this.currentValue - this.minimum) * space) / range);
 				paddings = new Padding2(length, 0, 0, 0);
 			}
 			else
 			{
 				length = this.thumbHandler.GetHeight();
-				space = this.dockPanel.GetHeight() - this.dockPanel.GetStyle().an().e() - this.minusButton.GetHeight() - this.plusButton.GetHeight() - length;
+				space = this.dockPanel.GetHeight() - this.dockPanel.GetStyle().Margin.e() - this.minusButton.GetHeight() - this.plusButton.GetHeight() - length;
 				length = (int)((double)((this.maximum - this.currentValue) * space) / range);
 				paddings = new Padding2(0, length, 0, 0);
 			}
 			// Only when Padding2.a accepts the existing and the new padding is the padding stored
 			// on the track's style. Layout is then invalidated and the whole tree is repainted
 			// from its root into this same graphics.
-			if (this.sliderTrack.GetStyle() != null && Padding2.AreDifferent(this.sliderTrack.GetStyle().e(), paddings))
+			if (this.sliderTrack.GetStyle() != null && Padding2.AreDifferent(this.sliderTrack.GetStyle().Padding, paddings))
 			{
-				this.sliderTrack.GetStyle().c(paddings);
+				this.sliderTrack.GetStyle().Padding = paddings;
 				this.InvalidateLayout();
 				Element2 p = this;
 				while (p.GetParent() != null)
@@ -688,8 +688,8 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				CoreStyleContext painter = inputPanel.XInputPanel.GetDefaultStyleSet();
-				fore = painter.GetStyle(CoreStyles.OuterText).v();
-				back = painter.GetStyle(CoreStyles.InputPanel).ag();
+				fore = painter.GetStyle(CoreStyles.OuterText).ForeColor;
+				back = painter.GetStyle(CoreStyles.InputPanel).BackColor;
 			}
 			Rectangle rect = inputPanel.GetElementBounds(this.dockPanel);
 			rect.Inflate(2, 2);
