@@ -41,9 +41,27 @@ namespace C1.Win.C1FlexGrid
         public AllowResizingEnum AllowResizing { get; set; }
         public BorderStyleEnum BorderStyle { get; set; }
         public string ColumnInfo { get; set; }
-        public SelectionModeEnum SelectionMode { get; set; }
-        public FocusRectEnum FocusRect { get; set; } = FocusRectEnum.Light;
-        public bool ShowCursor { get; set; }
+        private SelectionModeEnum _selectionMode;
+        private FocusRectEnum _focusRect = FocusRectEnum.Light;
+        private bool _showCursor;
+
+        public SelectionModeEnum SelectionMode
+        {
+            get { return _selectionMode; }
+            set { _selectionMode = value; Invalidate(); }
+        }
+
+        public FocusRectEnum FocusRect
+        {
+            get { return _focusRect; }
+            set { _focusRect = value; Invalidate(); }
+        }
+
+        public bool ShowCursor
+        {
+            get { return _showCursor; }
+            set { _showCursor = value; Invalidate(); }
+        }
         public int Row { get; set; }
         public int Col { get; set; }
         public object Theme { get; private set; }

@@ -54,9 +54,16 @@ namespace C1.Win.C1FlexGrid
             Count = 1;
         }
 
+        private int _frozen;
+
         public int Fixed { get; set; } = 1;
-        public int Frozen { get; set; }
         public int DefaultSize { get; set; } = 17;
+
+        public int Frozen
+        {
+            get { return _frozen; }
+            set { _frozen = value; _grid.Invalidate(); }
+        }
 
         public int Count
         {
@@ -115,8 +122,15 @@ namespace C1.Win.C1FlexGrid
             Count = 1;
         }
 
+        private int _frozen;
+
         public int Fixed { get; set; } = 1;
-        public int Frozen { get; set; }
+
+        public int Frozen
+        {
+            get { return _frozen; }
+            set { _frozen = value; _grid.Invalidate(); }
+        }
 
         public int Count
         {
