@@ -11,8 +11,5 @@ namespace C1.Win.C1InputPanel
 
 		/// <summary>Whether validation was canceled, so the edit is still pending.</summary>
 		private bool OwnerIsChanged { get; set; }
-
-		/// <summary>Whether the selection made on mouse down is to be dropped on mouse up.</summary>
-		private bool MustDeselectOnMouseUp { get; set; }
 	}
 }

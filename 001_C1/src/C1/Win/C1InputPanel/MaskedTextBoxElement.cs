@@ -471,7 +471,7 @@ namespace C1.Win.C1InputPanel
 			}
 			else
 			{
-				MustDeselectOnMouseUp = true;
+				SetFlag4(true);
 			}
 		}
 
@@ -504,7 +504,7 @@ namespace C1.Win.C1InputPanel
 			{
 				_box.TextBox().SelectAll();
 			}
-			MustDeselectOnMouseUp = false;
+			SetFlag4(false);
 		}
 
 		#endregion

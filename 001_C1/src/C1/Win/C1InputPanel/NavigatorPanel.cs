@@ -11,7 +11,7 @@ namespace C1.Win.C1InputPanel
 	/// <summary>
 	/// Represents the data navigator element.
 	/// </summary>
-	internal class NavigatorPanel : InputElement, IImageProperties
+	internal partial class NavigatorPanel : InputElement, IImageProperties
 	{
 		#region Nested classes
 
@@ -393,7 +393,7 @@ namespace C1.Win.C1InputPanel
 			textBox.MouseMove += new MouseEventHandler(PositionInputBox_MouseMove);
 			textBox.MouseUp += new MouseEventHandler(PositionInputBox_MouseUp);
 
-			this.SetAcceptsFocus(true);
+			this.SetFocusable(true);
 		}
 
 		#endregion
@@ -748,7 +748,7 @@ namespace C1.Win.C1InputPanel
 			switch (name)
 			{
 				case "NavigatorButton":
-					MenuItem button = (MenuItem)element;
+					Overlay.Framework.MenuItem button = (Overlay.Framework.MenuItem)element;
 					if (button.IsAutoSized())
 						context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 					else if (button.IsLayoutRequested())
@@ -759,13 +759,13 @@ namespace C1.Win.C1InputPanel
 					if (IsLockedInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.BoxText]));
-						context.SetBorder(colors.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxHotBorder : StyleColor.BoxBorder));
+						context.SetBorderBrush(colors.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxHotBorder : StyleColor.BoxBorder));
 						context.SetBackground(colors.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
 						context.SetForeColor(colors[StyleColor.BoxDisabledText]);
-						context.SetBorder(colors.GetBrush(StyleColor.BoxDisabledBorder));
+						context.SetBorderBrush(colors.GetBrush(StyleColor.BoxDisabledBorder));
 						context.SetBackground(colors.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					return true;
@@ -1036,7 +1036,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (InDesignMode())
 			{
-				this.SetLocked(IsActive());
+				this.SetLocked(Enabled);
 				return;
 			}
 			CurrencyManager manager = DataNavigator.CurrencyManager;
@@ -1052,9 +1052,9 @@ namespace C1.Win.C1InputPanel
 			bool isLast = hasRows && manager.Position == manager.Count - 1;
 			bool readOnly = GetInputComponent().IsReadOnly;
 
-			this.SetLocked(IsActive());
+			this.SetLocked(Enabled);
 			this.SetFocusable(hasRows && _positionInputBox.IsVisible());
-			_positionInputBox.SetLocked(IsActive() && hasRows);
+			_positionInputBox.SetLocked(Enabled && hasRows);
 			_positionInputBox.Invalidate();
 			_leftButton.SetLocked(!isFirst && hasRows);
 			_prevButton.SetLocked(!isFirst && hasRows);
@@ -1079,8 +1079,8 @@ namespace C1.Win.C1InputPanel
 				_applyButton.SetLocked(false);
 				_cancelButton.SetLocked(false);
 			}
-			_saveButton.SetLocked(IsActive());
-			_reloadButton.SetLocked(IsActive());
+			_saveButton.SetLocked(Enabled);
+			_reloadButton.SetLocked(Enabled);
 		}
 
 		/// <summary>
@@ -1123,7 +1123,7 @@ namespace C1.Win.C1InputPanel
 		private void OnClickCore(InputNavigatorButton button, Exception err)
 		{
 			InputNavigatorErrorEventArgs e = new InputNavigatorErrorEventArgs(button, err);
-			DataNavigator.OnNavigatorError(e);
+			DataNavigator.RaiseError(e);
 			if (!e.Handled)
 				throw err;
 		}
@@ -1230,7 +1230,7 @@ namespace C1.Win.C1InputPanel
 					if (pos >= 0 && pos < manager.Count)
 					{
 						CancelEventArgs e = new CancelEventArgs();
-						DataNavigator.OnCurrentItemDeleting(e);
+						DataNavigator.RaiseConfirmDelete(e);
 						if (!e.Cancel)
 						{
 							try
@@ -1260,7 +1260,7 @@ namespace C1.Win.C1InputPanel
 					{
 						try
 						{
-							DataNavigator.OnEditing(pos);
+							DataNavigator.RaiseEditing(pos);
 						}
 						catch (Exception err)
 						{
@@ -1316,7 +1316,7 @@ namespace C1.Win.C1InputPanel
 			ApplyEdit();
 			try
 			{
-				DataNavigator.Save();
+				DataNavigator.RaiseSaveData();
 			}
 			catch (Exception err)
 			{
@@ -1331,7 +1331,7 @@ namespace C1.Win.C1InputPanel
 			CancelEdit();
 			try
 			{
-				DataNavigator.Reload();
+				DataNavigator.RaiseReloadData();
 			}
 			catch (Exception err)
 			{
@@ -1408,57 +1408,57 @@ namespace C1.Win.C1InputPanel
 
 		private void LeftButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.MoveFirst);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.MoveFirst);
 		}
 
 		private void PrevButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.MovePrevious);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.MovePrevious);
 		}
 
 		private void NextButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.MoveNext);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.MoveNext);
 		}
 
 		private void RightButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.MoveLast);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.MoveLast);
 		}
 
 		private void AddButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.AddNew);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.AddNew);
 		}
 
 		private void DeleteButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Delete);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Delete);
 		}
 
 		private void EditButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Edit);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Edit);
 		}
 
 		private void ApplyButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Apply);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Apply);
 		}
 
 		private void CancelButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Cancel);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Cancel);
 		}
 
 		private void SaveButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Save);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Save);
 		}
 
 		private void ReloadButton_Click(object sender, EventArgs e)
 		{
-			DataNavigator.OnNavigatorClick(InputNavigatorButton.Reload);
+			DataNavigator.PerformButtonClick(InputNavigatorButton.Reload);
 		}
 
 		private void PositionInputBox_TextChanged(object sender, EventArgs e)
@@ -1540,14 +1540,14 @@ namespace C1.Win.C1InputPanel
 			if (IsFlag1() || TryFocusPanel()) return;
 			if (!IsFlag3())
 			{
-				SetTextFocus(true);
+				SetFlag3(true);
 				UpdateStyle();
 				GetInputComponent().RaiseGotFocus();
 			}
 			if (!InputUtil.IsMouseDownInControl(_positionInputBox.EditBox))
 				_positionInputBox.EditBox.SelectAll();
 			else
-				SetWasMouseDownPosition(true);
+				SetFlag4(true);
 		}
 
 		private void PositionInputBox_LostFocus(object sender, EventArgs e)
@@ -1555,7 +1555,7 @@ namespace C1.Win.C1InputPanel
 			PositionTextBox.Select(0, 0);
 			if (IsFlag3())
 			{
-				SetTextFocus(false);
+				SetFlag3(false);
 				UpdateStyle();
 				GetInputComponent().RaiseLostFocus();
 			}
@@ -1576,7 +1576,7 @@ namespace C1.Win.C1InputPanel
 			MouseUpHandler(e, PositionTextBox);
 			if (e.Button == MouseButtons.Left && IsFlag4())
 				_positionInputBox.EditBox.SelectAll();
-			SetWasMouseDownPosition(false);
+			SetFlag4(false);
 		}
 
 		#endregion
