@@ -148,7 +148,7 @@ namespace C1.Win.C1InputPanel
         internal void SetDateTimeValue(DateTime value)
         {
             this.CommitCurrentSegment(false);
-            this.ae(false);
+            this.SetValueNull(false);
             _currentDate = value.Date;
             this.UpdateFromDate();
         }
@@ -202,9 +202,9 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         internal bool IsEmptyDate()
         {
-            if (!bv() && !IsFlag3() && !this.DropDownVisible)
+            if (!IsEditing() && !IsFlag3() && !this.DropDownVisible)
             {
-                return this.b0();
+                return this.IsValueNull();
             }
             return _monthDay.isEmpty;
         }
@@ -216,11 +216,11 @@ namespace C1.Win.C1InputPanel
         internal void ResetDate(bool setEmpty)
         {
             this.CommitCurrentSegment(false);
-            if (this.b0() && !setEmpty)
+            if (this.IsValueNull() && !setEmpty)
             {
                 _currentDate = DateTime.Now.Date;
             }
-            this.ae(setEmpty);
+            this.SetValueNull(setEmpty);
             this.UpdateFromDate();
         }
 
@@ -610,13 +610,13 @@ namespace C1.Win.C1InputPanel
         public override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
             this.CommitCurrentSegment(true);
-            if (_monthDay.isDirty || this.bf())
+            if (_monthDay.isDirty || this.IsValidationPending())
             {
-                this.ah(false);
+                this.SetValidationPending(false);
                 base.OnValidating(e);
                 if (e.Cancel)
                 {
-                    this.ah(true);
+                    this.SetValidationPending(true);
                     return;
                 }
                 if (_monthDay.isDirty)
@@ -766,7 +766,7 @@ namespace C1.Win.C1InputPanel
             if (_monthDay.isDirty)
             {
                 this.RestoreValue();
-                if (this.bf())
+                if (this.IsValidationPending())
                 {
                     this.CommitValue(false);
                 }
@@ -874,7 +874,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void UpdateFromDate()
         {
-            _monthDay.SetDateAndEmpty(this._currentDate, this.b0());
+            _monthDay.SetDateAndEmpty(this._currentDate, this.IsValueNull());
             this.UpdateText(PanelPartKind.Part2);
         }
 
@@ -1130,12 +1130,12 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void CommitValue(bool selectAll)
         {
-            this.ah(false);
+            this.SetValidationPending(false);
             CancelEventArgs e = new CancelEventArgs(false);
             this.GetInputComponent().RaiseValidating(e);
             if (e.Cancel)
             {
-                this.ah(true);
+                this.SetValidationPending(true);
                 return;
             }
             if (selectAll)
@@ -1153,7 +1153,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         void ApplyValue()
         {
-            this.ae(_monthDay.isEmpty);
+            this.SetValueNull(_monthDay.isEmpty);
             _currentDate = _monthDay.ToDateTime2();
             _monthDay.isDirty = false;
             this.UpdateText(PanelPartKind.Part3);
@@ -1474,7 +1474,7 @@ namespace C1.Win.C1InputPanel
                         {
                             RestoreValue();
                             // Same sequence as RevertDate, without closing the drop-down.
-                            if (bf())
+                            if (IsValidationPending())
                             {
                                 CommitValue(false);
                             }
@@ -1677,12 +1677,12 @@ namespace C1.Win.C1InputPanel
             }
             if (!this.IsFlag3())
             {
-                this.af(true);
+                this.SetFlag3(true);
                 this.UpdateStyle();
             }
-            if (this.ci() || this.DropDownVisible)
+            if (this.IsPressed() || this.DropDownVisible)
             {
-                this.ab(false);
+                this.SetFlag4(false);
                 return;
             }
             if (!InputUtil.IsMouseDownInControl(this.GetTextBox()))
@@ -1690,7 +1690,7 @@ namespace C1.Win.C1InputPanel
                 this.GetTextBox().SelectAll();
                 return;
             }
-            this.ab(true);
+            this.SetFlag4(true);
         }
         /// <summary>
         /// Ignored while IsSuppressed is true or the drop-down holds saved focus. The active
@@ -1710,7 +1710,7 @@ namespace C1.Win.C1InputPanel
             this.GetTextBox().Select(0, 0);
             if (this.IsFlag3())
             {
-                this.af(false);
+                this.SetFlag3(false);
                 this.UpdateStyle();
             }
         }
@@ -1723,10 +1723,10 @@ namespace C1.Win.C1InputPanel
         void OnEditorMouseDown(object sender, MouseEventArgs e)
         {
             this.MouseDownHandler(e, this.GetTextBox());
-            this.ai(false);
+            this.SetWholeTextSelected(false);
             if (e.Button == MouseButtons.Left)
             {
-                this.l(true);
+                this.SetEditorMousePressed(true);
                 if (this.IsFlag4() == false)
                 {
                     if (e.Clicks > 1)
@@ -1737,7 +1737,7 @@ namespace C1.Win.C1InputPanel
                             this.UpdateText(PanelPartKind.Part2);
                         }
                         this.GetTextBox().SelectAll();
-                        this.ai(true);
+                        this.SetWholeTextSelected(true);
                     }
                     else
                     {
@@ -1763,20 +1763,20 @@ namespace C1.Win.C1InputPanel
         void OnEditorMouseUp(object sender, MouseEventArgs e)
         {
             this.MouseUpHandler(e, this.GetTextBox());
-            if (this.b6() && e.Button == MouseButtons.Left)
+            if (this.IsEditorMousePressed() && e.Button == MouseButtons.Left)
             {
-                this.l(false);
-                if (this.IsFlag4() || this.cn())
+                this.SetEditorMousePressed(false);
+                if (this.IsFlag4() || this.IsWholeTextSelected())
                 {
                     this.GetTextBox().SelectAll();
-                    this.ai(false);
+                    this.SetWholeTextSelected(false);
                 }
                 else if (!_monthDay.isEmpty)
                 {
                     this.UpdateText(PanelPartKind.Part3);
                 }
             }
-            this.ab(false);
+            this.SetFlag4(false);
         }
 
         #region DateState

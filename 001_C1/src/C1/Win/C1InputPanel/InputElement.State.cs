@@ -16,6 +16,13 @@ namespace C1.Win.C1InputPanel
 		private bool _causesValidation;
 		private bool _activating;
 		private bool _customStyled;
+		private bool _validationPending;
+		private bool _valueNull;
+		private bool _editing;
+		private bool _ignoreTextChanges;
+		private bool _changeSuspended;
+		private bool _wholeTextSelected;
+		private bool _editorMousePressed;
 
 		/// <summary>Whether the user cannot change the value.</summary>
 		internal bool IsReadOnly()
@@ -72,6 +79,37 @@ namespace C1.Win.C1InputPanel
 		{
 			_customStyled = value;
 		}
+
+		/// <summary>Whether the element shows an error text.</summary>
+		internal bool HasOverrideText() { return GetOverrideText().Length > 0; }
+
+		/// <summary>Whether validation of the value was canceled, so it is still to be done.</summary>
+		internal bool IsValidationPending() { return _validationPending; }
+		internal void SetValidationPending(bool value) { _validationPending = value; }
+
+		/// <summary>Whether the committed value is null (empty).</summary>
+		internal bool IsValueNull() { return _valueNull; }
+		internal void SetValueNull(bool value) { _valueNull = value; }
+
+		/// <summary>Whether the user has changed the value in the editor since it was committed.</summary>
+		internal bool IsEditing() { return _editing; }
+		internal void SetEditing(bool value) { _editing = value; }
+
+		/// <summary>Whether the editor's text is being set by code (its changes are not edits).</summary>
+		internal bool IsIgnoringTextChanges() { return _ignoreTextChanges; }
+		internal void SetIgnoreTextChanges(bool value) { _ignoreTextChanges = value; }
+
+		/// <summary>Whether value changes are suspended (no value is taken from the text meanwhile).</summary>
+		internal bool IsChangeSuspended() { return _changeSuspended; }
+		internal void SetChangeSuspended(bool value) { _changeSuspended = value; }
+
+		/// <summary>Whether the whole text was selected by a double click that the mouse-up keeps.</summary>
+		internal bool IsWholeTextSelected() { return _wholeTextSelected; }
+		internal void SetWholeTextSelected(bool value) { _wholeTextSelected = value; }
+
+		/// <summary>Whether the left mouse button was pressed in the editor and not released yet.</summary>
+		internal bool IsEditorMousePressed() { return _editorMousePressed; }
+		internal void SetEditorMousePressed(bool value) { _editorMousePressed = value; }
 
 		/// <summary>Gives the element the focus of its panel.</summary>
 		internal void Activate()

@@ -422,7 +422,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                this.SetPressed(true);
+                this.SetFlag4(true);
             }
         }
 
@@ -458,7 +458,7 @@ namespace C1.Win.C1InputPanel
             {
                 _edit.EditBox.SelectAll();
             }
-            this.SetPressed(false);
+            this.SetFlag4(false);
         }
 
         #endregion Protected Methods

@@ -463,7 +463,7 @@ namespace C1.Win.C1InputPanel
 				Box.RaiseGotFocus();
 			}
 
-			// Keyboard focus selects all of the text. A mouse press sets MustDeselectOnMouseUp
+			// Keyboard focus selects all of the text. A mouse press sets IsFlag4
 			// instead, and OnTextBoxMouseUp selects all on a left release when IsFlag4 holds.
 			if (!InputUtil.IsMouseDownInControl(_box.TextBox()))
 			{

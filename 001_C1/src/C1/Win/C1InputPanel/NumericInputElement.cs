@@ -238,7 +238,7 @@ namespace C1.Win.C1InputPanel
 			// remember the value as the one before editing
 			valueBeforeEdit = value;
 			wasNullBeforeEdit = false;
-			ak(false);
+			SetEditing(false);
 			// applyValue runs only when the box is null or the value differs, so SetValue(5) twice
 			// raises ValueChanged at most once; the value also becomes the Escape baseline either
 			// way.
@@ -349,13 +349,13 @@ namespace C1.Win.C1InputPanel
 				resetInput();
 
 				// add all our text
-				n(true);
+				SetIgnoreTextChanges(true);
 				for(int i = 0; i < value.Length; i++)
 					processChar(value[i]);
 				// Each accepted character has already redrawn the text, so the closing refreshText
 				// redraws only for an empty string; it then selects all and raises events by
 				// comparing against the text, value and null state captured before the reset.
-				n(false);
+				SetIgnoreTextChanges(false);
 
 				// if value is different then remember it
 				bool changed = oldValueIsNull != GetIsNull() || (!oldValueIsNull && oldValue != GetValue());
@@ -1034,7 +1034,7 @@ namespace C1.Win.C1InputPanel
 			// Acts only when IsFlag6() or bf() is true: an out-of-range value cancels the close
 			// and keeps the message from validateValue, otherwise the base may still cancel, and a
 			// completed close while IsFlag6() holds commits the value through onAccept.
-			if(IsFlag6() || bf())
+			if(IsFlag6() || IsValidationPending())
 			{
 				if(!validateValue())
 				{
@@ -1044,7 +1044,7 @@ namespace C1.Win.C1InputPanel
 
 				// ah(false) is set before the base call and set back to true if the base cancels,
 				// the same sequence onAcceptEvent uses around its cancellable event.
-				ah(false);
+				SetValidationPending(false);
 
 				// base canceling
 				base.OnValidating(e);
@@ -1052,7 +1052,7 @@ namespace C1.Win.C1InputPanel
 				// check for errors
 				if(e.Cancel)
 				{
-					ah(true);
+					SetValidationPending(true);
 				}
 				else if(IsFlag6())
 				{
@@ -1182,7 +1182,7 @@ namespace C1.Win.C1InputPanel
 			// The clamping paths pass true for updateFormat, while SetValue, SetIsNull and
 			// onCancel pass false; ValueChanged is raised on every call here, so callers test for
 			// an actual change first.
-			ak(updateFormat);
+			SetEditing(updateFormat);
 
 			// update the text representation
 			updatePositions();
@@ -1224,9 +1224,9 @@ namespace C1.Win.C1InputPanel
 		// remove the out of range message
 		private void clearOutOfRangeText()
 		{
-			if(b1())
+			if(HasOverrideText())
 			{
-				g(string.Empty);
+				SetOverrideText(string.Empty);
 			}
 		}
 
@@ -1251,8 +1251,8 @@ namespace C1.Win.C1InputPanel
 					// A null value always passes; otherwise, e.g. 150 with min 0 and max 100, the
 					// format receives 150, 0 and 100 for {0}, {1} and {2}, and false is returned
 					// so Return and popup closing stop.
-					g(string.Format(CultureInfo.CurrentCulture, outOfRangeText, novalue, minimum, maximum));
-					aj(true);
+					SetOverrideText(string.Format(CultureInfo.CurrentCulture, outOfRangeText, novalue, minimum, maximum));
+					SetFlag28(true);
 					result = false;
 				}
 			}
@@ -1266,7 +1266,7 @@ namespace C1.Win.C1InputPanel
 		{
 			// Makes the current value and null state the new Escape baseline, then reapplies the
 			// mask and clears the caret memory before redrawing.
-			ak(false);
+			SetEditing(false);
 			wasNullBeforeEdit = GetIsNull();
 			valueBeforeEdit = GetValue();
 
@@ -1310,7 +1310,7 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				// Reset masking
-				ak(false);
+				SetEditing(false);
 				formatter.a(currentMask, formatValues);
 				charsToIgnore = 0;
 				currentMaskSection = NumericInputElement.CaretZone.None;
@@ -1678,17 +1678,17 @@ namespace C1.Win.C1InputPanel
 			if(GetText5() != map)
 			{
 				// remember current state
-				bool wasSuspended = bm();
+				bool wasSuspended = IsChangeSuspended();
 
 				// update flag
-				ag(true);
+				SetChangeSuspended(true);
 				GetEditBox().Text = map;
 
 				// restore flag
-				ag(wasSuspended);
+				SetChangeSuspended(wasSuspended);
 
 				// throw any event to say text has changed
-				if(!ca())
+				if(!IsIgnoringTextChanges())
 					InputNumericBox.RaiseTextChanged();
 			}
 		}
@@ -1699,7 +1699,7 @@ namespace C1.Win.C1InputPanel
 			// If a handler cancels the event through b(args), ah(true) is set again and nothing is
 			// committed; otherwise closeOnAccept commits with onAccept and selects the text, and f
 			// is raised.
-			ah(false);
+			SetValidationPending(false);
 
 			// fire event
 			System.ComponentModel.CancelEventArgs args = new System.ComponentModel.CancelEventArgs(false);
@@ -1707,7 +1707,7 @@ namespace C1.Win.C1InputPanel
 			if(args.Cancel)
 			{
 				// prevent recursion
-				ah(true);
+				SetValidationPending(true);
 			}
 			else
 			{
@@ -1953,9 +1953,9 @@ namespace C1.Win.C1InputPanel
 			// text differs from oldText, always when oldText is null, and ValueChanged when
 			// valueChanged is true.
 			if(valueChanged)
-				ak(true);
+				SetEditing(true);
 
-			if(ca())
+			if(IsIgnoringTextChanges())
 			{
 				if(refresh)
 				{
@@ -1967,9 +1967,9 @@ namespace C1.Win.C1InputPanel
 			{
 				if(refresh)
 				{
-					n(true);
+					SetIgnoreTextChanges(true);
 					updatePositions();
-					n(false);
+					SetIgnoreTextChanges(false);
 					positionCursor();
 				}
 
@@ -2055,14 +2055,14 @@ namespace C1.Win.C1InputPanel
 					decimalKeyPressed = false;
 
 					// add all our text
-					n(true);
+					SetIgnoreTextChanges(true);
 					// Each pasted character is replayed at the caret like typing, so "1,5" in a
 					// culture whose separator is ',' inserts 1, opens the fraction and adds 5, and
 					// unknown characters are skipped; the closing refreshText does not redraw but
 					// raises events against the captured state.
 					for(int i = 0; i < finalText.Length; i++)
 						processChar(finalText[i]);
-					n(false);
+					SetIgnoreTextChanges(false);
 
 					// if value is different then remember it
 					bool valueChanged = oldValueIsNull != GetIsNull() || (!oldValueIsNull && oldValue != GetValue());
@@ -2893,7 +2893,7 @@ namespace C1.Win.C1InputPanel
 		private void onTextChanged(object sender, EventArgs e)
 		{
 			// see if the data is current with the number entered into the box
-			if(bm() == false)
+			if(IsChangeSuspended() == false)
 			{
 				// is the textbox empty
 				if(GetText5().Length == 0)
@@ -2938,7 +2938,7 @@ namespace C1.Win.C1InputPanel
 						if(IsFlag6())
 						{
 							onCancel();
-							if(bf())
+							if(IsValidationPending())
 								onAcceptEvent(false);
 						}
 						e.Handled = true;
@@ -3086,7 +3086,7 @@ namespace C1.Win.C1InputPanel
 			if(IsFlag3() == false)
 			{
 				// fire event
-				af(true);
+				SetFlag3(true);
 
 				// remember the value before editing
 				if(IsFlag6() == false)
@@ -3105,16 +3105,16 @@ namespace C1.Win.C1InputPanel
 			}
 
 			// check for double-click-select
-			if(ci())
+			if(IsPressed())
 			{
-				ab(false);
+				SetFlag4(false);
 			}
 			else
 			{
 				// if the mouse is down in the control, select on mouse up; else select all now
 				if(InputUtil.IsMouseDownInControl(element.EditBox))
 				{
-					ab(true);
+					SetFlag4(true);
 				}
 				else
 				{
@@ -3135,7 +3135,7 @@ namespace C1.Win.C1InputPanel
 			if(IsFlag3())
 			{
 				// fire event
-				af(false);
+				SetFlag3(false);
 
 				// update appearance
 				UpdateStyle();
@@ -3147,23 +3147,23 @@ namespace C1.Win.C1InputPanel
 		private void onMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// pass through
-			a(e, GetEditBox());
+			MouseDownHandler(e, GetEditBox());
 		}
 		private void onMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// pass through
-			b(e, GetEditBox());
+			MouseMoveHandler(e, GetEditBox());
 		}
 		private void onMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// pass through
-			c(e, GetEditBox());
+			MouseUpHandler(e, GetEditBox());
 
 			// select all after a focusing click
 			if(e.Button == MouseButtons.Left && IsFlag4())
 				element.EditBox.SelectAll();
 
-			ab(false);
+			SetFlag4(false);
 		}
 
 		// section of the number the cursor is in

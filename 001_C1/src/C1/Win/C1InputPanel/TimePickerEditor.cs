@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
 				DeactivateSegment(false);
 				DateTime date = new DateTime(1, 1, 1, 0, 0, 0, 0);
 				value = date.Add(value.TimeOfDay);
-				ae(false);
+				SetValueNull(false);
 				currentValue = value;
 				LoadValue();
 			}
@@ -116,14 +116,14 @@ namespace C1.Win.C1InputPanel
 		}
 		internal bool IsNullValue()
 		{
-			return (bv() || IsFlag3()) ? timeState.isNull : b0();
+			return (IsEditing() || IsFlag3()) ? timeState.isNull : IsValueNull();
 		}
 		internal void SetNullValue(bool A_0)
 		{
 			DeactivateSegment(false);
-			if (b0() && !A_0)
+			if (IsValueNull() && !A_0)
 				currentValue = InputUtil.TimeAsDateTime;
-			ae(A_0);
+			SetValueNull(A_0);
 			LoadValue();
 		}
 		internal string Format()
@@ -465,13 +465,13 @@ namespace C1.Win.C1InputPanel
 		public override void OnValidating(System.ComponentModel.CancelEventArgs A_0)
 		{
 			this.DeactivateSegment(true);
-			if (timeState.hasPendingEdit || this.bf())
+			if (timeState.hasPendingEdit || this.IsValidationPending())
 			{
-				this.ah(false);
+				this.SetValidationPending(false);
 				base.OnValidating(A_0);
 				if (A_0.Cancel)
 				{
-					this.ah(true);
+					this.SetValidationPending(true);
 				}
 				else if (timeState.hasPendingEdit)
 				{
@@ -583,7 +583,7 @@ namespace C1.Win.C1InputPanel
 		}
 		private void CommitValue()
 		{
-			this.ae(timeState.isNull);
+			this.SetValueNull(timeState.isNull);
 			this.currentValue = this.timeState.GetValue();
 			this.timeState.hasPendingEdit = false;
 			this.UpdateText(PanelPartKind.Part3);
@@ -664,7 +664,7 @@ namespace C1.Win.C1InputPanel
 		}
 		private void LoadValue()
 		{
-			timeState.SetValue(currentValue, this.b0());
+			timeState.SetValue(currentValue, this.IsValueNull());
 			this.UpdateText(PanelPartKind.Part2);
 		}
 		private void UpdateText(PanelPartKind A_0)
@@ -908,12 +908,12 @@ namespace C1.Win.C1InputPanel
 
 		private void CommitEdit(bool A_0)
 		{
-			this.ah(false);
+			this.SetValidationPending(false);
 			System.ComponentModel.CancelEventArgs args = new System.ComponentModel.CancelEventArgs(false);
 			this.GetInputComponent().RaiseValidating(args);
 			if (args.Cancel)
 			{
-				this.ah(true);
+				this.SetValidationPending(true);
 				return;
 			}
 			if (A_0)
@@ -1016,7 +1016,7 @@ namespace C1.Win.C1InputPanel
 						if (timeState.hasPendingEdit)
 						{
 							this.RevertValue();
-							if (bf())
+							if (IsValidationPending())
 							{
 								this.CommitEdit(false);
 							}
@@ -1168,20 +1168,20 @@ namespace C1.Win.C1InputPanel
 				return;
 			if (!IsFlag3())
 			{
-				af(true);
+				SetFlag3(true);
 				UpdateStyle();
 				this.GetInputComponent().RaiseGotFocus();
 			}
-			if (ci())
+			if (IsPressed())
 			{
-				this.ab(true);
+				this.SetFlag4(true);
 			}
 			else
 			{
 				if (!InputUtil.IsMouseDownInControl(TextBox()))
 					TextBox().SelectAll();
 				else
-					ab(true);
+					SetFlag4(true);
 			}
 		}
 		private void OnTextBoxLostFocus(object A_0, EventArgs A_1)
@@ -1190,18 +1190,18 @@ namespace C1.Win.C1InputPanel
 			TextBox().Select(0, 0);
 			if (IsFlag3())
 			{
-				af(false);
+				SetFlag3(false);
 				this.UpdateStyle();
 				this.GetInputComponent().RaiseLostFocus();
 			}
 		}
 		private void OnTextBoxMouseDown(object A_0, MouseEventArgs A_1)
 		{
-			a(A_1, TextBox());
-			ai(false);
+			MouseDownHandler(A_1, TextBox());
+			SetWholeTextSelected(false);
 			if (A_1.Button == MouseButtons.Left)
 			{
-				l(true);
+				SetEditorMousePressed(true);
 				if (!IsFlag4())
 				{
 					if (A_1.Clicks > 1)
@@ -1210,7 +1210,7 @@ namespace C1.Win.C1InputPanel
 						if (this.BeginEditFromNull())
 							UpdateText(PanelPartKind.Part2);
 						this.TextBox().SelectAll();
-						ai(true);
+						SetWholeTextSelected(true);
 						return;
 					}
 					if (!this.timeState.isNull)
@@ -1220,23 +1220,23 @@ namespace C1.Win.C1InputPanel
 		}
 		private void OnTextBoxMouseMove(object A_0, MouseEventArgs A_1)
 		{
-			b(A_1, TextBox());
+			MouseMoveHandler(A_1, TextBox());
 		}
 		private void OnTextBoxMouseUp(object A_0, MouseEventArgs A_1)
 		{
-			c(A_1, TextBox());
-			if (b6() && A_1.Button == MouseButtons.Left)
+			MouseUpHandler(A_1, TextBox());
+			if (IsEditorMousePressed() && A_1.Button == MouseButtons.Left)
 			{
-				l(false);
-				if (this.IsFlag4() || cn())
+				SetEditorMousePressed(false);
+				if (this.IsFlag4() || IsWholeTextSelected())
 				{
 					TextBox().SelectAll();
-					ai(false);
+					SetWholeTextSelected(false);
 				}
 				else if (!this.timeState.isNull)
 					this.UpdateText(PanelPartKind.Part3);
 			}
-			ab(false);
+			SetFlag4(false);
 		}
 
 		#endregion

@@ -516,14 +516,14 @@ namespace C1.Win.C1InputPanel
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
 				length = this.thumbHandler.GetWidth();
-				space = this.dockPanel.GetWidth() - this.dockPanel.GetStyle().Margin.i() - this.minusButton.GetWidth() - this.plusButton.GetWidth() - length;
+				space = this.dockPanel.GetWidth() - this.dockPanel.GetStyle().Margin.Horizontal - this.minusButton.GetWidth() - this.plusButton.GetWidth() - length;
 				length = (int)((double)((this.currentValue - this.minimum) * space) / range);
 				paddings = new Padding2(length, 0, 0, 0);
 			}
 			else
 			{
 				length = this.thumbHandler.GetHeight();
-				space = this.dockPanel.GetHeight() - this.dockPanel.GetStyle().Margin.e() - this.minusButton.GetHeight() - this.plusButton.GetHeight() - length;
+				space = this.dockPanel.GetHeight() - this.dockPanel.GetStyle().Margin.Vertical - this.minusButton.GetHeight() - this.plusButton.GetHeight() - length;
 				length = (int)((double)((this.maximum - this.currentValue) * space) / range);
 				paddings = new Padding2(0, length, 0, 0);
 			}
