@@ -247,7 +247,7 @@ namespace C1.Win.C1InputPanel
                 {
                     this.BuildSegments();
                 }
-                this.GetDatePicker().d();
+                this.GetDatePicker().RaiseFormatChanged();
             }
         }
 
@@ -668,14 +668,14 @@ namespace C1.Win.C1InputPanel
         internal override void OpenDropDownPanel()
         {
             this.CommitCurrentSegment(true);
-            this.GetItemsWrapper().InnerElement().a(true);
+            this.GetItemsWrapper().InnerElement().Rebuild(true);
             base.OpenDropDownPanel();
         }
 
         internal override void ImageScaling()
         {
             base.ImageScaling();
-            this.GetItemsWrapper().InnerElement().c2();
+            this.GetItemsWrapper().InnerElement().StretchRows();
             this.UpdateStyle();
         }
 
@@ -839,7 +839,7 @@ namespace C1.Win.C1InputPanel
                             }
                             if (bound && !timePicker.ValueIsNull)
                             {
-                                return timePicker.XInputTimePicker.r();
+                                return timePicker.XInputTimePicker.CurrentTimeOfDay;
                             }
                         }
                     }
@@ -1118,7 +1118,7 @@ namespace C1.Win.C1InputPanel
         {
             if (this.DropDownVisible)
             {
-                this.GetItemsWrapper().InnerElement().a(true);
+                this.GetItemsWrapper().InnerElement().Rebuild(true);
                 this.DropDown.UpdateStyle();
             }
         }
@@ -1180,7 +1180,7 @@ namespace C1.Win.C1InputPanel
         void BuildSegments()
         {
             _monthDay.SetCulture(CultureInfo.CurrentCulture);
-            GetDatePicker().a();
+            GetDatePicker().RaisePrepareDateFormat();
             String format = this._customFormat;
             // Set only while a month run is parsed, recording whether a day or a year segment
             // comes before the month. Day and month segments use them to decide which months or
@@ -1414,7 +1414,7 @@ namespace C1.Win.C1InputPanel
                     this.CommitCurrentSegment(false);
                     _monthDay.isEmpty = true;
                     _monthDay.isDirty = true;
-                    this.GetDatePicker().c();
+                    this.GetDatePicker().RaiseValueChanged();
                     return;
                 }
                 // NoCurrentDateDefault makes text holding only a time parse to 1/1/0001 instead of
@@ -1429,7 +1429,7 @@ namespace C1.Win.C1InputPanel
                     this.CommitCurrentSegment(false);
                     _monthDay.SetDateAndEmpty(parsedDate, false);
                     _monthDay.isDirty = true;
-                    GetDatePicker().c();
+                    GetDatePicker().RaiseValueChanged();
                     this.GetTextBox().SelectAll();
                 }
                 else
@@ -1442,7 +1442,7 @@ namespace C1.Win.C1InputPanel
             else if ((this._editorUpdate == PanelPartKind.Part2))
             {
                 this.UpdateDropDownDate();
-                this.GetDatePicker().c();
+                this.GetDatePicker().RaiseValueChanged();
             }
         }
 
@@ -1531,7 +1531,7 @@ namespace C1.Win.C1InputPanel
                     // F4 and Alt+Down call e() on Element() and mark the key handled.
                     case Keys.F4:
                     case Keys.Down | Keys.Alt:
-                        this.Element.e();
+                        this.Element.Activate();
                         e.Handled = true;
                         return;
                     // The active segment is committed before everything is selected, so the

@@ -81,8 +81,8 @@ namespace C1.Win.C1InputPanel
 		[Bindable(true)]
 		public DateTime Value
 		{
-			get { return this.XInputDatePicker.Value; }
-			set { this.XInputDatePicker.Value = value; }
+			get { return this.XInputDatePicker.GetDateTimeValue(); }
+			set { this.XInputDatePicker.SetDateTimeValue(value); }
 		}
 
 		protected bool ShouldSerializeValue()
@@ -105,8 +105,8 @@ namespace C1.Win.C1InputPanel
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public bool ValueIsNull
 		{
-			get { return this.XInputDatePicker.ValueIsNull; }
-			set { this.XInputDatePicker.ValueIsNull = value; }
+			get { return this.XInputDatePicker.IsEmptyDate(); }
+			set { this.XInputDatePicker.ResetDate(value); }
 		}
 
 		public override object BoundValue
@@ -152,7 +152,7 @@ namespace C1.Win.C1InputPanel
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public DateTimeFormatInfo DateFormat
 		{
-			get { return this.XInputDatePicker.DateFormat; }
+			get { return this.XInputDatePicker.GetDateFormatInfo(); }
 		}
 
 		/// <summary>
@@ -165,8 +165,8 @@ namespace C1.Win.C1InputPanel
 		[Localizable(true)]
 		public string Format
 		{
-			get { return this.XInputDatePicker.Format; }
-			set { this.XInputDatePicker.Format = value; }
+			get { return this.XInputDatePicker.GetFormatText(); }
+			set { this.XInputDatePicker.SetFormatText(value); }
 		}
 
 		[C1Category("Format")]
@@ -226,7 +226,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputDatePicker.TextBox.Text;
+				return this.XInputDatePicker.GetTextBox().Text;
 			}
 			set
 			{
@@ -250,8 +250,8 @@ namespace C1.Win.C1InputPanel
 		[C1Description("InputDatePicker.ShowToday", "Indicates whether the today date is displayed at the bottom of the Calendar.")]
 		public bool ShowToday
 		{
-			get { return this.XInputDatePicker.ShowToday; }
-			set { this.XInputDatePicker.ShowToday = value; }
+			get { return this.XInputDatePicker.GetAllowEmpty(); }
+			set { this.XInputDatePicker.SetAllowEmpty(value); }
 		}
 
 		/// <summary>
@@ -282,8 +282,8 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue(System.Windows.Forms.HorizontalAlignment.Left)]
 		public HorizontalAlignment TextAlign
 		{
-			get { return this.XInputDatePicker.TextAlign; }
-			set { this.XInputDatePicker.TextAlign = value; }
+			get { return this.XInputDatePicker.GetTextAlignment(); }
+			set { this.XInputDatePicker.SetTextAlignment(value); }
 		}
 
 		/// <summary>
@@ -295,8 +295,8 @@ namespace C1.Win.C1InputPanel
 		[Localizable(true)]
 		public string CueBanner
 		{
-			get { return this.XInputDatePicker.CueBanner; }
-			set { this.XInputDatePicker.CueBanner = value; }
+			get { return this.XInputDatePicker.GetTextValue(); }
+			set { this.XInputDatePicker.SetTextValue(value); }
 		}
 
 		/// <summary>
@@ -307,8 +307,8 @@ namespace C1.Win.C1InputPanel
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public ContextMenu ContextMenu
 		{
-			get { return this.XInputDatePicker.TextBox.ContextMenu; }
-			set { this.XInputDatePicker.TextBox.ContextMenu = value; }
+			get { return this.XInputDatePicker.GetTextBox().ContextMenu; }
+			set { this.XInputDatePicker.GetTextBox().ContextMenu = value; }
 		}
 
 		/// <summary>
@@ -319,7 +319,7 @@ namespace C1.Win.C1InputPanel
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TextBox TextBox
 		{
-			get { return this.XInputDatePicker.TextBox; }
+			get { return this.XInputDatePicker.GetTextBox(); }
 		}
 
 		#endregion
@@ -425,7 +425,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void UpdateReadOnly()
 		{
-			this.XInputDatePicker.UpdateReadOnly(this.IsReadOnly);
+			this.XInputDatePicker.SetTextEditable(this.IsReadOnly);
 		}
 
 		internal ElementContext XInputDatePicker

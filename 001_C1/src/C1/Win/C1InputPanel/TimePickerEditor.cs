@@ -639,7 +639,7 @@ namespace C1.Win.C1InputPanel
 							{
 								if (datePicker.ValueIsNull)
 									return DateTime.Now.Date;
-								return datePicker.XInputDatePicker.z();
+								return datePicker.XInputDatePicker.GetEffectiveDate();
 							}
 						}
 					}
