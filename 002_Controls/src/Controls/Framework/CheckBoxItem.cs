@@ -1,14 +1,18 @@
 /*
  * Gives an interactive item a check state and a live check glyph. Setting ElementIndex inserts an
- * image provider at that position of s(), and on each request it renders the glyph from the item's
+ * image provider at that position of the children, and on each request it renders the glyph from the item's
  * current state. State changes, element changes and presses call RefreshImage, which invalidates
- * that element so the glyph redraws. Space, a left release when a2() holds, and OnToggle flip the
+ * that element so the glyph redraws. Space, a left release while pressed, and OnToggle flip the
  * state.
  */
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
+using Overlay.Framework;
+using ContentBuilder = Overlay.Framework.BoxStyle;
+using PopupElement = Overlay.Framework.Element2;
+using ItemRenderer = Overlay.Framework.ValueElement;
 
 namespace Controls.Framework
 {
@@ -20,7 +24,7 @@ namespace Controls.Framework
 			{
 				if (elementIndex >= 0)
 				{
-					return s().a(elementIndex);
+					return GetChildren().GetItem(elementIndex);
 				}
 				return null;
 			}
@@ -28,9 +32,9 @@ namespace Controls.Framework
 
 		private class CheckImageProvider : ItemRenderer
 		{
-			public override object GetImage()
+			public override object GetValue()
 			{
-				return ((CheckBoxItem)base.z()).RenderImage();
+				return ((CheckBoxItem)base.GetParent()).RenderImage();
 			}
 		}
 
@@ -74,10 +78,10 @@ namespace Controls.Framework
 				{
 					if (elementIndex >= 0)
 					{
-						s().RemoveAt(elementIndex);
+						GetChildren().RemoveAt(elementIndex);
 					}
 					elementIndex = value;
-					s().Insert(value, new CheckImageProvider());
+					GetChildren().Insert(value, new CheckImageProvider());
 				}
 			}
 		}
@@ -122,15 +126,15 @@ namespace Controls.Framework
 
 		protected virtual Image RenderImage()
 		{
-			// Builds a CheckBoxState value: 1 is UncheckedNormal, 4 is UncheckedDisabled when ag()
-			// is false, and when av() holds it is 2, or 3 while the left button is down. Adding 4
+			// Builds a CheckBoxState value: 1 is UncheckedNormal, 4 is UncheckedDisabled when the item
+			// is disabled, and when it is hot it is 2, or 3 while the left button is down. Adding 4
 			// moves to the Checked counterpart, so checked plus 3 gives 7, CheckedPressed.
 			int num = 1;
-			if (!ag())
+			if (!IsLockedInHierarchy())
 			{
 				num = 4;
 			}
-			else if (av())
+			else if (IsLayoutRequested())
 			{
 				num = (((Control.MouseButtons & MouseButtons.Left) != 0) ? 3 : 2);
 			}
@@ -143,12 +147,12 @@ namespace Controls.Framework
 
 		public override void OnSyncState(EventArgs args)
 		{
-			i(Checked);
+			SetPressed(Checked);
 		}
 
 		public override void OnMouseUp(MouseEventArgs args)
 		{
-			if (a2() && args.Button == MouseButtons.Left)
+			if (IsAutoSized() && args.Button == MouseButtons.Left)
 			{
 				OnToggle();
 			}
@@ -156,12 +160,12 @@ namespace Controls.Framework
 
 		public override void OnLeave(EventArgs args)
 		{
-			e(false);
+			SetAutoSized(false);
 		}
 
 		public override void OnKeyDown(KeyEventArgs args)
 		{
-			// Space toggles and Escape calls e(false). Each marks the key handled so the base
+			// Space toggles and Escape releases the press. Each marks the key handled so the base
 			// handler and later handlers skip it.
 			if (args.KeyCode == Keys.Space && !args.Handled)
 			{
@@ -170,7 +174,7 @@ namespace Controls.Framework
 			}
 			if (args.KeyCode == Keys.Escape && !args.Handled)
 			{
-				e(false);
+				SetAutoSized(false);
 				args.Handled = true;
 			}
 			base.OnKeyDown(args);
@@ -178,23 +182,23 @@ namespace Controls.Framework
 
 		protected override void OnToggle()
 		{
-			// i receives the new value before Checked changes, so the item's own state is updated
+			// SetPressed receives the new value before Checked changes, so the item's own state is updated
 			// first.
 			bool flag = !Checked;
-			i(flag);
+			SetPressed(flag);
 			Checked = flag;
 			base.OnToggle();
 		}
 
 		protected virtual void UpdateState()
 		{
-			// i gets true only for Checked, not for Indeterminate, while the glyph treats
+			// SetPressed gets true only for Checked, not for Indeterminate, while the glyph treats
 			// Indeterminate as checked.
-			i(checkState == CheckState.Checked);
+			SetPressed(checkState == CheckState.Checked);
 			RefreshImage();
 		}
 
-		protected override void OnElementChanged(PopupElement.ElementEventArgs args)
+		protected override void OnElementChanged(StateChangedEventArgs args)
 		{
 			base.OnElementChanged(args);
 			RefreshImage();
@@ -210,7 +214,7 @@ namespace Controls.Framework
 		{
 			if (elementIndex > -1)
 			{
-				s().a(elementIndex).@as();
+				GetChildren().GetItem(elementIndex).Invalidate();
 			}
 		}
 	}

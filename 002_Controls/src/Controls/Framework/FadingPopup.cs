@@ -14,8 +14,17 @@ using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using HtmlDocument = Controls.Framework.Html.HtmlDocument;
-using HtmlElement = Controls.Framework.Html.HtmlElement;
+using Overlay.Framework;
+using HtmlDocument = Overlay.Framework.Html.BodyElement;
+using HtmlElement = Overlay.Framework.Html.AnchorTag;
+using PopupElement = Overlay.Framework.Element2;
+using ElementCollection = Overlay.Framework.ItemList;
+using ElementClickEventArgs = Overlay.Framework.LinkClickEventArgs;
+using ContentBuilder = Overlay.Framework.BoxStyle;
+using BoxSpacing = Overlay.Framework.Padding2;
+using ImageKind = Overlay.Framework.LevelKind;
+using BackgroundKind = Overlay.Framework.SlotKind;
+using BorderStyle = Overlay.Framework.ChoiceKind;
 
 namespace Controls.Framework
 {
@@ -88,10 +97,10 @@ namespace Controls.Framework
 		private PopupContainer contentContainer;
 
 		/// <summary>
-		/// PopupHost.mu means no fixed point, so UpdateLocation places the popup relative to the
+		/// PopupHost.NoLocation means no fixed point, so UpdateLocation places the popup relative to the
 		/// cursor instead.
 		/// </summary>
-		private Point anchorPoint = PopupHost.mu;
+		private Point anchorPoint = PopupHost.NoLocation;
 
 		private bool handCursorShown;
 
@@ -514,7 +523,7 @@ namespace Controls.Framework
 		{
 			// Needs document to exist, and only ApplyStyle assigns it. The outline is drawn last
 			// so it sits on top of the content.
-			document.a(e.Graphics, base.ClientRectangle);
+			document.Paint(e.Graphics, base.ClientRectangle);
 			if (DrawOutline && outlinePath != null && outlinePen != null)
 			{
 				e.Graphics.DrawPath(outlinePen, outlinePath);
@@ -618,17 +627,17 @@ namespace Controls.Framework
 			if (base.Enabled)
 			{
 				// Hit-tests the document, then walks backward from the hit element within its
-				// parent's collection. The first HtmlElement found decides, through d(), whether
+				// parent's collection. The first HtmlElement found decides, through IsOpening(), whether
 				// the hand cursor is shown.
-				PopupElement element = document.e(new Point(e.X, e.Y));
-				if (element != null && element.z() != null)
+				PopupElement element = document.HitTest(new Point(e.X, e.Y));
+				if (element != null && element.GetParent() != null)
 				{
-					ElementCollection elements = element.z().s();
+					ElementCollection elements = element.GetParent().GetChildren();
 					for (int index = elements.IndexOf(element); index >= 0; index--)
 					{
-						if (elements.a(index) is HtmlElement htmlElement)
+						if (elements.GetItem(index) is HtmlElement htmlElement)
 						{
-							overLink = htmlElement.d();
+							overLink = htmlElement.IsOpening();
 							break;
 						}
 					}
@@ -659,29 +668,29 @@ namespace Controls.Framework
 			base.OnMouseDown(e);
 			// Clicking the popup activates the host's form, if it is live and visible, before the
 			// click is handled, because the popup window itself never takes activation.
-			Form form = host.ad();
+			Form form = host.GetOwnerForm();
 			if (form != null && !form.IsDisposed && form.Visible)
 			{
 				form.Activate();
 			}
-			host.ag();
+			host.OnPopupMouseDown();
 			if (base.Enabled)
 			{
-				PopupElement element = document.e(new Point(e.X, e.Y));
-				if (element != null && element.z() != null)
+				PopupElement element = document.HitTest(new Point(e.X, e.Y));
+				if (element != null && element.GetParent() != null)
 				{
-					ElementCollection elements = element.z().s();
+					ElementCollection elements = element.GetParent().GetChildren();
 					for (int index = elements.IndexOf(element); index >= 0; index--)
 					{
-						if (elements.a(index) is HtmlElement htmlElement)
+						if (elements.GetItem(index) is HtmlElement htmlElement)
 						{
-							if (htmlElement.d())
+							if (htmlElement.IsOpening())
 							{
-								// Uses the same backward walk as OnMouseMove. Only when d() is
-								// true is the button, with b() and a() of that element, passed to
-								// host.a.
-								ElementClickEventArgs eventArgs = new ElementClickEventArgs(e.Button, htmlElement.b(), htmlElement.a());
-								host.a(eventArgs);
+								// Uses the same backward walk as OnMouseMove. Only when IsOpening() is
+								// true is the button, with the href and target of that element, passed to
+								// host.OnLinkClicked.
+								ElementClickEventArgs eventArgs = new ElementClickEventArgs(e.Button, htmlElement.GetHref(), htmlElement.GetTarget());
+								host.OnLinkClicked(eventArgs);
 							}
 							break;
 						}
@@ -732,16 +741,16 @@ namespace Controls.Framework
 				using (Graphics g = CreateGraphics())
 				{
 					HtmlDocument htmlDocument = document;
-					// The document's k and l are reset to -1 before the text is loaded, so the
+					// The document's height and width are reset to -1 (auto) before the text is loaded, so the
 					// first measure is not bound by a previous width.
-					htmlDocument.k(-1);
-					htmlDocument.l(-1);
+					htmlDocument.SetHeight(-1);
+					htmlDocument.SetWidth(-1);
 					// With HideMnemonics set, every "&amp;" and "&#38;" is removed from the text
 					// before parsing.
-					htmlDocument.b(HideMnemonics ? Text.Replace("&amp;", string.Empty).Replace("&#38;", string.Empty) : Text);
-					// While document.i() is true, an 80 ms timer advances the document frame by
+					htmlDocument.Html = (HideMnemonics ? Text.Replace("&amp;", string.Empty).Replace("&#38;", string.Empty) : Text);
+					// While document.HasAnimatedImages is true, an 80 ms timer advances the document frame by
 					// frame and repaints. The timer is released once it becomes false.
-					if (document.i())
+					if (document.HasAnimatedImages)
 					{
 						if (animationTimer == null)
 						{
@@ -757,23 +766,23 @@ namespace Controls.Framework
 						animationTimer.Stop();
 						animationTimer = null;
 					}
-					((PopupElement)htmlDocument).a(g);
-					// If the measured y() exceeds a positive MaxWidth, MaxWidth is passed to l and
+					((PopupElement)htmlDocument).OnPaint(g);
+					// If the measured width exceeds a positive MaxWidth, MaxWidth is set as the width and
 					// the document is measured again. A MaxWidth of zero or less means no limit.
-					if (maxWidth > 0 && htmlDocument.y() > maxWidth)
+					if (maxWidth > 0 && htmlDocument.GetWidth() > maxWidth)
 					{
-						htmlDocument.l(maxWidth);
-						((PopupElement)htmlDocument).a(g);
+						htmlDocument.SetWidth(maxWidth);
+						((PopupElement)htmlDocument).OnPaint(g);
 					}
 					// A balloon narrower than 48 pixels is widened to 48, so the 16-pixel corners
 					// and the tail, which spans x+16 to x+32, still fit.
-					if (bordered && htmlDocument.y() < 48)
+					if (bordered && htmlDocument.GetWidth() < 48)
 					{
-						htmlDocument.l(48);
+						htmlDocument.SetWidth(48);
 					}
 					// The window takes the size the document reports, and the outline paths below
 					// are computed from that client size.
-					ClientSize = htmlDocument.a4();
+					ClientSize = htmlDocument.GetSize();
 					if (outlinePath != null)
 					{
 						outlinePath.Dispose();
@@ -813,7 +822,7 @@ namespace Controls.Framework
 
 		private void OnAnimationTimerTick(object sender, EventArgs e)
 		{
-			document.a(frame++);
+			document.AdvanceAnimation(frame++);
 			Invalidate();
 		}
 
@@ -827,60 +836,60 @@ namespace Controls.Framework
 				Hide();
 			}
 			ContentBuilder builder = new ContentBuilder();
-			builder.d(BackColor);
-			builder.e(ForeColor);
+			builder.BackColor = BackColor;
+			builder.ForeColor = ForeColor;
 			// BorderStyle picks how an explicit PopupImage is laid out. Without one, the image
-			// from the ContentContainer, if any, is used with BackgroundKind.d.
+			// from the ContentContainer, if any, is used with BackgroundKind.Slot4.
 			if (PopupImage != null)
 			{
-				builder.a(PopupImage);
-				builder.a(ImageKind.a);
+				builder.BackImage = PopupImage;
+				builder.ImagePlacement = ImageKind.Level1;
 				switch (BorderStyle)
 				{
-				case BorderStyle.a:
-					builder.b(BackgroundKind.a);
+				case BorderStyle.Choice1:
+					builder.BackgroundLayout = BackgroundKind.Slot1;
 					break;
-				case BorderStyle.b:
-					builder.b(BackgroundKind.e);
+				case BorderStyle.Choice2:
+					builder.BackgroundLayout = BackgroundKind.Slot5;
 					break;
-				case BorderStyle.c:
-					builder.a(ImageKind.e);
-					builder.b(BackgroundKind.a);
+				case BorderStyle.Choice3:
+					builder.ImagePlacement = ImageKind.Level5;
+					builder.BackgroundLayout = BackgroundKind.Slot1;
 					break;
-				case BorderStyle.d:
-					builder.b(BackgroundKind.b);
+				case BorderStyle.Choice4:
+					builder.BackgroundLayout = BackgroundKind.Slot2;
 					break;
-				case BorderStyle.e:
-					builder.a(ImageKind.e);
-					builder.b(BackgroundKind.c);
+				case BorderStyle.Choice5:
+					builder.ImagePlacement = ImageKind.Level5;
+					builder.BackgroundLayout = BackgroundKind.Slot3;
 					break;
-				case BorderStyle.f:
-					builder.b(BackgroundKind.d);
+				case BorderStyle.Choice6:
+					builder.BackgroundLayout = BackgroundKind.Slot4;
 					break;
 				}
 			}
 			else
 			{
-				Image image = PopupHost.a(ContentContainer);
+				Image image = PopupHost.GetImage(ContentContainer);
 				if (image != null)
 				{
-					builder.a(image);
-					builder.a(ImageKind.a);
-					builder.b(BackgroundKind.d);
+					builder.BackImage = image;
+					builder.ImagePlacement = ImageKind.Level1;
+					builder.BackgroundLayout = BackgroundKind.Slot4;
 				}
 			}
-			builder.a(Font);
-			builder.c(GetPadding());
+			builder.Font = Font;
+			builder.Padding = GetPadding();
 			// A plain box gets a 1-pixel document border in OutlineColor. A balloon gets none,
 			// because its outline is the drawn path.
 			if (drawOutline && !bordered)
 			{
-				builder.b(new BoxSpacing(1));
-				builder.b(new SolidBrush(OutlineColor));
+				builder.BorderSpacing = new BoxSpacing(1);
+				builder.ForeBrush = new SolidBrush(OutlineColor);
 			}
 			// Every style change discards the old document and builds a new one, then re-runs
 			// layout.
-			document = new HtmlDocument(builder, host.ae());
+			document = new HtmlDocument(builder, host.IsRightToLeft());
 			UpdateLayout();
 			if (flag)
 			{
@@ -903,11 +912,11 @@ namespace Controls.Framework
 			BoxSpacing padding = new BoxSpacing(8);
 			if (tailAtBottom)
 			{
-				padding.c(padding.j() + 16);
+				padding.Bottom = padding.Bottom + 16;
 			}
 			else
 			{
-				padding.e(padding.g() + 16);
+				padding.Top = padding.Top + 16;
 			}
 			return padding;
 		}
@@ -1008,7 +1017,7 @@ namespace Controls.Framework
 			// Without an explicit anchor the cursor is used, which changes the vertical offset
 			// rules below.
 			Point p = this.anchorPoint;
-			if (p == PopupHost.mu)
+			if (p == PopupHost.NoLocation)
 			{
 				p = Control.MousePosition;
 				fromMouse = true;
@@ -1065,10 +1074,10 @@ namespace Controls.Framework
 						p.Y = Math.Max(0, bounds.Bottom - base.Height);
 					}
 				}
-				// When host.ae() is false the popup extends right from the point and is pushed
+				// When host.IsRightToLeft() is false the popup extends right from the point and is pushed
 				// left to fit. Otherwise it extends left of the point and is clamped to the
 				// screen's left edge.
-				if (!host.ae())
+				if (!host.IsRightToLeft())
 				{
 					if (p.X + base.Width > bounds.Right)
 					{

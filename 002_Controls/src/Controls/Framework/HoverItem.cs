@@ -7,6 +7,7 @@
  */
 using System;
 using System.Windows.Forms;
+using ContentBuilder = Overlay.Framework.BoxStyle;
 
 namespace Controls.Framework
 {
@@ -131,12 +132,12 @@ namespace Controls.Framework
 
 		private void OnTimerTick(object sender, EventArgs args)
 		{
-			// If ag() or ac() is false, or aq() is null, the repeat ends and i(false) is called
+			// If the item is disabled or hidden, or has no host control, the repeat ends and SetPressed(false) is called
 			// instead of toggling.
-			if (!ag() || !ac() || aq() == null)
+			if (!IsLockedInHierarchy() || !IsEffectivelyVisible() || GetHostControl() == null)
 			{
 				StopTimer();
-				i(false);
+				SetPressed(false);
 			}
 			else if (DateTime.UtcNow.Subtract(startTime).TotalMilliseconds > (double)currentDelay)
 			{
@@ -160,7 +161,7 @@ namespace Controls.Framework
 
 		private void StopTimer()
 		{
-			i(false);
+			SetPressed(false);
 			if (timer != null)
 			{
 				timer.Enabled = false;

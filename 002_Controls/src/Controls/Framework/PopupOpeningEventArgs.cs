@@ -50,7 +50,7 @@ namespace Controls.Framework
 		{
 			get
 			{
-				return PopupHost.e(anchor);
+				return PopupHost.GetAnchorItem(anchor);
 			}
 		}
 
@@ -58,9 +58,9 @@ namespace Controls.Framework
 		{
 			get
 			{
-				// PopupHost.mu marks "no point given". In that case the cursor position captured
+				// PopupHost.NoLocation marks "no point given". In that case the cursor position captured
 				// by the constructor is returned instead.
-				if (!(location == PopupHost.mu))
+				if (!(location == PopupHost.NoLocation))
 				{
 					return location;
 				}

@@ -1,7 +1,10 @@
 /*
- * Turns a check item into a radio choice: when it becomes checked inside a parent whose x() is
- * true, every RadioButtonItem among the parent's s() items is set to false except this one.
+ * Turns a check item into a radio choice: when it becomes checked inside a parent that has
+ * children, every RadioButtonItem among the parent's children is set to false except this one.
  */
+using ContentBuilder = Overlay.Framework.BoxStyle;
+using PopupElement = Overlay.Framework.Element2;
+
 namespace Controls.Framework
 {
 	internal class RadioButtonItem : CheckBoxItem
@@ -29,9 +32,9 @@ namespace Controls.Framework
 		protected override void UpdateState()
 		{
 			base.UpdateState();
-			if (Checked && z() != null && z().x())
+			if (Checked && GetParent() != null && GetParent().HasChildren())
 			{
-				foreach (PopupElement item in z().s())
+				foreach (PopupElement item in GetParent().GetChildren())
 				{
 					if (item is RadioButtonItem radioButton)
 					{
