@@ -152,7 +152,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return XInputNumericBox.OriginalValue;
+				return XInputNumericBox.GetValue();
 			}
 			set
 			{
@@ -166,7 +166,7 @@ namespace C1.Win.C1InputPanel
 					InputUtil.ConstraintLE(value, Maximum, "InputNumericBox.Value");
 				}
 
-                XInputNumericBox.Value = value;
+                XInputNumericBox.SetValue(value);
 			}
 		}
 
@@ -194,11 +194,11 @@ namespace C1.Win.C1InputPanel
         {
             set
             {
-                XInputNumericBox.ValueIsNull = value;
+                XInputNumericBox.SetIsNull(value);
             }
             get
             {
-                return XInputNumericBox.ValueIsNull;
+                return XInputNumericBox.GetIsNull();
             }
         }
  
@@ -306,11 +306,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.Minimun;
+                return XInputNumericBox.GetMinimum();
             }
             set
             {
-                XInputNumericBox.Minimun = value;
+                XInputNumericBox.SetMinimum(value);
             }
         }
 
@@ -336,11 +336,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.Maxmun;
+                return XInputNumericBox.GetMaximum();
             }
             set
             {
-                XInputNumericBox.Maxmun = value;
+                XInputNumericBox.SetMaximum(value);
             }
         }
 
@@ -366,11 +366,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.Increment;
+                return XInputNumericBox.GetIncrement();
             }
             set
             {
-                XInputNumericBox.Increment = value;
+                XInputNumericBox.SetIncrement(value);
             }
         }
 
@@ -396,7 +396,7 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.NumberFormat;
+                return XInputNumericBox.GetNumberFormat();
             }
         }
 
@@ -414,11 +414,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.Format;
+                return XInputNumericBox.GetFormatString();
             }
             set
             {
-                XInputNumericBox.Format = value;
+                XInputNumericBox.SetFormatString(value);
             }
         }
 
@@ -476,7 +476,7 @@ namespace C1.Win.C1InputPanel
             {
                 if (value != this.StandardFormat)
                 {
-                    XInputNumericBox.PrepareFormatChange();
+                    XInputNumericBox.ResetPatterns();
 
                     switch (value)
                     {
@@ -534,11 +534,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.DecimalPlaces;
+                return XInputNumericBox.GetDecimalPlaces();
             }
             set
             {
-                XInputNumericBox.DecimalPlaces = value;
+                XInputNumericBox.SetDecimalPlaces(value);
             }
         }
 
@@ -555,11 +555,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.CurrencySymbol;
+                return XInputNumericBox.GetCurrencySymbol();
             }
             set
             {
-                XInputNumericBox.CurrencySymbol = value;
+                XInputNumericBox.SetCurrencySymbol(value);
             }
         }
 
@@ -577,11 +577,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.PositivePattern;
+                return XInputNumericBox.GetPositivePattern();
             }
             set
             {
-                XInputNumericBox.PositivePattern = value;
+                XInputNumericBox.SetPositivePattern(value);
             }
         }
 
@@ -599,11 +599,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.NegativePattern;
+                return XInputNumericBox.GetNegativePattern();
             }
             set
             {
-                XInputNumericBox.NegativePattern = value;
+                XInputNumericBox.SetNegativePattern(value);
             }
         }
 
@@ -620,11 +620,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.Text;
+                return XInputNumericBox.GetText5();
             }
             set
             {
-                XInputNumericBox.Text = value;
+                XInputNumericBox.SetText(value);
             }
         }
 
@@ -640,11 +640,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.ShowUpDown;
+                return XInputNumericBox.GetShowSpinButtons();
             }
             set
             {
-                XInputNumericBox.ShowUpDown = value;
+                XInputNumericBox.SetShowSpinButtons(value);
             }
         }
 
@@ -660,11 +660,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.SpinButtonPressDelay;
+                return XInputNumericBox.GetInitialDelay();
             }
             set
             {
-                XInputNumericBox.SpinButtonPressDelay = value;
+                XInputNumericBox.SetInitialDelay(value);
             }
         }
 
@@ -680,11 +680,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.SpinButtonPressInterval;
+                return XInputNumericBox.GetRepeatInterval();
             }
             set
             {
-                XInputNumericBox.SpinButtonPressInterval = value;
+                XInputNumericBox.SetRepeatInterval(value);
             }
         }
 
@@ -702,13 +702,13 @@ namespace C1.Win.C1InputPanel
             {
                 if (value != null && value.IndexOf("{0}") >= 0 && value.IndexOf("{1}") >= 0 && value.IndexOf("{2}") >= 0)
                 {
-                    XInputNumericBox.OutOfRangeErrorText = value;
+                    XInputNumericBox.SetRangeErrorFormat(value);
                 }
             }
 
             get
             {
-                return XInputNumericBox.OutOfRangeErrorText;
+                return XInputNumericBox.GetRangeErrorFormat();
             }
         }
 
@@ -760,11 +760,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.TextAlign;
+                return XInputNumericBox.GetTextAlignment();
             }
             set
             {
-                XInputNumericBox.TextAlign = value;
+                XInputNumericBox.SetTextAlignment(value);
             }
         }
 
@@ -781,11 +781,11 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.CueBanner;
+                return XInputNumericBox.GetEditBoxText();
             }
             set
             {
-                XInputNumericBox.CueBanner = value;
+                XInputNumericBox.SetEditBoxText(value);
             }
         }
 
@@ -819,7 +819,7 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.TextBoxControl;
+                return XInputNumericBox.GetEditBox();
             }
         }
 
@@ -963,7 +963,7 @@ namespace C1.Win.C1InputPanel
             if (InputUtil.CanClick(this) == false)
                 return;
 
-            XInputNumericBox.ClickUpButton();
+            XInputNumericBox.SpinUp();
         }
 
         /// <summary>
@@ -974,7 +974,7 @@ namespace C1.Win.C1InputPanel
             if (InputUtil.CanClick(this) == false)
                 return;
 
-            XInputNumericBox.ClickDownButton();
+            XInputNumericBox.SpinDown();
         }
         #endregion
 

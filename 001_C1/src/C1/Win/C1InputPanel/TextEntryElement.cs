@@ -260,7 +260,7 @@ namespace C1.Win.C1InputPanel
 				NumericInputElement numeric = this.OwnerElement as NumericInputElement;
 				if (numeric != null && !numeric.IsReadOnly())
 				{
-					numeric.Paste();
+					numeric.PasteClipboard();
 					return true;
 				}
 				return false;
@@ -282,7 +282,7 @@ namespace C1.Win.C1InputPanel
 				NumericInputElement numeric = this.OwnerElement as NumericInputElement;
 				if (numeric != null && !numeric.IsReadOnly())
 				{
-					numeric.Copy();
+					numeric.CopySelection();
 					numeric.DeleteSelection();
 					return true;
 				}
@@ -294,7 +294,7 @@ namespace C1.Win.C1InputPanel
 				NumericInputElement numeric = this.OwnerElement as NumericInputElement;
 				if (numeric != null)
 				{
-					numeric.Copy();
+					numeric.CopySelection();
 					return true;
 				}
 				return false;
