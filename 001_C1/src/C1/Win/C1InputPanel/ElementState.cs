@@ -110,7 +110,7 @@ namespace C1.Win.C1InputPanel
 		/// keepVisible is true. stateId and isSelected are then copied from item.g() and item.r(),
 		/// so item must not be null.
 		/// </summary>
-		internal void Reset(u item, bool keepVisible)
+		internal void Reset(NumericMask item, bool keepVisible)
 		{
 			this.elementName = string.Empty;
 			this.styleKey = string.Empty;
@@ -120,8 +120,8 @@ namespace C1.Win.C1InputPanel
 				this.isVisible = false;
 			}
 			this.isEnabled = false;
-			this.stateId = item.g();
-			this.isSelected = item.r();
+			this.stateId = item.FixedDecimals();
+			this.isSelected = item.IsHexadecimal();
 		}
 	}
 }

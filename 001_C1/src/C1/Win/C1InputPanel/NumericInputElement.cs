@@ -80,16 +80,16 @@ namespace C1.Win.C1InputPanel
 		private string outOfRangeText;					// format of the out of range message
 
 		// masks
-		private u positiveMask;
+		private NumericMask positiveMask;
 		/// <summary>
 		/// Built together by updateNumberFormat from the positive and negative format sections;
 		/// applyValue picks negativeMask for values below zero, toggleSign and clearNegative swap
 		/// between them, and currentMask always refers to the one in use.
 		/// </summary>
-		private u negativeMask;
+		private NumericMask negativeMask;
 
 		// formatters
-		private ax formatter;
+		private NumberFormatter formatter;
 		/// <summary>
 		/// Digit strings being edited, read by the code as ElementName() for the integer part,
 		/// StyleKey() for the fraction and ImageKey() for the exponent, plus IsVisible() for a
@@ -97,7 +97,7 @@ namespace C1.Win.C1InputPanel
 		/// change these and then pass them to formatter.
 		/// </summary>
 		private ElementState formatValues;
-		private u currentMask;
+		private NumericMask currentMask;
 		/// <summary>
 		/// After updatePositions this has the same length as the TextBox text and tags the
 		/// character at each index with one of the k constants, e.g. text "1,234.5" maps to
@@ -140,15 +140,15 @@ namespace C1.Win.C1InputPanel
 			numberFormatInfo = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
 
 			// create the masks
-			positiveMask = new u(this, false);
-			negativeMask = new u(this, true);
+			positiveMask = new NumericMask(this, false);
+			negativeMask = new NumericMask(this, true);
 
 			// the default elements
 			currentMask = positiveMask;
 
 			// create formatter
 			formatValues = new ElementState();
-			formatter = new ax();
+			formatter = new NumberFormatter();
 
 			// out of range text
 			outOfRangeText = InputPanelDefaults.ValueOutOfBoundsText;
@@ -229,7 +229,7 @@ namespace C1.Win.C1InputPanel
 		// the current value as held by the formatter
 		internal decimal GetValue()
 		{
-			return formatter.g();
+			return formatter.GetValue();
 		}
 
 		// Property: Value of the InputNumericBox
@@ -249,7 +249,7 @@ namespace C1.Win.C1InputPanel
 		// Property: IsNull of the InputNumericBox
 		internal bool GetIsNull()
 		{
-			return formatter.c();
+			return formatter.IsNull();
 		}
 		internal void SetIsNull(bool value)
 		{
@@ -339,7 +339,7 @@ namespace C1.Win.C1InputPanel
 				decimal oldValue = GetValue();
 
 				// start values
-				if(currentMask.e())
+				if(currentMask.IsEmpty())
 					updateNumberFormat();
 				decimalKeyPressed = false;
 				// The value is rebuilt from scratch by replaying each character through
@@ -1168,14 +1168,14 @@ namespace C1.Win.C1InputPanel
 				currentMask = newValue < new decimal(0) ? negativeMask : positiveMask;
 
 				// apply value to format using this mask
-				formatter.a(newValue);
-				formatter.a(currentMask, formatValues);
+				formatter.SetValue(newValue);
+				formatter.Format(currentMask, formatValues);
 
 				// fix for the few cases where we end up with a negative value in the positive section
-				if(formatter.f() && newValue < new decimal(0))
+				if(formatter.IsZero() && newValue < new decimal(0))
 				{
 					currentMask = positiveMask;
-					formatter.a(currentMask, formatValues);
+					formatter.Format(currentMask, formatValues);
 				}
 			}
 
@@ -1272,10 +1272,10 @@ namespace C1.Win.C1InputPanel
 
 			// update value if necessary
 			if(!wasNullBeforeEdit)
-				formatter.a(valueBeforeEdit);
+				formatter.SetValue(valueBeforeEdit);
 
 			// Set masking and reset editing position
-			formatter.a(currentMask, formatValues);
+			formatter.Format(currentMask, formatValues);
 			charsToIgnore = 0;
 			currentMaskSection = NumericInputElement.CaretZone.None;
 
@@ -1311,7 +1311,7 @@ namespace C1.Win.C1InputPanel
 			{
 				// Reset masking
 				SetEditing(false);
-				formatter.a(currentMask, formatValues);
+				formatter.Format(currentMask, formatValues);
 				charsToIgnore = 0;
 				currentMaskSection = NumericInputElement.CaretZone.None;
 
@@ -1484,11 +1484,11 @@ namespace C1.Win.C1InputPanel
 			}
 
 			// setup masking positive and negative
-			positiveMask.a(numberFormatInfo, positiveMaskFormat, useCustomFormat, false);
-			negativeMask.a(numberFormatInfo, negativeMaskFormat, useCustomFormat, negativeFromPositive);
+			positiveMask.Build(numberFormatInfo, positiveMaskFormat, useCustomFormat, false);
+			negativeMask.Build(numberFormatInfo, negativeMaskFormat, useCustomFormat, negativeFromPositive);
 
 			// Set masking
-			formatter.a(currentMask, formatValues);
+			formatter.Format(currentMask, formatValues);
 
 			// reset position
 			charsToIgnore = 0;
@@ -1524,7 +1524,7 @@ namespace C1.Win.C1InputPanel
 			else
 			{
 				// how long is the mask?
-				int maskLength = currentMask.apd().Length;
+				int maskLength = currentMask.Pattern().Length;
 
 				// init builder string
 				StringBuilder sb = new StringBuilder(maskLength);
@@ -1542,7 +1542,7 @@ namespace C1.Win.C1InputPanel
 					// The first pass copies the mask's literal characters and only notes the
 					// offsets where the placeholders (char)1, (char)2 and (char)3 occur; the
 					// digits are inserted at those offsets afterwards.
-					char maskChar = currentMask.apd()[i];
+					char maskChar = currentMask.Pattern()[i];
 
 					// see if should append a number place-holder
 					switch(maskChar)
@@ -1604,7 +1604,7 @@ namespace C1.Win.C1InputPanel
 					placeholder.Append(kIntegerDigit, writeLength);
 
 					// loop through the widths of the groups
-					int[] groupingInformation = currentMask.n();
+					int[] groupingInformation = currentMask.GroupSizes();
 					// Groups are cut from the right: with widths {3} and seven digits,
 					// currentMask.s() goes in at index 4 and then at index 1, giving groups of 1,
 					// 3 and 3.
@@ -1616,8 +1616,8 @@ namespace C1.Win.C1InputPanel
 							writeLength -= groupingInformation[g];
 							if(writeLength <= 0)
 								break;
-							numberMask.Insert(writeLength, currentMask.s());
-							placeholder.Insert(writeLength, new string(kLiteral, currentMask.s().Length));
+							numberMask.Insert(writeLength, currentMask.GroupSeparator());
+							placeholder.Insert(writeLength, new string(kLiteral, currentMask.GroupSeparator().Length));
 							// The last width repeats for the remaining digits, and a width of zero
 							// or less stops grouping, leaving the leading digits ungrouped.
 							if(g != groupingInformation.Length - 1)
@@ -1644,11 +1644,11 @@ namespace C1.Win.C1InputPanel
 				if(fractionalExpansionStart >= 0)
 				{
 					// the string to append is the decimalsepator + the rest of the output
-					string toInsert = currentMask.t() + formatValues.StyleKey;
+					string toInsert = currentMask.DecimalSeparator() + formatValues.StyleKey;
 					// The separator and the fraction digits are inserted together, the separator
 					// mapped as kDecimalSeparator so that detectSection can find the section
 					// boundary.
-					string placeHolder = new string(kDecimalSeparator, currentMask.t().Length) + new string(kFractionDigit, formatValues.StyleKey.Length);
+					string placeHolder = new string(kDecimalSeparator, currentMask.DecimalSeparator().Length) + new string(kFractionDigit, formatValues.StyleKey.Length);
 
 					// apply element
 					sb.Insert(fractionalExpansionStart, toInsert);
@@ -1662,7 +1662,7 @@ namespace C1.Win.C1InputPanel
 				if(exponentExpansionStart >= 0)
 				{
 					// choose the exponent symbol by the sign of the exponent
-					string theString = formatValues.IsEnabled ? currentMask.m() : currentMask.q();
+					string theString = formatValues.IsEnabled ? currentMask.NegativeExponentSymbol() : currentMask.PositiveExponentSymbol();
 
 					// the string to append is the exponent symbol + the exponent digits
 					sb.Insert(exponentExpansionStart, theString + formatValues.ImageKey);
@@ -2190,7 +2190,7 @@ namespace C1.Win.C1InputPanel
 			formatValues.ImageKey = builder3.ToString();
 
 			// update formatter
-			formatter.a(formatValues, true);
+			formatter.Parse(formatValues, true);
 
 			// decimal separator removed with an empty fraction
 			if(builder2.Length == 0 && currentMaskSection == NumericInputElement.CaretZone.Fraction)
@@ -2242,7 +2242,7 @@ namespace C1.Win.C1InputPanel
 			formatValues.Reset(currentMask, false);
 
 			// clear the formatter
-			formatter.h();
+			formatter.Clear();
 		}
 
 		// check for clear all action
@@ -2292,7 +2292,7 @@ namespace C1.Win.C1InputPanel
 		private bool checkLeadingNegativeSign(int start, int removeEnd, bool insertionMode, bool valueRemoved)
 		{
 			// only handle if we have current masking info
-			if(currentMask.l())
+			if(currentMask.HasLeadingNegativeSign())
 			{
 				int minusSignPresent = GetText5().IndexOf(numberFormatInfo.NegativeSign);
 				// Applies only when currentMask.l() is true, and the sign counts as leading only
@@ -2321,7 +2321,7 @@ namespace C1.Win.C1InputPanel
 		private bool checkTrailingNegativeSign(int addStart, int removeEnd, bool insertionMode, bool valueRemoved)
 		{
 			// only handle if we have current masking info
-			if(currentMask.j())
+			if(currentMask.HasTrailingNegativeSign())
 			{
 				int minusSignPresent = GetText5().LastIndexOf(numberFormatInfo.NegativeSign);
 				// The trailing sign must be followed only by literals to the end of the map, e.g.
@@ -2374,13 +2374,13 @@ namespace C1.Win.C1InputPanel
 			}
 			else if(currentMaskSection != NumericInputElement.CaretZone.Trailing)
 			{
-				if((negateOnly || formatter.e() ^ negateValue) && formatter.d())
+				if((negateOnly || formatter.IsNegative() ^ negateValue) && formatter.ToggleSign())
 				{
-					if(formatter.e())
+					if(formatter.IsNegative())
 						currentMask = negativeMask;
 					else
 						currentMask = positiveMask;
-					formatter.a(currentMask, formatValues);
+					formatter.Format(currentMask, formatValues);
 					formatChanged = true;
 				}
 			}
@@ -2397,7 +2397,7 @@ namespace C1.Win.C1InputPanel
 					// convert only when not empty
 					if(formatValues.ImageKey.Length > 0)
 					{
-						formatter.a(formatValues, false);
+						formatter.Parse(formatValues, false);
 						formatChanged = true;
 					}
 				}
@@ -2420,7 +2420,7 @@ namespace C1.Win.C1InputPanel
 				return true;
 			}
 
-			if(formatter.e() && formatter.d())
+			if(formatter.IsNegative() && formatter.ToggleSign())
 			{
 				currentMask = positiveMask;
 				formatValues.IsVisible = false;
@@ -2460,7 +2460,7 @@ namespace C1.Win.C1InputPanel
 					// On a null box the empty fraction is still passed to formatter and reported
 					// as a value change.
 					formatValues.StyleKey = string.Empty;
-					formatter.a(formatValues, false);
+					formatter.Parse(formatValues, false);
 					valueChanged = true;
 				}
 
@@ -2479,7 +2479,7 @@ namespace C1.Win.C1InputPanel
 			// Needs a non-null value and currentMask.h() to be true; like handleFloatpoint it
 			// moves the caret to the exponent and discards existing exponent digits, so a new
 			// exponent is typed from scratch.
-			if(!GetIsNull() && currentMask.h())
+			if(!GetIsNull() && currentMask.HasExponent())
 			{
 				// update and clear any selections
 				DeleteSelection();
@@ -2497,7 +2497,7 @@ namespace C1.Win.C1InputPanel
 				{
 					// clear exponent
 					formatValues.ImageKey = string.Empty;
-					formatter.a(formatValues, false);
+					formatter.Parse(formatValues, false);
 					valueChanged = true;
 				}
 
@@ -2684,7 +2684,7 @@ namespace C1.Win.C1InputPanel
 
 			// apply format values to the formatter
 			if(valueRemoved)
-				formatter.a(formatValues, true);
+				formatter.Parse(formatValues, true);
 
 			// update the format
 			refreshText(previousText, true, false, valueRemoved);
@@ -2695,7 +2695,7 @@ namespace C1.Win.C1InputPanel
 		{
 			// Digits are tested first, so when currentMask.r() is true the letters a to f,
 			// including e and E, are inserted as digits instead of starting an exponent.
-			if((c >= '0' && c <= '9') || (currentMask.r() && ((c >= 'A' && c <= 'F') || (c >= 'a' && c <= 'f'))))
+			if((c >= '0' && c <= '9') || (currentMask.IsHexadecimal() && ((c >= 'A' && c <= 'F') || (c >= 'a' && c <= 'f'))))
 			{
 				insertDigit(c);
 				return;
@@ -2712,7 +2712,7 @@ namespace C1.Win.C1InputPanel
 			// The separator is matched by the first character of currentMask.t() and only while
 			// currentMask.o() is true and the numpad key did not just fire; any other character
 			// except backspace, char 8, is ignored.
-			if(!decimalKeyPressed && currentMask.o() && currentMask.t().Length > 0 && c == currentMask.t()[0])
+			if(!decimalKeyPressed && currentMask.AllowsDecimalPoint() && currentMask.DecimalSeparator().Length > 0 && c == currentMask.DecimalSeparator()[0])
 			{
 				handleFloatpoint();
 				return;
@@ -2744,7 +2744,7 @@ namespace C1.Win.C1InputPanel
 			// Integer insertion is limited to currentMask.i() digits and counts from the right,
 			// e.g. "1234" with count 3 and '9' gives "19234"; a None section is treated as integer
 			// with count 0, which appends.
-			if((currentMaskSection == NumericInputElement.CaretZone.Integer || currentMaskSection == NumericInputElement.CaretZone.None) && tempString.Length < currentMask.i())
+			if((currentMaskSection == NumericInputElement.CaretZone.Integer || currentMaskSection == NumericInputElement.CaretZone.None) && tempString.Length < currentMask.MaxIntegerDigits())
 			{
 				formatValues.ElementName = tempString.Insert(tempString.Length - charsToIgnore, new string(c, 1));
 			}
@@ -2753,7 +2753,7 @@ namespace C1.Win.C1InputPanel
 				tempString = formatValues.StyleKey;
 				// Fraction insertion is limited to currentMask.d() digits and advances the count,
 				// so the next digit follows this one.
-				if(currentMaskSection == NumericInputElement.CaretZone.Fraction && tempString.Length < currentMask.d())
+				if(currentMaskSection == NumericInputElement.CaretZone.Fraction && tempString.Length < currentMask.MaxFractionDigits())
 				{
 					formatValues.StyleKey = tempString.Insert(charsToIgnore, new string(c, 1));
 					charsToIgnore++;
@@ -2779,7 +2779,7 @@ namespace C1.Win.C1InputPanel
 			// apply value and number
 			if(valueChanged)
 			{
-				formatter.a(formatValues, false);
+				formatter.Parse(formatValues, false);
 
 				// update the formatting
 				refreshText(null, true, false, true);
@@ -2860,7 +2860,7 @@ namespace C1.Win.C1InputPanel
 
 			// apply format values to the formatter
 			if(valueRemoved)
-				formatter.a(formatValues, true);
+				formatter.Parse(formatValues, true);
 
 			// update the text
 			refreshText(previousText, true, false, valueRemoved);
@@ -2909,7 +2909,7 @@ namespace C1.Win.C1InputPanel
 		private void onKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// pass through
-			GetInputComponent().a(e);
+			GetInputComponent().RaiseKeyDown(e);
 
 			// handle that stuff
 			if(!e.Handled)
@@ -3021,7 +3021,7 @@ namespace C1.Win.C1InputPanel
 						decimalKeyPressed = true;
 
 						// only when editable
-						if(GetReadOnly() || !currentMask.o() || !handleFloatpoint())
+						if(GetReadOnly() || !currentMask.AllowsDecimalPoint() || !handleFloatpoint())
 							return;
 
 						// yes
@@ -3048,7 +3048,7 @@ namespace C1.Win.C1InputPanel
 		private void onKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// pass through
-			GetInputComponent().a(e);
+			GetInputComponent().RaiseKeyPress(e);
 
 			if(!e.Handled)
 			{
@@ -3072,7 +3072,7 @@ namespace C1.Win.C1InputPanel
 		}
 		private void onKeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			GetInputComponent().b(e);
+			GetInputComponent().RaiseKeyUp(e);
 		}
 		private void onGotFocus(object sender, EventArgs e)
 		{
