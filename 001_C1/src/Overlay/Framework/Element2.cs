@@ -771,6 +771,12 @@ namespace Overlay.Framework
 		public virtual void OnKeyPress2(KeyPressEventArgs e)
 		{
 		}
+		//returns true if the element takes the key as input (arrows, Enter, ...) rather than
+		//as a dialog key of the host
+		public virtual bool IsInputKey(Keys keyData)
+		{
+			return false;
+		}
 		protected virtual void OnStateChanged(StateFlags oldFlags)
 		{
 		}

@@ -7,6 +7,10 @@ namespace Overlay.Framework {
 
 		public ScrollPanel() : this(null) {} // ScrollPanel
 
+		// whether scrolling moves the content in small steps (kept for the host; the offset is
+		// set at once)
+		public bool SmoothScrolling { get; set; }
+
 		#region position
 
 		/// <summary>

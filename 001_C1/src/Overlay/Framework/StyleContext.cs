@@ -27,6 +27,15 @@ namespace Overlay.Framework
 			this.style = style;
 		}
 
+		// no cached context: a style given this asks its element (RouteRequest) at every paint
+		public static readonly StyleContext Default = null;
+
+		// whether the style is laid out right to left (glyphs are mirrored)
+		public bool IsRightToLeft()
+		{
+			return style != null && style.RightToLeft;
+		}
+
 		public StyleContext Clone(BoxStyle style)
 		{
 			StyleContext copy = (StyleContext)MemberwiseClone();

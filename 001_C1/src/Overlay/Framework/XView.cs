@@ -368,6 +368,50 @@ namespace Overlay.Framework
 			return !_handleElementFocus || (keyData & ~Keys.Shift) != Keys.Tab;
 		}
 
+		// the element that has the mouse captured (pressed), and the element under the mouse
+		internal Element2 CapturedElement
+		{
+			get { return _pressedElement; }
+			set { _pressedElement = value; }
+		}
+
+		internal Element2 HoveredElement
+		{
+			get { return _hotElement; }
+		}
+
+		private ToolTipController _toolTip;
+		private bool _showToolTips;
+
+		// the view's tooltip (texts of elements and hosted controls)
+		internal ToolTipController ToolTip
+		{
+			get
+			{
+				if (_toolTip == null)
+				{
+					_toolTip = new ToolTipController();
+				}
+				return _toolTip;
+			}
+		}
+
+		// whether elements and hosted controls show their tooltips
+		internal bool ShowToolTips
+		{
+			get { return _showToolTips; }
+			set { _showToolTips = value; }
+		}
+
+		protected override bool IsInputKey(Keys keyData)
+		{
+			if (_focusedElement != null && _focusedElement.IsInputKey(keyData))
+			{
+				return true;
+			}
+			return base.IsInputKey(keyData);
+		}
+
 		internal void PerformElementLayout()
 		{
 			if (_element == null || !IsHandleCreated)
@@ -438,7 +482,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		private Element2 HitTest(Point pt)
+		internal Element2 HitTest(Point pt)
 		{
 			if (_element == null)
 			{
@@ -667,6 +711,11 @@ namespace Overlay.Framework
 			{
 				_mouseMoveTimer.Dispose();
 				_mouseMoveTimer = null;
+			}
+			if (disposing && _toolTip != null)
+			{
+				_toolTip.Dispose();
+				_toolTip = null;
 			}
 			base.Dispose(disposing);
 		}
