@@ -122,35 +122,78 @@ namespace C1.Framework
         }
     }
 
-    /// <summary>The look of the tooltips of a view.</summary>
+    /// <summary>
+    /// The tooltip settings of a view as the split container sets them: Overlay's tooltip of the
+    /// view (BaseToolTipInfo) with the gradient in this framework's terms and the reading order.
+    /// </summary>
     internal class ToolTipSettings
     {
-        internal ToolTipGradient Gradient;
-        internal Color BackColor = SystemColors.Info;
-        internal Color ForeColor = SystemColors.InfoText;
-        internal Color BorderColor = Color.Gray;
-        internal Font Font = Control.DefaultFont;
-        internal bool Border = true;
-        internal bool Shadow = true;
-        internal bool RoundedCorners;
-        internal bool UseFading = true;
-        internal bool Rtl;
+        private readonly BaseToolTipInfo _info;
+        private bool _rtl;
 
-        internal Color GradientColor
+        internal ToolTipSettings(BaseToolTipInfo info)
         {
-            get
-            {
-                switch (Gradient)
-                {
-                    case ToolTipGradient.Automatic:
-                    case ToolTipGradient.Blue: return Color.FromArgb(201, 217, 239);
-                    case ToolTipGradient.Silver: return Color.FromArgb(214, 218, 226);
-                    case ToolTipGradient.Gold: return Color.FromArgb(250, 226, 164);
-                    case ToolTipGradient.Olive: return Color.FromArgb(215, 222, 184);
-                    case ToolTipGradient.Vista: return Color.FromArgb(228, 229, 240);
-                }
-                return BackColor;
-            }
+            _info = info;
+        }
+
+        internal ToolTipGradient Gradient
+        {
+            get { return (ToolTipGradient)(int)_info.BackgroundGradient; }
+            set { _info.BackgroundGradient = (StepKind)(int)value; }
+        }
+
+        internal Color BackColor
+        {
+            get { return _info.BackColor; }
+            set { _info.BackColor = value; }
+        }
+
+        internal Color ForeColor
+        {
+            get { return _info.ForeColor; }
+            set { _info.ForeColor = value; }
+        }
+
+        internal Color BorderColor
+        {
+            get { return _info.BorderColor; }
+            set { _info.BorderColor = value; }
+        }
+
+        internal Font Font
+        {
+            get { return _info.Font; }
+            set { _info.Font = value; }
+        }
+
+        internal bool Border
+        {
+            get { return _info.Border; }
+            set { _info.Border = value; }
+        }
+
+        internal bool Shadow
+        {
+            get { return _info.Shadow; }
+            set { _info.Shadow = value; }
+        }
+
+        internal bool RoundedCorners
+        {
+            get { return _info.RoundedCorners; }
+            set { _info.RoundedCorners = value; }
+        }
+
+        internal bool UseFading
+        {
+            get { return _info.UseFading; }
+            set { _info.UseFading = value; }
+        }
+
+        internal bool Rtl
+        {
+            get { return _rtl; }
+            set { _rtl = value; }
         }
     }
 
@@ -158,33 +201,19 @@ namespace C1.Framework
     [ToolboxItem(false)]
     public class XView : Overlay.Framework.XView
     {
-        private readonly ToolTipSettings _toolTip = new ToolTipSettings();
-        private System.Windows.Forms.ToolTip _tipWindow;
-        private string _shownToolTip = string.Empty;
-        private bool _showToolTips;
+        private ToolTipSettings _toolTip;
         private SmoothingMode _smoothingMode = SmoothingMode.Default;
         private int _updateCount;
 
-        internal ToolTipSettings ToolTip
+        internal new ToolTipSettings ToolTip
         {
-            get { return _toolTip; }
-        }
-
-        internal bool ShowToolTips
-        {
-            get { return _showToolTips; }
-            set
-            {
-                _showToolTips = value;
-                if (!value)
-                    SetToolTipText(string.Empty);
-            }
+            get { return _toolTip ?? (_toolTip = new ToolTipSettings(base.ToolTip)); }
         }
 
         // the tooltip text shown for the area under the mouse
         internal string ShownToolTip
         {
-            get { return _shownToolTip; }
+            get { return base.ToolTip.GetToolTip(this); }
         }
 
         [Browsable(false)]
@@ -221,11 +250,6 @@ namespace C1.Framework
                 Invalidate();
         }
 
-        internal bool IsUpdating
-        {
-            get { return _updateCount > 0; }
-        }
-
         // bounds of an area in client coordinates
         internal Rectangle ContentToRectangle(AreaContent content)
         {
@@ -234,10 +258,7 @@ namespace C1.Framework
 
         internal AreaContent ContentAt(Point pt)
         {
-            if (Element == null)
-                return null;
-            pt.Offset(ScrollPosition);
-            for (Element2 e = Element.HitTest(pt); e != null; e = e.GetParent())
+            for (Element2 e = HitTest(pt); e != null; e = e.GetParent())
             {
                 AreaContent content = e as AreaContent;
                 if (content != null)
@@ -270,7 +291,9 @@ namespace C1.Framework
             }
             if (e.Button == MouseButtons.None || cursor != null)
                 Cursor = cursor ?? Cursors.Default;
-            if (_showToolTips && e.Button == MouseButtons.None)
+            if (!ShowToolTips)
+                SetToolTipText(string.Empty);
+            else if (e.Button == MouseButtons.None)
                 SetToolTipText(tip);
         }
 
@@ -290,60 +313,8 @@ namespace C1.Framework
 
         private void SetToolTipText(string text)
         {
-            if (text == _shownToolTip)
-                return;
-            _shownToolTip = text;
-            if (_tipWindow == null)
-            {
-                if (text.Length == 0)
-                    return;
-                _tipWindow = new System.Windows.Forms.ToolTip();
-                _tipWindow.OwnerDraw = true;
-                _tipWindow.Popup += OnTipPopup;
-                _tipWindow.Draw += OnTipDraw;
-            }
-            _tipWindow.UseFading = _toolTip.UseFading;
-            _tipWindow.SetToolTip(this, text.Length == 0 ? null : text);
-        }
-
-        private void OnTipPopup(object sender, PopupEventArgs e)
-        {
-            Size size = TextRenderer.MeasureText(_shownToolTip, _toolTip.Font);
-            e.ToolTipSize = new Size(size.Width + 8, size.Height + 6);
-        }
-
-        private void OnTipDraw(object sender, DrawToolTipEventArgs e)
-        {
-            Rectangle rc = e.Bounds;
-            if (_toolTip.Gradient != ToolTipGradient.None)
-            {
-                using (Brush brush = new LinearGradientBrush(rc, _toolTip.BackColor, _toolTip.GradientColor, LinearGradientMode.Vertical))
-                    e.Graphics.FillRectangle(brush, rc);
-            }
-            else
-            {
-                using (Brush brush = new SolidBrush(_toolTip.BackColor))
-                    e.Graphics.FillRectangle(brush, rc);
-            }
-            if (_toolTip.Border)
-            {
-                using (Pen pen = new Pen(_toolTip.BorderColor))
-                    e.Graphics.DrawRectangle(pen, rc.X, rc.Y, rc.Width - 1, rc.Height - 1);
-            }
-            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter;
-            if (_toolTip.Rtl)
-                flags |= TextFormatFlags.RightToLeft;
-            TextRenderer.DrawText(e.Graphics, e.ToolTipText, _toolTip.Font, rc, _toolTip.ForeColor, flags);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && _tipWindow != null)
-            {
-                _tipWindow.Dispose();
-                _tipWindow = null;
-            }
-            base.Dispose(disposing);
+            if (text != ShownToolTip)
+                base.ToolTip.SetToolTip(this, text);
         }
     }
 
