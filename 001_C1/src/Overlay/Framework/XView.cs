@@ -254,14 +254,19 @@ namespace Overlay.Framework
 		}
 
 		// true when some part of the element lies in the visible client area
+		// gives the focus to the element (the view takes the focus first); true when it has it
 		internal bool IsInView(Element2 element)
 		{
-			if (element == null || !element.IsEffectivelyVisible())
+			if (element == null || !element.CanReceiveFocus())
 			{
 				return false;
 			}
-			Rectangle rc = GetElementBounds(element);
-			return rc.Width > 0 && rc.Height > 0 && GetViewRectangle().IntersectsWith(rc);
+			if (!Focused)
+			{
+				Focus();
+			}
+			FocusedElement = element;
+			return element.HasFocus();
 		}
 
 		// the client area less the shown scroll bars

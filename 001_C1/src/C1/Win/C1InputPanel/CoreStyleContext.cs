@@ -20,6 +20,7 @@ namespace C1.Win.C1InputPanel
 		private readonly VisualStyleImages _images;
 
 		private readonly Dictionary<Enum, BoxStyle> _styles = new Dictionary<Enum, BoxStyle>();
+		private readonly Dictionary<string, Image> _imageCache = new Dictionary<string, Image>();
 		private readonly Color _borderColor;
 		private readonly Color _hotBorderColor;
 		private readonly Color _backColor;
@@ -37,6 +38,19 @@ namespace C1.Win.C1InputPanel
 			_buttonHotColor = Color.FromArgb(229, 241, 251);
 		}
 
+		// the images are cut from the style's strips once, so an element given the same image
+		// again sees the same object (and does not repaint)
+		private Image Cached(string key, Func<Image> create)
+		{
+			Image image;
+			if (!_imageCache.TryGetValue(key, out image))
+			{
+				image = create();
+				_imageCache.Add(key, image);
+			}
+			return image;
+		}
+
 		/// <summary>The window color of the style (popup backgrounds).</summary>
 		internal Color BackColor
 		{
@@ -52,7 +66,7 @@ namespace C1.Win.C1InputPanel
 			BoxStyle style;
 			if (!_styles.TryGetValue(part, out style))
 			{
-				style = new BoxStyle(this);
+				style = new BoxStyle();
 				style.Name = part.ToString();
 				string name = style.Name;
 				if (name.Contains("Text") || name == "InputLabel" || name.Contains("Caption") || name.StartsWith("Day"))
@@ -67,6 +81,16 @@ namespace C1.Win.C1InputPanel
 				if (name.Contains("Button") || name.Contains("Thumb"))
 				{
 					style.BackColor = _buttonColor;
+				}
+				// arrows and the image cells of toggle buttons are sized by their image
+				if (name.Contains("Arrow"))
+				{
+					style.BackImage = name == "ArrowElement" ? _images.GetSubMenuArrowImage(SubMenuArrowState.Normal) : _images.GetDropDownArrowImage(DropDownArrowState.Normal);
+				}
+				if (name == "ItemImageCell" || name.StartsWith("ToggleButton"))
+				{
+					// the image column of menu items (25 x 24, as menu items size it)
+					style.BackImage = new Bitmap(25, 24);
 				}
 				if (name.Contains("Center") || name.Contains("Middle"))
 				{
@@ -111,24 +135,24 @@ namespace C1.Win.C1InputPanel
 		internal BorderPainter DropDownBottomBorder() { return CreateBorder(_borderColor, false, false, false, true); }
 
 		// spin buttons: the normal face, the face while the editor is hot, the pressed face
-		internal Image SpinUpImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpEditorHot); }
-		internal Image SpinUpHotImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpHot); }
-		internal Image SpinUpPressedImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpPressed); }
-		internal Image SpinDownImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownEditorHot); }
-		internal Image SpinDownHotImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownHot); }
-		internal Image SpinDownPressedImage() { return _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownPressed); }
+		internal Image SpinUpImage() { return Cached("SpinUpImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpEditorHot)); }
+		internal Image SpinUpHotImage() { return Cached("SpinUpHotImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpHot)); }
+		internal Image SpinUpPressedImage() { return Cached("SpinUpPressedImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.UpPressed)); }
+		internal Image SpinDownImage() { return Cached("SpinDownImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownEditorHot)); }
+		internal Image SpinDownHotImage() { return Cached("SpinDownHotImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownHot)); }
+		internal Image SpinDownPressedImage() { return Cached("SpinDownPressedImage", () => _images.GetSpinUpDownButtonImage(SpinUpDownButtonState.DownPressed)); }
 
 		// track bar ticks
-		internal Image HorizontalTickImage() { return _images.GetSliderHTickImage(); }
-		internal Image VerticalTickImage() { return _images.GetSliderVTickImage(); }
+		internal Image HorizontalTickImage() { return Cached("HorizontalTickImage", () => _images.GetSliderHTickImage()); }
+		internal Image VerticalTickImage() { return Cached("VerticalTickImage", () => _images.GetSliderVTickImage()); }
 
 		// scroll bars of drop-down lists
-		internal Image GetScrollButtonImage() { return _images.GetScrollBarVButtonImage(ScrollBarButtonState.Normal); }
-		internal Image GetActiveScrollButtonImage() { return _images.GetScrollBarVButtonImage(ScrollBarButtonState.Hot); }
-		internal Image GetScrollThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal); }
-		internal Image GetActiveScrollThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Hot); }
-		internal Image GetVerticalThumbImage() { return _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal); }
-		internal Image GetHorizontalThumbImage() { return _images.GetScrollBarHThumbImage(ScrollBarThumbState.Normal); }
+		internal Image GetScrollButtonImage() { return Cached("GetScrollButtonImage", () => _images.GetScrollBarVButtonImage(ScrollBarButtonState.Normal)); }
+		internal Image GetActiveScrollButtonImage() { return Cached("GetActiveScrollButtonImage", () => _images.GetScrollBarVButtonImage(ScrollBarButtonState.Hot)); }
+		internal Image GetScrollThumbImage() { return Cached("GetScrollThumbImage", () => _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal)); }
+		internal Image GetActiveScrollThumbImage() { return Cached("GetActiveScrollThumbImage", () => _images.GetScrollBarVThumbImage(ScrollBarThumbState.Hot)); }
+		internal Image GetVerticalThumbImage() { return Cached("GetVerticalThumbImage", () => _images.GetScrollBarVThumbImage(ScrollBarThumbState.Normal)); }
+		internal Image GetHorizontalThumbImage() { return Cached("GetHorizontalThumbImage", () => _images.GetScrollBarHThumbImage(ScrollBarThumbState.Normal)); }
 		internal Brush GetVerticalButtonBrush() { return new SolidBrush(_buttonColor); }
 		internal Brush GetVerticalButtonHotBrush() { return new SolidBrush(_buttonHotColor); }
 		internal Brush GetHorizontalButtonBrush() { return new SolidBrush(_buttonColor); }
@@ -141,16 +165,16 @@ namespace C1.Win.C1InputPanel
 		/// <summary>The background image of drop-down popups.</summary>
 		internal Image BackgroundImage
 		{
-			get { return _images.GetComboBoxPopupBackgroundImage(); }
+			get { return Cached("PopupBackground", () => _images.GetComboBoxPopupBackgroundImage()); }
 		}
 
 		// the strips hold one image per state, in the order of the state enumerations (which start at 1)
-		internal Image GetCheckBoxImage(System.Windows.Forms.VisualStyles.CheckBoxState state) { return _images.GetCheckBoxImage((int)state - 1); }
-		internal Image GetRadioButtonImage(System.Windows.Forms.VisualStyles.RadioButtonState state) { return _images.GetRadioButtonImage((int)state - 1); }
+		internal Image GetCheckBoxImage(System.Windows.Forms.VisualStyles.CheckBoxState state) { return Cached("CheckBox" + state, () => _images.GetCheckBoxImage((int)state - 1)); }
+		internal Image GetRadioButtonImage(System.Windows.Forms.VisualStyles.RadioButtonState state) { return Cached("RadioButton" + state, () => _images.GetRadioButtonImage((int)state - 1)); }
 
 		// group headers
-		internal Image GetExpandImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Plus); }
-		internal Image GetCollapseImage() { return _images.GetGroupCollapsedImage(GroupCollapsedState.Minus); }
+		internal Image GetExpandImage() { return Cached("GetExpandImage", () => _images.GetGroupCollapsedImage(GroupCollapsedState.Plus)); }
+		internal Image GetCollapseImage() { return Cached("GetCollapseImage", () => _images.GetGroupCollapsedImage(GroupCollapsedState.Minus)); }
 
 		/// <summary>The center of the gradients of split buttons: the middle.</summary>
 		internal Point GradientCenter() { return new Point(50, 50); }

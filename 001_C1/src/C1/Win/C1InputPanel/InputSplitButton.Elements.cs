@@ -640,7 +640,7 @@ namespace C1.Win.C1InputPanel
         {
             if (_buttonSet != null)
             {
-                if (IsAutoSized() ^ ((changedFlags & Element2.StateFlags.Clipped) == Element2.StateFlags.Clipped))
+                if (IsAutoSized() ^ ((changedFlags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
                 {
                     _buttonSet.SetAutoSized(IsAutoSized());
                     _buttonSet.UpdateStyle();
