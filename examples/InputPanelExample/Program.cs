@@ -38,6 +38,8 @@ namespace InputPanelExample
             {
                 form.Shown += (s, e) =>
                 {
+                    panel.Refresh();
+                    Application.DoEvents();
                     name.Text = "Ada";
                     subscribe.Checked = true;
                     send.PerformClick();

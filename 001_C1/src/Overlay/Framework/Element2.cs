@@ -852,7 +852,9 @@ namespace Overlay.Framework
 			}
 			if (Flags != oldFlags)
 			{
-				if (notify)
+				// the dirty mark (layout to be redone) is no state of the element's look: it is
+				// set and cleared while painting and would make state handlers repaint forever
+				if (notify && flag != StateFlags.Dirty)
 				{
 					OnStateChanged(oldFlags);
 				}

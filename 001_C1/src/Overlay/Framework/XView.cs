@@ -481,11 +481,18 @@ namespace Overlay.Framework
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
-			if (_element != null)
+			// a hosted control placed by its element (ControlOverlay) needs no new element layout
+			// (laying the elements out again would place it again, and so on): bounds changes that
+			// leave the view's own size as it was are skipped
+			bool childBounds = levent.AffectedProperty == "Bounds" && levent.AffectedControl != this && ClientSize == _laidOutSize;
+			if (_element != null && !childBounds)
 			{
+				_laidOutSize = ClientSize;
 				_element.InvalidateLayout();
 			}
 		}
+
+		private Size _laidOutSize;
 
 		internal Element2 HitTest(Point pt)
 		{

@@ -76,6 +76,7 @@ namespace C1.Win.C1InputPanel
 			{
 				item.UpdateReadOnly();
 			}
+			RefreshPanel(item.InputPanel);
 		}
 
 		private void Detach(InputComponent item)
@@ -85,9 +86,20 @@ namespace C1.Win.C1InputPanel
 			{
 				elements.Remove(item.XInputElement);
 			}
+			C1InputPanel panel = item.InputPanel;
 			if (ReferenceEquals(item.Owner, _owner))
 			{
 				item.Owner = null;
+			}
+			RefreshPanel(panel);
+		}
+
+		// the panel styles and lays out its elements again (not while it is being initialized)
+		private static void RefreshPanel(C1InputPanel panel)
+		{
+			if (panel != null)
+			{
+				panel.RefreshLayout();
 			}
 		}
 

@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using C1.Win.C1InputPanel;
+using Xunit;
+
+namespace Tests.InputPanel
+{
+    // C1InputPanel on a shown form, driven as a user does (run under xvfb-run)
+    public class InputPanelTests
+    {
+        // a panel whose mouse and keyboard input the tests send as the window system would
+        class UserPanel : C1InputPanel
+        {
+            public void ClickAt(Point p)
+            {
+                Cursor.Position = PointToScreen(p);
+                OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0));
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+                OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            }
+        }
+
+        static Form Show(UserPanel panel, params InputComponent[] items)
+        {
+            var form = new Form { ClientSize = new Size(400, 300) };
+            panel.Dock = DockStyle.Fill;
+            panel.Items.AddRange(items);
+            form.Controls.Add(panel);
+            form.Show();
+            panel.Refresh();
+            Application.DoEvents();
+            return form;
+        }
+
+        static Point Center(Rectangle r)
+        {
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        [Fact]
+        public void Layout_RowsFollowBreakAndWidth()
+        {
+            var panel = new UserPanel();
+            var label = new InputLabel { Text = "Name:", Width = 80, Break = BreakType.None };
+            var box = new InputTextBox { Width = 150 };
+            var next = new InputLabel { Text = "Next row", Width = 60 };
+            using (Show(panel, label, box, next))
+            {
+                Rectangle a = panel.GetItemBounds(label), b = panel.GetItemBounds(box), c = panel.GetItemBounds(next);
+                Assert.Equal(80, a.Width);
+                Assert.Equal(150, b.Width);
+                // Break None keeps the text box on the label's row, after it and the child spacing
+                Assert.Equal(a.Y, b.Y);
+                Assert.Equal(a.Right + panel.ChildSpacing.Width, b.X);
+                // the text box breaks the row: the next label starts a row below both, at the left
+                Assert.Equal(a.X, c.X);
+                Assert.Equal(Math.Max(a.Bottom, b.Bottom) + panel.ChildSpacing.Height, c.Y);
+            }
+        }
+    }
+}
