@@ -61,9 +61,10 @@ namespace Overlay.Framework
 	}
 
 	/// <summary>
-	/// The tooltip of a view: texts set per control or shown at a point, displayed by a Windows
-	/// Forms tooltip with the settings of <see cref="BaseToolTipInfo"/>; HTML tags of the text are
-	/// not shown.
+	/// The tooltip of a view: texts set per control are displayed by a Windows Forms tooltip (HTML
+	/// tags not shown); texts shown at a point are HTML, displayed by an <see cref="HtmlLabel"/> in
+	/// a popup window with the settings of <see cref="BaseToolTipInfo"/> (images by name from
+	/// <see cref="BaseToolTipInfo.Images"/>), whose link clicks are raised.
 	/// </summary>
 	internal class ToolTipController : BaseToolTipInfo, IDisposable
 	{
@@ -71,6 +72,9 @@ namespace Overlay.Framework
 		private readonly List<ToolTipEntry> _entries = new List<ToolTipEntry>();
 		private IWin32Window _shownOn;
 		private ValueChangedEventHandler _linkClicked;
+		private ToolTipWindow _popup;
+		private HtmlLabel _label;
+		private Timer _hideTimer;
 
 		/// <summary>Whether the tooltip belongs to a popup of another view (copied settings).</summary>
 		public bool IsOwned;
@@ -120,16 +124,50 @@ namespace Overlay.Framework
 
 		public void Show(string text, IWin32Window window, Point point)
 		{
-			ApplySettings();
-			_shownOn = window;
-			_toolTip.Show(ToPlainText(text), window, point);
+			Show(text, window, point, AutoPopDelay);
 		}
 
 		public void Show(string text, IWin32Window window, Point point, int duration)
 		{
-			ApplySettings();
+			Control control = window as Control;
+			if (!Active || control == null || string.IsNullOrEmpty(text))
+			{
+				return;
+			}
+			if (_popup == null)
+			{
+				_popup = new ToolTipWindow();
+				_popup.FormBorderStyle = FormBorderStyle.None;
+				_popup.ShowInTaskbar = false;
+				_popup.StartPosition = FormStartPosition.Manual;
+				_popup.TopMost = true;
+				_label = new HtmlLabel();
+				_label.Dock = DockStyle.Fill;
+				_label.AddLinkClicked(OnLinkClicked);
+				_popup.Controls.Add(_label);
+				_hideTimer = new Timer();
+				_hideTimer.Tick += delegate { Hide(); };
+			}
+			int border = Border ? 1 : 0;
+			_popup.BackColor = Border ? BorderColor : BackColor;
+			_popup.Padding = new Padding(border);
+			_popup.Opacity = Opacity;
+			_label.BackColor = BackColor;
+			_label.ForeColor = ForeColor;
+			_label.Font = Font;
+			_label.Padding = new Padding(2);
+			_label.SetImageCollection(Images);
+			_label.SetHtml(StripAmpersands ? text.Replace("&", string.Empty) : text);
+			Size size = MaxWidth > 0 ? _label.MeasureSizeWithWidth(MaxWidth) : _label.MeasureSize();
+			_popup.Bounds = new Rectangle(control.PointToScreen(point), new Size(size.Width + 4 + 2 * border, size.Height + 4 + 2 * border));
 			_shownOn = window;
-			_toolTip.Show(ToPlainText(text), window, point, duration);
+			_popup.Show();
+			_hideTimer.Stop();
+			if (duration > 0)
+			{
+				_hideTimer.Interval = duration;
+				_hideTimer.Start();
+			}
 		}
 
 		public void Show(string text, IWin32Window window, int x, int y)
@@ -146,8 +184,23 @@ namespace Overlay.Framework
 		{
 			if (_shownOn != null)
 			{
-				_toolTip.Hide(_shownOn);
+				_popup.Hide();
+				_hideTimer.Stop();
 				_shownOn = null;
+			}
+		}
+
+		/// <summary>The HTML text shown at a point, or null when no tooltip is shown.</summary>
+		public string ShownText
+		{
+			get { return _shownOn == null ? null : _label.GetHtml(); }
+		}
+
+		private void OnLinkClicked(object sender, LinkClickEventArgs e)
+		{
+			if (_linkClicked != null)
+			{
+				_linkClicked(this, e);
 			}
 		}
 
@@ -180,9 +233,23 @@ namespace Overlay.Framework
 			return System.Net.WebUtility.HtmlDecode(text);
 		}
 
+		// the popup of the tooltip: shown without taking the focus
+		private class ToolTipWindow : Form
+		{
+			protected override bool ShowWithoutActivation
+			{
+				get { return true; }
+			}
+		}
+
 		public void Dispose()
 		{
 			_toolTip.Dispose();
+			if (_popup != null)
+			{
+				_popup.Dispose();
+				_hideTimer.Dispose();
+			}
 		}
 	}
 }

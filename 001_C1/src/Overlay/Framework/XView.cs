@@ -512,6 +512,11 @@ namespace Overlay.Framework
 			}
 			Element2 old = _hotElement;
 			_hotElement = element;
+			if (element != null && _showToolTips && _toolTip != null)
+			{
+				// another element is hovered: the tooltip of the last one goes
+				_toolTip.Hide();
+			}
 			if (old != null)
 			{
 				old.OnMouseLeave(e);
@@ -557,6 +562,29 @@ namespace Overlay.Framework
 			if (_hotElement != null && IsMouseInsideXView())
 			{
 				_hotElement.OnMouseHover(e);
+				ShowElementToolTip();
+			}
+		}
+
+		// the tooltip of the hovered element: the text of the nearest titled element (itself or a
+		// parent), shown below the pointer
+		private void ShowElementToolTip()
+		{
+			if (!ShowToolTips || Capture)
+			{
+				return;
+			}
+			for (Element2 element = _hotElement; element != null; element = element.GetParent())
+			{
+				ITitled titled = element as ITitled;
+				string text = titled == null ? null : titled.IsEnabled();
+				if (!string.IsNullOrEmpty(text))
+				{
+					Point pt = PointToClient(Control.MousePosition);
+					pt.Y += Cursor.Current == null ? 16 : Cursor.Current.Size.Height / 2 + 4;
+					ToolTip.Show(text, this, pt);
+					return;
+				}
 			}
 		}
 

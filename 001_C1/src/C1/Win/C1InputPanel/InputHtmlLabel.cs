@@ -1,4 +1,7 @@
 using System.ComponentModel;
+using System.Windows.Forms;
+using Overlay.Framework;
+using Overlay.Framework.Html;
 using System.Drawing.Design;
 using System.Xml;
 using C1.Win.C1InputPanel.Localization;
@@ -53,6 +56,43 @@ namespace C1.Win.C1InputPanel
 				{
 					XHtmlLabel.SetLabelText(value);
 					RaiseTextChanged();
+				}
+			}
+		}
+
+		/// <summary>Occurs when the user clicks a link of the HTML text.</summary>
+		[C1Description("InputHtmlLabel.LinkClicked", "Occurs when a link of the label is clicked."), C1Category("Action")]
+		public event LinkClickedEventHandler LinkClicked;
+
+		/// <summary>Raises the <see cref="LinkClicked"/> event.</summary>
+		protected virtual void OnLinkClicked(LinkClickedEventArgs e)
+		{
+			if (LinkClicked != null)
+			{
+				LinkClicked(this, e);
+			}
+		}
+
+		// a press on the text of a link (the anchor that opens before it) raises LinkClicked
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			Element2 selected = InputPanel == null ? null : InputPanel.HitTest(e.Location);
+			if (selected == null || selected.GetParent() == null)
+			{
+				return;
+			}
+			ItemList elements = selected.GetParent().GetChildren();
+			for (int i = elements.IndexOf(selected); i >= 0; i--)
+			{
+				AnchorTag anchor = elements.GetItem(i) as AnchorTag;
+				if (anchor != null)
+				{
+					if (anchor.IsOpening())
+					{
+						OnLinkClicked(new LinkClickedEventArgs(e.Button, e.Location, anchor.GetHref(), anchor.GetTarget()));
+					}
+					break;
 				}
 			}
 		}
