@@ -32,7 +32,7 @@ namespace Overlay.Framework
 		public bool IsBalloon;
 		public bool StripAmpersands;
 		public bool HitTestVisible;
-		public ImageCollection Images;
+		public ImageCollection Images = new ImageCollection();
 		public int MaximumWidth;
 		public double Opacity = 1.0;
 		public Padding Padding;
