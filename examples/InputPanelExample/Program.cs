@@ -31,6 +31,7 @@ namespace InputPanelExample
             send.Click += (s, e) => status.Text = "Sent to " + name.Text + (subscribe.Checked ? " (subscribed)" : "");
 
             panel.Items.AddRange(new InputComponent[] { header, nameLabel, name, subscribe, separator, image, send });
+            AddCommands(form, panel, status, Array.IndexOf(args, "--smoke") >= 0);
             form.Controls.Add(panel);
             form.Controls.Add(status);
 
@@ -51,6 +52,49 @@ namespace InputPanelExample
             }
             Application.Run(form);
             return 0;
+        }
+
+        // ---- commands, menus, hosted control, HTML label, tooltips, accelerators ([IP4]) ----
+        // A menu with a sub-menu, a split button, a toggle button (CheckOnClick), a hosted
+        // NumericUpDown, an HTML label with a link; tooltips on the components; "&" gives the
+        // accelerators (Alt+B toggles Bold).
+        static void AddCommands(Form form, C1InputPanel panel, Label status, bool smoke)
+        {
+            var menu = new InputMenu { Text = "&File", ToolTipText = "File <b>commands</b>" };
+            var open = new InputButton { Text = "Open" };
+            var recent = new InputMenu { Text = "Recent" };
+            var recentFile = new InputButton { Text = "notes.txt" };
+            recent.Items.Add(recentFile);
+            menu.Items.AddRange(new InputComponent[] { open, recent });
+            var save = new InputSplitButton { Text = "&Save" };
+            var saveAs = new InputButton { Text = "Save as..." };
+            save.Items.Add(saveAs);
+            var bold = new InputButton { Text = "&Bold", CheckOnClick = true, ToolTipText = "Bold text on/off" };
+            var copies = new InputControlHost(new NumericUpDown { Minimum = 1, Value = 1 }) { Width = 60 };
+            var help = new InputHtmlLabel { Text = "Read the <a href='help:start'>help</a>.", Break = BreakType.Row };
+
+            open.Click += (s, e) => status.Text = "Open";
+            recentFile.Click += (s, e) => status.Text = "Open notes.txt";
+            save.Click += (s, e) => status.Text = "Save";
+            saveAs.Click += (s, e) => status.Text = "Save as";
+            bold.PressedChanged += (s, e) => status.Text = "Bold: " + bold.Pressed;
+            copies.Control.TextChanged += (s, e) => status.Text = "Copies: " + copies.Control.Text;
+            help.LinkClicked += (s, e) => status.Text = "Link: " + e.HRef;
+            panel.ToolTipLinkClicked += (s, e) => status.Text = "Tooltip link: " + e.HRef;
+            panel.Items.AddRange(new InputComponent[] { new InputSeparator(), menu, save, bold, copies, help });
+
+            if (smoke)
+            {
+                form.Shown += (s, e) =>
+                {
+                    panel.Refresh();
+                    menu.DroppedDown = true;
+                    Console.WriteLine("File menu open: " + menu.DroppedDown);
+                    menu.DroppedDown = false;
+                    panel.ShowToolTip(bold, 0, 0);
+                    panel.HideToolTip();
+                };
+            }
         }
 
         static Image MakeImage()
