@@ -77,6 +77,9 @@ namespace C1.Win.C1InputPanel
 				if (name.EndsWith("Element") || name.StartsWith("TextArea") || name == "Pane")
 				{
 					style.Border = CreateBorder(_borderColor, true, true, true, true);
+					// the look of the box while it is hot or being edited: the hot border
+					style.LeftBox = new BoxStyle();
+					style.LeftBox.Border = TextHotBorder();
 				}
 				if (name.Contains("Button") || name.Contains("Thumb"))
 				{
