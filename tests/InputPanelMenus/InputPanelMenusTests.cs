@@ -232,16 +232,20 @@ namespace Tests.InputPanelMenus
         }
 
         [Fact]
-        public void Keyboard_AcceleratorClicksButtonAndTabMovesFocus()
+        public void Keyboard_AcceleratorsFocusOrClickAndTabMovesFocus()
         {
             var panel = new UserPanel();
+            var label = new InputLabel { Text = "&Name:" };
             var name = new InputTextBox { Width = 100 };
             var ok = new InputButton { Text = "&OK" };
             var cancel = new InputButton { Text = "&Cancel" };
             bool okClicked = false;
             ok.Click += (s, e) => okClicked = true;
-            using (Show(panel, name, ok, cancel))
+            using (Show(panel, label, name, ok, cancel))
             {
+                // a label's accelerator focuses the component after it
+                Assert.True(panel.PressMnemonic('n'));
+                Assert.Same(name.XInputElement, panel.FocusedElement);
                 Assert.True(panel.PressMnemonic('o'));
                 Assert.True(okClicked);
                 Assert.False(panel.PressMnemonic('x'));
