@@ -7,6 +7,7 @@ using Xunit;
 namespace Tests.InputPanel
 {
     // C1InputPanel on a shown form, driven as a user does (run under xvfb-run)
+    [Collection("Licensing")]
     public class InputPanelTests
     {
         // a panel whose mouse and keyboard input the tests send as the window system would

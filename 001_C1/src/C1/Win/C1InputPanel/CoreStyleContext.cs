@@ -100,6 +100,15 @@ namespace C1.Win.C1InputPanel
 					style.HorizontalAlign = ItemKind.Item4;
 					style.VerticalAlign = ItemKind.Item4;
 				}
+				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
+				// pressed, BottomBox disabled), empty until an element fills them
+				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element"))
+				{
+					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
+					if (style.TopBox == null) style.TopBox = new BoxStyle();
+					if (style.RightBox == null) style.RightBox = new BoxStyle();
+					if (style.BottomBox == null) style.BottomBox = new BoxStyle();
+				}
 				_styles.Add(part, style);
 			}
 			return style;

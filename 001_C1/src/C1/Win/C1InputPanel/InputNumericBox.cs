@@ -235,7 +235,7 @@ namespace C1.Win.C1InputPanel
 						{
 							this.SetBoundDecimal(System.Convert.ToDecimal(input));
 						}
-						else if (XInputNumericBox.IsFlag6())
+						else if (XInputNumericBox.IsEditing())
 						{
 							if (input < 0)
 							{
@@ -259,7 +259,7 @@ namespace C1.Win.C1InputPanel
 						{
 							this.SetBoundDecimal(System.Convert.ToDecimal(input));
 						}
-						else if (XInputNumericBox.IsFlag6())
+						else if (XInputNumericBox.IsEditing())
 						{
 							if (input < 0)
 							{
@@ -284,7 +284,7 @@ namespace C1.Win.C1InputPanel
 		}
 		private void SetBoundDecimal(decimal input)
 		{
-			if (XInputNumericBox.IsFlag6() || (input >= this.Minimum && input <= this.Maximum))
+			if (XInputNumericBox.IsEditing() || (input >= this.Minimum && input <= this.Maximum))
 			{
  				this.Value = input;
 			}

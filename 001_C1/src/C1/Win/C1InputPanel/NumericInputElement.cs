@@ -1031,10 +1031,10 @@ namespace C1.Win.C1InputPanel
 		// force validation
 		public override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
-			// Acts only when IsFlag6() or bf() is true: an out-of-range value cancels the close
+			// Acts only when IsEditing() or bf() is true: an out-of-range value cancels the close
 			// and keeps the message from validateValue, otherwise the base may still cancel, and a
-			// completed close while IsFlag6() holds commits the value through onAccept.
-			if(IsFlag6() || IsValidationPending())
+			// completed close while IsEditing() holds commits the value through onAccept.
+			if(IsEditing() || IsValidationPending())
 			{
 				if(!validateValue())
 				{
@@ -1054,7 +1054,7 @@ namespace C1.Win.C1InputPanel
 				{
 					SetValidationPending(true);
 				}
-				else if(IsFlag6())
+				else if(IsEditing())
 				{
 					// remember support variables
 					onAccept();
@@ -1065,9 +1065,9 @@ namespace C1.Win.C1InputPanel
 		// handle special key combinations
 		public override bool IsInputKey(Keys keyData)
 		{
-			// While IsFlag6() is true, Return and Escape are claimed here so that the Return and
+			// While IsEditing() is true, Return and Escape are claimed here so that the Return and
 			// Escape cases of onKeyDown receive them; otherwise the base decides.
-			if(IsFlag6())
+			if(IsEditing())
 			{
 				// Return to accept the current value
 				// Escape to cancel
@@ -2924,7 +2924,7 @@ namespace C1.Win.C1InputPanel
 					{
 						// Return checks the range first; an out-of-range value keeps its message
 						// and is not accepted, and the key is marked handled either way.
-						if(IsFlag6() && validateValue())
+						if(IsEditing() && validateValue())
 						{
 							onAcceptEvent(true);
 						}
@@ -2935,7 +2935,7 @@ namespace C1.Win.C1InputPanel
 					{
 						// Escape reverts through onCancel and, when bf() is true, also raises the
 						// accept events without committing again.
-						if(IsFlag6())
+						if(IsEditing())
 						{
 							onCancel();
 							if(IsValidationPending())
@@ -3089,10 +3089,10 @@ namespace C1.Win.C1InputPanel
 				SetFlag3(true);
 
 				// remember the value before editing
-				if(IsFlag6() == false)
+				if(IsEditing() == false)
 				{
 					// The Escape baseline is recorded when the field is entered, except while
-					// IsFlag6() holds, so an ongoing edit keeps its first baseline.
+					// IsEditing() holds, so an ongoing edit keeps its first baseline.
 					wasNullBeforeEdit = GetIsNull();
 					valueBeforeEdit = GetValue();
 				}
