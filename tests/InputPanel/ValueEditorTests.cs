@@ -63,5 +63,60 @@ namespace Tests.InputPanel
                 Assert.True(changed > 0);
             }
         }
+
+        // mouse input sent to the panel as the window system does
+        static void ClickAt(C1InputPanel panel, Point p)
+        {
+            Cursor.Position = panel.PointToScreen(p);
+            foreach (string name in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                MethodInfo m = typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null);
+                MouseButtons button = name == "OnMouseMove" ? MouseButtons.None : MouseButtons.Left;
+                panel.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                    .Invoke(panel, new object[] { new MouseEventArgs(button, 1, p.X, p.Y, 0) });
+            }
+        }
+
+        static Point Center(Rectangle r)
+        {
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        [Fact]
+        public void RadioButtons_OfOneGroupUncheckEachOther()
+        {
+            var panel = new C1InputPanel();
+            var a = new InputRadioButton { Text = "A", GroupName = "g" };
+            var b = new InputRadioButton { Text = "B", GroupName = "g" };
+            var other = new InputRadioButton { Text = "C", GroupName = "h" };
+            using (Show(panel, a, b, other))
+            {
+                ClickAt(panel, Center(panel.GetItemBounds(a)));
+                ClickAt(panel, Center(panel.GetItemBounds(other)));
+                Assert.True(a.Checked);
+                ClickAt(panel, Center(panel.GetItemBounds(b)));
+                Assert.True(b.Checked);
+                Assert.False(a.Checked);
+                Assert.True(other.Checked);
+            }
+        }
+
+        [Fact]
+        public void TrackBar_ArrowKeysStepTheValueWithinTheRange()
+        {
+            var panel = new C1InputPanel();
+            var track = new InputTrackBar { Minimum = 0, Maximum = 10, Value = 9 };
+            int scrolls = 0;
+            track.ValueChanged += (s, e) => scrolls++;
+            using (Show(panel, track))
+            {
+                ClickAt(panel, Center(panel.GetItemBounds(track)));
+                track.XInputElement.OnProcessKey(Keys.Right);
+                track.XInputElement.OnKeyDown(new KeyEventArgs(Keys.Right));
+                track.XInputElement.OnKeyDown(new KeyEventArgs(Keys.Right));
+                Assert.Equal(10, track.Value);
+                Assert.True(scrolls > 0);
+            }
+        }
     }
 }

@@ -100,6 +100,19 @@ namespace C1.Win.C1InputPanel
 					style.HorizontalAlign = ItemKind.Item4;
 					style.VerticalAlign = ItemKind.Item4;
 				}
+				// the parts of a track bar are sized by their images
+				if (part is TrackBarStyles)
+				{
+					switch ((TrackBarStyles)part)
+					{
+						case TrackBarStyles.MinusButton: style.BackImage = _images.GetSliderButtonImage(SliderButtonState.PrevNormal); break;
+						case TrackBarStyles.PlusButton: style.BackImage = _images.GetSliderButtonImage(SliderButtonState.NextNormal); break;
+						case TrackBarStyles.HorizontalSlider: style.BackImage = _images.GetSliderHTrackImage(); break;
+						case TrackBarStyles.VerticalSlider: style.BackImage = _images.GetSliderVTrackImage(); break;
+						case TrackBarStyles.HorizontalThumb: style.BackImage = _images.GetSliderHThumbImage(SliderThumbState.BothNormal); break;
+						case TrackBarStyles.VerticalThumb: style.BackImage = _images.GetSliderVThumbImage(SliderThumbState.BothNormal); break;
+					}
+				}
 				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
 				// pressed, BottomBox disabled), empty until an element fills them
 				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element"))
