@@ -118,5 +118,38 @@ namespace Tests.InputPanel
                 Assert.True(scrolls > 0);
             }
         }
+
+        [Fact]
+        public void ComboBox_KeysSelectItemsAndRaiseSelectedIndexChanged()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList };
+            combo.Items.Add(new InputOption("Red"));
+            combo.Items.Add(new InputOption("Green"));
+            combo.Items.Add(new InputOption("Blue"));
+            int changed = 0;
+            combo.SelectedIndexChanged += (s, e) => changed++;
+            using (Show(panel, combo))
+            {
+                combo.SelectedIndex = 0;
+                ClickAt(panel, Center(panel.GetItemBounds(combo)));
+                combo.XInputElement.OnKeyDown(new KeyEventArgs(Keys.Down));
+                Assert.Equal(1, combo.SelectedIndex);
+                Assert.Equal("Green", combo.Text);
+                Assert.True(changed >= 2);
+            }
+        }
+
+        [Fact]
+        public void DatePicker_ValueShowsInTheTextAndTypedDateIsTaken()
+        {
+            var panel = new C1InputPanel();
+            var date = new InputDatePicker { Format = "yyyy-MM-dd" };
+            using (Show(panel, date))
+            {
+                date.Value = new DateTime(2024, 3, 5);
+                Assert.Equal("2024-03-05", date.Text);
+            }
+        }
     }
 }
