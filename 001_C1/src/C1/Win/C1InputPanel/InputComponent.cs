@@ -2090,7 +2090,27 @@ namespace C1.Win.C1InputPanel
     internal void RaiseBoundValueChanged(EventArgs e)
     {
       if (!IsDisposed)
+      {
         OnBoundValueChanged(EventArgs.Empty);
+        WriteBoundValue();
+      }
+    }
+
+    // Mono's Binding writes a component that is no Control back to its source at no point in the
+    // OnValidation mode (.NET pulls it when the record's edit ends): a changed bound value is
+    // written here, unless it is the source's own value just read into the component
+    private void WriteBoundValue()
+    {
+      Binding binding = _bindings != null ? GetDataBinding(_bindings) : null;
+      if (binding == null || !binding.IsBinding || binding.DataSourceUpdateMode != DataSourceUpdateMode.OnValidation)
+        return;
+      BindingManagerBase manager = binding.BindingManagerBase;
+      PropertyDescriptor field = manager.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true);
+      if (manager.Position < 0 || field == null)
+        return;
+      object source = field.GetValue(manager.Current);
+      if (Convert.ToString(source, CultureInfo.CurrentCulture) != Convert.ToString(BoundValue, CultureInfo.CurrentCulture))
+        binding.WriteValue();
     }
 
     #endregion Property changed: TextChanged/BoundValueChanged

@@ -20,7 +20,8 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.None);
+			// a separator has no text (setting it throws): Flag6 leaves the text out
+			ReadAttributes(node, PanelFlags.Flag6);
 		}
 
 		internal override void Save(XmlWriter writer)
