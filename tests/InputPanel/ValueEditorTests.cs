@@ -151,5 +151,37 @@ namespace Tests.InputPanel
                 Assert.Equal("2024-03-05", date.Text);
             }
         }
+
+        [Fact]
+        public void MaskedTextBox_TypedCharactersFillTheMaskAndBadOnesAreRejected()
+        {
+            var panel = new C1InputPanel();
+            var masked = new InputMaskedTextBox { Mask = "00-00" };
+            int rejected = 0;
+            masked.MaskInputRejected += (s, e) => rejected++;
+            using (Show(panel, masked))
+            {
+                var editor = (MaskedTextBox)masked.XInputElement.GetType()
+                    .GetMethod("GetMaskedTextBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(masked.XInputElement, null);
+                editor.Focus();
+                editor.SelectionStart = 0;
+                Type(editor, "12x34");
+                Assert.Equal("12-34", masked.Text);
+                Assert.True(editor.MaskCompleted);
+                Assert.Equal(1, rejected);
+            }
+        }
+
+        [Fact]
+        public void TimePicker_ValueShowsInTheTextOfItsFormat()
+        {
+            var panel = new C1InputPanel();
+            var time = new InputTimePicker { Format = "HH:mm" };
+            using (Show(panel, time))
+            {
+                time.Value = new TimeSpan(13, 45, 0);
+                Assert.Equal("13:45", time.Text);
+            }
+        }
     }
 }
