@@ -183,5 +183,26 @@ namespace Tests.InputPanel
                 Assert.Equal("13:45", time.Text);
             }
         }
+
+        [Fact]
+        public void NumericBox_OutOfRangeIsRefused_LettersAreIgnored()
+        {
+            var panel = new C1InputPanel();
+            var number = new InputNumericBox { Minimum = 0, Maximum = 100 };
+            using (Show(panel, number))
+            {
+                Assert.Throws<ArgumentOutOfRangeException>(() => number.Value = 101);
+                number.Value = 5;
+                TextBox editor = number.TextBox;
+                editor.Focus();
+                editor.SelectAll();
+                Type(editor, "2x5a0");
+                Assert.Equal(250m, number.Value);       // the letters were dropped
+                Press(editor, Keys.Enter);
+                Assert.NotEqual(string.Empty, number.ErrorText);   // Return does not accept 250
+                Press(editor, Keys.Escape);
+                Assert.Equal(5m, number.Value);
+            }
+        }
     }
 }
