@@ -43,15 +43,16 @@ namespace Overlay.Framework
 			return copy;
 		}
 
-		// the name the style stands for (its Content)
+		// the name the style stands for (the name its style set gave it)
 		public string GetStyleName()
 		{
-			return style == null ? null : style.Content as string;
+			return style == null ? null : style.Name;
 		}
 
+		// the style set that made the style (its Content), unless one was set here
 		public object GetStyleSet()
 		{
-			return styleSet;
+			return styleSet ?? (style == null ? null : style.Content);
 		}
 
 		public void SetStyleSet(object value)
