@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-#if INPUT_PANEL
 using C1.Win.C1InputPanel;
-#endif
 
 namespace GardeRel.Controls.PreviewPrimitives
 {
@@ -10,7 +8,6 @@ namespace GardeRel.Controls.PreviewPrimitives
     /// </summary>
     public class C1InputPrimitive : PreviewPrimitiveUserControl
     {
-#if INPUT_PANEL
         private readonly C1InputPanel _inputPanel = new C1InputPanel();
 
         public C1InputPrimitive()
@@ -37,14 +34,11 @@ namespace GardeRel.Controls.PreviewPrimitives
             _inputPanel.Items.Add(save);
             Controls.Add(_inputPanel);
         }
-#endif
 
         public override void ApplyTheme(C1.Win.C1Themes.C1Theme theme)
         {
             base.ApplyTheme(theme);
-#if INPUT_PANEL
             _inputPanel.ThemeChanged(theme);
-#endif
         }
     }
 }
