@@ -32,6 +32,7 @@ namespace InputPanelExample
 
             panel.Items.AddRange(new InputComponent[] { header, nameLabel, name, subscribe, separator, image, send });
             AddCommands(form, panel, status, Array.IndexOf(args, "--smoke") >= 0);
+            AddValueEditors(panel, status);
             form.Controls.Add(panel);
             form.Controls.Add(status);
 
@@ -52,6 +53,37 @@ namespace InputPanelExample
             }
             Application.Run(form);
             return 0;
+        }
+
+        // ---- value editors ([IP3]) ----
+        // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a date mask), a combo box,
+        // a date picker, a time picker, a track bar with a progress bar that follows it, and two
+        // radio buttons of one group; each reports its value in the status line.
+        static void AddValueEditors(C1InputPanel panel, Label status)
+        {
+            var header = new InputGroupHeader { Text = "Values" };
+            var amount = new InputNumericBox { Format = "N2", Minimum = 0, Maximum = 1000, Value = 12.5m, Width = 100 };
+            var phone = new InputMaskedTextBox { Mask = "(000) 000-0000", Width = 120, Break = BreakType.Row };
+            var color = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList, Width = 100 };
+            color.Items.Add(new InputOption("Red"));
+            color.Items.Add(new InputOption("Green"));
+            color.Items.Add(new InputOption("Blue"));
+            var day = new InputDatePicker { Value = DateTime.Today, Width = 110 };
+            var time = new InputTimePicker { Value = new TimeSpan(9, 30, 0), Width = 90, Break = BreakType.Row };
+            var level = new InputTrackBar { Minimum = 0, Maximum = 10, Value = 3, Width = 150 };
+            var progress = new InputProgressBar { Minimum = 0, Maximum = 10, Value = 3, Width = 150, Break = BreakType.Row };
+            var small = new InputRadioButton { Text = "Small", GroupName = "size", Checked = true };
+            var large = new InputRadioButton { Text = "Large", GroupName = "size" };
+
+            amount.ValueChanged += (s, e) => status.Text = "Amount: " + amount.Value;
+            phone.TextChanged += (s, e) => status.Text = "Phone: " + phone.Text;
+            color.SelectedIndexChanged += (s, e) => status.Text = "Color: " + color.Text;
+            day.ValueChanged += (s, e) => status.Text = "Day: " + day.Value.ToShortDateString();
+            time.ValueChanged += (s, e) => status.Text = "Time: " + time.Value;
+            level.ValueChanged += (s, e) => { progress.Value = level.Value; status.Text = "Level: " + level.Value; };
+            large.CheckedChanged += (s, e) => status.Text = "Size: " + (large.Checked ? "large" : "small");
+
+            panel.Items.AddRange(new InputComponent[] { header, amount, phone, color, day, time, level, progress, small, large });
         }
 
         // ---- commands, menus, hosted control, HTML label, tooltips, accelerators ([IP4]) ----

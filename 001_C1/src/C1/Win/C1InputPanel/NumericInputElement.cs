@@ -905,8 +905,8 @@ namespace C1.Win.C1InputPanel
 			{
 				// Heights are fixed before base.OnPaint runs and assigned after it, from the outer
 				// and spin panel heights that the base pass leaves.
-				spinUpButton.SetFlag(Element2.StateFlags.HeightFixed, true);
-				spinDownButton.SetFlag(Element2.StateFlags.HeightFixed, true);
+				spinUpButton.SetFlag(Element2.StateFlags.HeightFixed, false);
+				spinDownButton.SetFlag(Element2.StateFlags.HeightFixed, false);
 				spinPanel.SetFlag(Element2.StateFlags.HeightFixed, true);
 			}
 

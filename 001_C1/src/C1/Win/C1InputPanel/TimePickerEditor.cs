@@ -390,8 +390,8 @@ namespace C1.Win.C1InputPanel
 		{
 			if (spinPanel.IsVisible())
 			{
-				this.spinUpButton.SetFlag(StateFlags.HeightFixed, true);
-				this.spinDownButton.SetFlag(StateFlags.HeightFixed, true);
+				this.spinUpButton.SetFlag(StateFlags.HeightFixed, false);
+				this.spinDownButton.SetFlag(StateFlags.HeightFixed, false);
 				this.spinPanel.SetFlag(StateFlags.HeightFixed, true);
 			}
 			base.RenderChildren(A_0);
