@@ -56,7 +56,7 @@ namespace InputPanelExample
         }
 
         // ---- value editors ([IP3]) ----
-        // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a date mask), a combo box,
+        // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a phone mask), a combo box,
         // a date picker, a time picker, a track bar with a progress bar that follows it, and two
         // radio buttons of one group; each reports its value in the status line.
         static void AddValueEditors(C1InputPanel panel, Label status)
