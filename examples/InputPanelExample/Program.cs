@@ -35,6 +35,7 @@ namespace InputPanelExample
             AddValueEditors(panel, status);
             form.Controls.Add(panel);
             form.Controls.Add(status);
+            AddBinding(form, status, Array.IndexOf(args, "--smoke") >= 0);
 
             if (Array.IndexOf(args, "--smoke") >= 0)
             {
@@ -125,6 +126,51 @@ namespace InputPanelExample
                     menu.DroppedDown = false;
                     panel.ShowToolTip(bold, 0, 0);
                     panel.HideToolTip();
+                };
+            }
+        }
+
+        // ---- data binding, record navigation, visual styles ([IP5]) ----
+        // A second panel on the right bound to a table of people: SetDataBinding makes its header,
+        // navigator and editors; edits go to the rows; the combo box at its end switches the
+        // panel's visual style.
+        static void AddBinding(Form form, Label status, bool smoke)
+        {
+            var people = new System.Data.DataTable("People");
+            people.Columns.Add("Name", typeof(string));
+            people.Columns.Add("City", typeof(string));
+            people.Columns.Add("Member", typeof(bool));
+            people.Rows.Add("Ada", "Paris", true);
+            people.Rows.Add("Bob", "Rome", false);
+            var bound = new C1InputPanel { Dock = DockStyle.Right, Width = 280 };
+            form.Width += bound.Width;
+            form.Controls.Add(bound);
+            bound.SetDataBinding(people, "", true);
+
+            InputDataNavigator navigator = null;
+            foreach (InputComponent item in bound.Items)
+                if (item is InputDataNavigator)
+                    navigator = (InputDataNavigator)item;
+            navigator.PositionChanged += (s, e) => status.Text = "Record " + (navigator.Position + 1) + ": " + people.DefaultView[navigator.Position]["Name"];
+            var style = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList, Width = 120, Break = BreakType.Row };
+            foreach (string name in Enum.GetNames(typeof(VisualStyle)))
+                style.Items.Add(new InputOption(name));
+            style.SelectedIndexChanged += (s, e) =>
+            {
+                bound.VisualStyle = (VisualStyle)Enum.Parse(typeof(VisualStyle), style.Text);
+                status.Text = "Visual style: " + bound.VisualStyle;
+            };
+            bound.Items.AddRange(new InputComponent[] { new InputLabel { Text = "Style:" }, style });
+
+            if (smoke)
+            {
+                form.Shown += (s, e) =>
+                {
+                    navigator.ClickButton(InputNavigatorButton.MoveNext);
+                    Console.WriteLine(status.Text);
+                    style.SelectedIndex = 0;
+                    Console.WriteLine(status.Text);
+                    Console.WriteLine("Rows: " + people.Rows.Count);
                 };
             }
         }
