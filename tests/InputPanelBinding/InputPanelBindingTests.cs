@@ -173,5 +173,23 @@ namespace Tests.InputPanelBinding
                 Assert.Equal(255, custom.A);
             }
         }
+
+        [Fact]
+        public void ThemeChanged_PaintsTheThemeColours()
+        {
+            var panel = new C1InputPanel { VisualStyle = VisualStyle.System };
+            var header = new InputGroupHeader { Text = "Head" };
+            panel.Items.Add(header);
+            using (Show(panel))
+            {
+                var theme = new System.Collections.Hashtable();
+                theme[@"C1InputPanel\VisualStyle"] = "Custom";
+                theme[@"C1InputPanel\Elements\GroupHeader\Default\Background"] = Color.FromArgb(0, 128, 0);
+                panel.ThemeChanged(theme);
+                Assert.Equal(VisualStyle.Custom, panel.VisualStyle);
+                Rectangle r = panel.GetItemBounds(header);
+                Assert.Equal(Color.FromArgb(0, 128, 0).ToArgb(), Paint(panel).GetPixel(r.Right - 20, r.Y + r.Height / 2).ToArgb());
+            }
+        }
     }
 }
