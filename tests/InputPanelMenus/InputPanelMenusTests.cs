@@ -169,21 +169,30 @@ namespace Tests.InputPanelMenus
         }
 
         [Fact]
-        public void ControlHost_HostedTextBoxIsPlacedFocusedAndTakesKeys()
+        public void ControlHost_HostedTextBoxTakesFocusKeysAndTab()
         {
             var panel = new UserPanel();
+            var before = new InputButton { Text = "One" };
             var box = new TextBox();
             var host = new InputControlHost(box) { Width = 120 };
-            using (Show(panel, new InputLabel { Text = "Note:" }, host))
+            var after = new InputButton { Text = "Two" };
+            using (Show(panel, before, host, after))
             {
                 Rectangle bounds = panel.GetItemBounds(host);
                 Assert.Same(panel, box.Parent);
                 Assert.True(bounds.Contains(box.Location));
-                panel.ClickAt(Center(bounds));
+                // Tab from the button before it moves the focus into the hosted control
+                panel.ClickAt(Center(panel.GetItemBounds(before)));
+                panel.PressDialogKey(Keys.Tab);
                 Assert.True(box.Focused);
                 foreach (char c in "hi")
                     TypeChar(box, c);
                 Assert.Equal("hi", box.Text);
+                // Tab in the hosted control moves on to the next component
+                Message tab = Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                Assert.True(box.PreProcessMessage(ref tab));
+                Assert.True(panel.Focused);
+                Assert.Same(after.XInputElement, panel.FocusedElement);
             }
         }
 

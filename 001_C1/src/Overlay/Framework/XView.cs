@@ -722,6 +722,12 @@ namespace Overlay.Framework
 				}
 				next = forward ? 0 : list.Count - 1;
 			}
+			if (!Focused)
+			{
+				// Tab pressed in a hosted control: the view takes the focus back first
+				FocusedElement = null;
+				Focus();
+			}
 			FocusedElement = (Element2)list[next];
 			return true;
 		}
