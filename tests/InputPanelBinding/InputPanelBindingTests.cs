@@ -111,6 +111,26 @@ namespace Tests.InputPanelBinding
         }
 
         [Fact]
+        public void Navigator_ConfirmDeleteCancelsAndSaveRaisesSaveData()
+        {
+            var t = People();
+            var panel = new C1InputPanel();
+            using (Show(panel))
+            {
+                panel.SetDataBinding(t, "", true);
+                var nav = Item<InputDataNavigator>(panel);
+                nav.ShowSaveButton = true;
+                int saves = 0;
+                nav.ConfirmDelete += (s, e) => e.Cancel = true;
+                nav.SaveData += (s, e) => saves++;
+                nav.ClickButton(InputNavigatorButton.Delete);
+                Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Unchanged, r.RowState));
+                nav.ClickButton(InputNavigatorButton.Save);
+                Assert.Equal(1, saves);
+            }
+        }
+
+        [Fact]
         public void ErrorText_PaintsTheErrorFrame()
         {
             var panel = new C1InputPanel { ErrorFrameColor = Color.Red, ErrorFrameThickness = 2 };
