@@ -131,6 +131,24 @@ namespace Tests.InputPanelBinding
         }
 
         [Fact]
+        public void DataField_ThatDoesNotExist_LeavesTheComponentUnbound()
+        {
+            var t = People();
+            var panel = new C1InputPanel();
+            var box = new InputTextBox();
+            panel.Items.Add(box);
+            using (Show(panel))
+            {
+                box.DataSource = t;
+                box.DataField = "Nope";
+                Assert.Equal(string.Empty, box.DataField);
+                Assert.Empty(box.DataBindings);
+                box.DataField = "City";
+                Assert.Equal("Paris", box.Text);
+            }
+        }
+
+        [Fact]
         public void ErrorText_PaintsTheErrorFrame()
         {
             var panel = new C1InputPanel { ErrorFrameColor = Color.Red, ErrorFrameThickness = 2 };
