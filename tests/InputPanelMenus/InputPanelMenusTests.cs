@@ -108,7 +108,7 @@ namespace Tests.InputPanelMenus
             var recent = new InputMenu { Text = "Recent" };
             var first = new InputButton { Text = "a.txt" };
             recent.Items.Add(first);
-            menu.Items.AddRange(new InputComponent[] { open, recent });
+            menu.Items.AddRange(new InputComponent[] { open, new InputSeparator(), recent });
             string clicked = null;
             open.Click += (s, e) => clicked = "open";
             first.Click += (s, e) => clicked = "a.txt";

@@ -90,6 +90,11 @@ namespace C1.Win.C1InputPanel
 				{
 					style.BackImage = name == "ArrowElement" ? _images.GetSubMenuArrowImage(SubMenuArrowState.Normal) : _images.GetDropDownArrowImage(DropDownArrowState.Normal);
 				}
+				if (name == "ItemSeparator")
+				{
+					// the separator line of menus is as high as its image
+					style.BackImage = _images.GetMenuSeparatorImage();
+				}
 				if (name == "ItemImageCell" || name.StartsWith("ToggleButton"))
 				{
 					// the image column of menu items (25 x 24, as menu items size it)
