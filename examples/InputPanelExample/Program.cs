@@ -98,7 +98,7 @@ namespace InputPanelExample
             var recent = new InputMenu { Text = "Recent" };
             var recentFile = new InputButton { Text = "notes.txt" };
             recent.Items.Add(recentFile);
-            menu.Items.AddRange(new InputComponent[] { open, recent });
+            menu.Items.AddRange(new InputComponent[] { open, new InputSeparator(), recent });
             var save = new InputSplitButton { Text = "&Save" };
             var saveAs = new InputButton { Text = "Save as..." };
             save.Items.Add(saveAs);
