@@ -171,7 +171,9 @@ namespace Tests.InputPanelBinding
             panel.Items.AddRange(new InputComponent[] {
                 new InputGroupHeader { Text = "Head" }, new InputLabel { Text = "Name:", Width = 60 },
                 new InputTextBox { Text = "Ada", Width = 120 }, new InputCheckBox { Text = "Check", Checked = true },
-                new InputSeparator(), new InputButton { Text = "Go" }, new InputDataNavigator() });
+                new InputSeparator(), new InputButton { Text = "Go" }, new InputDataNavigator(),
+                new InputNumericBox { Value = 5 }, new InputDatePicker { Value = new DateTime(2020, 1, 2) },
+                new InputRadioButton { Text = "R" }, new InputHtmlLabel { Text = "<b>h</b>" }, new InputMenu { Text = "M" } });
             using (Show(panel))
             {
                 var ms = new MemoryStream();
