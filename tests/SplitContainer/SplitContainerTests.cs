@@ -171,19 +171,29 @@ namespace Tests.SplitContainer
             using (var bmp = Paint())
                 Assert.InRange(FirstTextColumn(bmp), 300, 400);
 
-            Mouse("OnMouseMove", MouseButtons.None, CenterOf<CollapsingHandleElement>(_left));
-            Assert.Equal("Collapse Folders", _split.ShownToolTip);
-            Mouse("OnMouseMove", MouseButtons.None, CenterOf<CloseButtonElement>(_top));
-            Assert.Equal("Close", _split.ShownToolTip);
+            Assert.Equal("Collapse Folders", Hover(CenterOf<CollapsingHandleElement>(_left)));
+            Assert.Equal("Close", Hover(CenterOf<CloseButtonElement>(_top)));
 
             // a header text cut short shows in full as tooltip
             Point header = CenterOf<HeaderElement>(_fill);
-            Mouse("OnMouseMove", MouseButtons.None, header);
-            Assert.Equal("", _split.ShownToolTip);
+            Assert.Equal("", Hover(header));
             _fill.Text = new string('W', 80);
             Paint().Dispose();
-            Mouse("OnMouseMove", MouseButtons.None, new Point(header.X + 1, header.Y));
-            Assert.Equal(_fill.Text, _split.ShownToolTip);
+            Assert.Equal(_fill.Text, Hover(new Point(header.X + 1, header.Y)));
+        }
+
+        // the tooltip Overlay's view shows once the pointer rests over p
+        string Hover(Point p)
+        {
+            Cursor.Position = _split.PointToScreen(p);
+            Mouse("OnMouseMove", MouseButtons.None, p);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (_split.ShownToolTip.Length == 0 && watch.ElapsedMilliseconds < SystemInformation.MouseHoverTime + 1000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return _split.ShownToolTip;
         }
 
         [Fact]

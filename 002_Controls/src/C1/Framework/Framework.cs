@@ -210,10 +210,11 @@ namespace C1.Framework
             get { return _toolTip ?? (_toolTip = new ToolTipSettings(base.ToolTip)); }
         }
 
-        // the tooltip text shown for the area under the mouse
+        // the tooltip text shown for the area under the mouse (Overlay's view shows the text of
+        // the hovered area)
         internal string ShownToolTip
         {
-            get { return base.ToolTip.GetToolTip(this); }
+            get { return base.ToolTip.ShownText ?? string.Empty; }
         }
 
         [Browsable(false)]
@@ -275,32 +276,18 @@ namespace C1.Framework
             base.OnPaint(e);
         }
 
+        // the cursor of the area under the mouse
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            AreaContent content = ContentAt(e.Location);
             Cursor cursor = null;
-            string tip = string.Empty;
-            for (AreaContent c = content; c != null; c = c.Parent as AreaContent)
+            for (AreaContent c = ContentAt(e.Location); c != null && cursor == null; c = c.Parent as AreaContent)
             {
-                if (cursor == null && c.Style != null && c.Style.Cursor != null)
+                if (c.Style != null)
                     cursor = c.Style.Cursor;
-                IToolTip t = c as IToolTip;
-                if (tip.Length == 0 && t != null && !string.IsNullOrEmpty(t.ToolTip))
-                    tip = t.ToolTip;
             }
             if (e.Button == MouseButtons.None || cursor != null)
                 Cursor = cursor ?? Cursors.Default;
-            if (!ShowToolTips)
-                SetToolTipText(string.Empty);
-            else if (e.Button == MouseButtons.None)
-                SetToolTipText(tip);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            SetToolTipText(string.Empty);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
@@ -311,11 +298,6 @@ namespace C1.Framework
                 content.OnDoubleClick(e);
         }
 
-        private void SetToolTipText(string text)
-        {
-            if (text != ShownToolTip)
-                base.ToolTip.SetToolTip(this, text);
-        }
     }
 
     /// <summary>The look of an area (an Overlay BoxStyle) with its state looks and image.</summary>
@@ -455,7 +437,7 @@ namespace C1.Framework
     /// An area of a view: an Overlay element that docks its children (Fill unless told otherwise),
     /// paints its style and routes clicks.
     /// </summary>
-    internal class AreaContent : DockPanel
+    internal class AreaContent : DockPanel, ITitled
     {
         private bool _clickable;
 
@@ -561,6 +543,13 @@ namespace C1.Framework
                 AreaStyle style = Style;
                 return style == null ? null : style.Resolve(Enabled, Hot, Pressed);
             }
+        }
+
+        // the tooltip Overlay's view shows while the area is hovered: the text of an IToolTip area
+        string ITitled.IsEnabled()
+        {
+            IToolTip toolTip = this as IToolTip;
+            return toolTip == null ? null : TextToHtml(toolTip.ToolTip, false);
         }
 
         public virtual void OnClick(EventArgs e)
