@@ -223,6 +223,23 @@ namespace Overlay.Framework
 			SetDirty(false);
 		}
 
+		// the cells sit in the rows, not among the children: the hit test goes through the rows
+		public override Element2 HitTest(Point point)
+		{
+			if (IsVisible() && GetBounds().Contains(point))
+			{
+				Point inner = point;
+				inner.Offset(-GetBounds().X, -GetBounds().Y);
+				for (int r = Rows.Count - 1; r >= 0; r--)
+				{
+					Element2 hit = Rows.GetItem(r).HitTest(inner);
+					if (hit != null)
+						return hit;
+				}
+			}
+			return base.HitTest(point);
+		}
+
 		public override void Paint(Graphics g, Rectangle rect)
 		{
 			if (rect.Width <= 0 || rect.Height <= 0 || !IsVisible() || !g.IsVisible(rect))

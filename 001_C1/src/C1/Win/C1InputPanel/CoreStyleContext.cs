@@ -118,6 +118,18 @@ namespace C1.Win.C1InputPanel
 						case TrackBarStyles.VerticalThumb: style.BackImage = _images.GetSliderVThumbImage(SliderThumbState.BothNormal); break;
 					}
 				}
+				// the arrows of the calendar header and the today mark are sized by their images
+				if (part is CalendarStyles)
+				{
+					switch ((CalendarStyles)part)
+					{
+						case CalendarStyles.PrevMonth: style.BackImage = _images.GetMonthButtonImage(MonthYearButtonState.Prev); break;
+						case CalendarStyles.NextMonth: style.BackImage = _images.GetMonthButtonImage(MonthYearButtonState.Next); break;
+						case CalendarStyles.PrevYear: style.BackImage = _images.GetYearButtonImage(MonthYearButtonState.Prev); break;
+						case CalendarStyles.NextYear: style.BackImage = _images.GetYearButtonImage(MonthYearButtonState.Next); break;
+						case CalendarStyles.DayToday: style.BackImage = _images.GetDayCellImage(DayCellState.Today); break;
+					}
+				}
 				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
 				// pressed, BottomBox disabled), empty until an element fills them
 				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element"))

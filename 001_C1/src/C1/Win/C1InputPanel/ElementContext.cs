@@ -675,7 +675,7 @@ namespace C1.Win.C1InputPanel
         internal override void ImageScaling()
         {
             base.ImageScaling();
-            this.GetItemsWrapper().InnerElement().StretchRows();
+            this.GetItemsWrapper().InnerElement().FocusInView();
             this.UpdateStyle();
         }
 

@@ -122,6 +122,19 @@ namespace C1.Win.C1InputPanel
 		}
 
 		/// <summary>
+		/// Makes the calendar the focused element of the view it shows in (the open drop-down),
+		/// so the keys of the drop-down reach it.
+		/// </summary>
+		internal void FocusInView()
+		{
+			XView view = this.GetHostControl() as XView;
+			if (view != null)
+			{
+				view.FocusedElement = this;
+			}
+		}
+
+		/// <summary>
 		/// With reset true, the view is first taken from the picker's effective date. With reset
 		/// false, the current displayDate is kept, which is how ShiftView redraws after changing
 		/// it.
