@@ -40,6 +40,24 @@ namespace Tests.InputPanel
                 .Invoke(control, new[] { e });
         }
 
+        // a key pressed in an editor control: the KeyDown the window system sends
+        static void Press(Control editor, Keys key)
+        {
+            Call(editor, "OnKeyDown", new KeyEventArgs(key));
+        }
+
+        // characters typed into an editor control: the KeyPress the window system sends
+        static void Type(Control editor, string text)
+        {
+            foreach (char c in text)
+            {
+                var e = new KeyPressEventArgs(c);
+                Call(editor, "OnKeyPress", e);
+                if (!e.Handled && !char.IsControl(c))
+                    ((TextBoxBase)editor).SelectedText = c.ToString();
+            }
+        }
+
         static Point Center(Rectangle r)
         {
             return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
@@ -71,6 +89,59 @@ namespace Tests.InputPanel
                 Assert.Equal(new DateTime(2024, 3, 20), date.Value);
                 Assert.Equal("2024-03-20", date.Text);
                 Assert.Equal(1, changed);
+            }
+        }
+            [Fact]
+        public void DatePicker_TypedDigitsFillTheSegmentsAndReturnTakesTheDate()
+        {
+            var panel = new C1InputPanel();
+            var date = new InputDatePicker { Format = "yyyy-MM-dd", Value = new DateTime(2024, 3, 5) };
+            int changed = 0;
+            date.ValueChanged += (s, e) => changed++;
+            using (Show(panel, date))
+            {
+                TextBox editor = date.TextBox;
+                editor.Focus();
+                Type(editor, "20250607");
+                Press(editor, Keys.Enter);
+                Assert.Equal(new DateTime(2025, 6, 7), date.Value);
+                Assert.Equal("2025-06-07", date.Text);
+                Assert.True(changed > 0);
+            }
+        }
+
+        [Fact]
+        public void DatePicker_DayTypedPastTheMonthEndStartsTheDayOver()
+        {
+            var panel = new C1InputPanel();
+            var date = new InputDatePicker { Format = "yyyy-MM-dd", Value = new DateTime(2024, 4, 10) };
+            using (Show(panel, date))
+            {
+                TextBox editor = date.TextBox;
+                editor.Focus();
+                Type(editor, "20240431");   // April has 30 days: the 1 starts the day again
+                Press(editor, Keys.Enter);
+                Assert.Equal(new DateTime(2024, 4, 1), date.Value);
+            }
+        }
+
+        [Fact]
+        public void TimePicker_SegmentsTakeTypedDigitsAndTheArrowKeys()
+        {
+            var panel = new C1InputPanel();
+            var time = new InputTimePicker { Format = "HH:mm", Value = new TimeSpan(13, 45, 0) };
+            int changed = 0;
+            time.ValueChanged += (s, e) => changed++;
+            using (Show(panel, time))
+            {
+                TextBox editor = time.TextBox;
+                editor.Focus();
+                Type(editor, "0930");
+                Press(editor, Keys.Up);       // the minutes segment is the active one
+                Press(editor, Keys.Enter);
+                Assert.Equal(new TimeSpan(9, 31, 0), time.Value);
+                Assert.Equal("09:31", time.Text);
+                Assert.True(changed > 0);
             }
         }
     }

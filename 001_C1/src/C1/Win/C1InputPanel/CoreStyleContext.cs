@@ -132,7 +132,7 @@ namespace C1.Win.C1InputPanel
 				}
 				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
 				// pressed, BottomBox disabled), empty until an element fills them
-				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element"))
+				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element") || name == "UpDownTextBox")
 				{
 					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
 					if (style.TopBox == null) style.TopBox = new BoxStyle();
