@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -142,6 +143,78 @@ namespace Tests.InputPanel
                 Assert.Equal(new TimeSpan(9, 31, 0), time.Value);
                 Assert.Equal("09:31", time.Text);
                 Assert.True(changed > 0);
+            }
+        }
+    
+        [Fact]
+        public void ComboBox_DropDownListItemPickedByMouse()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList };
+            var blue = new InputOption("Blue");
+            combo.Items.AddRange(new InputComponent[] { new InputOption("Red"), new InputOption("Green"), blue });
+            int changed = 0;
+            combo.SelectedIndexChanged += (s, e) => changed++;
+            using (Show(panel, combo))
+            {
+                combo.SelectedIndex = 0;
+                changed = 0;
+                ClickControl(panel, Center(panel.GetElementBounds(((ComboBoxElement)combo.XInputElement).Element)));
+                Assert.True(combo.DroppedDown);
+                var view = ((ComboBoxElement)combo.XInputElement).DropDown.GetContentView();
+                ClickControl(view, Center(view.GetElementBounds(blue.XInputElement)));
+                Assert.False(combo.DroppedDown);
+                Assert.Equal(2, combo.SelectedIndex);
+                Assert.Same(blue, combo.SelectedItem);
+                Assert.Equal("Blue", combo.Text);
+                Assert.Equal(1, changed);
+            }
+        }
+
+        [Fact]
+        public void ComboBox_DataSourceShowsDisplayMemberAndSelectsByValueMember()
+        {
+            var t = new DataTable();
+            t.Columns.Add("Id", typeof(int));
+            t.Columns.Add("Name", typeof(string));
+            t.Rows.Add(1, "Ada");
+            t.Rows.Add(2, "Bob");
+            t.Rows.Add(3, "Cy");
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList };
+            int changed = 0;
+            combo.SelectedIndexChanged += (s, e) => changed++;
+            using (Show(panel, combo))
+            {
+                combo.DisplayMember = "Name";
+                combo.ValueMember = "Id";
+                combo.DataSource = t;
+                Assert.Equal(3, combo.Items.Count);
+                changed = 0;
+                combo.SelectedValue = 3;
+                Assert.Equal(2, combo.SelectedIndex);
+                Assert.Equal("Cy", combo.Text);
+                Assert.Equal(1, changed);
+                combo.XInputElement.OnKeyDown(new KeyEventArgs(Keys.Up));
+                Assert.Equal(2, combo.SelectedValue);
+                Assert.Equal("Bob", ((DataRowView)combo.SelectedItem)["Name"]);
+            }
+        }
+
+        [Fact]
+        public void ProgressBar_StepsUpToTheMaximum()
+        {
+            var panel = new C1InputPanel();
+            var progress = new InputProgressBar { Minimum = 0, Maximum = 100, Step = 30, Width = 200 };
+            int changed = 0;
+            progress.ValueChanged += (s, e) => changed++;
+            using (Show(panel, progress))
+            {
+                for (int i = 0; i < 4; i++)
+                    progress.PerformStep();
+                Assert.Equal(100, progress.Value);
+                Assert.Equal(4, changed);
+                Assert.Throws<ArgumentOutOfRangeException>(() => progress.Value = 101);
             }
         }
     }

@@ -611,7 +611,8 @@ namespace Overlay.Framework
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
-			Element2 target = _pressedElement;
+			// with no element holding the mouse, the release goes to the element under it
+			Element2 target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
 			_pressedElement = null;
 			if (target != null)
 			{
