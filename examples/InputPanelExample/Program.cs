@@ -57,9 +57,10 @@ namespace InputPanelExample
         }
 
         // ---- value editors ([IP3]) ----
-        // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a phone mask), a combo box,
-        // a date picker, a time picker, a track bar with a progress bar that follows it, and two
-        // radio buttons of one group; each reports its value in the status line.
+        // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a phone mask), a combo box of
+        // options and one filled from a data source, a date picker (with its drop-down calendar), a
+        // time picker, a track bar with a progress bar that follows it, and two radio buttons of
+        // one group; each reports its value in the status line.
         static void AddValueEditors(C1InputPanel panel, Label status)
         {
             var header = new InputGroupHeader { Text = "Values" };
@@ -69,6 +70,9 @@ namespace InputPanelExample
             color.Items.Add(new InputOption("Red"));
             color.Items.Add(new InputOption("Green"));
             color.Items.Add(new InputOption("Blue"));
+            // a combo box filled from a data source: it shows Name and gives Code as SelectedValue
+            var unit = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList, Width = 90, DisplayMember = "Name", ValueMember = "Code" };
+            unit.DataSource = new[] { new { Code = "kg", Name = "Kilogram" }, new { Code = "lb", Name = "Pound" } };
             var day = new InputDatePicker { Value = DateTime.Today, Width = 110 };
             var time = new InputTimePicker { Value = new TimeSpan(9, 30, 0), Width = 90, Break = BreakType.Row };
             var level = new InputTrackBar { Minimum = 0, Maximum = 10, Value = 3, Width = 150 };
@@ -79,12 +83,13 @@ namespace InputPanelExample
             amount.ValueChanged += (s, e) => status.Text = "Amount: " + amount.Value;
             phone.TextChanged += (s, e) => status.Text = "Phone: " + phone.Text;
             color.SelectedIndexChanged += (s, e) => status.Text = "Color: " + color.Text;
+            unit.SelectedIndexChanged += (s, e) => status.Text = "Unit: " + unit.SelectedValue;
             day.ValueChanged += (s, e) => status.Text = "Day: " + day.Value.ToShortDateString();
             time.ValueChanged += (s, e) => status.Text = "Time: " + time.Value;
             level.ValueChanged += (s, e) => { progress.Value = level.Value; status.Text = "Level: " + level.Value; };
             large.CheckedChanged += (s, e) => status.Text = "Size: " + (large.Checked ? "large" : "small");
 
-            panel.Items.AddRange(new InputComponent[] { header, amount, phone, color, day, time, level, progress, small, large });
+            panel.Items.AddRange(new InputComponent[] { header, amount, phone, color, unit, day, time, level, progress, small, large });
         }
 
         // ---- commands, menus, hosted control, HTML label, tooltips, accelerators ([IP4]) ----
