@@ -93,6 +93,24 @@ namespace Tests.InputPanel
             }
         }
             [Fact]
+        public void DatePicker_OpenCalendarTakesTheArrowKeysAndReturn()
+        {
+            var panel = new C1InputPanel();
+            var date = new InputDatePicker { Format = "yyyy-MM-dd", Value = new DateTime(2024, 3, 5) };
+            using (Show(panel, date))
+            {
+                ClickControl(panel, Center(panel.GetElementBounds(date.XInputDatePicker.Element)));
+                var view = date.XInputDatePicker.DropDown.GetContentView();
+                Assert.True(view.Focused);      // the open calendar has the keyboard
+                Call(view, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Call(view, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                Call(view, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.False(date.DroppedDown);
+                Assert.Equal(new DateTime(2024, 3, 13), date.Value);
+            }
+        }
+
+        [Fact]
         public void DatePicker_TypedDigitsFillTheSegmentsAndReturnTakesTheDate()
         {
             var panel = new C1InputPanel();
