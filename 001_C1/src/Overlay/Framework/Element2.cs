@@ -754,6 +754,9 @@ namespace Overlay.Framework
 		public virtual void OnValidating(CancelEventArgs e)
 		{
 		}
+		public virtual void OnValidated(EventArgs e)
+		{
+		}
 		public virtual void OnResize(EventArgs e)
 		{
 		}

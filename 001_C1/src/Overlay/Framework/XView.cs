@@ -70,6 +70,17 @@ namespace Overlay.Framework
 					return;
 				}
 				Element2 old = _focusedElement;
+				if (old != null)
+				{
+					// focus leaving an element validates it first; a cancel keeps the focus there
+					CancelEventArgs validating = new CancelEventArgs();
+					old.OnValidating(validating);
+					if (validating.Cancel)
+					{
+						return;
+					}
+					old.OnValidated(EventArgs.Empty);
+				}
 				_focusedElement = value;
 				if (old != null)
 				{
@@ -725,8 +736,13 @@ namespace Overlay.Framework
 			}
 			if (!Focused)
 			{
-				// Tab pressed in a hosted control: the view takes the focus back first
+				// Tab pressed in a hosted control: the view takes the focus back first (unless the
+				// element refuses to give it up)
 				FocusedElement = null;
+				if (_focusedElement != null)
+				{
+					return true;
+				}
 				Focus();
 			}
 			FocusedElement = (Element2)list[next];

@@ -136,7 +136,7 @@ namespace C1.Win.C1InputPanel
 		{
 		}
 
-		public override void OnLoad(EventArgs e)
+		public override void OnValidated(EventArgs e)
 		{
 		}
 

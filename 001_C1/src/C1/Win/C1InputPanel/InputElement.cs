@@ -501,7 +501,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnLoad(EventArgs e)
+		public override void OnValidated(EventArgs e)
 		{
 			C1InputPanel panel = GetHostControl() as C1InputPanel;
 			if (panel != null)

@@ -913,7 +913,7 @@ namespace C1.Win.C1InputPanel
 				e.Cancel = true;
 		}
 
-		public override void OnLoad(EventArgs e)
+		public override void OnValidated(EventArgs e)
 		{
 			if (IsChanged())
 				CommitPosition();
