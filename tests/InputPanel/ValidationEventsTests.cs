@@ -68,5 +68,30 @@ namespace Tests.InputPanel
                 Assert.Same(second.XInputElement, panel.FocusedElement);
             }
         }
+        [Fact]
+        public void Tab_CancelledValidatingKeepsTheFocus()
+        {
+            var panel = new UserPanel { Dock = DockStyle.Fill };
+            var first = new InputTextBox { Width = 100 };
+            var second = new InputTextBox { Width = 100 };
+            int validating = 0, validated = 0;
+            first.Validating += (s, e) => { validating++; e.Cancel = true; };
+            first.Validated += (s, e) => validated++;
+            panel.Items.AddRange(new InputComponent[] { first, second });
+            using (var form = new Form { ClientSize = new Size(400, 300) })
+            {
+                form.Controls.Add(panel);
+                form.Show();
+                Application.DoEvents();
+                TextBox editor = first.TextBox;
+                editor.Focus();
+                Application.DoEvents();
+                Send(editor, 0x0102, (Keys)'a');
+                Send(editor, 0x0100, Keys.Tab);
+                Assert.Equal(1, validating);
+                Assert.Equal(0, validated);
+                Assert.Same(first.XInputElement, panel.FocusedElement);
+            }
+        }
     }
 }
