@@ -386,20 +386,10 @@ namespace Overlay.Framework.Html
 						}
 						break;
 					case "bgcolor":
-						Brush fill = HtmlDefaults.TryConvertColor(value);
-						if (fill != null)
-						{
-							result = Writable(result);
-							result.FillBrush = fill;
-						}
+						SetBrush(ref result, value, true);
 						break;
 					case "color":
-						Brush text = HtmlDefaults.TryConvertColor(value);
-						if (text != null)
-						{
-							result = Writable(result);
-							result.BackBrush = text;
-						}
+						SetBrush(ref result, value, false);
 						break;
 					case "leftmargin":
 					case "topmargin":
@@ -452,12 +442,7 @@ namespace Overlay.Framework.Html
 			string color = _attributes["color"] as string;
 			if (color != null && color.Length > 0)
 			{
-				Brush brush = HtmlDefaults.TryConvertColor(color);
-				if (brush != null)
-				{
-					result = Writable(result);
-					result.BackBrush = brush;
-				}
+				SetBrush(ref result, color, false);
 			}
 			return result;
 		}
@@ -499,21 +484,11 @@ namespace Overlay.Framework.Html
 				switch (name)
 				{
 					case "color":
-						Brush text = HtmlDefaults.TryConvertColor(value);
-						if (text != null)
-						{
-							result = Writable(result);
-							result.BackBrush = text;
-						}
+						SetBrush(ref result, value, false);
 						break;
 					case "background-color":
 					case "background":
-						Brush fill = HtmlDefaults.TryConvertColor(value);
-						if (fill != null)
-						{
-							result = Writable(result);
-							result.FillBrush = fill;
-						}
+						SetBrush(ref result, value, true);
 						break;
 					case "font-family":
 						ChangeFont(ref result, element, FontStyle.Regular, 1f, value.Split(',')[0].Trim().Trim('"', '\''));
@@ -612,6 +587,25 @@ namespace Overlay.Framework.Html
 		private static float GetCssPixels(string value)
 		{
 			return GetCssPoints(value, 12f) * 96 / 72;
+		}
+
+		// a colour value sets the fill (background) or the text brush; a value that is no colour changes nothing
+		private void SetBrush(ref BoxStyle result, string value, bool fill)
+		{
+			Brush brush = HtmlDefaults.TryConvertColor(value);
+			if (brush == null)
+			{
+				return;
+			}
+			result = Writable(result);
+			if (fill)
+			{
+				result.FillBrush = brush;
+			}
+			else
+			{
+				result.BackBrush = brush;
+			}
 		}
 
 		// a style that may be changed: the original is cloned (or created) once
