@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Xunit;
+using static Tests.InputPanel.PanelUser;
 
 namespace Tests.InputPanel
 {
@@ -21,23 +22,6 @@ namespace Tests.InputPanel
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
                 OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             }
-        }
-
-        static Form Show(UserPanel panel, params InputComponent[] items)
-        {
-            var form = new Form { ClientSize = new Size(400, 300) };
-            panel.Dock = DockStyle.Fill;
-            panel.Items.AddRange(items);
-            form.Controls.Add(panel);
-            form.Show();
-            panel.Refresh();
-            Application.DoEvents();
-            return form;
-        }
-
-        static Point Center(Rectangle r)
-        {
-            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
         }
 
         [Fact]

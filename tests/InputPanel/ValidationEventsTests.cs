@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Xunit;
+using static Tests.InputPanel.PanelUser;
 
 namespace Tests.InputPanel
 {
@@ -20,11 +21,6 @@ namespace Tests.InputPanel
                 OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0));
                 Application.DoEvents();
             }
-        }
-
-        static Point Center(Rectangle r)
-        {
-            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
         }
 
         // the WM_CHAR / WM_KEYDOWN the window system sends to the focused editor

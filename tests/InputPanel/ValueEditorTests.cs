@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Xunit;
+using static Tests.InputPanel.PanelUser;
 
 namespace Tests.InputPanel
 {
@@ -11,38 +12,6 @@ namespace Tests.InputPanel
     [Collection("Licensing")]
     public class ValueEditorTests
     {
-        static Form Show(C1InputPanel panel, params InputComponent[] items)
-        {
-            var form = new Form { ClientSize = new Size(400, 300) };
-            panel.Dock = DockStyle.Fill;
-            panel.Items.AddRange(items);
-            form.Controls.Add(panel);
-            form.Show();
-            panel.Refresh();
-            Application.DoEvents();
-            return form;
-        }
-
-        // a key pressed in an editor control: the KeyDown the window system sends
-        static void Press(Control editor, Keys key)
-        {
-            MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            onKeyDown.Invoke(editor, new object[] { new KeyEventArgs(key) });
-        }
-
-        // a key typed into an editor control: the KeyPress the window system sends
-        static void Type(Control editor, string text)
-        {
-            MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char c in text)
-            {
-                var e = new KeyPressEventArgs(c);
-                onKeyPress.Invoke(editor, new object[] { e });
-                if (!e.Handled && !char.IsControl(c))
-                    ((TextBoxBase)editor).SelectedText = c.ToString();
-            }
-        }
-
         [Fact]
         public void NumericBox_TypedDigitsGiveTheValueInTheFormat()
         {
@@ -75,11 +44,6 @@ namespace Tests.InputPanel
                 panel.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
                     .Invoke(panel, new object[] { new MouseEventArgs(button, 1, p.X, p.Y, 0) });
             }
-        }
-
-        static Point Center(Rectangle r)
-        {
-            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Xunit;
+using static Tests.InputPanel.PanelUser;
 
 namespace Tests.InputPanelMenus
 {
@@ -37,22 +38,6 @@ namespace Tests.InputPanelMenus
             }
         }
 
-        // the mouse messages WinForms turns into these calls, sent to any control (popup views too)
-        static void ClickControl(Control control, Point p)
-        {
-            Cursor.Position = control.PointToScreen(p);
-            Call(control, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0));
-            Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
-            Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
-            Call(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
-            Application.DoEvents();
-        }
-
-        static void Call(Control control, string name, MouseEventArgs e)
-        {
-            typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         // a typed character as the window system sends it to the focused control (WM_CHAR)
         static void TypeChar(Control control, char c)
         {
@@ -73,23 +58,6 @@ namespace Tests.InputPanelMenus
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-        }
-
-        static Form Show(UserPanel panel, params InputComponent[] items)
-        {
-            var form = new Form { ClientSize = new Size(400, 300) };
-            panel.Dock = DockStyle.Fill;
-            panel.Items.AddRange(items);
-            form.Controls.Add(panel);
-            form.Show();
-            panel.Refresh();
-            Application.DoEvents();
-            return form;
-        }
-
-        static Point Center(Rectangle r)
-        {
-            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
         }
 
         // clicks an item of an open drop-down, in the popup's own view
