@@ -133,7 +133,7 @@ namespace C1.Win.C1InputPanel
 
 			#endregion
 
-			public override void OnMouseClick(MouseEventArgs e)
+			public override void OnLoad(EventArgs e)
 			{
 				this.RequestLayout(true);
 			}
