@@ -45,6 +45,7 @@ namespace InputPanelExample
                     Application.DoEvents();
                     name.Text = "Ada";
                     subscribe.Checked = true;
+                    send.Focus(); // PerformClick clicks the button that has the focus, as Enter does
                     send.PerformClick();
                     Console.WriteLine(status.Text);
                     foreach (InputComponent item in panel.Items)
@@ -137,8 +138,8 @@ namespace InputPanelExample
 
         // ---- data binding, record navigation, visual styles ([IP5]) ----
         // A second panel on the right bound to a table of people: SetDataBinding makes its header,
-        // navigator and editors; edits go to the rows; the combo box at its end switches the
-        // panel's visual style.
+        // navigator and editors; edits go to the rows; Delete asks before it removes a row; the
+        // combo box at its end switches the panel's visual style.
         static void AddBinding(Form form, Label status, bool smoke)
         {
             var people = new System.Data.DataTable("People");
@@ -157,6 +158,7 @@ namespace InputPanelExample
                 if (item is InputDataNavigator)
                     navigator = (InputDataNavigator)item;
             navigator.PositionChanged += (s, e) => status.Text = "Record " + (navigator.Position + 1) + ": " + people.DefaultView[navigator.Position]["Name"];
+            navigator.ConfirmDelete += (s, e) => e.Cancel = MessageBox.Show(form, "Delete this record?", "People", MessageBoxButtons.YesNo) != DialogResult.Yes;
             var style = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList, Width = 120, Break = BreakType.Row };
             foreach (string name in Enum.GetNames(typeof(VisualStyle)))
                 style.Items.Add(new InputOption(name));
