@@ -26,6 +26,9 @@ namespace C1.Win.C1InputPanel
 		private readonly Color _backColor;
 		private readonly Color _buttonColor;
 		private readonly Color _buttonHotColor;
+		private readonly Color _panelColor;
+		private readonly Color _textColor;
+		private readonly Color _headerColor;
 
 		private CoreStyleContext(VisualStyle visualStyle)
 		{
@@ -36,6 +39,65 @@ namespace C1.Win.C1InputPanel
 			_backColor = SystemColors.Window;
 			_buttonColor = SystemColors.Control;
 			_buttonHotColor = Color.FromArgb(229, 241, 251);
+			// the panel, text, group header, border and button colors of the style (the roles the
+			// Custom style reads as StyleBrush.Panel, StyleColor.Text, StyleBrush.GroupHeader,
+			// StyleColor.BoxBorder and StyleBrush.Button); the style's image strips are not drawn from
+			_textColor = SystemColors.ControlText;
+			switch (visualStyle)
+			{
+				case VisualStyle.Office2007Blue:
+					_panelColor = Color.FromArgb(213, 228, 242);
+					_headerColor = Color.FromArgb(175, 205, 240);
+					_borderColor = Color.FromArgb(101, 147, 207);
+					_buttonColor = Color.FromArgb(228, 239, 252);
+					_textColor = Color.FromArgb(21, 66, 139);
+					break;
+				case VisualStyle.Office2007Black:
+					_panelColor = Color.FromArgb(235, 235, 235);
+					_headerColor = Color.FromArgb(190, 190, 190);
+					_borderColor = Color.FromArgb(110, 110, 110);
+					_buttonColor = Color.FromArgb(245, 245, 245);
+					_textColor = Color.Black;
+					break;
+				case VisualStyle.Office2007Silver:
+					_panelColor = Color.FromArgb(236, 238, 242);
+					_headerColor = Color.FromArgb(208, 212, 221);
+					_borderColor = Color.FromArgb(145, 153, 170);
+					_buttonColor = Color.FromArgb(247, 248, 250);
+					_textColor = Color.FromArgb(76, 83, 92);
+					break;
+				case VisualStyle.Office2010Blue:
+					_panelColor = Color.FromArgb(233, 240, 249);
+					_headerColor = Color.FromArgb(200, 218, 240);
+					_borderColor = Color.FromArgb(132, 157, 189);
+					_buttonColor = Color.FromArgb(247, 250, 253);
+					_textColor = Color.FromArgb(30, 57, 91);
+					break;
+				case VisualStyle.Office2010Black:
+					_panelColor = Color.FromArgb(226, 226, 226);
+					_headerColor = Color.FromArgb(170, 170, 170);
+					_borderColor = Color.FromArgb(95, 95, 95);
+					_buttonColor = Color.FromArgb(240, 240, 240);
+					_textColor = Color.Black;
+					break;
+				case VisualStyle.Office2010Silver:
+					_panelColor = Color.FromArgb(245, 246, 247);
+					_headerColor = Color.FromArgb(220, 224, 230);
+					_borderColor = Color.FromArgb(167, 171, 176);
+					_buttonColor = Color.White;
+					_textColor = Color.FromArgb(59, 59, 59);
+					break;
+				case VisualStyle.Windows7:
+					_panelColor = Color.FromArgb(240, 240, 240);
+					_headerColor = Color.FromArgb(218, 230, 245);
+					_buttonColor = Color.FromArgb(236, 236, 236);
+					break;
+				default:
+					_panelColor = SystemColors.Control;
+					_headerColor = SystemColors.ControlDark;
+					_borderColor = SystemColors.ControlDark;
+					break;
+			}
 		}
 
 		// the images are cut from the style's strips once, so an element given the same image
@@ -59,7 +121,8 @@ namespace C1.Win.C1InputPanel
 
 		/// <summary>
 		/// The style of a part, built on first use: every part gets a style named after it; text
-		/// parts take the text color, boxes a border, buttons the button face.
+		/// parts take the text color, boxes a border, buttons the button face, the panel and the
+		/// group headers their backgrounds.
 		/// </summary>
 		private BoxStyle GetPartStyle(Enum part)
 		{
@@ -71,7 +134,8 @@ namespace C1.Win.C1InputPanel
 				string name = style.Name;
 				if (name.Contains("Text") || name == "InputLabel" || name.Contains("Caption") || name.StartsWith("Day"))
 				{
-					style.ForeColor = SystemColors.ControlText;
+					// the text color is the BackColor of this framework's styles (ResolveBrush)
+					style.BackColor = _textColor;
 					style.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
 				}
 				if (name.EndsWith("Element") || name.StartsWith("TextArea") || name == "Pane")
@@ -83,7 +147,19 @@ namespace C1.Win.C1InputPanel
 				}
 				if (name.Contains("Button") || name.Contains("Thumb"))
 				{
-					style.BackColor = _buttonColor;
+					style.FillColor = _buttonColor;
+				}
+				if (name == "InputSeparator" || name == "ProgressBarProgress")
+				{
+					style.FillColor = _borderColor;
+				}
+				if (name == "InputPanel")
+				{
+					style.FillColor = _panelColor;
+				}
+				if (name == "GroupHeader" || name == "MenuGroupHeader")
+				{
+					style.FillColor = _headerColor;
 				}
 				// arrows and the image cells of toggle buttons are sized by their image
 				if (name.Contains("Arrow"))
@@ -104,6 +180,12 @@ namespace C1.Win.C1InputPanel
 				{
 					style.HorizontalAlign = ItemKind.Item4;
 					style.VerticalAlign = ItemKind.Item4;
+				}
+				if (name == "TopAlignedElement" || name == "CenterAlignedElement")
+				{
+					// as the Custom style's TopAlignedContents and MiddleAlignedContents: the content
+					// spans the element's width (group header backgrounds, separator lines)
+					style.HorizontalAlign = ItemKind.Item5;
 				}
 				// the parts of a track bar are sized by their images
 				if (part is TrackBarStyles)
@@ -139,9 +221,35 @@ namespace C1.Win.C1InputPanel
 					if (style.RightBox == null) style.RightBox = new BoxStyle();
 					if (style.BottomBox == null) style.BottomBox = new BoxStyle();
 				}
+				// the plain boxes of the style: text boxes on the window color, buttons on the
+				// button face (the style's image strips are not drawn from)
+				if (name == "TextBoxElement" || name.StartsWith("UpDownTextBoxElement") || name == "TextArea" || name == "DropDownNotEditable" || name == "ProgressBarElement")
+				{
+					Box(style, _backColor);
+				}
+				if (name == "ButtonInner" || name == "DropDownElement" || name == "SplitButton" || name == "SplitDropDown" || name == "DropDownEditable" || name == "DropDownDateElement" || part is NavigatorStyles && name.StartsWith("Button"))
+				{
+					Box(style, _buttonColor);
+				}
 				_styles.Add(part, style);
 			}
 			return style;
+		}
+
+		// a one-pixel border, drawn by the border painter of each state (the hot one by the hot
+		// border), around the fill
+		private void Box(BoxStyle style, Color fill)
+		{
+			foreach (BoxStyle box in new BoxStyle[] { style, style.LeftBox, style.TopBox, style.RightBox, style.BottomBox })
+			{
+				box.BorderSpacing = new Padding2(1);
+				box.ForeBrush = null;
+				box.FillColor = fill;
+				if (box.Border.IsEmpty)
+				{
+					box.Border = box == style.LeftBox ? TextHotBorder() : TextBorder();
+				}
+			}
 		}
 
 		private BorderPainter CreateBorder(Color color, bool left, bool top, bool right, bool bottom)

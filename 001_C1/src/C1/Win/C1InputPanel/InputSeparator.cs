@@ -16,6 +16,19 @@ namespace C1.Win.C1InputPanel
 		internal override void CreateElement()
 		{
 			XInputElement = new SeparatorElement(this);
+			// a line one pixel high across the component (its element is sized by nothing else)
+			XInputElement.SetSelectionStart(1);
+			XInputElement.SetWidth(300);
+		}
+
+		protected override int DefaultElementHeight
+		{
+			get { return 1; }
+		}
+
+		protected override int DefaultWidth
+		{
+			get { return 300; }
 		}
 
 		internal override void Load(XmlNode node)
