@@ -36,8 +36,8 @@ namespace Tests.InputPanel
                 Rectangle a = panel.GetItemBounds(label), b = panel.GetItemBounds(box), c = panel.GetItemBounds(next);
                 Assert.Equal(80, a.Width);
                 Assert.Equal(150, b.Width);
-                // Break None keeps the text box on the label's row, after it and the child spacing
-                Assert.Equal(a.Y, b.Y);
+                // Break None keeps the text box on the label's row (both centred on it), after it and the child spacing
+                Assert.Equal(a.Y + a.Height / 2, b.Y + b.Height / 2);
                 Assert.Equal(a.Right + panel.ChildSpacing.Width, b.X);
                 // the text box breaks the row: the next label starts a row below both, at the left
                 Assert.Equal(a.X, c.X);

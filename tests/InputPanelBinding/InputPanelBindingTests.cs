@@ -156,10 +156,11 @@ namespace Tests.InputPanelBinding
             panel.Items.Add(box);
             using (Show(panel))
             {
+                // the frame rings the box, just outside its bounds
                 Rectangle r = panel.GetItemBounds(box);
-                Assert.NotEqual(Color.Red.ToArgb(), Paint(panel).GetPixel(r.X, r.Y + r.Height / 2).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), Paint(panel).GetPixel(r.X - 1, r.Y + r.Height / 2).ToArgb());
                 box.ErrorText = "Required";
-                Assert.Equal(Color.Red.ToArgb(), Paint(panel).GetPixel(r.X, r.Y + r.Height / 2).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), Paint(panel).GetPixel(r.X - 1, r.Y + r.Height / 2).ToArgb());
             }
         }
 
