@@ -84,13 +84,24 @@ namespace Overlay.Framework
 				_focusedElement = value;
 				if (old != null)
 				{
+					// while the view has the focus, the element losing it is deactivated too
+					if (Focused)
+					{
+						old.OnDeactivated(EventArgs.Empty);
+					}
 					old.OnLeave(EventArgs.Empty);
 					old.Invalidate();
 				}
-				if (_focusedElement != null)
+				if (value != null)
 				{
-					_focusedElement.OnEnter(EventArgs.Empty);
-					_focusedElement.Invalidate();
+					// entering may hand the focus on to a hosted control (a text field's box);
+					// an element that leaves it with the view is activated as on the view's GotFocus
+					value.OnEnter(EventArgs.Empty);
+					if (Focused && _focusedElement == value)
+					{
+						value.OnActivated(EventArgs.Empty);
+					}
+					value.Invalidate();
 				}
 			}
 		}
@@ -264,20 +275,41 @@ namespace Overlay.Framework
 			return rc;
 		}
 
-		// true when some part of the element lies in the visible client area
-		// gives the focus to the element (the view takes the focus first); true when it has it
+		// gives the focus to the element (the view takes the focus first unless a control hosted
+		// in the element has it); true when it has it
 		internal bool IsInView(Element2 element)
 		{
 			if (element == null || !element.CanReceiveFocus())
 			{
 				return false;
 			}
-			if (!Focused)
+			if (!Focused && !HostsFocus(element))
 			{
 				Focus();
 			}
 			FocusedElement = element;
-			return element.HasFocus();
+			return (Focused || HostsFocus(element)) && _focusedElement == element;
+		}
+
+		// true when a control hosted in the element, or in an element inside it, has the focus
+		private static bool HostsFocus(Element2 element)
+		{
+			ControlOverlay overlay = element as ControlOverlay;
+			if (overlay != null && overlay.GetHostedControl() != null && overlay.GetHostedControl().ContainsFocus)
+			{
+				return true;
+			}
+			if (element.GetChildren() != null)
+			{
+				foreach (Element2 child in element.GetChildren())
+				{
+					if (child != null && HostsFocus(child))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
 		}
 
 		// the client area less the shown scroll bars
