@@ -1561,6 +1561,11 @@ namespace Overlay.Framework
 			else
 			{
 				size = TextRenderer.MeasureText(graphics, text, textFont, new Size(maxWidth, 0), this.textFormat);
+				// Mono's TextRenderer leaves the spaces at the end out of the measure (Windows' counts them)
+				if (Environment.OSVersion.Platform == PlatformID.Unix && text.EndsWith(" "))
+				{
+					size.Width += TextRenderer.MeasureText(graphics, text + "x", textFont, new Size(maxWidth, 0), this.textFormat).Width - TextRenderer.MeasureText(graphics, text.TrimEnd(' ') + "x", textFont, new Size(maxWidth, 0), this.textFormat).Width;
+				}
 			}
 			if (isEmpty)
 			{
