@@ -599,9 +599,13 @@ namespace Overlay.Framework
 			}
 		}
 
+		// the press was the second of a double-click: its release raises no click
+		private bool _doubleClickPress;
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
+			_doubleClickPress = e.Clicks > 1;
 			Element2 target = HitTest(e.Location);
 			SetHotElement(target, e);
 			_pressedElement = target;
@@ -628,7 +632,7 @@ namespace Overlay.Framework
 			if (target != null)
 			{
 				// the click goes first, while the element still shows as pressed
-				if (target == HitTest(e.Location))
+				if (target == HitTest(e.Location) && !_doubleClickPress)
 				{
 					target.OnMouseClick(e);
 				}
