@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1SplitContainer;
+using Overlay.Framework;
 using Xunit;
 
 namespace Tests.SplitContainer
@@ -50,6 +51,51 @@ namespace Tests.SplitContainer
             Send(0x202, header);
             Application.DoEvents();
             Assert.Equal("click double ", events);
+        }
+    
+        [Fact]
+        public void ToolTip_IsPaintedWithTheGradientRoundedCornersAndShadowSet()
+        {
+            _split.ToolTipGradient = ToolTipGradient.Blue;
+            _split.ToolTipRoundedCorners = true;
+            _split.ToolTipShadow = true;
+            // the pointer rests on the collapsing handle of Folders
+            _split.Refresh();
+            Rectangle rc = _split.ContentToRectangle(Find(_left.PanelHost));
+            var p = new Point(rc.X + rc.Width / 2, rc.Y + rc.Height / 2);
+            Cursor.Position = _split.PointToScreen(p);
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_split, new object[] { new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0) });
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (_split.ShownToolTip.Length == 0 && watch.ElapsedMilliseconds < 3000)
+                Application.DoEvents();
+            Assert.Equal("Collapse Folders", _split.ShownToolTip);
+
+            ToolTipController toolTip = ((Overlay.Framework.XView)_split).ToolTip;
+            var label = (Control)typeof(ToolTipController).GetField("_label", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolTip);
+            using (var bmp = new Bitmap(label.Width, label.Height))
+            {
+                label.DrawToBitmap(bmp, new Rectangle(Point.Empty, label.Size));
+                int w = label.Width - BoxStyle.ShadowDepth, h = label.Height - BoxStyle.ShadowDepth;
+                Color top = bmp.GetPixel(2, 2), bottom = bmp.GetPixel(2, h - 3), border = bmp.GetPixel(w / 2, 0);
+                // the fill runs from white down to blue
+                Assert.True(top.GetBrightness() > bottom.GetBrightness() && bottom.B > bottom.R + 20, top + " over " + bottom);
+                // the corner lies outside the rounded border
+                Assert.NotEqual(border.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+                // right of the box, the shadow darkens what is below it
+                Assert.True(bmp.GetPixel(w, h / 2).GetBrightness() < bmp.GetPixel(0, 0).GetBrightness() - 0.1f);
+            }
+        }
+
+        static CollapsingHandleElement Find(Element2 e)
+        {
+            if (e is CollapsingHandleElement handle) return handle;
+            if (e.HasChildren())
+                foreach (Element2 child in e.GetChildren())
+                {
+                    CollapsingHandleElement found = Find(child);
+                    if (found != null) return found;
+                }
+            return null;
         }
     }
 }

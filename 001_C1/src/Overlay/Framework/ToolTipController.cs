@@ -76,6 +76,10 @@ namespace Overlay.Framework
 		private HtmlLabel _label;
 		private Timer _hideTimer;
 
+		// the colors the gradients run to at the bottom: Silver, Blue, Gold, Olive, Vista (Automatic
+		// runs to BackColor)
+		private static readonly Color[] GradientEndColors = { Color.FromArgb(222, 224, 232), Color.FromArgb(201, 217, 239), Color.FromArgb(255, 232, 166), Color.FromArgb(218, 228, 192), Color.FromArgb(228, 229, 240) };
+
 		/// <summary>Whether the tooltip belongs to a popup of another view (copied settings).</summary>
 		public bool IsOwned;
 
@@ -148,18 +152,26 @@ namespace Overlay.Framework
 				_hideTimer = new Timer();
 				_hideTimer.Tick += delegate { Hide(); };
 			}
-			int border = Border ? 1 : 0;
-			_popup.BackColor = Border ? BorderColor : BackColor;
-			_popup.Padding = new Padding(border);
 			_popup.Opacity = Opacity;
-			_label.BackColor = BackColor;
+			// round the box and under its shadow the label shows the color of the control below
+			_label.BackColor = control.BackColor;
 			_label.ForeColor = ForeColor;
 			_label.Font = Font;
-			_label.Padding = new Padding(2);
 			_label.SetImageCollection(Images);
 			_label.SetHtml(StripAmpersands ? text.Replace("&", string.Empty) : text);
+			// the style of the HTML body paints the box: border, fill (a gradient from white at the
+			// top), rounded corners and shadow
+			BoxStyle style = ((Html.BodyElement)_label.GetDocument()).GetStyle();
+			style.BorderSpacing = new Padding2(Border ? 1 : 0);
+			style.ForeBrush = new SolidBrush(BorderColor);
+			style.FillColor = BackgroundGradient == StepKind.Step0 ? BackColor : Color.White;
+			style.GradientEndColor = BackgroundGradient <= StepKind.Step1 ? BackColor : GradientEndColors[(int)BackgroundGradient - 2];
+			style.FillMode = BackgroundGradient == StepKind.Step0 ? SixWayKind.Variant1 : SixWayKind.Variant3;
+			style.Corners = new Corners(RoundedCorners ? 3 : 0);
+			style.IsOpaque = Shadow;
+			style.Padding = new Padding2(0, 0, Shadow ? BoxStyle.ShadowDepth : 0, Shadow ? BoxStyle.ShadowDepth : 0);
 			Size size = MaxWidth > 0 ? _label.MeasureSizeWithWidth(MaxWidth) : _label.MeasureSize();
-			_popup.Bounds = new Rectangle(control.PointToScreen(point), new Size(size.Width + 4 + 2 * border, size.Height + 4 + 2 * border));
+			_popup.Bounds = new Rectangle(control.PointToScreen(point), size);
 			_shownOn = window;
 			_popup.Show();
 			_hideTimer.Stop();
