@@ -153,7 +153,7 @@ namespace Overlay.Framework
 				_hideTimer.Tick += delegate { Hide(); };
 			}
 			_popup.Opacity = Opacity;
-			// round the box and under its shadow the label shows the color of the control below
+			// outside the rounded box and under its shadow, the label shows the color of the control below
 			_label.BackColor = control.BackColor;
 			_label.ForeColor = ForeColor;
 			_label.Font = Font;
