@@ -518,10 +518,12 @@ namespace C1.Win.C1InputPanel
                 cp.Style |= WS_CLIPSIBLINGS;
                 // When the child-window flag is clear, the window is created with WS_CHILD and
                 // WS_EX_NOACTIVATE, so clicking it does not activate it. Child-window popups omit
-                // NOACTIVATE and can take keyboard focus.
+                // NOACTIVATE and can take keyboard focus. Without user32 no SetParent takes a
+                // WS_CHILD window out of the hidden parent the window system gives it, so there
+                // the popup is a top-level window.
                 if (!IsChildWindow())
                 {
-                    cp.Style |= WS_CHILD | WS_CLIPCHILDREN;
+                    cp.Style |= (NativeMethods.HasUser32() ? WS_CHILD : 0) | WS_CLIPCHILDREN;
                     cp.ExStyle |= WS_EX_NOACTIVATE;
                 }
 

@@ -44,6 +44,12 @@ namespace C1.Win.C1InputPanel {
         return false;
     }
 
+    // Whether user32 is there; the first call finds out.
+    internal static bool HasUser32() {
+        GetFocus();
+        return !_noUser32;
+    }
+
     internal static IntPtr GetAncestor(IntPtr hwnd, uint flags) {
         if (!_noUser32) {
             try { return NativeGetAncestor(hwnd, flags); } catch (Exception e) when (NoUser32(e)) { }
