@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -40,6 +41,17 @@ namespace Tests.InputPanel
             }
         }
 
+        // a key as the application's message loop hands it to the focused control: the dialog-key
+        // processing first (PreProcessMessage), then WM_KEYDOWN
+        static void Key(Keys key)
+        {
+            Control focused = Control.FromHandle(NativeMethods.GetFocus());
+            Message m = Message.Create(focused.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            if (!focused.PreProcessMessage(ref m))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { m });
+            Application.DoEvents();
+        }
+
         [Fact]
         public void ComboList_ShowsBelowTheComboAndAClickOnAnItemTakesIt()
         {
@@ -58,6 +70,40 @@ namespace Tests.InputPanel
                 RealClick(view.PointToScreen(Center(view.GetElementBounds(blue.XInputElement))));
                 Assert.False(combo.DroppedDown);
                 Assert.Equal("Blue", combo.Text);
+            }
+        }
+
+        [Fact]
+        public void ComboList_DownAndReturnTakeTheNextItem()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList };
+            combo.Items.AddRange(new InputComponent[] { new InputOption("Red"), new InputOption("Green"), new InputOption("Blue") });
+            using (Show(panel, combo))
+            {
+                combo.SelectedIndex = 0;
+                var element = (ComboBoxElement)combo.XInputElement;
+                RealClick(Center(panel.RectangleToScreen(panel.GetElementBounds(element.Element))));
+                Key(Keys.Down);
+                Key(Keys.Return);
+                Assert.False(combo.DroppedDown);
+                Assert.Equal("Green", combo.Text);
+            }
+        }
+
+        [Fact]
+        public void Calendar_ArrowKeysAndReturnTakeTheDay()
+        {
+            var panel = new C1InputPanel();
+            var date = new InputDatePicker { Value = new DateTime(2024, 3, 5) };
+            using (Show(panel, date))
+            {
+                RealClick(Center(panel.RectangleToScreen(panel.GetElementBounds(date.XInputDatePicker.Element))));
+                Key(Keys.Down);
+                Key(Keys.Right);
+                Key(Keys.Return);
+                Assert.False(date.DroppedDown);
+                Assert.Equal(new DateTime(2024, 3, 13), date.Value);
             }
         }
     }

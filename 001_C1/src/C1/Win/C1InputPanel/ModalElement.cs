@@ -70,8 +70,9 @@ namespace C1.Win.C1InputPanel
             }
 
             // Without NonClientPopup the popup becomes a child window. Enter and Escape are then
-            // left to the combo's own key handling.
-            if (!comboBox.NonClientPopup)
+            // left to the combo's own key handling. Without user32 a shown popup takes the focus
+            // in any case, so there it is a child window too.
+            if (!comboBox.NonClientPopup || !NativeMethods.HasUser32())
             {
                 this.SetChildWindow(true);
                 this.SetEnterSuppressed(true);
@@ -323,6 +324,13 @@ namespace C1.Win.C1InputPanel
             internal PopupView(ModalElement parent)
             {
                 _parent = parent;
+            }
+
+            // In child-window mode every key, the arrows too, is left to the popup's key handlers
+            // that pass it to the combo.
+            protected override bool IsInputKey(Keys keyData)
+            {
+                return _parent.IsChildWindow() || base.IsInputKey(keyData);
             }
 
             protected override void OnMouseDown(MouseEventArgs e)

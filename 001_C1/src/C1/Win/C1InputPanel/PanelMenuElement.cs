@@ -428,6 +428,30 @@ namespace C1.Win.C1InputPanel
 		#region Input handlers 
 
 		/// <summary>
+		/// The keys OnKeyDown acts on are input keys of the view, so they reach it instead of
+		/// moving the focus.
+		/// </summary>
+		public override bool IsInputKey(Keys keyData)
+		{
+			switch (keyData)
+			{
+			case Keys.Return:
+			case Keys.Escape:
+			case Keys.Left:
+			case Keys.Right:
+			case Keys.Up:
+			case Keys.Down:
+			case Keys.PageUp:
+			case Keys.PageDown:
+			case Keys.Control | Keys.PageUp:
+			case Keys.Control | Keys.PageDown:
+			case Keys.Home:
+				return true;
+			}
+			return base.IsInputKey(keyData);
+		}
+
+		/// <summary>
 		/// Handled keys mark the event as handled. Keys that return early are left for other
 		/// handlers, so typing in the field is not blocked.
 		/// </summary>
