@@ -755,6 +755,10 @@ namespace C1.Win.C1InputPanel
             // to close. Visible = true runs the layout in OnVisibleChanged before the popup is
             // activated.
             DialogResult = DialogResult.None;
+            // Without user32 the popup is a top-level window; as an owned one the window manager
+            // keeps it above the form it opens from.
+            if (!NativeMethods.HasUser32())
+                Owner = ownerForm;
             Visible = true;
             _ActivatePopup();
             TopMost = true;
