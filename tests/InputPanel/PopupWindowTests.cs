@@ -43,7 +43,7 @@ namespace Tests.InputPanel
 
         // a key as the application's message loop hands it to the focused control: the dialog-key
         // processing first (PreProcessMessage), then WM_KEYDOWN
-        static void Key(Keys key)
+        internal static void Key(Keys key)
         {
             Control focused = Control.FromHandle(NativeMethods.GetFocus());
             Message m = Message.Create(focused.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);

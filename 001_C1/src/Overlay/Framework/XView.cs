@@ -710,9 +710,10 @@ namespace Overlay.Framework
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
+			// a key the focused element handles is no dialog key: it goes on to the element's OnKeyDown
 			if (_focusedElement != null && _focusedElement.OnProcessKey(keyData))
 			{
-				return true;
+				return false;
 			}
 			if (_handleElementFocus && (keyData & ~Keys.Shift) == Keys.Tab)
 			{
