@@ -24,8 +24,6 @@ namespace Overlay.Framework
 
 		#region Constructor
 
-		private RowCollection _cells;
-
 		public LayoutGrid(BoxStyle style, int rows, int columns)
 		{
 			this.SetStyle(style);
@@ -39,7 +37,7 @@ namespace Overlay.Framework
 			{
 				this.columns.AddNewColumn();
 			}
-			_cells = this.rows;
+			elementList = this.rows;
 		}
 		public LayoutGrid(BoxStyle style) : this(style, 0, 0)
 		{
@@ -283,7 +281,7 @@ namespace Overlay.Framework
 			clone.Parent = null;
 			
 			clone.rows = new RowCollection(clone);
-			clone._cells = clone.rows;
+			clone.elementList = clone.rows;
 			foreach (Row2 row in this.Rows)
 				clone.rows.Add(row.Clone());
 

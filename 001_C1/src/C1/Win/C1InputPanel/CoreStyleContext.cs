@@ -141,9 +141,13 @@ namespace C1.Win.C1InputPanel
 				if (name.EndsWith("Element") || name.StartsWith("TextArea") || name == "Pane")
 				{
 					style.Border = CreateBorder(_borderColor, true, true, true, true);
-					// the look of the box while it is hot or being edited: the hot border
-					style.LeftBox = new BoxStyle();
-					style.LeftBox.Border = TextHotBorder();
+					// the look of the box while it is hot or being edited: the hot border (not of a
+					// drop-down's pane, which is hot while the mouse is over any of its items)
+					if (name != "Pane")
+					{
+						style.LeftBox = new BoxStyle();
+						style.LeftBox.Border = TextHotBorder();
+					}
 				}
 				if (name.Contains("Button") || name.Contains("Thumb"))
 				{
@@ -220,6 +224,12 @@ namespace C1.Win.C1InputPanel
 					if (style.TopBox == null) style.TopBox = new BoxStyle();
 					if (style.RightBox == null) style.RightBox = new BoxStyle();
 					if (style.BottomBox == null) style.BottomBox = new BoxStyle();
+				}
+				// list options, menu items and calendar days are hot on the hot button face
+				if (name == "OptionElement" || name == "ItemInner" || name.StartsWith("DayCell"))
+				{
+					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
+					style.LeftBox.FillColor = _buttonHotColor;
 				}
 				// the plain boxes of the style: text boxes on the window color, buttons on the
 				// button face (the style's image strips are not drawn from)
