@@ -65,7 +65,9 @@ namespace Tests.InputPanel
                 Rectangle box = panel.RectangleToScreen(panel.GetElementBounds(element.Element));
                 RealClick(Center(box));
                 Assert.True(combo.DroppedDown);
-                Assert.Equal(new Point(box.Left, box.Bottom), element.DropDown.Location);
+                // the list drops from the combo's drop-down part (inside the box's border)
+                Rectangle part = panel.RectangleToScreen(panel.GetElementBounds(element.GetElement()));
+                Assert.Equal(new Point(part.Left, part.Bottom), element.DropDown.Location);
                 var view = element.DropDown.GetContentView();
                 RealClick(view.PointToScreen(Center(view.GetElementBounds(blue.XInputElement))));
                 Assert.False(combo.DroppedDown);
