@@ -20,7 +20,7 @@ namespace Tests.InputPanel
             {
                 send.Focus();
                 Application.DoEvents();
-                PopupWindowTests.Key(Keys.Return);
+                Key(Keys.Return);
                 Assert.Equal(1, clicks);
             }
         }

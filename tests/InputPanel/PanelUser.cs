@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 
@@ -53,6 +56,47 @@ namespace Tests.InputPanel
                 if (!e.Handled && !char.IsControl(c))
                     ((TextBoxBase)editor).SelectedText = c.ToString();
             }
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")]
+        static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+        [DllImport("libXtst.so.6")]
+        static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
+
+        // the X server's own pointer moved to a screen point (and clicked there), so it lands only
+        // on a window that is shown there; then the time for the window system to deliver it and
+        // the windows to repaint (past the double-click time, so two clicks stay two clicks)
+        internal static void RealPointer(Point p, bool click)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
+            if (click)
+            {
+                XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
+                XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+            }
+            XCloseDisplay(display);
+            DateTime until = DateTime.Now.AddMilliseconds(700);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // a key as the application's message loop hands it to the focused control: the dialog-key
+        // processing first (PreProcessMessage), then WM_KEYDOWN
+        internal static void Key(Keys key)
+        {
+            Control focused = Control.FromHandle(NativeMethods.GetFocus());
+            Message m = Message.Create(focused.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            if (!focused.PreProcessMessage(ref m))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { m });
+            Application.DoEvents();
         }
 
         internal static Point Center(Rectangle r)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Xunit;
@@ -14,35 +12,6 @@ namespace Tests.InputPanel
     [Collection("Licensing")]
     public class PopupPaintTests
     {
-        [DllImport("libX11.so.6")]
-        static extern IntPtr XOpenDisplay(IntPtr name);
-        [DllImport("libX11.so.6")]
-        static extern int XCloseDisplay(IntPtr display);
-        [DllImport("libXtst.so.6")]
-        static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
-        [DllImport("libXtst.so.6")]
-        static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
-
-        // the X server's own pointer moved to a screen point (and clicked there), then the time
-        // for the window system to deliver it and the windows to repaint
-        static void RealPointer(Point p, bool click)
-        {
-            IntPtr display = XOpenDisplay(IntPtr.Zero);
-            XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
-            if (click)
-            {
-                XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
-                XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
-            }
-            XCloseDisplay(display);
-            DateTime until = DateTime.Now.AddMilliseconds(700);
-            while (DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         // the colours the screen shows inside a popup's view (its frame left out)
         static int ScreenColours(Control view)
         {
