@@ -373,7 +373,8 @@ namespace Overlay.Framework
 						{
 							if (cell.IsWidthFixed())
 								cell.OnPaint(g);
-							width = Math.Max(width, cell.GetWidth() / cr.GetHeight());
+							// a cell spanning columns gets its width's share rounded up, so the columns together hold it
+							width = Math.Max(width, (cell.GetWidth() + cr.GetHeight() - 1) / cr.GetHeight());
 						}
 					}
 					col.TrySetWidth(width);

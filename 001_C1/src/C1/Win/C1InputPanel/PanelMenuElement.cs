@@ -881,6 +881,29 @@ namespace C1.Win.C1InputPanel
 				// picker's format info.
 				this.SetText(this.owner.GetDisplayDate().ToString("Y", this.owner.GetPicker().GetDateFormatInfo()));
 			}
+
+			/// <summary>
+			/// Takes the width of the year's longest month text, not only of the shown one: the open
+			/// drop-down keeps the width it opened with while the months are stepped, so each month's
+			/// text fits it.
+			/// </summary>
+			public override void OnPaint(Graphics graphics)
+			{
+				if (this.IsDirty() && this.HasSizeFlags())
+				{
+					BoxStyle style = this.GetEffectiveStyle();
+					Rectangle bounds = this.GetClientBounds();
+					bounds.Size = Size.Empty;
+					for (int month = 1; month <= 12; month++)
+					{
+						Size size = style.MeasureContent(this, graphics, new DateTime(this.owner.GetDisplayDate().Year, month, 1).ToString("Y", this.owner.GetPicker().GetDateFormatInfo()));
+						bounds.Width = Math.Max(bounds.Width, size.Width);
+						bounds.Height = Math.Max(bounds.Height, size.Height);
+					}
+					this.TrySetSize(style.ApplyInsets(bounds).Size);
+				}
+				this.SetDirty(false);
+			}
 		}
 
 		/// <summary>
