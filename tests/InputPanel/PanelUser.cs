@@ -88,6 +88,18 @@ namespace Tests.InputPanel
             }
         }
 
+        // the X server's pointer pressed at one screen point, moved to another and released there
+        internal static void RealDrag(Point from, Point to)
+        {
+            RealPointer(from, false);
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, to.X, to.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+            XCloseDisplay(display);
+            RealPointer(to, false);
+        }
+
         // a key as the application's message loop hands it to the focused control: the dialog-key
         // processing first (PreProcessMessage), then WM_KEYDOWN
         internal static void Key(Keys key)

@@ -191,17 +191,43 @@ namespace C1.Win.C1InputPanel
 					// spans the element's width (group header backgrounds, separator lines)
 					style.HorizontalAlign = ItemKind.Item5;
 				}
-				// the parts of a track bar are sized by their images
+				// the parts of a track bar are sized by their images, plain ones about the Custom
+				// style's sizes (the strips' slices are blank): a 9 x 9 sign on the buttons, an 11 x 17
+				// thumb (19 is cut by the bar's padding), a one-pixel line along the track; as in the
+				// Custom style the bar's content spans its width (sized to its content, the bar was
+				// the two buttons only)
 				if (part is TrackBarStyles)
 				{
 					switch ((TrackBarStyles)part)
 					{
-						case TrackBarStyles.MinusButton: style.BackImage = _images.GetSliderButtonImage(SliderButtonState.PrevNormal); break;
-						case TrackBarStyles.PlusButton: style.BackImage = _images.GetSliderButtonImage(SliderButtonState.NextNormal); break;
-						case TrackBarStyles.HorizontalSlider: style.BackImage = _images.GetSliderHTrackImage(); break;
-						case TrackBarStyles.VerticalSlider: style.BackImage = _images.GetSliderVTrackImage(); break;
-						case TrackBarStyles.HorizontalThumb: style.BackImage = _images.GetSliderHThumbImage(SliderThumbState.BothNormal); break;
-						case TrackBarStyles.VerticalThumb: style.BackImage = _images.GetSliderVThumbImage(SliderThumbState.BothNormal); break;
+						case TrackBarStyles.MinusButton: style.BackImage = PlainImage(9, 9, _textColor, new Rectangle(1, 4, 7, 1)); break;
+						case TrackBarStyles.PlusButton: style.BackImage = PlainImage(9, 9, _textColor, new Rectangle(1, 4, 7, 1), new Rectangle(4, 1, 1, 7)); break;
+						case TrackBarStyles.HorizontalBar: style.HorizontalAlign = ItemKind.Item5; style.VerticalAlign = ItemKind.Item4; break;
+						case TrackBarStyles.VerticalBar: style.HorizontalAlign = ItemKind.Item4; style.VerticalAlign = ItemKind.Item5; break;
+						case TrackBarStyles.HorizontalDockPanel: style.VerticalAlign = ItemKind.Item5; break;
+						case TrackBarStyles.VerticalDockPanel: style.HorizontalAlign = ItemKind.Item5; break;
+						case TrackBarStyles.HorizontalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(0, 8, 17, 1)); style.VerticalAlign = ItemKind.Item4; style.HorizontalAlign = ItemKind.Item2; break;
+						case TrackBarStyles.VerticalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(8, 0, 1, 17)); style.VerticalAlign = ItemKind.Item2; style.HorizontalAlign = ItemKind.Item4; break;
+						case TrackBarStyles.HorizontalThumb: style.BackImage = new Bitmap(11, 17); break;
+						case TrackBarStyles.VerticalThumb: style.BackImage = new Bitmap(17, 11); break;
+					}
+					// the line is tiled along the track, the sign sits in the button's middle; buttons
+					// and thumb are bordered faces, the buttons' hot and pressed ones on the hot face
+					style.ImageLayout = name.EndsWith("Slider") ? SlotKind.Slot4 : SlotKind.Slot1;
+					style.ImagePlacement = LevelKind.Level5;
+					if (name.EndsWith("Button") || name.EndsWith("Thumb"))
+					{
+						style.BorderSpacing = new Padding2(1);
+						style.ForeBrush = null;
+						style.Border = TextBorder();
+					}
+					if (name.EndsWith("Button"))
+					{
+						style.LeftBox = style.CloneStyle();
+						style.LeftBox.FillColor = _buttonHotColor;
+						style.TopBox = style.LeftBox;
+						style.RightBox = style.LeftBox;
+						style.BottomBox = style.CloneStyle();
 					}
 				}
 				// the arrows of the calendar header and the today mark are sized by their images
@@ -260,6 +286,21 @@ namespace C1.Win.C1InputPanel
 					box.Border = box == style.LeftBox ? TextHotBorder() : TextBorder();
 				}
 			}
+		}
+
+		// an image of the given size with rectangles filled in one colour
+		private static Image PlainImage(int width, int height, Color color, params Rectangle[] parts)
+		{
+			Bitmap image = new Bitmap(width, height);
+			using (Graphics graphics = Graphics.FromImage(image))
+			using (Brush brush = new SolidBrush(color))
+			{
+				foreach (Rectangle rect in parts)
+				{
+					graphics.FillRectangle(brush, rect);
+				}
+			}
+			return image;
 		}
 
 		private BorderPainter CreateBorder(Color color, bool left, bool top, bool right, bool bottom)
