@@ -62,6 +62,8 @@ namespace Tests.InputPanel
         static extern IntPtr XOpenDisplay(IntPtr name);
         [DllImport("libX11.so.6")]
         static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")]
+        static extern int XFlush(IntPtr display);
         [DllImport("libXtst.so.6")]
         static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
         [DllImport("libXtst.so.6")]
@@ -80,12 +82,46 @@ namespace Tests.InputPanel
                 XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
             }
             XCloseDisplay(display);
+            Wait();
+        }
+
+        static void Wait()
+        {
             DateTime until = DateTime.Now.AddMilliseconds(700);
             while (DateTime.Now < until)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        // the X server's wheel turned once over a screen point: button 4 (up) or 5 (down) pressed
+        // and released, as a mouse wheel reports itself to X
+        internal static void Wheel(Point p, bool up)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, up ? 4u : 5u, true, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, up ? 4u : 5u, false, UIntPtr.Zero);
+            XCloseDisplay(display);
+            Wait();
+        }
+
+        // the X server's pointer pressed at one screen point, moved to another and released there,
+        // each step delivered before the next (the window system reads where the pointer is now)
+        internal static void Drag(Point from, Point to)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, from.X, from.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
+            XFlush(display);
+            Wait();
+            XTestFakeMotionEvent(display, -1, to.X, to.Y, UIntPtr.Zero);
+            XFlush(display);
+            Wait();
+            XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+            XCloseDisplay(display);
+            Wait();
         }
 
         // a key as the application's message loop hands it to the focused control: the dialog-key

@@ -27,6 +27,9 @@ namespace Overlay.Framework {
 					_pos = value;
 					OnScrollChanged(System.EventArgs.Empty);
 					UpdateDirty(true, true);
+					// the moved content is painted anew: the scroll bar that follows the offset has
+					// made the container dirty first, so UpdateDirty alone repaints only the bar
+					Invalidate();
 				}
 			} 
 		} // ScrollPanel.Offset
@@ -979,6 +982,15 @@ namespace Overlay.Framework {
 				} // if
 				base.OnMouseClick(e);
 			} // ScrollThumb.OnMouseClick
+
+			// while it is held, the thumb (and the content) follows the pointer
+			public override void OnMouseMove(System.EventArgs e) {
+				base.OnMouseMove(e);
+				if (IsAutoSized()) {
+					ScrollBar cnt = GetParent() as ScrollBar;
+					cnt.DragTo();
+				} // if
+			} // ScrollThumb.OnMouseMove
 
 			public override void Paint(System.Drawing.Graphics dc, System.Drawing.Rectangle clientRect) {
 				if (GetStyle() != null) {

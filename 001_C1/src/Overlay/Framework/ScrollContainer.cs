@@ -181,6 +181,12 @@ namespace Overlay.Framework
             }
         }
 
+        // the wheel over the container's own area (beside the content, its scroll bars) scrolls the content
+        public override bool OnMouseWheel(MouseEventArgs e)
+        {
+            return Viewport().OnMouseWheel(e);
+        }
+
         public override Element2 Clone()
         {
             ScrollContainer result = (ScrollContainer)base.Clone();

@@ -218,7 +218,7 @@ namespace C1.Win.C1InputPanel
 				}
 				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
 				// pressed, BottomBox disabled), empty until an element fills them
-				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element") || name == "UpDownTextBox")
+				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element") || name == "UpDownTextBox" || part is ScrollBarStyles && name.Contains("Thumb"))
 				{
 					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
 					if (style.TopBox == null) style.TopBox = new BoxStyle();
@@ -237,9 +237,14 @@ namespace C1.Win.C1InputPanel
 				{
 					Box(style, _backColor);
 				}
-				if (name == "ButtonInner" || name == "DropDownElement" || name == "SplitButton" || name == "SplitDropDown" || name == "DropDownEditable" || name == "DropDownDateElement" || part is NavigatorStyles && name.StartsWith("Button"))
+				if (name == "ButtonInner" || name == "DropDownElement" || name == "SplitButton" || name == "SplitDropDown" || name == "DropDownEditable" || name == "DropDownDateElement" || part is NavigatorStyles && name.StartsWith("Button") || part is ScrollBarStyles && (name.Contains("Button") || name.Contains("Thumb")))
 				{
 					Box(style, _buttonColor);
+				}
+				// the track of scroll bars, on which their buttons and thumb show
+				if (part is ScrollBarStyles && name.Contains("Page"))
+				{
+					style.FillColor = _backColor;
 				}
 				_styles.Add(part, style);
 			}
