@@ -27,7 +27,7 @@ namespace Tests.InputPanel
                     Rectangle thumb = panel.RectangleToScreen(panel.GetElementBounds(track.XInputTrackBar.GetThumbHandler()));
                     int before = track.Value;
                     if (x < thumb.X)
-                        RealDrag(Center(thumb), new Point(x, y));
+                        Drag(Center(thumb), new Point(x, y));
                     else
                         RealPointer(new Point(x, y), true);
                     thumb = panel.RectangleToScreen(panel.GetElementBounds(track.XInputTrackBar.GetThumbHandler()));
