@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1InputPanel;
 using Overlay.Framework;
@@ -62,6 +63,25 @@ namespace Tests.InputPanel
                 Point thumb = Center(panel.RectangleToScreen(panel.GetElementBounds(bar.Thumb)));
                 Drag(thumb, new Point(thumb.X, thumb.Y + bar.Thumb.GetHeight() + 10));
                 Assert.True(panel.GetItemBounds(labels[39]).Y < top, "the drag of the thumb did not scroll the panel");
+            }
+        }
+
+        [Fact]
+        public void FocusedTextBoxScrolledOutOfView_LeavesTheViewWithItsItem()
+        {
+            var panel = new C1InputPanel();
+            var items = new InputComponent[30];
+            items[0] = new InputTextBox { Break = BreakType.Row };
+            for (int i = 1; i < items.Length; i++)
+                items[i] = new InputLabel { Text = "Label " + i, Break = BreakType.Row };
+            using (Show(panel, items))
+            {
+                RealPointer(Center(panel.RectangleToScreen(panel.GetItemBounds(items[0]))), true);
+                TextBox box = Assert.Single(panel.Controls.OfType<TextBox>(), c => c.Focused);
+                var bar = ((ScrollContainer)panel.Element).VerticalScrollBar();
+                while (panel.GetItemBounds(items[0]).Bottom > 0)
+                    RealPointer(Center(panel.RectangleToScreen(panel.GetElementBounds(bar.EndArrow))), true);
+                Assert.False(box.Parent == panel && box.Visible && panel.ClientRectangle.IntersectsWith(box.Bounds), "the text box stays in view at " + box.Bounds);
             }
         }
     }

@@ -514,11 +514,33 @@ namespace Overlay.Framework
 				Graphics g = e.Graphics;
 				g.TextRenderingHint = _textRenderingHint;
 				PerformElementLayout(g);
+				ResetHostedControls(_element);
 				Rectangle rc = _element.GetBounds();
 				rc.Offset(-_scrollPosition.X, -_scrollPosition.Y);
 				_element.Paint(g, rc);
 			}
 			base.OnPaint(e);
+		}
+
+		// the hosted controls follow their elements, also those not painted (scrolled out of
+		// view, they leave the view)
+		private static void ResetHostedControls(Element2 element)
+		{
+			IHostControl host = element as IHostControl;
+			if (host != null)
+			{
+				host.Reset();
+			}
+			if (element.GetChildren() != null)
+			{
+				foreach (Element2 child in element.GetChildren())
+				{
+					if (child != null)
+					{
+						ResetHostedControls(child);
+					}
+				}
+			}
 		}
 
 		protected override void OnLayout(LayoutEventArgs levent)
