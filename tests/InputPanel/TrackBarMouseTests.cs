@@ -36,5 +36,21 @@ namespace Tests.InputPanel
                 }
             }
         }
+
+        [Fact]
+        public void Vertical_PlusAtTheTopAndMinusAtTheBottomStepTheValue()
+        {
+            var panel = new C1InputPanel { VisualStyle = VisualStyle.System };
+            var track = new InputTrackBar { Minimum = 0, Maximum = 10, Value = 3, Orientation = System.Windows.Forms.Orientation.Vertical, Height = 150 };
+            using (Show(panel, track))
+            {
+                Rectangle bar = panel.RectangleToScreen(panel.GetItemBounds(track));
+                RealPointer(new Point(bar.X + bar.Width / 2, bar.Top + 8), true);
+                Assert.Equal(4, track.Value);
+                RealPointer(new Point(bar.X + bar.Width / 2, bar.Bottom - 8), true);
+                RealPointer(new Point(bar.X + bar.Width / 2, bar.Bottom - 8), true);
+                Assert.Equal(2, track.Value);
+            }
+        }
     }
 }

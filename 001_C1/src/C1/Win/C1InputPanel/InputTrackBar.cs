@@ -259,7 +259,7 @@ namespace C1.Win.C1InputPanel
 		public Orientation Orientation
 		{
 			get { return XInputTrackBar.GetOrientation(); }
-			set { XInputTrackBar.SetOrientation(value); }
+			set { XInputTrackBar.LayoutOrientation = value; }
 		}
 
 		/// <summary>
