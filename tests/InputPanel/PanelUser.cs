@@ -74,12 +74,18 @@ namespace Tests.InputPanel
         // the windows to repaint (past the double-click time, so two clicks stay two clicks)
         internal static void RealPointer(Point p, bool click)
         {
+            RealButton(p, click ? 1u : 0u);
+        }
+
+        // the pointer moved to a screen point and an X button (0: none) pressed and released there
+        static void RealButton(Point p, uint button)
+        {
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
-            if (click)
+            if (button != 0)
             {
-                XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
-                XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+                XTestFakeButtonEvent(display, button, true, UIntPtr.Zero);
+                XTestFakeButtonEvent(display, button, false, UIntPtr.Zero);
             }
             XCloseDisplay(display);
             Wait();
@@ -99,12 +105,7 @@ namespace Tests.InputPanel
         // and released, as a mouse wheel reports itself to X
         internal static void Wheel(Point p, bool up)
         {
-            IntPtr display = XOpenDisplay(IntPtr.Zero);
-            XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
-            XTestFakeButtonEvent(display, up ? 4u : 5u, true, UIntPtr.Zero);
-            XTestFakeButtonEvent(display, up ? 4u : 5u, false, UIntPtr.Zero);
-            XCloseDisplay(display);
-            Wait();
+            RealButton(p, up ? 4u : 5u);
         }
 
         // the X server's pointer pressed at one screen point, moved to another and released there,
