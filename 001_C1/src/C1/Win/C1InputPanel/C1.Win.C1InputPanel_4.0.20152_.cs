@@ -144,6 +144,7 @@ namespace C1.Win.C1InputPanel {
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 _flags |= FLAG_DISPOSE_METHOD_CALLED;
+                OnImageListDisposed(this, EventArgs.Empty);
                 _components.Clear(true);
             }
             base.Dispose(disposing);
@@ -188,6 +189,7 @@ namespace C1.Win.C1InputPanel {
         NewItemType[] IInputComponent.GetEditorNewItemTypes() {
             NewItemType[] types = new NewItemType[20];
             types[0] = NewItemType.InputGroupHeader;
+            types[1] = NewItemType.InputButton;
             types[2] = NewItemType.InputCheckBox;
             types[3] = NewItemType.InputComboBox;
             types[4] = NewItemType.InputDataNavigator;
