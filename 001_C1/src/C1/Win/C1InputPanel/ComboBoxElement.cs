@@ -1216,7 +1216,10 @@ namespace C1.Win.C1InputPanel
                     inputPanel.Invalidate();
                 }
                 this.SetRefreshing(false);
-                this.ResetTypedPrefix();
+                if (!this.IsAutoCompleting())
+                {
+                    this.ResetTypedPrefix();
+                }
             }
         }
 
@@ -1490,7 +1493,7 @@ namespace C1.Win.C1InputPanel
                 int start = 0;
                 if (fromSelected && this.selectedItem != null)
                 {
-                    start = this.items.IndexOf(this.selectedItem);
+                    start = Math.Max(0, this.items.IndexOf(this.selectedItem));
                 }
                 for (int i = start; i < this.items.Count; i++)
                 {
