@@ -537,7 +537,7 @@ namespace C1.Win.C1InputPanel
 			  else
 			  {
 				object value = array.GetValue(0);
-				if ((value is string) || value.GetType().IsValueType)
+				if ((value == null) || (value is string) || value.GetType().IsValueType)
 				{
 				  isComplexSource = false;
 				}
@@ -784,7 +784,7 @@ namespace C1.Win.C1InputPanel
 			this.XInputComboBox.RebuildItems();
    		    if( this.valueProperty != null )
    		    {
-   		    	if( lastSelectedValue is System.DBNull )
+   		    	if( lastSelectedValue == null || lastSelectedValue is System.DBNull )
    		    	{
 			        this.SelectedIndex = -1;
         			return;
