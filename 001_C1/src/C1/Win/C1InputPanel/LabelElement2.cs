@@ -198,7 +198,7 @@ namespace C1.Win.C1InputPanel
 			ItemList lst = GetParent().GetChildren();
 			int n = lst.IndexOf(this);
 			// Focus goes to the next sibling first. Failing that it goes to the previous one,
-			// which is tried only when this label's index is above 1.
+			// which is tried only when this label's index is above 0.
 			if (n > -1)
 			{ // Try Down
 				if (n < lst.Count - 1)
@@ -209,7 +209,7 @@ namespace C1.Win.C1InputPanel
 						return true;
 					}
 				}
-				if (n > 1)
+				if (n > 0)
 				{ // Try Up
 					InputElement cell = lst.GetItem(n - 1) as InputElement;
 					if (cell != null && cell.TryEnsureFocus(false))
