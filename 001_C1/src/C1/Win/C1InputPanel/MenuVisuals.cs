@@ -21,6 +21,7 @@ namespace C1.Win.C1InputPanel
         private IImageElement headerText;
 
         private Brush brush;
+        private Font boldFont;
         private Point mouseDownLocation;
         private HorizontalAlignment headerAlignment;
         private Image headerImage;
@@ -547,6 +548,11 @@ namespace C1.Win.C1InputPanel
             {
                 Font font = BoxStyle.ResolveFont(this);
                 font = new Font(font, font.Style | FontStyle.Bold);
+                if (boldFont != null)
+                {
+                    boldFont.Dispose();
+                }
+                boldFont = font;
                 node.Font = font;
 
                 if (node.BottomBox != null)
@@ -602,10 +608,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnLeave(EventArgs e)
         {
-            if (this.IsCollapsible)
-            {
-                this.SetIsCollapsed(!this.IsCollapsed);
-            }
+            base.OnLeave(e);
         }
 
         internal override bool HandleKeyPress(char charCode)
