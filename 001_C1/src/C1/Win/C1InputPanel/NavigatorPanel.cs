@@ -1024,6 +1024,10 @@ namespace C1.Win.C1InputPanel
 					return _applyButton.IsLocked();
 				case InputNavigatorButton.Cancel:
 					return _cancelButton.IsLocked();
+				case InputNavigatorButton.Save:
+					return _saveButton.IsLocked();
+				case InputNavigatorButton.Reload:
+					return _reloadButton.IsLocked();
 				default:
 					return true;
 			}
