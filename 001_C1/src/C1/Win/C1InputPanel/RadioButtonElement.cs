@@ -371,7 +371,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!this.IsCustomStyled())
 			{
-				radioImage = new Overlay.Framework.Element2();
+				radioImage = radioMark.GetParent();
 				imageCell.GetChildren().Clear();
 				imageCell.GetChildren().Add(radioImage);
 
