@@ -509,7 +509,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		public override void Paint(Graphics graphics, Rectangle clip)
 		{
-			double range = this.maximum - this.minimum;
+			double range = Math.Max(this.maximum - this.minimum, 1);
 			double space;
 			int length;
 			Padding2 paddings;
