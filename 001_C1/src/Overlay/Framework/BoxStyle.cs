@@ -143,7 +143,7 @@ namespace Overlay.Framework
 
 		private StyleState EnsureState()
 		{
-			if (this.state == null && this.content == null)
+			if (this.state == null)
 			{
 				this.state = new StyleState(this);
 			}
@@ -2138,7 +2138,7 @@ namespace Overlay.Framework
 		private static Image LoadImageFromBytes(byte[] data)
 		{
 			int offset = 0;
-			if (data[0] == 21 && data[1] == 28 && data.Length >= 80)
+			if (data.Length >= 80 && data[0] == 21 && data[1] == 28)
 			{
 				offset = 78;
 				if (data[offset] != 66 || data[offset + 1] != 77)
@@ -2153,7 +2153,7 @@ namespace Overlay.Framework
 						offset++;
 					}
 				}
-				if (data[offset] != 66 || data[offset + 1] != 77)
+				if (offset >= data.Length - 1 || data[offset] != 66 || data[offset + 1] != 77)
 				{
 					return null;
 				}
@@ -2162,7 +2162,10 @@ namespace Overlay.Framework
 			try
 			{
 				MemoryStream stream = new MemoryStream(data, offset, data.Length - offset);
-				image = Image.FromStream(stream);
+				using (Image decoded = Image.FromStream(stream))
+				{
+					image = new Bitmap(decoded);
+				}
 				stream.Dispose();
 			}
 			catch
