@@ -122,7 +122,10 @@ namespace Overlay.Framework
 
         public override void RemoveAt(int index)
         {
-            this.GetItem(index).SetParent(null);
+            if (this.GetItem(index) != null)
+            {
+                this.GetItem(index).SetParent(null);
+            }
             base.RemoveAt(index);
             this.NotifyOwner();
         }
@@ -151,7 +154,10 @@ namespace Overlay.Framework
         {
             foreach (Element2 element in this)
             {
-                element.SetParent(null);
+                if (element != null)
+                {
+                    element.SetParent(null);
+                }
             }
             base.Clear();
             this.NotifyOwner();
@@ -692,7 +698,7 @@ namespace Overlay.Framework
 		#region Data
 
 		private int index;
-		private int heightOverride;
+		private int heightOverride = -1;
 		private System.Collections.ArrayList cellSizes;
 
 		#endregion
