@@ -587,6 +587,7 @@ namespace Overlay.Framework
 					}
 				}
 				g.Clip = rgOld;
+				rgOld.Dispose();
 			}
 		}
 
