@@ -129,7 +129,7 @@ namespace Overlay.Framework {
 				return;
 			}
 			RenderChildren(dc);
-			if (HasSizeFlags()) {
+			if (HasSizeFlags() && (Content != null)) {
 				SetSize2(Content.GetSize());
 			}
 			System.Drawing.Point maxPos = System.Drawing.Point.Empty;
@@ -229,7 +229,7 @@ namespace Overlay.Framework {
 						base.OnPaint(dc);
 					} // if
 				} // if
-				if (pos.Y > (pnlContent.GetHeight() - ContentElement.GetHeight())) {
+				if ((ContentElement != null) && (pos.Y > (pnlContent.GetHeight() - ContentElement.GetHeight()))) {
 					buttonLast.SetVisible(true);
 					buttonLast.SetLocked(true);
 					if (ScrollingEnabled == false) {
@@ -248,7 +248,7 @@ namespace Overlay.Framework {
 						base.OnPaint(dc);
 					} // if
 				} // if
-				if (pos.X > (pnlContent.GetWidth() - ContentElement.GetWidth())) {
+				if ((ContentElement != null) && (pos.X > (pnlContent.GetWidth() - ContentElement.GetWidth()))) {
 					buttonLast.SetVisible(true);
 					buttonLast.SetLocked(true);
 					if (ScrollingEnabled == false) {
@@ -1076,7 +1076,7 @@ namespace Overlay.Framework {
 
 		public void ClearTabs() {
 			TabHeader.GetChildren().Clear();
-			TabItems.Clear();
+			TabBody.GetChildren().Clear();
 		} // TabStrip.ClearTabs
 
 		public TabItem FindTab(Element2 elem) {
@@ -1094,7 +1094,7 @@ namespace Overlay.Framework {
 			foreach (Element2 elem in TabHeader.GetChildren()) {
 				TabItem tab = elem as TabItem;
 				if (tab != null) {
-					if (bodies.Contains(tab.Content) == false) {
+					if ((tab.Content != null) && (bodies.Contains(tab.Content) == false)) {
 						bodies.Add(tab.Content);
 					} // if
 				} // if
