@@ -384,6 +384,11 @@ namespace Overlay.Framework {
 		#region Special Initialize
 
 		private void _initialize() {
+			if (_html != null && _html.GetStyle() != null) {
+				BoxStyle oldStyle = _html.GetStyle();
+				if (oldStyle.FillBrush != null) oldStyle.FillBrush.Dispose();
+				if (oldStyle.BackBrush != null) oldStyle.BackBrush.Dispose();
+			}
 			BoxStyle style = new BoxStyle();
 			style.FillBrush = new SolidBrush(BackColor);
 			style.BackBrush = new SolidBrush(ForeColor);
