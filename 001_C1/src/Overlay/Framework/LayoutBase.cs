@@ -208,12 +208,13 @@ namespace Overlay.Framework
 								GetChildren().ApplyToRange(extraWidth / 2, 0, start, count);
 								break;
 							case ItemKind.Item5:
+								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
 									Element2 item = GetChildren().GetItem(start + n1);
 									if (item.IsVisible())
 									{
-										item.Offset(extraWidth * n1 / (n - 1), 0);
+										item.Offset(extraWidth * ++v / (n - 1), 0);
 									}
 								}
 								break;
@@ -232,12 +233,13 @@ namespace Overlay.Framework
 								GetChildren().ApplyToRange(-(extraWidth / 2), 0, start, count);
 								break;
 							case ItemKind.Item5:
+								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
 									Element2 item = GetChildren().GetItem(start + n1);
 									if (item.IsVisible())
 									{
-										item.Offset(-(extraWidth * n1 / (n - 1)), 0);
+										item.Offset(-(extraWidth * ++v / (n - 1)), 0);
 									}
 								}
 								break;
@@ -284,12 +286,13 @@ namespace Overlay.Framework
 							GetChildren().ApplyToRange(0, extraHeight / 2, start, count);
 							break;
 						case ItemKind.Item5:
+							int v = 0;
 							for (int n1 = 1; n1 < count; n1++)
 							{
 								Element2 item = GetChildren().GetItem(start + n1);
 								if (item.IsVisible())
 								{
-									item.Offset(0, extraHeight * n1 / (n - 1));
+									item.Offset(0, extraHeight * ++v / (n - 1));
 								}
 							}
 							break;
