@@ -42,7 +42,7 @@ namespace Overlay.Framework
 			set
 			{
 				// minimum
-				_repeatDelay = Math.Max(0, value);
+				_repeatDelay = Math.Max(1, value);
 				if (_timer != null)
 				{
 					_timer.Interval = _repeatDelay;
