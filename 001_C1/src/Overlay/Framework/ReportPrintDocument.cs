@@ -129,6 +129,16 @@ namespace Overlay.Framework
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.bmp != null)
+            {
+                this.bmp.Dispose();
+                this.bmp = null;
+            }
+            base.Dispose(disposing);
+        }
+
         #endregion
 
         #region ** privata
@@ -322,6 +332,8 @@ namespace Overlay.Framework
             {
                 // get body "rout"
                 int bodySliceHeight = this.GetPartitionHeight(bodyPrintingItem, lineIDx, bodyMarginBoungs.Height);
+                if (bodySliceHeight <= 0)
+                    break;
 
                 // relocate for next row
                 lineIDx += bodySliceHeight;
