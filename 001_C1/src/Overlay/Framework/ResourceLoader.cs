@@ -48,7 +48,7 @@ namespace Overlay.Framework
 					{
 						try
 						{
-							ResourceReader reader = new ResourceReader(a.GetManifestResourceStream(rn));
+							using (ResourceReader reader = new ResourceReader(a.GetManifestResourceStream(rn)))
 							foreach (DictionaryEntry d in reader)
 							{
 								if (d.Value is Image) images[d.Key] = d.Value;
@@ -108,7 +108,8 @@ namespace Overlay.Framework
 				name = name.ToLower();
 				foreach (string key in images.Keys)
 				{
-					if (key.ToLower().EndsWith(name))
+					if (key.ToLower().EndsWith(name) ||
+						(key.LastIndexOf('.') > 0 && key.Substring(0, key.LastIndexOf('.')).ToLower().EndsWith(name)))
 					{
 						img = images[key] as Image;
 						break;
@@ -163,10 +164,9 @@ namespace Overlay.Framework
 		public static Image DecodeImage(string data)
 		{
 			byte[] bytes = Convert.FromBase64String(data);
-			using (MemoryStream ms = new MemoryStream(bytes))
-			{
-				return Image.FromStream(ms);
-			}
+			// the stream must stay open for the lifetime of the image
+			MemoryStream ms = new MemoryStream(bytes);
+			return Image.FromStream(ms);
 		}
 
 		//--------------------------------------------------------------------
