@@ -1403,7 +1403,7 @@ namespace C1.Win.C1SplitContainer
                             nextPanel.SizeRatio = value;
                         }
                     }
-                    else
+                    else if (!nextPanel.KeepRelativeSize)
                     {
                         if (sizeDesc != null)
                         {
