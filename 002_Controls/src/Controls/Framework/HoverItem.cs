@@ -55,9 +55,9 @@ namespace Controls.Framework
 			}
 			set
 			{
-				// Negative values become zero, and the change takes effect on a running timer at
+				// Values below one become one, and the change takes effect on a running timer at
 				// once.
-				timerInterval = Math.Max(0, value);
+				timerInterval = Math.Max(1, value);
 				if (timer != null)
 				{
 					timer.Interval = timerInterval;
