@@ -137,6 +137,14 @@ namespace C1.Win.C1FlexGrid
             Invalidate();
         }
 
+        /// <summary>AggregateEnum.Clear removes the node rows (subtotals).</summary>
+        public void Subtotal(AggregateEnum function)
+        {
+            if (function == AggregateEnum.Clear)
+                _rows.List.RemoveAll(row => row.IsNode);
+            UpdateScrollSize();
+        }
+
         /// <summary>
         /// Adds a node row of the given level above each group of data rows whose values in the columns
         /// groupFrom..groupTo are equal, holding the caption and the aggregate of column totalOn over the group.

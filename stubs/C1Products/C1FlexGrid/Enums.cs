@@ -11,6 +11,7 @@ namespace C1.Win.C1FlexGrid
 
     public enum AggregateEnum
     {
+        Clear,
         Sum
     }
 

@@ -112,14 +112,14 @@ namespace GardeRel.Controls.PreviewPrimitives
 					lastCountry = country;
 					lastCity = "";
 					var row = c1FlexGrid.Rows.InsertNode(r++, 0).Row; // insert a node row and place it at level 0 in the tree (root level)
-					row[2] = string.Format("Country: {0}", country); // assign the text information for this node row
+					row[1] = string.Format("Country: {0}", country); // assign the text information for this node row
 				}
 				var city = c1FlexGrid.GetData(r, "City") as string;
 				if (city != lastCity)
 				{
 					lastCity = city;
 					var row = c1FlexGrid.Rows.InsertNode(r++, 1).Row; // insert a node row and place it at level 1 in the tree (first level - childs of country rows)
-					row[2] = string.Format("Country: {0}, city: {1}", country, city); // assign the text information for this node row
+					row[1] = string.Format("Country: {0}, city: {1}", country, city); // assign the text information for this node row
 				}
 			}
 			// show the tree in column 1 (which now has the text data as assigned above)
@@ -134,6 +134,8 @@ namespace GardeRel.Controls.PreviewPrimitives
 			}
 			// show the tree in column 1
 			c1FlexGrid.Tree.Column = 1;
+			// remove any existing subtotal lines
+			c1FlexGrid.Subtotal(AggregateEnum.Clear);
 			// create 8 subtotal lines (0-6 + grand total)
 			c1FlexGrid.Subtotal(AggregateEnum.Sum, 0, 1, 1, 8, "Subtotal0");
 			c1FlexGrid.Subtotal(AggregateEnum.Sum, 1, 1, 2, 8, "Subtotal1");
