@@ -587,6 +587,7 @@ namespace GardeRel.Controls.PreviewPrimitives
 			ccbCHHeaderVisible2D.Enabled = _c1Chart != null;
 			ccbCHFooterVisible2D.Enabled = _c1Chart != null;
 			ccbCHLegendVisible2D.Enabled = _c1Chart != null;
+			ccbCHGridMinorVisible2D.Enabled = _c1Chart != null;
 			lblCHView3D.Enabled = _c1Chart != null;
 			ccbCHView3D.Enabled = _c1Chart != null;
 			ccbCHHeaderVisible3D.Enabled = _c1Chart != null;
@@ -599,6 +600,7 @@ namespace GardeRel.Controls.PreviewPrimitives
 				ccbCHHeaderVisible2D.Checked = _c1Chart.HeaderVisible2D;
 				ccbCHFooterVisible2D.Checked = _c1Chart.FooterVisible2D;
 				ccbCHLegendVisible2D.Checked = _c1Chart.LegendVisible2D;
+				ccbCHGridMinorVisible2D.Checked = _c1Chart.MinorGridVisible2D;
 				ccbCHView3D.SelectedItem = _c1Chart.View3D;
 				ccbCHHeaderVisible3D.Checked = _c1Chart.HeaderVisible3D;
 				ccbCHFooterVisible3D.Checked = _c1Chart.FooterVisible3D;
