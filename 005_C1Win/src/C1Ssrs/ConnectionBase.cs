@@ -58,9 +58,12 @@ namespace C1.Win.C1Ssrs
 		{
 			BasicHttpBinding binding = new BasicHttpBinding();
 
-			// TransportCredentialOnly sends credentials over plain HTTP without message security,
-			// which lets the same binding serve http report server addresses.
-			binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
+			// https report server addresses use Transport security so credentials travel encrypted;
+			// TransportCredentialOnly sends credentials over plain HTTP for http addresses.
+			if (_reportServer != null && _reportServer.StartsWith("https:", StringComparison.OrdinalIgnoreCase))
+				binding.Security.Mode = BasicHttpSecurityMode.Transport;
+			else
+				binding.Security.Mode = BasicHttpSecurityMode.TransportCredentialOnly;
 
 			switch (_connectionOptions.AuthenticationType)
 			{
