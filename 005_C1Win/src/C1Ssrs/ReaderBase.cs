@@ -38,7 +38,7 @@ namespace C1.Win.C1Ssrs
 
 		~ReaderBase()
 		{
-			Dispose();
+			m_Br = null;
 		}
 
 		/// <summary>
