@@ -53,7 +53,7 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             if (pos >= s.Length)
                 return false;
 
-            if (!float.TryParse(s.Substring(0, pos), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value._value))
+            if (!float.TryParse(s.Substring(0, pos).Replace(',', '.'), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value._value))
                 return false;
 
             string typeStr = s.Substring(pos);
