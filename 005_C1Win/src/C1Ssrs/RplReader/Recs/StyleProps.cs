@@ -122,8 +122,8 @@ namespace C1.Win.C1Ssrs.RplReader.Recs
             ChildTable.Add(c_BackgroundRepeat, () => { return new EnumRec<BackgroundRepeatType>(); }, BackgroundRepeatType.Repeat);
             ChildTable.Add(c_NumeralLanguage, () => { return new StringRec(); }, String.Empty);
             ChildTable.Add(c_NumeralVariant, () => { return new EnumRec<NumeralVariantType>(); }, NumeralVariantType.Default);
-            // The default calendar is Julian, not Gregorian.
-            ChildTable.Add(c_Calendar, () => { return new EnumRec<CalendarType>(); }, CalendarType.Julian);
+            // The default calendar is Gregorian.
+            ChildTable.Add(c_Calendar, () => { return new EnumRec<CalendarType>(); }, CalendarType.Gregorian);
             ChildTable.Add(c_ImageDataProperties, () => { return new ImageDataProperties(); }, null);
         }
 
