@@ -243,12 +243,13 @@ namespace ReportDesignerApp.Util
             Dictionary<string, bool> tableMatch = new Dictionary<string, bool>();
 
             Shared.ConnectionInfo ci1 = rpt.Database.Tables[0].LogOnInfo.ConnectionInfo;
+            tableMatch[rpt.Database.Tables[0].Location] = false;
             for (int n = 1; n < rpt.Database.Tables.Count; n++)
             {
                 Engine.Table table = rpt.Database.Tables[n];
                 Shared.ConnectionInfo ci2 = table.LogOnInfo.ConnectionInfo;
 
-                tableMatch.Add(table.Name, false);
+                tableMatch[table.Location] = false;
                 if (IsConnectionsEqual(ci1, ci2) == false)
                 {
                     // When report has multiple tables with different connections, 
@@ -407,6 +408,10 @@ namespace ReportDesignerApp.Util
                     }
 
                     // We've merged matchedDes to matchedSource.
+                    foreach (string mergedLoc in linkGroups[match2].Keys)
+                    {
+                        linkGroups[match1][mergedLoc] = matchedSource;
+                    }
                     linkGroups.RemoveAt(match2);
                 }
                 else
@@ -535,18 +540,20 @@ namespace ReportDesignerApp.Util
             //need generate order by [pubs.dbo.sales].[stor_id] for sql
             string name = sortField.FormulaName.TrimStart(new char[] { '{' }).TrimEnd(new char[] { '}' });
             string[] parts = name.Split('.');
-            if (parts.Length != 2)
+            if (parts.Length < 2)
             {
                 return sortField.Name;
             }
 
-            string tableLocation = parts[0];
-            string fieldName = parts[1];
+            string tableLocation = string.Join(".", parts, 0, parts.Length - 1);
+            string fieldName = parts[parts.Length - 1];
             return string.Format("[{0}].[{1}]", tableLocation, fieldName);
         }
 
         private bool Import(Engine.ReportDocument rpt, C1Report c1r)
         {
+            Dictionary<string, List<Field>> outerPercentOfSumFields = _percentOfSumFields;
+            _percentOfSumFields = new Dictionary<string, List<Field>>();
             c1r.ReportName = _defName;
             if (!rpt.IsSubreport)
             {
@@ -673,8 +680,10 @@ namespace ReportDesignerApp.Util
                             field.Format = "Percent";
                         }
                     }
+                    _percentOfSumFields.Clear();
                 }
             }
+            _percentOfSumFields = outerPercentOfSumFields;
             return true;
         }
 
@@ -1041,7 +1050,7 @@ namespace ReportDesignerApp.Util
 
             // As we select all fields from tables and each one has [tableName_fieldName] alias,
             // here, we must specify alias name to use that.
-            return Regex.Replace(expr, @"\{([^.]+)\.([^\}]+)\}", @"[$1_$2]");
+            return Regex.Replace(expr, @"\{([^\}]+)\.([^.\}]+)\}", @"[$1_$2]");
         }
 
         private static string GetTimeFormatString(Engine.TimeFieldFormat timeFmt)
@@ -1166,7 +1175,10 @@ namespace ReportDesignerApp.Util
                     break;
             }
 
-            dFs += "/";
+            if (dFs.Length > 0 && dateFmt.DayFormat != Shared.DayFormat.NoDay)
+            {
+                dFs += "/";
+            }
 
             switch (dateFmt.DayFormat)
             {
@@ -1180,7 +1192,10 @@ namespace ReportDesignerApp.Util
                     break;
             }
 
-            dFs += "/";
+            if (dFs.Length > 0 && dateFmt.YearFormat != Shared.YearFormat.NoYear)
+            {
+                dFs += "/";
+            }
 
             switch (dateFmt.YearFormat)
             {
@@ -1253,10 +1268,18 @@ namespace ReportDesignerApp.Util
             _defName = Path.GetFileNameWithoutExtension(fileName);
               
             Engine.ReportDocument doc = new Engine.ReportDocument();
-            doc.Load(fileName);
+            try
+            {
+                doc.Load(fileName);
 
-            C1Report c1r = new C1Report();
-            Import(doc, c1r);
+                C1Report c1r = new C1Report();
+                Import(doc, c1r);
+            }
+            finally
+            {
+                doc.Close();
+                doc.Dispose();
+            }
         }
 
         #region Public Properties & Method
@@ -1274,16 +1297,22 @@ namespace ReportDesignerApp.Util
                 CrystalFilter f = new CrystalFilter();
                 f.Import(inputFileName, messages);
                 XmlTextWriter wr = new XmlTextWriter(outputFileName, null);
-                wr.Formatting = Formatting.Indented;
-                wr.Indentation = 2;
-                wr.WriteStartDocument();
-                wr.WriteStartElement("Reports");
-                foreach (C1Report r in f.Reports)
+                try
                 {
-                    r.Save(wr, true, false/*skipSubreports*/);
+                    wr.Formatting = Formatting.Indented;
+                    wr.Indentation = 2;
+                    wr.WriteStartDocument();
+                    wr.WriteStartElement("Reports");
+                    foreach (C1Report r in f.Reports)
+                    {
+                        r.Save(wr, true, false/*skipSubreports*/);
+                    }
+                    wr.WriteEndElement();
                 }
-                wr.WriteEndElement();
-                wr.Close();
+                finally
+                {
+                    wr.Close();
+                }
                 Environment.ExitCode = 0;
             }
             catch (TypeInitializationException)
