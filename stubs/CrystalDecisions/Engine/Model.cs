@@ -10,7 +10,7 @@ using CrystalDecisions.ReportAppServer.ReportDefModel;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : IDisposable
     {
         internal readonly Dictionary<string, ReportDocument> Subreports = new Dictionary<string, ReportDocument>(StringComparer.OrdinalIgnoreCase);
         private CrystalDecisions.ReportAppServer.ClientDoc.ISCDReportClientDocument _clientDocument;
@@ -38,6 +38,18 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Load(string filename)
         {
             ReportLoader.Load(this, filename);
+        }
+
+        // unloads the report: its subreports and the RAS view of it are let go
+        public void Close()
+        {
+            Subreports.Clear();
+            _clientDocument = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
 
         internal ReportDocument OpenSubreport(string subreportName)

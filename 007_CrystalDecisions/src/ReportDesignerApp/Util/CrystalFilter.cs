@@ -129,7 +129,8 @@ namespace ReportDesignerApp.Util
             _cvt.Add(Alignment.LeftAlign, FieldAlignEnum.LeftBottom);
             _cvt.Add(Alignment.RightAlign, FieldAlignEnum.RightBottom);
 
-            _cvt.Add(LineStyle.BlankLine, BorderStyleEnum.Solid);
+            _cvt.Add(LineStyle.SingleLine, BorderStyleEnum.Solid);
+            _cvt.Add(LineStyle.BlankLine, BorderStyleEnum.Transparent);
             _cvt.Add(LineStyle.DashLine, BorderStyleEnum.Dash);
             _cvt.Add(LineStyle.DotLine, BorderStyleEnum.Dot);
             _cvt.Add(LineStyle.NoLine, BorderStyleEnum.Transparent);
@@ -203,7 +204,7 @@ namespace ReportDesignerApp.Util
             }
 
             bool isCorrect = asm1 != null && asm2 != null && asm3 != null && asm4 != null;
-            bool areCompatibleVersions = asm1.GetName().Version >= MinSupportedRASVersion;
+            bool areCompatibleVersions = isCorrect && asm1.GetName().Version >= MinSupportedRASVersion;
 
             _isRASInstalledAndSupported = isCorrect && areCompatibleVersions;
         }
@@ -449,6 +450,10 @@ namespace ReportDesignerApp.Util
                     if (!GenerateLinkTable(srcTable, dstTable, link))
                     {
                         return;
+                    }
+                    foreach (string key in linkedTables[matchDstDictIdx].Keys)
+                    {
+                        linkedTables[matchSrcDictIdx][key] = srcTable;
                     }
                     linkedTables.RemoveAt(matchDstDictIdx);
                 }
@@ -2470,15 +2475,23 @@ namespace ReportDesignerApp.Util
             _messages = messages;
             _defName = Path.GetFileNameWithoutExtension(fileName);
             ReportDocument rpt = new ReportDocument();
-            rpt.Load(fileName);
-            C1Report c1r = new C1Report();
-            if (IsRASInstalledAndSupported)
+            try
             {
-                ImportRAS(rpt.ReportClientDocument, c1r, rpt); 
+                rpt.Load(fileName);
+                C1Report c1r = new C1Report();
+                if (IsRASInstalledAndSupported)
+                {
+                    ImportRAS(rpt.ReportClientDocument, c1r, rpt); 
+                }
+                else
+                {
+                    Import(rpt, c1r);
+                }
             }
-            else
+            finally
             {
-                Import(rpt, c1r);
+                rpt.Close();
+                rpt.Dispose();
             }
         }
 
@@ -2509,16 +2522,22 @@ namespace ReportDesignerApp.Util
                 }
                 crf.Import(inputFileName, msgs);
                 XmlTextWriter xtw = new XmlTextWriter(outputFileName, null);
-                xtw.Formatting = Formatting.Indented;
-                xtw.Indentation = 2;
-                xtw.WriteStartDocument();
-                xtw.WriteStartElement("Reports");
-                foreach (C1Report c1r in crf.Reports)
+                try
                 {
-                    c1r.Save(xtw, true, false);
+                    xtw.Formatting = Formatting.Indented;
+                    xtw.Indentation = 2;
+                    xtw.WriteStartDocument();
+                    xtw.WriteStartElement("Reports");
+                    foreach (C1Report c1r in crf.Reports)
+                    {
+                        c1r.Save(xtw, true, false);
+                    }
+                    xtw.WriteEndElement();
                 }
-                xtw.WriteEndElement();
-                xtw.Close();
+                finally
+                {
+                    xtw.Close();
+                }
                 Environment.ExitCode = 0;
             }
             catch (TypeInitializationException)
