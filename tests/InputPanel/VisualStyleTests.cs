@@ -45,6 +45,28 @@ namespace Tests.InputPanel
             }
         }
 
+        [Fact]
+        public void CustomStyle_ChosenOnAShownPanel_PaintsTheRadioMarkAsFromTheStart()
+        {
+            var shots = new Bitmap[2];
+            for (int i = 0; i < 2; i++)
+            {
+                var panel = new C1InputPanel();
+                if (i == 0)
+                    panel.VisualStyle = VisualStyle.Custom;
+                using (Show(panel, new InputRadioButton { Text = "One", Checked = true }))
+                {
+                    panel.VisualStyle = VisualStyle.Custom;
+                    panel.Refresh();
+                    shots[i] = new Bitmap(panel.Width, panel.Height);
+                    panel.DrawToBitmap(shots[i], new Rectangle(Point.Empty, panel.Size));
+                }
+            }
+            for (int x = 0; x < 40; x++)
+                for (int y = 0; y < 30; y++)
+                    Assert.InRange(Distance(shots[0].GetPixel(x, y), shots[1].GetPixel(x, y)), 0, 6);
+        }
+
         static int Distance(Color a, Color b)
         {
             return Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B);
