@@ -105,6 +105,22 @@ namespace Tests.InputPanel
         }
 
         [Fact]
+        public void ComboBox_TypedLettersSearchForTheItemTogether()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox { DropDownStyle = InputComboBoxStyle.DropDownList };
+            combo.Items.Add(new InputOption("Apple"));
+            combo.Items.Add(new InputOption("Avocado"));
+            using (Show(panel, combo))
+            {
+                ClickAt(panel, Center(panel.GetItemBounds(combo)));
+                combo.XInputElement.OnKeyPress2(new KeyPressEventArgs('a'));
+                combo.XInputElement.OnKeyPress2(new KeyPressEventArgs('v'));
+                Assert.Equal("Avocado", combo.Text);
+            }
+        }
+
+        [Fact]
         public void DatePicker_ValueShowsInTheTextAndTypedDateIsTaken()
         {
             var panel = new C1InputPanel();
