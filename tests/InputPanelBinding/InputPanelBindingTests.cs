@@ -131,6 +131,19 @@ namespace Tests.InputPanelBinding
         }
 
         [Fact]
+        public void ComboBox_ArrayWithNullFirst_ListsEachElement()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox();
+            panel.Items.Add(combo);
+            using (Show(panel))
+            {
+                combo.DataSource = new[] { null, "Paris", "Rome" };
+                Assert.Equal(3, combo.Items.Count);
+            }
+        }
+
+        [Fact]
         public void DataField_ThatDoesNotExist_LeavesTheComponentUnbound()
         {
             var t = People();
