@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Overlay.Framework;
 using Xunit;
@@ -165,6 +166,10 @@ namespace Tests.OverlayFramework
             Assert.Equal(new[] { 0, 20, 40, 60 }, spread.GetChildren().Cast<Element2>().Select(e => e.GetX()));
             var right = Row(ItemKind.Item3, 70, Box(10, 10), Box(20, 10));
             Assert.Equal(new[] { 40, 50 }, right.GetChildren().Cast<Element2>().Select(e => e.GetX()));
+            Element2 hidden = Box(10, 10);
+            hidden.SetVisible(false);
+            var gap = Row(ItemKind.Item5, 70, Box(10, 10), hidden, Box(10, 10), Box(10, 10));
+            Assert.Equal(60, gap.GetChildren().GetItem(3).GetX());
         }
 
         [Fact]
@@ -284,6 +289,15 @@ namespace Tests.OverlayFramework
             int pages = seen.Count;
             Assert.Equal(Enumerable.Range(1, pages).Select(p => "Page " + p + " of " + pages), seen);
             Assert.Equal("Page [page] of [pages]", header.GetText());
+        }
+
+        [Fact]
+        public void ReportPrintDocument_EndsWhenTheHeaderFillsThePage()
+        {
+            var body = new StackPanel(false);
+            body.GetChildren().Add(Box(100, 100));
+            var doc = new PagingDocument(body, Box(100, 1000));
+            Assert.True(Task.Run(() => doc.PrintAll(new Rectangle(0, 0, 850, 1100), new Rectangle(50, 50, 750, 1000))).Wait(10000));
         }
 
         // drives the document's print events as PrintDocument.Print does (no printer needed)
