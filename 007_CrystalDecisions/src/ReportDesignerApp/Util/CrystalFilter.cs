@@ -328,11 +328,12 @@ namespace ReportDesignerApp.Util
             }
             Dictionary<string, bool> tableWasLinked = new Dictionary<string, bool>();
             ConnectionInfo preConnectionInfo = rpt.Database.Tables[0].LogOnInfo.ConnectionInfo;
+            tableWasLinked[rpt.Database.Tables[0].Location] = false;
             for (int i = 1; i < rpt.Database.Tables.Count; i++)
             {
                 Table currTable = rpt.Database.Tables[i];
                 ConnectionInfo currConnectionInfo = currTable.LogOnInfo.ConnectionInfo;
-                tableWasLinked.Add(currTable.Name, false);
+                tableWasLinked[currTable.Location] = false;
                 if (!IsConnectionsEqual(preConnectionInfo, currConnectionInfo))
                 {
                     ImportConnectionInfo(preConnectionInfo, c1r);
@@ -1477,11 +1478,12 @@ namespace ReportDesignerApp.Util
             }
             Dictionary<string, bool> tableWasLinked = new Dictionary<string, bool>();
             CrystalDecisions.ReportAppServer.DataDefModel.ConnectionInfo preConnectionInfo = database.Tables[0].ConnectionInfo;
+            tableWasLinked[database.Tables[0].Name] = false;
             for (int i = 1; i < database.Tables.Count; i++)
             {
                 CrystalDecisions.ReportAppServer.DataDefModel.ISCRTable currTable = database.Tables[i];
                 CrystalDecisions.ReportAppServer.DataDefModel.ConnectionInfo currConnectionInfo = currTable.ConnectionInfo;
-                tableWasLinked.Add(currTable.Name, false);
+                tableWasLinked[currTable.Name] = false;
                 if (!IsConnectionsEqual(preConnectionInfo, currConnectionInfo))
                 {
                     ImportConnectionInfo(preConnectionInfo, c1r);
