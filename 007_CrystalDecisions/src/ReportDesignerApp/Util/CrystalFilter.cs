@@ -1601,6 +1601,10 @@ namespace ReportDesignerApp.Util
                     {
                         return;
                     }
+                    foreach (string key in linkedTables[matchDstDictIdx].Keys)
+                    {
+                        linkedTables[matchSrcDictIdx][key] = srcTable;
+                    }
                     linkedTables.RemoveAt(matchDstDictIdx);
                 }
                 else
