@@ -1004,7 +1004,10 @@ namespace ReportDesignerApp.Util
                     dateFmtStr += "MMMM";
                     break;
             }
-            dateFmtStr += "/";
+            if (dateFmtStr.Length > 0 && dateFmt.DayFormat != DayFormat.NoDay)
+            {
+                dateFmtStr += "/";
+            }
             switch (dateFmt.DayFormat)
             {
                 case DayFormat.NumericDay:
@@ -1014,7 +1017,10 @@ namespace ReportDesignerApp.Util
                     dateFmtStr += "dd";
                     break;
             }
-            dateFmtStr += "/";
+            if (dateFmtStr.Length > 0 && dateFmt.YearFormat != YearFormat.NoYear)
+            {
+                dateFmtStr += "/";
+            }
             switch (dateFmt.YearFormat)
             {
                 case YearFormat.ShortYear:
