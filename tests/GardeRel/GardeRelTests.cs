@@ -194,6 +194,20 @@ namespace Tests.GardeRel
         }
 
         [Fact]
+        public void FlexGridPrimitive_TreeNodesShowTheirCaptionInTheTreeColumn()
+        {
+            C1CommandBasedPreviewForm form = ShowPreview(ThemeFile("Ocean", Color.LightBlue));
+            C1FlexGridPrimitive primitive = Find<C1FlexGridPrimitive>(form, "c1FlexGridPrimitive1");
+
+            primitive.ViewMode = C1FlexGridPrimitive.ViewModeEnum.Tree;
+
+            C1FlexGrid grid = primitive.Grid;
+            List<Row> nodes = grid.Rows.List().Where(r => r.IsNode).ToList();
+            Assert.NotEmpty(nodes);
+            Assert.All(nodes, r => Assert.StartsWith("Country: ", r[grid.Tree.Column] as string ?? ""));
+        }
+
+        [Fact]
         public void ReportDesignerPreview_LoadsSampleReportWithTitleLocked()
         {
             using (C1ReportDesignerPreview preview = new C1ReportDesignerPreview())
