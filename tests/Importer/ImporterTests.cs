@@ -117,6 +117,27 @@ namespace Tests.Importer
         }
 
         [Fact]
+        public void UnlinkedFirstTableAndDayLessDate_ImportAlikeOnBothPaths()
+        {
+            File.WriteAllText(Path.Combine(_dir, "notes.xml"), @"<Report>
+  <Table name='Notes' server='srv'><Field name='Text'/></Table>
+  <Table name='Orders' location='dbo.Orders' server='srv'><Field name='CustID'/><Field name='Day' type='DateField'/></Table>
+  <Table name='Customers' server='srv'><Field name='CustID'/></Table>
+  <Link source='Orders' destination='Customers' sourceFields='CustID' destinationFields='CustID'/>
+  <Area kind='Detail'><Section height='300'><FieldObject name='Day' source='{Orders.Day}' width='2000' height='300'><DateFormat day='NoDay'/></FieldObject></Section></Area>
+</Report>");
+
+            foreach (string dir in new[] { OldRasDir.Value, BinDir })
+            {
+                Assert.Equal(0, Run(dir, out _, "notes.xml", "out.xml", "msg.xml"));
+                XElement report = XDocument.Load(Path.Combine(_dir, "out.xml")).Root.Element("Report");
+                Assert.EndsWith("\nfrom [dbo.Orders] inner join [Customers] on [dbo.Orders].[CustID] = [Customers].[CustID], [Notes]",
+                    ((string)report.Element("DataSource").Element("RecordSource")).Replace("\r\n", "\n"));
+                Assert.Equal("M/yyyy", (string)Field(report, "Detail", "Day").Element("Format"));
+            }
+        }
+
+        [Fact]
         public void TablesOfDifferentDataSources_LeaveAWarning()
         {
             File.WriteAllText(Path.Combine(_dir, "two.xml"), LinkedReport.Replace("<Table name='Customers' server='srv'", "<Table name='Customers' server='other'"));
