@@ -24,7 +24,7 @@ namespace Tests.InputPanel
         // the navigator's items: 0 First, 8 Last, 11 Delete
         static void ClickItem(C1InputPanel panel, InputDataNavigator nav, int index)
         {
-            var item = (Element2)((NavigatorPanel)nav.XInputElement).GetNavigatorItems()[index];
+            var item = (Element)((NavigatorPanel)nav.XInputElement).GetNavigatorItems()[index];
             ClickControl(panel, Center(panel.GetElementBounds(item)));
         }
 

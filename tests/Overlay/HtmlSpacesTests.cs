@@ -29,7 +29,7 @@ namespace Tests.OverlayFramework
 
         static int BoldRunX(HtmlLabel label)
         {
-            return HtmlTests.Leaves((Element2)label.GetDocument()).OfType<IImageElement>().Single(t => t.GetText() == "commands").GetX();
+            return HtmlTests.Leaves((Element)label.GetDocument()).OfType<IImageElement>().Single(t => t.GetText() == "commands").GetX();
         }
     }
 }

@@ -24,15 +24,15 @@ namespace Tests.OverlayFramework
             return body;
         }
 
-        internal static List<Element2> Leaves(Element2 e)
+        internal static List<Element> Leaves(Element e)
         {
-            var list = new List<Element2>();
+            var list = new List<Element>();
             if (!e.HasChildren()) list.Add(e);
-            else foreach (Element2 c in e.GetChildren()) list.AddRange(Leaves(c));
+            else foreach (Element c in e.GetChildren()) list.AddRange(Leaves(c));
             return list;
         }
 
-        static string Text(Element2 e)
+        static string Text(Element e)
         {
             return string.Concat(Leaves(e).OfType<IImageElement>().Select(t => t.GetText()));
         }
@@ -81,7 +81,7 @@ namespace Tests.OverlayFramework
         {
             var body = Layout("<table border=1><tr><td>x</td><td>long text</td></tr><tr><td>yyyyyy</td><td>z</td></tr></table><p>after</p>", 400);
             var table = Assert.IsType<TableElement>(body.GetChildren().GetItem(0));
-            var cells = table.GetChildren().Cast<Element2>().ToList();
+            var cells = table.GetChildren().Cast<Element>().ToList();
             Assert.Equal(4, cells.Count);
             Assert.Equal(cells[0].GetY(), cells[1].GetY());
             Assert.Equal(cells[0].GetX(), cells[2].GetX());
@@ -136,7 +136,7 @@ namespace Tests.OverlayFramework
                 Assert.True(label.Width > 20 && label.Height > 5);
                 string href = null;
                 label.AddLinkClicked((s, e) => href = e.GetHref());
-                var link = Leaves((Element2)label.GetDocument()).OfType<IImageElement>().Single(t => t.GetText() == "docs");
+                var link = Leaves((Element)label.GetDocument()).OfType<IImageElement>().Single(t => t.GetText() == "docs");
                 Rectangle rc = link.GetBoundsRelativeTo(null);
                 label.ClickAt(new Point(rc.X + 2, rc.Y + 2));
                 Assert.Equal("http://localhost/doc", href);
@@ -186,6 +186,6 @@ namespace Tests.OverlayFramework
 
     static class ElementTestExtensions
     {
-        internal static int GetBottomForTest(this Element2 e) { return e.GetY() + e.GetHeight(); }
+        internal static int GetBottomForTest(this Element e) { return e.GetY() + e.GetHeight(); }
     }
 }

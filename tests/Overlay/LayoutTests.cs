@@ -15,9 +15,9 @@ namespace Tests.OverlayFramework
     // the element layouts hosted in an XView, and the print document (run under xvfb-run)
     public class LayoutTests
     {
-        static Element2 Box(int w, int h)
+        static Element Box(int w, int h)
         {
-            var e = new Element2();
+            var e = new Element();
             e.SetSize(new Size(w, h));
             return e;
         }
@@ -31,12 +31,12 @@ namespace Tests.OverlayFramework
                 form.Controls.Add(view);
                 var rowStyle = new BoxStyle { MinimumSize = new Size(5, 0), Margin = new Padding2(2) };
                 var row = new StackPanel(rowStyle, true);
-                Element2 a = Box(30, 20), b = Box(40, 25);
+                Element a = Box(30, 20), b = Box(40, 25);
                 row.GetChildren().Add(a);
                 row.GetChildren().Add(b);
                 var dock = new DockPanel();
                 dock.AddChild(row, DockStyle.Top);
-                Element2 fill = new Element2();
+                Element fill = new Element();
                 dock.AddChild(fill, DockStyle.Fill);
                 view.Element = dock;
                 view.AutoSizeElement = ModeKind.Fourth;
@@ -89,7 +89,7 @@ namespace Tests.OverlayFramework
                 var view = new XView { Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical };
                 form.Controls.Add(view);
                 var column = new StackPanel(false);
-                Element2 last = null;
+                Element last = null;
                 for (int i = 0; i < 10; i++)
                     column.GetChildren().Add(last = Box(50, 40));
                 view.Element = column;
@@ -142,14 +142,14 @@ namespace Tests.OverlayFramework
             }
         }
 
-        static void Lay(Element2 e)
+        static void Lay(Element e)
         {
             using (var bmp = new Bitmap(1, 1))
             using (var g = Graphics.FromImage(bmp))
                 e.OnPaint(g);
         }
 
-        static StackPanel Row(ItemKind align, int width, params Element2[] children)
+        static StackPanel Row(ItemKind align, int width, params Element[] children)
         {
             var row = new StackPanel(new BoxStyle { HorizontalAlign = align }, true);
             foreach (var c in children) row.GetChildren().Add(c);
@@ -163,10 +163,10 @@ namespace Tests.OverlayFramework
         public void Stack_SpreadsOrRightAlignsTheFreeWidth()
         {
             var spread = Row(ItemKind.Item5, 70, Box(10, 10), Box(10, 10), Box(10, 10), Box(10, 10));
-            Assert.Equal(new[] { 0, 20, 40, 60 }, spread.GetChildren().Cast<Element2>().Select(e => e.GetX()));
+            Assert.Equal(new[] { 0, 20, 40, 60 }, spread.GetChildren().Cast<Element>().Select(e => e.GetX()));
             var right = Row(ItemKind.Item3, 70, Box(10, 10), Box(20, 10));
-            Assert.Equal(new[] { 40, 50 }, right.GetChildren().Cast<Element2>().Select(e => e.GetX()));
-            Element2 hidden = Box(10, 10);
+            Assert.Equal(new[] { 40, 50 }, right.GetChildren().Cast<Element>().Select(e => e.GetX()));
+            Element hidden = Box(10, 10);
             hidden.SetVisible(false);
             var gap = Row(ItemKind.Item5, 70, Box(10, 10), hidden, Box(10, 10), Box(10, 10));
             Assert.Equal(60, gap.GetChildren().GetItem(3).GetX());
@@ -187,7 +187,7 @@ namespace Tests.OverlayFramework
         {
             var flow = new FlowLayout(new BoxStyle { MinimumSize = new Size(4, 6) }, true);
             flow.SetWidth(100);
-            Element2 a = Box(40, 10), b = Box(40, 20), c = Box(40, 10);
+            Element a = Box(40, 10), b = Box(40, 20), c = Box(40, 10);
             flow.GetChildren().Add(a);
             flow.GetChildren().Add(b);
             flow.GetChildren().Add(c);
@@ -303,7 +303,7 @@ namespace Tests.OverlayFramework
         // drives the document's print events as PrintDocument.Print does (no printer needed)
         class PagingDocument : ReportPrintDocument
         {
-            public PagingDocument(Element2 body, Element2 header) : base(body, header, null) { }
+            public PagingDocument(Element body, Element header) : base(body, header, null) { }
 
             public void PrintAll(Rectangle page, Rectangle margins)
             {

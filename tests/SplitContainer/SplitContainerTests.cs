@@ -57,21 +57,21 @@ namespace Tests.SplitContainer
             Application.DoEvents();
         }
 
-        Point CenterOf<T>(C1SplitterPanel panel) where T : Element2
+        Point CenterOf<T>(C1SplitterPanel panel) where T : Element
         {
             _split.Refresh();
-            Element2 e = Find<T>(panel.PanelHost);
+            Element e = Find<T>(panel.PanelHost);
             Rectangle rc = _split.ContentToRectangle((C1.Framework.AreaContent)e);
             return new Point(rc.X + rc.Width / 2, rc.Y + rc.Height / 2);
         }
 
-        static Element2 Find<T>(Element2 e) where T : Element2
+        static Element Find<T>(Element e) where T : Element
         {
             if (e is T) return e;
             if (e.HasChildren())
-                foreach (Element2 child in e.GetChildren())
+                foreach (Element child in e.GetChildren())
                 {
-                    Element2 found = Find<T>(child);
+                    Element found = Find<T>(child);
                     if (found != null) return found;
                 }
             return null;

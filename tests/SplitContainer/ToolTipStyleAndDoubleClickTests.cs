@@ -86,11 +86,11 @@ namespace Tests.SplitContainer
             }
         }
 
-        static CollapsingHandleElement Find(Element2 e)
+        static CollapsingHandleElement Find(Element e)
         {
             if (e is CollapsingHandleElement handle) return handle;
             if (e.HasChildren())
-                foreach (Element2 child in e.GetChildren())
+                foreach (Element child in e.GetChildren())
                 {
                     CollapsingHandleElement found = Find(child);
                     if (found != null) return found;

@@ -1166,7 +1166,7 @@ namespace Overlay.Framework
 			this.CopyProperties(source, true);
 		}
 
-		internal void Paint(Graphics graphics, Element2 element, object value, Rectangle bounds)
+		internal void Paint(Graphics graphics, Element element, object value, Rectangle bounds)
 		{
 			StyleContext context = null;
 			if (this.content != null)
@@ -1512,12 +1512,12 @@ namespace Overlay.Framework
 			}
 		}
 
-		internal Size MeasureContent(Element2 element, Graphics graphics, object value)
+		internal Size MeasureContent(Element element, Graphics graphics, object value)
 		{
 			return this.MeasureContent(element, graphics, value, -1);
 		}
 
-		internal Size MeasureContent(Element2 element, Graphics graphics, object value, int maxWidth)
+		internal Size MeasureContent(Element element, Graphics graphics, object value, int maxWidth)
 		{
 			if (value is Image)
 			{
@@ -1594,9 +1594,9 @@ namespace Overlay.Framework
 			return true;
 		}
 
-		internal static Font ResolveFont(Element2 element)
+		internal static Font ResolveFont(Element element)
 		{
-			for (Element2 current = element; current != null; current = current.GetParent())
+			for (Element current = element; current != null; current = current.GetParent())
 			{
 				BoxStyle style = current.ResolveStyle();
 				if (style != null && style.font != null)
@@ -1607,7 +1607,7 @@ namespace Overlay.Framework
 			return Default.font;
 		}
 
-		internal static int ResolveFontHeight(Element2 element)
+		internal static int ResolveFontHeight(Element element)
 		{
 			for (; element != null; element = element.GetParent())
 			{
@@ -1629,9 +1629,9 @@ namespace Overlay.Framework
 			return color;
 		}
 
-		internal static bool ResolveBrush(Element2 element, out Brush brush)
+		internal static bool ResolveBrush(Element element, out Brush brush)
 		{
-			for (Element2 current = element; current != null; current = current.GetParent())
+			for (Element current = element; current != null; current = current.GetParent())
 			{
 				BoxStyle style = current.ResolveStyle();
 				if (style != null)
@@ -1661,9 +1661,9 @@ namespace Overlay.Framework
 			return false;
 		}
 
-		internal static Color ResolveBackColor(Element2 element)
+		internal static Color ResolveBackColor(Element element)
 		{
-			for (Element2 current = element; current != null; current = current.GetParent())
+			for (Element current = element; current != null; current = current.GetParent())
 			{
 				BoxStyle style = current.ResolveStyle();
 				if (style != null)
@@ -1701,7 +1701,7 @@ namespace Overlay.Framework
 			return Default.BackColor;
 		}
 
-		internal static Color ResolveFillColor(Element2 element)
+		internal static Color ResolveFillColor(Element element)
 		{
 			for (; element != null; element = element.GetParent())
 			{
@@ -1736,7 +1736,7 @@ namespace Overlay.Framework
 			return Default.FillColor;
 		}
 
-		private void PaintContent(Graphics graphics, Element2 element, object value, Rectangle bounds, StyleContext context)
+		private void PaintContent(Graphics graphics, Element element, object value, Rectangle bounds, StyleContext context)
 		{
 			AccessFlags flags = AccessFlags.None;
 			bool disposeResource = false;
@@ -1834,7 +1834,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		private void DrawTextWithFormat(StyleContext context, Graphics graphics, Element2 element, string text, Font textFont, Rectangle bounds)
+		private void DrawTextWithFormat(StyleContext context, Graphics graphics, Element element, string text, Font textFont, Rectangle bounds)
 		{
 			Brush brush;
 			bool disposeBrush;

@@ -15,10 +15,10 @@ namespace Overlay.Framework
 	internal class ItemList : System.Collections.ArrayList
 	{
 
-		private Element2 owner;
+		private Element owner;
 
 		#region Construction
-		internal ItemList(Element2 owner)
+		internal ItemList(Element owner)
 		{
 			this.owner = owner;
 		}
@@ -29,7 +29,7 @@ namespace Overlay.Framework
 		/// <summary>
 		/// Gets the element that owns this list.
 		/// </summary>
-		public Element2 GetOwner()
+		public Element GetOwner()
 		{
 			return owner;
 		}
@@ -62,14 +62,14 @@ namespace Overlay.Framework
 
 		#region Indexer
 
-		public Element2 GetItem(int index)
+		public Element GetItem(int index)
 		{
-			return (Element2)base[index];
+			return (Element)base[index];
 		}
 
-		public void SetItem(int index, Element2 value)
+		public void SetItem(int index, Element value)
 		{
-			Element2 current = (Element2)base[index];
+			Element current = (Element)base[index];
 			if (!object.ReferenceEquals(value, current))
 			{
 				if (current != null)
@@ -98,7 +98,7 @@ namespace Overlay.Framework
 
         public override void Insert(int index, object value)
         {
-            Element2 element = (Element2)value;
+            Element element = (Element)value;
             if (element != null)
             {
                 element.SetParent(owner);
@@ -109,7 +109,7 @@ namespace Overlay.Framework
 
         public override void InsertRange(int index, ICollection c)
         {
-            foreach (Element2 element in c)
+            foreach (Element element in c)
             {
                 if (element != null)
                 {
@@ -152,7 +152,7 @@ namespace Overlay.Framework
 
         public override void Clear()
         {
-            foreach (Element2 element in this)
+            foreach (Element element in this)
             {
                 if (element != null)
                 {
@@ -167,7 +167,7 @@ namespace Overlay.Framework
 
 		#region Additional Methods
 
-		public Element2 GetLast()
+		public Element GetLast()
 		{
 			if (Count <= 0)
 			{
@@ -176,7 +176,7 @@ namespace Overlay.Framework
 			return this.GetItem(Count - 1);
 		}
 
-		public void SetLast(Element2 value)
+		public void SetLast(Element value)
 		{
 			this.SetItem(Count - 1, value);
 		}
@@ -200,7 +200,7 @@ namespace Overlay.Framework
 		public FlowLayout(BoxStyle style, bool horizontal)
 		{
 			this.SetStyle(style);
-			this.SetFlag(Element2.StateFlags.Clipped, horizontal);
+			this.SetFlag(Element.StateFlags.Clipped, horizontal);
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace Overlay.Framework
 		/// </summary>
 		public System.Windows.Forms.Orientation GetOrientation()
 		{
-			if (!this.HasFlag(Element2.StateFlags.Clipped))
+			if (!this.HasFlag(Element.StateFlags.Clipped))
 			{
 				return System.Windows.Forms.Orientation.Vertical;
 			}
@@ -253,7 +253,7 @@ namespace Overlay.Framework
 		/// </remarks>
 		public void SetOrientation(System.Windows.Forms.Orientation orientation)
 		{
-			if (this.SetFlag(Element2.StateFlags.Clipped, orientation == System.Windows.Forms.Orientation.Horizontal))
+			if (this.SetFlag(Element.StateFlags.Clipped, orientation == System.Windows.Forms.Orientation.Horizontal))
 			{
 				this.InvalidateLayout();
 			}
@@ -275,7 +275,7 @@ namespace Overlay.Framework
 			{
 				System.Drawing.Rectangle bounds = GetClientBounds();
 				System.Drawing.Point location = bounds.Location;
-				bool horizontal = this.HasFlag(Element2.StateFlags.Clipped);
+				bool horizontal = this.HasFlag(Element.StateFlags.Clipped);
 				BoxStyle style = GetEffectiveStyle();
 				int spacingX, spacingY;
 				bool reversed;
@@ -296,7 +296,7 @@ namespace Overlay.Framework
 					}
 					location.X += bounds.Width;
 				}
-				foreach (Element2 child in this.GetChildren())
+				foreach (Element child in this.GetChildren())
 				{
 					if (child.IsVisible())
 					{
@@ -392,7 +392,7 @@ namespace Overlay.Framework
 							location.X -= lineSize;
 						}
 						shift = location.X - bounds.X;
-						foreach (Element2 child in this.GetChildren())
+						foreach (Element child in this.GetChildren())
 						{
 							if (child.IsVisible())
 							{
@@ -423,7 +423,7 @@ namespace Overlay.Framework
 				}
 				if (start < this.GetChildren().Count)
 				{
-					if (this.HasFlag(Element2.StateFlags.Clipped))
+					if (this.HasFlag(Element.StateFlags.Clipped))
 					{
 						ItemKind align = style.HorizontalAlign;
 						if (align != ItemKind.Item1 && align != ItemKind.Item2)
@@ -431,7 +431,7 @@ namespace Overlay.Framework
 							int lineY = this.GetChildren().GetItem(start).GetY();
 							for (int i = start + 1; i < this.GetChildren().Count; i++)
 							{
-								Element2 child = this.GetChildren().GetItem(i);
+								Element child = this.GetChildren().GetItem(i);
 								if (child.IsVisible() && child.GetY() > lineY)
 								{
 									// There is a break before this item
@@ -449,7 +449,7 @@ namespace Overlay.Framework
 						ItemKind align = style.VerticalAlign;
 						if (align != ItemKind.Item1 && align != ItemKind.Item2)
 						{
-							Element2 child = this.GetChildren().GetItem(start);
+							Element child = this.GetChildren().GetItem(start);
 							int lineX = child.GetX();
 							if (!this.IsSuspended())
 							{
@@ -539,7 +539,7 @@ namespace Overlay.Framework
 		/// <summary>
 		/// Gets or sets an element at this location.
 		/// </summary>
-		public Element2 GetCell()
+		public Element GetCell()
 		{
 			if (cellIndex >= row.GetChildren().Count)
 			{
@@ -554,7 +554,7 @@ namespace Overlay.Framework
 		/// <remarks>
 		/// Pads the row with nulls up to this cell.
 		/// </remarks>
-		public void SetCell(Element2 value)
+		public void SetCell(Element value)
 		{
 			while (cellIndex >= row.GetChildren().Count)
 			{
@@ -840,7 +840,7 @@ namespace Overlay.Framework
 			this.PaintBackground(g, bounds);
 			for (int count = Math.Min(GetSheet().Columns.Count, this.GetChildren().Count), i = 0; i < count; i++)
 			{
-				Element2 cell = this.GetChildren().GetItem(i);
+				Element cell = this.GetChildren().GetItem(i);
 				if (cell != null && cell.IsVisible() && GetSheet().Columns.GetItem(i).IsVisible())
 				{
 					System.Drawing.Rectangle cellBounds = cell.GetBounds();

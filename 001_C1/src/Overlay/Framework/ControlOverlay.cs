@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Overlay.Framework
 {
-    internal class ControlOverlay : Element2, IHostControl
+    internal class ControlOverlay : Element, IHostControl
     {
         private Control m_wnd;
 

@@ -31,13 +31,13 @@ namespace Overlay.Framework
 		/// </summary>
 		/// <param name="element">the element to be added to the collection.</param>
 		/// <param name="dock">the dock style of the element.</param>
-		public void AddChild(Element2 element, DockStyle dock)
+		public void AddChild(Element element, DockStyle dock)
 		{
 			this.GetChildren().Add(element);
 			this.SetDock(element, dock);
 		}
 
-		public void SetDock(Element2 element, DockStyle dock)
+		public void SetDock(Element element, DockStyle dock)
 		{
 			if (element.GetParent() != this)
 			{
@@ -59,7 +59,7 @@ namespace Overlay.Framework
 			InvalidateLayout();
 		}
 
-		public DockStyle GetDock(Element2 element)
+		public DockStyle GetDock(Element element)
 		{
 			object value = dockStyles[element];
 			if (value != null)
@@ -74,7 +74,7 @@ namespace Overlay.Framework
 		/// Creates a copy of the panel with the same dock styles.
 		/// </summary>
 		/// <returns>a copy of the object.</returns>
-		public override Element2 Clone()
+		public override Element Clone()
 		{
 			//Create a new clone object.
 			DockPanel nObj = (DockPanel)base.Clone();
@@ -109,7 +109,7 @@ namespace Overlay.Framework
 
 			for (int index = this.GetChildren().Count - 1; index >= 0; index--)
 			{
-				Element2 child = this.GetChildren().GetItem(index);
+				Element child = this.GetChildren().GetItem(index);
 
 				if (!child.IsVisible())
 				{
@@ -148,7 +148,7 @@ namespace Overlay.Framework
 			this.SetSize2(size);
 
 			Rectangle remaining = GetClientBounds();
-			foreach (Element2 child in this.GetChildren())
+			foreach (Element child in this.GetChildren())
 			{
 				if (!child.IsVisible())
 				{
@@ -200,7 +200,7 @@ namespace Overlay.Framework
 				child.ArrangeAndPaint(g, bounds);
 			}//end foreach
 
-			foreach (Element2 child in this.GetChildren())
+			foreach (Element child in this.GetChildren())
 			{
 				if (child.IsVisible() && GetDock(child) == DockStyle.Fill)
 				{

@@ -66,7 +66,7 @@ namespace Overlay.Framework {
 
 		#region content
 
-		public Element2 Content {
+		public Element Content {
 			get {
 				return (GetChildren().Count > 0) ? (GetChildren().GetItem(0)) : null;
 			} set {
@@ -77,7 +77,7 @@ namespace Overlay.Framework {
 			}
 		} // ScrollPanel.Content
 
-		public void ScrollIntoView(Element2 element) {
+		public void ScrollIntoView(Element element) {
 			if (element != null) {
 				System.Drawing.Rectangle elementArea = element.GetBoundsRelativeTo(this);
 				ScrollRectIntoView(elementArea);
@@ -136,7 +136,7 @@ namespace Overlay.Framework {
 			System.Drawing.Rectangle clientArea = GetClientBounds();
 			System.Drawing.Point contentOffset = clientArea.Location;
 			contentOffset.Offset(Offset);
-			foreach (Element2 child in GetChildren()) {
+			foreach (Element child in GetChildren()) {
 				child.SetLocation(contentOffset);
 				maxPos.X = System.Math.Min(maxPos.X, clientArea.Width - child.GetWidth());
 				maxPos.Y = System.Math.Min(maxPos.Y, clientArea.Height - child.GetHeight());
@@ -193,7 +193,7 @@ namespace Overlay.Framework {
 			GetChildren().Add(new RepeatButtonItem(s_defaultElementLook, new object[] { "prev" }));
 			GetChildren().Add(new ScrollPanel());
 			GetChildren().Add(new RepeatButtonItem(s_defaultElementLook, new object[] { "next" }));
-			foreach (Element2 child in GetChildren()) {
+			foreach (Element child in GetChildren()) {
 				RepeatButtonItem button = child as RepeatButtonItem;
 				if (button != null) {
 					button.SetFocusable(true);
@@ -209,8 +209,8 @@ namespace Overlay.Framework {
 			if (IsDirty() == false) {
 				return;
 			}
-			Element2 buttonFirst = PrevButton;
-			Element2 buttonLast = NextButton;
+			Element buttonFirst = PrevButton;
+			Element buttonLast = NextButton;
 			ScrollPanel pnlContent = ContentPanel;
 			System.Drawing.Point pos = pnlContent.Offset;
 			base.OnPaint(dc);
@@ -372,7 +372,7 @@ namespace Overlay.Framework {
 			}
 		} // ScrollStrip.ContentPanel
 
-		public Element2 ContentElement {
+		public Element ContentElement {
 			get {
 				return ContentPanel.Content;
 			} set {
@@ -382,7 +382,7 @@ namespace Overlay.Framework {
 
 		public int ButtonSize {
 			get {
-				Element2 button = PrevButton;
+				Element button = PrevButton;
 				return (GetOrientation() == System.Windows.Forms.Orientation.Vertical) ? (button.GetHeight()) : (button.GetWidth());
 			} set {
 				if (GetOrientation() == System.Windows.Forms.Orientation.Vertical) {
@@ -411,8 +411,8 @@ namespace Overlay.Framework {
 			GetChildren().Add(new ScrollThumb());
 			GetChildren().Add(new ScrollTrack());
 			GetChildren().Add(new ScrollArrow());
-			foreach (Element2 child in GetChildren()) {
-				child.SetFlag(Element2.StateFlags.WidthFixed | Element2.StateFlags.HeightFixed, false);
+			foreach (Element child in GetChildren()) {
+				child.SetFlag(Element.StateFlags.WidthFixed | Element.StateFlags.HeightFixed, false);
 			} // foreach
 		} // ScrollBar
 
@@ -661,7 +661,7 @@ namespace Overlay.Framework {
 					rcClient.Y = rcClient.Bottom;
 				} // for
 			} // else
-			foreach (Element2 child in GetChildren()) {
+			foreach (Element child in GetChildren()) {
 				if (child.IsDirty()) {
 					child.OnPaint(dc);
 				}
@@ -669,14 +669,14 @@ namespace Overlay.Framework {
 			SetDirty(false);
 		} // ScrollBar.Paint
 
-		protected override void OnStateChanged(Element2.StateFlags flags) {
+		protected override void OnStateChanged(Element.StateFlags flags) {
 			base.OnStateChanged(flags);
-			if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested)) {
+			if (IsLayoutRequested() ^ ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested)) {
 				OnRangeChanged(System.EventArgs.Empty);
 			} // if
 		} // ScrollBar.OnStateChanged
 
-		internal void ScrollByPart(Element2 elem) {
+		internal void ScrollByPart(Element elem) {
 			int largeChange = _iLargeChange >= 0 ? (_iLargeChange) : (_iFinalSpace);
 			int smallChange = _iSmallChange >= 0 ? (_iSmallChange) : (System.Math.Max(1, largeChange / 10));
 			_iClicked = (ScrollPart)GetChildren().IndexOf(elem);
@@ -857,7 +857,7 @@ namespace Overlay.Framework {
 			return arr;
 		} // ScrollBar._GetSizes
 
-		private System.Windows.Forms.VisualStyles.ScrollBarState Drawing_State(Element2 elem) {
+		private System.Windows.Forms.VisualStyles.ScrollBarState Drawing_State(Element elem) {
 			if (elem.IsAutoSized()) { // down state
 				return System.Windows.Forms.VisualStyles.ScrollBarState.Pressed;
 			} else if (elem.IsLayoutRequested()) { // hot state
@@ -893,7 +893,7 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollArrow.Paint
 
-			protected override void OnStateChanged(Element2.StateFlags flags) {
+			protected override void OnStateChanged(Element.StateFlags flags) {
 				base.OnStateChanged(flags);
 				Invalidate();
 			} // ScrollArrow.OnStateChanged
@@ -922,7 +922,7 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollTrack.Paint
 
-			protected override void OnStateChanged(Element2.StateFlags flags) {
+			protected override void OnStateChanged(Element.StateFlags flags) {
 				base.OnStateChanged(flags);
 				Invalidate();
 			} // ScrollTrack.OnStateChanged
@@ -1001,7 +1001,7 @@ namespace Overlay.Framework {
 				} // else
 			} // ScrollThumb.Paint
 
-			protected override void OnStateChanged(Element2.StateFlags flags) {
+			protected override void OnStateChanged(Element.StateFlags flags) {
 				base.OnStateChanged(flags);
 				Invalidate();
 			} // ScrollThumb.OnStateChanged
@@ -1051,7 +1051,7 @@ namespace Overlay.Framework {
 
 		public TabItem SelectedTab {
 			get {
-				foreach (Element2 elem in TabHeader.GetChildren()) {
+				foreach (Element elem in TabHeader.GetChildren()) {
 					TabItem tab = elem as TabItem;
 					if ((tab != null) && (tab.IsSelected)) {
 						return tab;
@@ -1079,8 +1079,8 @@ namespace Overlay.Framework {
 			TabBody.GetChildren().Clear();
 		} // TabStrip.ClearTabs
 
-		public TabItem FindTab(Element2 elem) {
-			foreach (Element2 cche in TabHeader.GetChildren()) {
+		public TabItem FindTab(Element elem) {
+			foreach (Element cche in TabHeader.GetChildren()) {
 				TabItem tab = cche as TabItem;
 				if ((tab != null) && (elem.IsWithinElement(tab.Content))) {
 					return tab;
@@ -1091,7 +1091,7 @@ namespace Overlay.Framework {
 
 		internal void SyncTabs() {
 			ItemList bodies = TabBody.GetChildren();
-			foreach (Element2 elem in TabHeader.GetChildren()) {
+			foreach (Element elem in TabHeader.GetChildren()) {
 				TabItem tab = elem as TabItem;
 				if (tab != null) {
 					if ((tab.Content != null) && (bodies.Contains(tab.Content) == false)) {
@@ -1100,7 +1100,7 @@ namespace Overlay.Framework {
 				} // if
 			} // foreach
 			TabItem selected = SelectedTab;
-			foreach (Element2 elem in bodies) {
+			foreach (Element elem in bodies) {
 				elem.SetVisible((selected != null) && (elem == selected.Content));
 			} // foreach
 		} // TabStrip.SyncTabs
@@ -1121,7 +1121,7 @@ namespace Overlay.Framework {
 
 		public TabItem() : this(null, null) {} // TabItem
 
-		public Element2 Content {
+		public Element Content {
 			get {
 				return _content;
 			} set {
@@ -1130,7 +1130,7 @@ namespace Overlay.Framework {
 			}
 		} // TabItem.Content
 
-		private Element2 _content;
+		private Element _content;
 
 		private void UpdateTabContent() {
 			if (IsSelected) {
@@ -1146,7 +1146,7 @@ namespace Overlay.Framework {
 			UpdateTabContent();
 		} // TabItem.OnAttached
 
-		public override Element2 Clone() {
+		public override Element Clone() {
 			TabItem cl = (TabItem)base.Clone();
 			cl.Content = (Content != null) ? Content.Clone() : null;
 			return cl;

@@ -304,7 +304,7 @@ namespace Overlay.Framework {
 				return;
 			}
 
-			Element2 selected = _html.HitTest(new Point(e.X, e.Y));
+			Element selected = _html.HitTest(new Point(e.X, e.Y));
 			if (selected == null || selected.GetParent() == null) {
 				return;
 			}
@@ -330,7 +330,7 @@ namespace Overlay.Framework {
 			}
 
 			Cursor newCursor = null;
-			for (Element2 element = _html.HitTest(new Point(e.X, e.Y)); element != null; element = element.GetParent()) {
+			for (Element element = _html.HitTest(new Point(e.X, e.Y)); element != null; element = element.GetParent()) {
 				Cursor suggestedCursor = element.GetEffectiveStyle().Cursor;
 				if (suggestedCursor != null) {
 					newCursor = suggestedCursor;

@@ -24,7 +24,7 @@ namespace Overlay.Framework
 				selected = value;
 				if (value && GetParent() != null)
 				{
-					foreach (Element2 sibling in GetParent().GetChildren())
+					foreach (Element sibling in GetParent().GetChildren())
 					{
 						ItemBase item = sibling as ItemBase;
 						if (item != null && item != this)

@@ -13,7 +13,7 @@ using System.Security.Permissions;
 
 namespace Overlay.Framework
 {
-	internal class LayoutBase : Element2
+	internal class LayoutBase : Element
 	{
 		protected ItemList elementList;
 
@@ -87,7 +87,7 @@ namespace Overlay.Framework
 
 		protected virtual void RenderChildren(Graphics g)
 		{
-			foreach (Element2 element in GetChildren())
+			foreach (Element element in GetChildren())
 			{
 				if (element.IsVisible())
 				{
@@ -112,7 +112,7 @@ namespace Overlay.Framework
 					bool visible = false;
 
 					Rectangle elRect;
-					foreach(Element2 el in this.GetChildren())
+					foreach(Element el in this.GetChildren())
 					{
 						if (el.IsVisible())
 						{
@@ -187,8 +187,8 @@ namespace Overlay.Framework
 						if (GetChildren().GetItem(start + j).IsVisible()) n++;
 					}
 
-					Element2 item0 = GetChildren().GetItem(start);
-					Element2 item1 = GetChildren().GetItem(start + count - 1);
+					Element item0 = GetChildren().GetItem(start);
+					Element item1 = GetChildren().GetItem(start + count - 1);
 
 					Rectangle itemRect = Rectangle.Union(item0.GetBounds(), item1.GetBounds());
 					int extraWidth = Math.Max(0, place.Width - itemRect.Width);
@@ -211,7 +211,7 @@ namespace Overlay.Framework
 								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
-									Element2 item = GetChildren().GetItem(start + n1);
+									Element item = GetChildren().GetItem(start + n1);
 									if (item.IsVisible())
 									{
 										item.Offset(extraWidth * ++v / (n - 1), 0);
@@ -236,7 +236,7 @@ namespace Overlay.Framework
 								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
-									Element2 item = GetChildren().GetItem(start + n1);
+									Element item = GetChildren().GetItem(start + n1);
 									if (item.IsVisible())
 									{
 										item.Offset(-(extraWidth * ++v / (n - 1)), 0);
@@ -270,8 +270,8 @@ namespace Overlay.Framework
 						if (GetChildren().GetItem(start + j).IsVisible()) n++;
 					}
 
-					Element2 item0 = GetChildren().GetItem(start);
-					Element2 item1 = GetChildren().GetItem(start + count - 1);
+					Element item0 = GetChildren().GetItem(start);
+					Element item1 = GetChildren().GetItem(start + count - 1);
 
 					Rectangle itemRect = Rectangle.Union(item0.GetBounds(), item1.GetBounds());
 					int extraHeight = Math.Max(0, place.Height - itemRect.Height);
@@ -289,7 +289,7 @@ namespace Overlay.Framework
 							int v = 0;
 							for (int n1 = 1; n1 < count; n1++)
 							{
-								Element2 item = GetChildren().GetItem(start + n1);
+								Element item = GetChildren().GetItem(start + n1);
 								if (item.IsVisible())
 								{
 									item.Offset(0, extraHeight * ++v / (n - 1));

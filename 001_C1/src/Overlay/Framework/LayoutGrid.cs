@@ -171,7 +171,7 @@ namespace Overlay.Framework
 				{
 					for (int c = 0; c < row.GetChildren().Count; c++)
 					{
-						Element2 cell = row.GetChildren().GetItem(c);
+						Element cell = row.GetChildren().GetItem(c);
 						Column col = Columns.GetItem(c);
 						if (cell != null && col.IsVisible())
 						{							
@@ -222,7 +222,7 @@ namespace Overlay.Framework
 		}
 
 		// the cells sit in the rows, not among the children: the hit test goes through the rows
-		public override Element2 HitTest(Point point)
+		public override Element HitTest(Point point)
 		{
 			if (IsVisible() && GetBounds().Contains(point))
 			{
@@ -230,7 +230,7 @@ namespace Overlay.Framework
 				inner.Offset(-GetBounds().X, -GetBounds().Y);
 				for (int r = Rows.Count - 1; r >= 0; r--)
 				{
-					Element2 hit = Rows.GetItem(r).HitTest(inner);
+					Element hit = Rows.GetItem(r).HitTest(inner);
 					if (hit != null)
 						return hit;
 				}
@@ -275,7 +275,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		public override Element2 Clone()
+		public override Element Clone()
 		{
 			LayoutGrid clone = (LayoutGrid)this.MemberwiseClone();
 			clone.Parent = null;
@@ -304,7 +304,7 @@ namespace Overlay.Framework
 
 			for (int r = 0; r < Rows.Count; r++)
 			{
-				foreach (Element2 cel in Rows.GetItem(r).GetChildren())
+				foreach (Element cel in Rows.GetItem(r).GetChildren())
 				{
 					if (cel != null)
 						cel.SetVisible(true);
@@ -337,7 +337,7 @@ namespace Overlay.Framework
 								{
 									if (r != r1 || c != c1)
 									{
-										Element2 cel = cells.GetItem(c1);
+										Element cel = cells.GetItem(c1);
 										if (cel != null)
 											cel.SetVisible(false);
 									}
@@ -368,7 +368,7 @@ namespace Overlay.Framework
 					for (int r = 0; r < Rows.Count; r++)
 					{
 						CellReference cr = GetCell(r, c);
-						Element2 cell = cr.GetCell();
+						Element cell = cr.GetCell();
 						if (cell != null && cell.IsVisible())
 						{
 							if (cell.IsWidthFixed())
@@ -527,7 +527,7 @@ namespace Overlay.Framework
 					for (int c = 0; c < Columns.Count; c++)
 					{
 						CellReference cr = GetCell(r, c);
-						Element2 cell = cr.GetCell();
+						Element cell = cr.GetCell();
 						if (cell != null && cell.IsVisible() && Columns.GetItem(c).IsVisible())
 						{
 							int width = Columns.GetItem(c).GetWidth();
@@ -546,7 +546,7 @@ namespace Overlay.Framework
 								cell.SetWidth(width);
 								cell.OnPaint(g);
 								cell.SetWidth(oldWidth);
-								cell.SetFlag(Element2.StateFlags.WidthFixed, widthFixed);
+								cell.SetFlag(Element.StateFlags.WidthFixed, widthFixed);
 							}
 							height = Math.Max(height, cell.GetHeight() / cr.GetWidth());
 						}

@@ -91,9 +91,9 @@ namespace Overlay.Framework
         {
             return (value >= '\u1100' && value <= '\u11ff') || (value >= '\u2e80' && value <= '\ud7ff') || (value >= '\uf900' && value <= '\ufaff') || (value >= '\ufe30' && value <= '\ufe4f') || (value >= '\uff00' && value <= '\uffef');
         }
-        protected virtual bool BreaksRightEdge(Element2 node, int x, int limit)
+        protected virtual bool BreaksRightEdge(Element node, int x, int limit)
         {
-            if ((node.GetElementKind() & Element2.ElementKind.Block) != 0)
+            if ((node.GetElementKind() & Element.ElementKind.Block) != 0)
             {
                 return true;
             }
@@ -104,9 +104,9 @@ namespace Overlay.Framework
             }
             return false;
         }
-        protected virtual bool BreaksLeftEdge(Element2 node, int x, int limit)
+        protected virtual bool BreaksLeftEdge(Element node, int x, int limit)
         {
-            if ((node.GetElementKind() & Element2.ElementKind.Block) != 0)
+            if ((node.GetElementKind() & Element.ElementKind.Block) != 0)
             {
                 return true;
             }
@@ -117,11 +117,11 @@ namespace Overlay.Framework
             }
             return false;
         }
-        protected virtual bool IsFloatingNode(Element2 node)
+        protected virtual bool IsFloatingNode(Element node)
         {
-            return (node.GetElementKind() & Element2.ElementKind.Inline) != 0;
+            return (node.GetElementKind() & Element.ElementKind.Inline) != 0;
         }
-        protected virtual int GetSpacingBetween(Element2 previous, Element2 next)
+        protected virtual int GetSpacingBetween(Element previous, Element next)
         {
             return 0;
         }
@@ -144,7 +144,7 @@ namespace Overlay.Framework
                 LineFlow.TextSegment segment = children.GetItem(index) as LineFlow.TextSegment;
                 if (segment != null)
                 {
-                    segment.SetFlag(Element2.StateFlags.Visible, true);
+                    segment.SetFlag(Element.StateFlags.Visible, true);
                 }
             }
             int width;
@@ -181,7 +181,7 @@ namespace Overlay.Framework
                 int breakRight = 0;
                 for (int index = 0; index < children.Count; index++)
                 {
-                    Element2 child = children.GetItem(index);
+                    Element child = children.GetItem(index);
                     LineFlow.TextSegment segment = child as LineFlow.TextSegment;
                     if (child.IsVisible())
                     {
@@ -244,10 +244,10 @@ namespace Overlay.Framework
                 position.X += client.Width - this.GetEffectiveStyle().WrapWidth;
                 int left = client.Right;
                 int breakLeft = 0;
-                Element2 lastSegment = null;
+                Element lastSegment = null;
                 for (int index = 0; index < children.Count; index++)
                 {
-                    Element2 child = children.GetItem(index);
+                    Element child = children.GetItem(index);
                     LineFlow.TextSegment segment = child as LineFlow.TextSegment;
                     if (child.IsVisible())
                     {
@@ -308,7 +308,7 @@ namespace Overlay.Framework
                 {
                     int shift = size.Width - client.Right + left;
                     size.Width -= shift;
-                    foreach (Element2 item in children)
+                    foreach (Element item in children)
                     {
                         if (item.IsVisible())
                         {
@@ -334,7 +334,7 @@ namespace Overlay.Framework
                         while (current < lineEnd)
                         {
                             int first = current;
-                            Element2 item = children.GetItem(current);
+                            Element item = children.GetItem(current);
                             BoxStyle style = item.GetStyle();
                             bool hitTest = item.IsHitTestEnabled();
                             int count = 1;
@@ -375,7 +375,7 @@ namespace Overlay.Framework
                                                 bounds = part.GetBounds();
                                             }
                                         }
-                                        part.SetFlag(Element2.StateFlags.Visible, false);
+                                        part.SetFlag(Element.StateFlags.Visible, false);
                                     }
                                 }
                             }
@@ -409,7 +409,7 @@ namespace Overlay.Framework
             }
             this.SetDirty(false);
         }
-        private Element2 FindPreviousVisible(int index)
+        private Element FindPreviousVisible(int index)
         {
             int previous = index - 1;
             ItemList children = base.GetChildren();
@@ -435,7 +435,7 @@ namespace Overlay.Framework
                 {
                     int start = lineStarts[line];
                     int end = (line + 1 < lineStarts.Count) ? lineStarts[line + 1] : base.GetChildren().Count;
-                    if (align != ItemKind.Item5 || (base.GetChildren().GetItem(end - 1).GetElementKind() & Element2.ElementKind.Inline) == 0)
+                    if (align != ItemKind.Item5 || (base.GetChildren().GetItem(end - 1).GetElementKind() & Element.ElementKind.Inline) == 0)
                     {
                         this.DistributeHorizontally(client, align, start, end - start);
                     }
@@ -457,12 +457,12 @@ namespace Overlay.Framework
             int maxAbove = 0;
             for (int index = start; index < start + count; index++)
             {
-                Element2 child = base.GetChildren().GetItem(index);
+                Element child = base.GetChildren().GetItem(index);
                 maxAbove = System.Math.Max(maxAbove, child.GetHeight() - child.GetBorderExtent());
             }
             for (int index = start; index < start + count; index++)
             {
-                Element2 child = base.GetChildren().GetItem(index);
+                Element child = base.GetChildren().GetItem(index);
                 int childAbove = child.GetHeight() - child.GetBorderExtent();
                 child.Offset(0, maxAbove - childAbove);
             }
@@ -493,7 +493,7 @@ namespace Overlay.Framework
                         int start = lineStarts[line];
                         for (int end = (line + 1 < lineStarts.Count) ? lineStarts[line + 1] : base.GetChildren().Count, index = start; index < end; index++)
                         {
-                            Element2 child = base.GetChildren().GetItem(index);
+                            Element child = base.GetChildren().GetItem(index);
                             child.Offset(0, (lineStarts.Count > 1) ? (space * line / (lineStarts.Count - 1)) : 0);
                         }
                     }

@@ -39,7 +39,7 @@ namespace Overlay.Framework
 			{
 				foreach (object value in values)
 				{
-					Element2 cel = value as Element2;
+					Element cel = value as Element;
                     
 					if(cel == null && value is Image)
 						cel = new ImageElement((Image)value);
@@ -108,7 +108,7 @@ namespace Overlay.Framework
 		}
 		public IImageElement FindTextItem(bool create)
 		{
-			foreach (Element2 cel in this.GetChildren())
+			foreach (Element cel in this.GetChildren())
 			{
 				IImageElement textItem = cel as IImageElement;
 				if (textItem != null)
@@ -130,7 +130,7 @@ namespace Overlay.Framework
 		}
 		public ImageElement FindImageItem(bool create)
 		{
-			foreach (Element2 cel in this.GetChildren())
+			foreach (Element cel in this.GetChildren())
 			{
 				ImageElement imgItem = cel as ImageElement;
 				if (imgItem != null)

@@ -7,7 +7,7 @@ namespace Overlay.Framework
 	/// <summary>
 	/// Base class for ProgressBar input element.
 	/// </summary>
-	internal class RangeProgressBar : Element2
+	internal class RangeProgressBar : Element
 	{
 		private int value;
 

@@ -13,10 +13,10 @@ namespace Overlay.Framework
     {
         #region ** fields
 
-        private Element2 _bodyItem;
-        private Element2 _printingItem;
-        private Element2 _headerItem;
-        private Element2 _footerItem;
+        private Element _bodyItem;
+        private Element _printingItem;
+        private Element _headerItem;
+        private Element _footerItem;
         private QuadKind _pagePartitionSettings;
         private int _currentPageIdx;
         private List<Rectangle> _bodyReadyPrintRectList;
@@ -26,7 +26,7 @@ namespace Overlay.Framework
 
         #region ** ctor
 
-        public ReportPrintDocument(Element2 bodyItem, Element2 headerItem, Element2 footerItem)
+        public ReportPrintDocument(Element bodyItem, Element headerItem, Element footerItem)
         {
             this._bodyItem = bodyItem;
             this._headerItem = headerItem;
@@ -34,7 +34,7 @@ namespace Overlay.Framework
             this._pagePartitionSettings = QuadKind.Kind2;
         }
 
-        public ReportPrintDocument(Element2 bodyItem)
+        public ReportPrintDocument(Element bodyItem)
             : this(bodyItem, null, null)
         {
         }
@@ -43,19 +43,19 @@ namespace Overlay.Framework
 
         #region ** public
 
-        public Element2 Content
+        public Element Content
         {
             get { return this._bodyItem; }
             set { this._bodyItem = value; }
         }
 
-        public Element2 Header
+        public Element Header
         {
             get { return this._headerItem; }
             set { this._headerItem = value; }
         }
 
-        public Element2 Footer
+        public Element Footer
         {
             get { return this._footerItem; }
             set { this._footerItem = value; }
@@ -196,7 +196,7 @@ namespace Overlay.Framework
         /// <param name="g">Graphics to draw on.</param>
         /// <param name="item">Item to render.</param>
         /// <param name="rect">Destination rectangle.</param>
-        private void RenderItem(Graphics g, Element2 item, Rectangle rect)
+        private void RenderItem(Graphics g, Element item, Rectangle rect)
         {
             item = item.Clone();
 
@@ -216,7 +216,7 @@ namespace Overlay.Framework
         /// <param name="item"></param>
         /// <param name="pattern"></param>
         /// <param name="value"></param>
-        private void SubstituteHeaderFooter(Element2 item, string pattern, object value)
+        private void SubstituteHeaderFooter(Element item, string pattern, object value)
         {
             IImageElement htmlItem = item as IImageElement;
             if (htmlItem != null)
@@ -230,7 +230,7 @@ namespace Overlay.Framework
             else
             {
                 if (item.HasChildren())
-                    foreach (Element2 child in item.GetChildren())
+                    foreach (Element child in item.GetChildren())
                         this.SubstituteHeaderFooter(child, pattern, value);
             }
         }
@@ -283,7 +283,7 @@ namespace Overlay.Framework
             Rectangle bodyMarginBoungs = GetRenderingRect(e);
 
             // get item for paging; in this mode a copy is laid out to the page width.
-            Element2 bodyPrintingItem;
+            Element bodyPrintingItem;
             if (this._pagePartitionSettings == QuadKind.Kind4)
             {
                 bodyPrintingItem = this._bodyItem.Clone();
@@ -374,7 +374,7 @@ namespace Overlay.Framework
         /// <param name="item">Item to create an image of.</param>
         /// <param name="rect">Defines rectangle area of Print Item that should be converted to image.</param>
         /// <returns>Image that represents Print Item of specified size.</returns>
-        private Image GetPrintItemImage(Element2 item, Rectangle rect)
+        private Image GetPrintItemImage(Element item, Rectangle rect)
         {
             using (Graphics g = GetGraphics())
             {
@@ -400,7 +400,7 @@ namespace Overlay.Framework
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        private Image GetPrintItemImage(Element2 item)
+        private Image GetPrintItemImage(Element item)
         {
             return GetPrintItemImage(item, new Rectangle(Point.Empty, item.GetSize()));
         }
@@ -421,15 +421,15 @@ namespace Overlay.Framework
         /// <param name="top">y-coordinate of a point which partition length will be calculated for.</param>
         /// <param name="height">Original length (height) of partition.</param>
         /// <returns>Height for a given point.</returns>
-        private int GetPartitionHeight(Element2 itemToPrint, int top, int height)
+        private int GetPartitionHeight(Element itemToPrint, int top, int height)
         {
-            List<Element2> intersectedItemsForSlicingStart 
+            List<Element> intersectedItemsForSlicingStart 
                     = this.GetItemsIntersectLine(itemToPrint, top + height); // intersected items on line of bottom partition
 
             if (intersectedItemsForSlicingStart.Count > 0)
             {
                 int smallestTop = top + height;
-                foreach (Element2 item in intersectedItemsForSlicingStart)
+                foreach (Element item in intersectedItemsForSlicingStart)
                 {
                     Rectangle itemRect = item.GetBoundsRelativeTo(itemToPrint);
                     smallestTop = Math.Min(smallestTop, itemRect.Y);
@@ -437,7 +437,7 @@ namespace Overlay.Framework
 
                 if (smallestTop > top + height / 2)
                 {
-                    List<Element2> intersectedItems = this.GetItemsIntersectLine(itemToPrint, smallestTop);
+                    List<Element> intersectedItems = this.GetItemsIntersectLine(itemToPrint, smallestTop);
                     if (intersectedItems.Count < intersectedItemsForSlicingStart.Count)
                         height = smallestTop - top;
                 }
@@ -453,15 +453,15 @@ namespace Overlay.Framework
         /// <param name="left">x-coordinate of a point which partition length will be calculated for.</param>
         /// <param name="width">Original length (width) of partition.</param>
         /// <returns>Width for a given point.</returns>
-        private int GetPartitionWidth(Element2 itemToPrint, int left, int width)
+        private int GetPartitionWidth(Element itemToPrint, int left, int width)
         {
-            List<Element2> intersectedItemsForSlicingStart 
+            List<Element> intersectedItemsForSlicingStart 
                     = this.GetItemsIntersectVertLine(itemToPrint, left + width); // intersected items on line of right partition
 
             if (intersectedItemsForSlicingStart.Count > 0)
             {
                 int minVertLeft = left + width;
-                foreach (Element2 item in intersectedItemsForSlicingStart)
+                foreach (Element item in intersectedItemsForSlicingStart)
                 {
                     Rectangle pr = item.GetBoundsRelativeTo(itemToPrint);
                     minVertLeft = Math.Min(minVertLeft, pr.X);
@@ -469,7 +469,7 @@ namespace Overlay.Framework
 
                 if (minVertLeft > left + width / 2)
                 {
-                    List<Element2> intersectedItems = this.GetItemsIntersectVertLine(itemToPrint, minVertLeft);
+                    List<Element> intersectedItems = this.GetItemsIntersectVertLine(itemToPrint, minVertLeft);
                     if (intersectedItems.Count < intersectedItemsForSlicingStart.Count)
                         width = minVertLeft - left;
                 }
@@ -484,9 +484,9 @@ namespace Overlay.Framework
         /// <param name="itemToPrint">Print item that should be used for checking.</param>
         /// <param name="line">Line to get intersections with.</param>
         /// <returns>List of items intersecting a specified line.</returns>
-        private List<Element2> GetItemsIntersectLine(Element2 itemToPrint, int line)
+        private List<Element> GetItemsIntersectLine(Element itemToPrint, int line)
         {
-            List<Element2> list = new List<Element2>();
+            List<Element> list = new List<Element>();
             GetItemsIntersectLine(list, itemToPrint, itemToPrint, line);
             return list;
         }
@@ -498,7 +498,7 @@ namespace Overlay.Framework
         /// <param name="itemToPrint">Item that should be checked for intersecting.</param>
         /// <param name="currentItem">The same as itemToPrint first time, but it will have a different meaning in recursive call.</param>
         /// <param name="line">Horizontal line by Y coordinate.</param>
-        private void GetItemsIntersectLine(List<Element2> list, Element2 itemToPrint, Element2 currentItem, int line)
+        private void GetItemsIntersectLine(List<Element> list, Element itemToPrint, Element currentItem, int line)
         {
             if (currentItem == null)
                 return;
@@ -509,7 +509,7 @@ namespace Overlay.Framework
             // chech if it is container
             if (currentItem.HasChildren())
             {
-                foreach (Element2 item in currentItem.GetChildren())
+                foreach (Element item in currentItem.GetChildren())
                     GetItemsIntersectLine(list, itemToPrint, item, line);
                 return;
             }
@@ -527,9 +527,9 @@ namespace Overlay.Framework
         /// <param name="itemToPrint">Print item that should be used for checking.</param>
         /// <param name="vertLine">Vertical line to get intersections with.</param>
         /// <returns>List of items intersecting a specified line.</returns>
-        private List<Element2> GetItemsIntersectVertLine(Element2 itemToPrint, int vertLine)
+        private List<Element> GetItemsIntersectVertLine(Element itemToPrint, int vertLine)
         {
-            List<Element2> list = new List<Element2>();
+            List<Element> list = new List<Element>();
             GetItemsIntersectVertLine(list, itemToPrint, itemToPrint, vertLine);
             return list;
         }
@@ -541,7 +541,7 @@ namespace Overlay.Framework
         /// <param name="itemToPrint">Item that should be checked for intersecting.</param>
         /// <param name="currentItem">The same as itemToPrint first time, but it will have a different meaning in recursive call.</param>
         /// <param name="vertLine">Vertical line by X coordinate.</param>
-        private void GetItemsIntersectVertLine(List<Element2> list, Element2 itemToPrint, Element2 currentItem, int vertLine)
+        private void GetItemsIntersectVertLine(List<Element> list, Element itemToPrint, Element currentItem, int vertLine)
         {
             if (currentItem == null)
                 return;
@@ -552,7 +552,7 @@ namespace Overlay.Framework
             // chech if it is container
             if (currentItem.HasChildren())
             {
-                foreach (Element2 item in currentItem.GetChildren())
+                foreach (Element item in currentItem.GetChildren())
                     GetItemsIntersectVertLine(list, itemToPrint, item, vertLine);
                 return;
             }
@@ -570,7 +570,7 @@ namespace Overlay.Framework
         /// <param name="rect">Rectangle to check intersection with.</param>
         /// <param name="itemToPrint">Print Item to check intersection for.</param>
         /// <returns>True if the item or one of its children intersects the rectangle.</returns>
-        private bool CheckIfPrintItemInRectangle(Rectangle rect, Element2 itemToPrint)
+        private bool CheckIfPrintItemInRectangle(Rectangle rect, Element itemToPrint)
         {
             return this.CheckIfPrintItemInRectangle(rect, itemToPrint, itemToPrint);
         }
@@ -582,7 +582,7 @@ namespace Overlay.Framework
         /// <param name="itemToPrint">Print item to initiate checking (in order to get item rectangle corrdinates).</param>
         /// <param name="currentItem">Print Item to check intersection for. Thi this a variable in recursive implementation.</param>
         /// <returns>True if a print item belongs to specified rectangle, otherwise - false.</returns>
-        private bool CheckIfPrintItemInRectangle(Rectangle rect, Element2 itemToPrint, Element2 currentItem)
+        private bool CheckIfPrintItemInRectangle(Rectangle rect, Element itemToPrint, Element currentItem)
         {
             if (currentItem == null)
                 return false;
@@ -593,7 +593,7 @@ namespace Overlay.Framework
             // check childs
             if (currentItem.HasChildren())
             {
-                foreach (Element2 item in currentItem.GetChildren())
+                foreach (Element item in currentItem.GetChildren())
                     if (CheckIfPrintItemInRectangle(rect, itemToPrint, item))
                         return true;
                 return false;

@@ -69,12 +69,12 @@ namespace Overlay.Framework
             return this.GetChildren().GetItem(0) as ScrollPanel;
         }
 
-        public Element2 GetContent()
+        public Element GetContent()
         {
             return this.Viewport().Content;
         }
 
-        public void SetContent(Element2 content)
+        public void SetContent(Element content)
         {
             this.Viewport().Content = content;
         }
@@ -173,7 +173,7 @@ namespace Overlay.Framework
                 horizontalScroll.SetLocation(new Point(bounds.X, bounds.Bottom));
                 verticalScroll.Maximum = Math.Max(0, childrenDisplayArea.Height - bounds.Height);
                 horizontalScroll.Maximum = Math.Max(0, childrenDisplayArea.Width - bounds.Width);
-                foreach (Element2 box in this.GetChildren())
+                foreach (Element box in this.GetChildren())
                 {
                     box.OnPaint(g);
                 }
@@ -187,7 +187,7 @@ namespace Overlay.Framework
             return Viewport().OnMouseWheel(e);
         }
 
-        public override Element2 Clone()
+        public override Element Clone()
         {
             ScrollContainer result = (ScrollContainer)base.Clone();
             result.Viewport().RemoveScrollChanged(new EventHandler(this.ViewportScrollChanged));

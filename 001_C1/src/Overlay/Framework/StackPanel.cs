@@ -61,14 +61,14 @@ namespace Overlay.Framework
 			// stretched children must always be laid out again
 			if (horizontal && style.VerticalAlign == ItemKind.Item5 || !horizontal && style.HorizontalAlign == ItemKind.Item5)
 			{
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 					child.SetFlag(StateFlags.Dirty, true);
 			}
 
 			bool empty = true;
 			if (!IsSuspended())
 			{
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 				{
 					if (!child.IsVisible())
 						continue;
@@ -116,7 +116,7 @@ namespace Overlay.Framework
 				// position children from the right edge
 				pt.X += bounds.Width;
 				int minX = pt.X;
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 				{
 					if (!child.IsVisible())
 						continue;
@@ -168,7 +168,7 @@ namespace Overlay.Framework
 					int shift = bounds.X - minX;
 					if (shift > 0)
 					{
-						foreach (Element2 child in GetChildren())
+						foreach (Element child in GetChildren())
 						{
 							if (child.IsVisible())
 								child.SetLocation(new Point(child.GetX() + shift, child.GetY()));
@@ -179,7 +179,7 @@ namespace Overlay.Framework
 			base.SetSize2(selfSize);
 		}
 
-		private void LayoutChild(Graphics graphics, Element2 child, BoxStyle style, Rectangle bounds, bool horizontal)
+		private void LayoutChild(Graphics graphics, Element child, BoxStyle style, Rectangle bounds, bool horizontal)
 		{
 			bool sizeForced = false;
 			if (horizontal && style.VerticalAlign == ItemKind.Item5)
@@ -271,7 +271,7 @@ namespace Overlay.Framework
 		{
 			Size size = GetClientBounds().Size;
 			bool rightToLeft = IsSuspended();
-			foreach (Element2 child in GetChildren())
+			foreach (Element child in GetChildren())
 			{
 				if (!child.IsVisible())
 					continue;

@@ -7,14 +7,14 @@ namespace Overlay.Framework
 	/// </summary>
 	internal class StateChangedEventArgs : EventArgs
 	{
-		private readonly Element2.StateFlags oldFlags;
+		private readonly Element.StateFlags oldFlags;
 
-		public StateChangedEventArgs(Element2.StateFlags oldFlags)
+		public StateChangedEventArgs(Element.StateFlags oldFlags)
 		{
 			this.oldFlags = oldFlags;
 		}
 
-		public Element2.StateFlags GetOldFlags()
+		public Element.StateFlags GetOldFlags()
 		{
 			return oldFlags;
 		}

@@ -4,7 +4,7 @@ namespace Overlay.Framework
 {
 	/// <summary>
 	/// The look of a named style (a BoxStyle with Content) resolved at paint time: BoxStyle.Paint
-	/// creates it and routes it up the element tree (Element2.RouteRequest), where a host fills in
+	/// creates it and routes it up the element tree (Element.RouteRequest), where a host fills in
 	/// the border, brushes, image and text color from its current style set.
 	/// </summary>
 	internal class StyleContext

@@ -1,6 +1,6 @@
 namespace Overlay.Framework
 {
-	internal abstract class ValueElement : Element2
+	internal abstract class ValueElement : Element
 	{
 		#region Ctors
 		//       -----------------------------------------------------------------------

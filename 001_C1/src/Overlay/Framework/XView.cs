@@ -14,10 +14,10 @@ namespace Overlay.Framework
 	public class XView : Control
 	{
 		private readonly HostElement _host;
-		private Element2 _element;
-		private Element2 _focusedElement;
-		private Element2 _hotElement;
-		private Element2 _pressedElement;
+		private Element _element;
+		private Element _focusedElement;
+		private Element _hotElement;
+		private Element _pressedElement;
 		private Point _scrollPosition;
 		private Size _scrollSize;
 		private ScrollBars _scrollBars;
@@ -37,7 +37,7 @@ namespace Overlay.Framework
 		}
 
 		// the root element shown by the view
-		internal Element2 Element
+		internal Element Element
 		{
 			get { return _element; }
 			set
@@ -60,7 +60,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		internal Element2 FocusedElement
+		internal Element FocusedElement
 		{
 			get { return _focusedElement; }
 			set
@@ -69,7 +69,7 @@ namespace Overlay.Framework
 				{
 					return;
 				}
-				Element2 old = _focusedElement;
+				Element old = _focusedElement;
 				if (old != null)
 				{
 					// focus leaving an element validates it first; a cancel keeps the focus there
@@ -227,7 +227,7 @@ namespace Overlay.Framework
 		}
 
 		// marks the area of an element for repainting
-		internal void Invalidate(Element2 element)
+		internal void Invalidate(Element element)
 		{
 			if (element == null || element == _host || element == _element)
 			{
@@ -247,7 +247,7 @@ namespace Overlay.Framework
 		}
 
 		// bounds of an element in client coordinates of the view
-		internal Rectangle GetElementBounds(Element2 element)
+		internal Rectangle GetElementBounds(Element element)
 		{
 			if (element == null || !element.IsWithinElement(_host))
 			{
@@ -260,7 +260,7 @@ namespace Overlay.Framework
 
 		// bounds of an element as a child window would need them, optionally clipped to the
 		// client areas of its ancestors and to the view
-		internal Rectangle GetHwndRectangle(Element2 element, bool clip, bool intersect)
+		internal Rectangle GetHwndRectangle(Element element, bool clip, bool intersect)
 		{
 			if (element == null || !element.IsWithinElement(_host))
 			{
@@ -277,7 +277,7 @@ namespace Overlay.Framework
 
 		// gives the focus to the element (the view takes the focus first unless a control hosted
 		// in the element has it); true when it has it
-		internal bool IsInView(Element2 element)
+		internal bool IsInView(Element element)
 		{
 			if (element == null || !element.CanReceiveFocus())
 			{
@@ -292,7 +292,7 @@ namespace Overlay.Framework
 		}
 
 		// true when a control hosted in the element, or in an element inside it, has the focus
-		private static bool HostsFocus(Element2 element)
+		private static bool HostsFocus(Element element)
 		{
 			ControlOverlay overlay = element as ControlOverlay;
 			if (overlay != null && overlay.GetHostedControl() != null && overlay.GetHostedControl().ContainsFocus)
@@ -301,7 +301,7 @@ namespace Overlay.Framework
 			}
 			if (element.GetChildren() != null)
 			{
-				foreach (Element2 child in element.GetChildren())
+				foreach (Element child in element.GetChildren())
 				{
 					if (child != null && HostsFocus(child))
 					{
@@ -417,13 +417,13 @@ namespace Overlay.Framework
 		}
 
 		// the element that has the mouse captured (pressed), and the element under the mouse
-		internal Element2 CapturedElement
+		internal Element CapturedElement
 		{
 			get { return _pressedElement; }
 			set { _pressedElement = value; }
 		}
 
-		internal Element2 HoveredElement
+		internal Element HoveredElement
 		{
 			get { return _hotElement; }
 		}
@@ -524,7 +524,7 @@ namespace Overlay.Framework
 
 		// the hosted controls follow their elements, also those not painted (scrolled out of
 		// view, they leave the view)
-		private static void ResetHostedControls(Element2 element)
+		private static void ResetHostedControls(Element element)
 		{
 			IHostControl host = element as IHostControl;
 			if (host != null)
@@ -533,7 +533,7 @@ namespace Overlay.Framework
 			}
 			if (element.GetChildren() != null)
 			{
-				foreach (Element2 child in element.GetChildren())
+				foreach (Element child in element.GetChildren())
 				{
 					if (child != null)
 					{
@@ -559,7 +559,7 @@ namespace Overlay.Framework
 
 		private Size _laidOutSize;
 
-		internal Element2 HitTest(Point pt)
+		internal Element HitTest(Point pt)
 		{
 			if (_element == null)
 			{
@@ -569,13 +569,13 @@ namespace Overlay.Framework
 			return _element.HitTest(pt);
 		}
 
-		private void SetHotElement(Element2 element, EventArgs e)
+		private void SetHotElement(Element element, EventArgs e)
 		{
 			if (element == _hotElement)
 			{
 				return;
 			}
-			Element2 old = _hotElement;
+			Element old = _hotElement;
 			_hotElement = element;
 			if (element != null && _showToolTips && _toolTip != null)
 			{
@@ -596,7 +596,7 @@ namespace Overlay.Framework
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			Element2 target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
+			Element target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
 			if (_pressedElement == null)
 			{
 				SetHotElement(target, e);
@@ -639,7 +639,7 @@ namespace Overlay.Framework
 			{
 				return;
 			}
-			for (Element2 element = _hotElement; element != null; element = element.GetParent())
+			for (Element element = _hotElement; element != null; element = element.GetParent())
 			{
 				ITitled titled = element as ITitled;
 				string text = titled == null ? null : titled.IsEnabled();
@@ -660,7 +660,7 @@ namespace Overlay.Framework
 		{
 			base.OnMouseDown(e);
 			_doubleClickPress = e.Clicks > 1;
-			Element2 target = HitTest(e.Location);
+			Element target = HitTest(e.Location);
 			SetHotElement(target, e);
 			_pressedElement = target;
 			if (target != null)
@@ -681,7 +681,7 @@ namespace Overlay.Framework
 		{
 			base.OnMouseUp(e);
 			// with no element holding the mouse, the release goes to the element under it
-			Element2 target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
+			Element target = _pressedElement != null ? _pressedElement : HitTest(e.Location);
 			_pressedElement = null;
 			if (target != null)
 			{
@@ -697,7 +697,7 @@ namespace Overlay.Framework
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
-			for (Element2 element = HitTest(e.Location); element != null; element = element.GetParent())
+			for (Element element = HitTest(e.Location); element != null; element = element.GetParent())
 			{
 				if (element.OnMouseWheel(e))
 				{
@@ -804,11 +804,11 @@ namespace Overlay.Framework
 				}
 				Focus();
 			}
-			FocusedElement = (Element2)list[next];
+			FocusedElement = (Element)list[next];
 			return true;
 		}
 
-		private static void CollectFocusable(Element2 element, System.Collections.ArrayList list)
+		private static void CollectFocusable(Element element, System.Collections.ArrayList list)
 		{
 			if (element == null || !element.IsVisible())
 			{
@@ -820,7 +820,7 @@ namespace Overlay.Framework
 			}
 			if (element.HasChildren())
 			{
-				foreach (Element2 child in element.GetChildren())
+				foreach (Element child in element.GetChildren())
 				{
 					CollectFocusable(child, list);
 				}
@@ -842,7 +842,7 @@ namespace Overlay.Framework
 			base.Dispose(disposing);
 		}
 
-		// The top of every hosted tree: Element2.GetHostControl finds the view through it.
+		// The top of every hosted tree: Element.GetHostControl finds the view through it.
 		private class HostElement : LayoutBase, ISite
 		{
 			private readonly XView _view;

@@ -259,7 +259,7 @@ namespace C1.Framework
 
         internal AreaContent ContentAt(Point pt)
         {
-            for (Element2 e = HitTest(pt); e != null; e = e.GetParent())
+            for (Element e = HitTest(pt); e != null; e = e.GetParent())
             {
                 AreaContent content = e as AreaContent;
                 if (content != null)
@@ -457,7 +457,7 @@ namespace C1.Framework
             get { return GetChildren(); }
         }
 
-        internal new Element2 Parent
+        internal new Element Parent
         {
             get { return GetParent(); }
         }

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Overlay.Framework;
 using ContentBuilder = Overlay.Framework.BoxStyle;
-using PopupElement = Overlay.Framework.Element2;
+using PopupElement = Overlay.Framework.Element;
 using ItemRenderer = Overlay.Framework.ValueElement;
 
 namespace Controls.Framework

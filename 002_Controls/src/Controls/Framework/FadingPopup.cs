@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using Overlay.Framework;
 using HtmlDocument = Overlay.Framework.Html.BodyElement;
 using HtmlElement = Overlay.Framework.Html.AnchorTag;
-using PopupElement = Overlay.Framework.Element2;
+using PopupElement = Overlay.Framework.Element;
 using ElementCollection = Overlay.Framework.ItemList;
 using ElementClickEventArgs = Overlay.Framework.LinkClickEventArgs;
 using ContentBuilder = Overlay.Framework.BoxStyle;

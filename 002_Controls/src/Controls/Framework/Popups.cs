@@ -36,7 +36,7 @@ namespace Controls.Framework
 		{
 		}
 
-		protected override void OnStateChanged(Element2.StateFlags oldFlags)
+		protected override void OnStateChanged(Element.StateFlags oldFlags)
 		{
 			base.OnStateChanged(oldFlags);
 			OnElementChanged(new StateChangedEventArgs(oldFlags));

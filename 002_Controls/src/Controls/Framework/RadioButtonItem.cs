@@ -3,7 +3,7 @@
  * children, every RadioButtonItem among the parent's children is set to false except this one.
  */
 using ContentBuilder = Overlay.Framework.BoxStyle;
-using PopupElement = Overlay.Framework.Element2;
+using PopupElement = Overlay.Framework.Element;
 
 namespace Controls.Framework
 {

@@ -487,7 +487,7 @@ namespace C1.Win.C1InputPanel
             manager.ImageScaling();
         }
 
-        protected virtual void ApplyElement(Element2 element)
+        protected virtual void ApplyElement(Element element)
         {
             manager.HandleChildElement(element);
         }
@@ -602,7 +602,7 @@ namespace C1.Win.C1InputPanel
             {
                 if (!TryCustomLayout(ref nx, ref ny, ref nwidth, ref nheight, r))
                 {
-                    Element2 elem = GetContentView().Element;
+                    Element elem = GetContentView().Element;
                     // The element is painted once into the view's graphics before its width and
                     // height are read, and those sizes feed PlacePopup.
                     using(Graphics g = GetContentView().CreateGraphics())
@@ -931,7 +931,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        private void Close(Element2 selectedElement, bool activateOwner, ActivePopupTracker deactivatedPopup)
+        private void Close(Element selectedElement, bool activateOwner, ActivePopupTracker deactivatedPopup)
         {
             // The closing flag stops reentrant closes, such as OnDeactivate or nested chain walks
             // reaching a popup that is already closing.
@@ -1001,14 +1001,14 @@ namespace C1.Win.C1InputPanel
             SetClosing(false);
         }
 
-        internal void Close(Element2 selectedElement)
+        internal void Close(Element selectedElement)
         {
             // Choosing an element, or having keep-open set, means closing applies the result to
             // the owner.
             CloseWithResult(selectedElement, selectedElement != null || IsKeepOpen(), false);
         }
 
-        internal void CloseWithResult(Element2 selectedElement, bool activateOwner, bool forceClose)
+        internal void CloseWithResult(Element selectedElement, bool activateOwner, bool forceClose)
         {
             // A locked popup ignores closes unless forceClose is set, as it is from
             // PreFilterMessage.

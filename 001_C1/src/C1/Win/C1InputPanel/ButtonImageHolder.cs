@@ -10,11 +10,11 @@ namespace C1.Win.C1InputPanel
 	/// </summary>
 	internal class ButtonImageHolder : ImageElement
 	{
-		private readonly Element2 _owner;
+		private readonly Element _owner;
 		private Image _image;
 		private Image _disabledImage;
 
-		internal ButtonImageHolder(Element2 owner)
+		internal ButtonImageHolder(Element owner)
 		{
 			_owner = owner;
 		}

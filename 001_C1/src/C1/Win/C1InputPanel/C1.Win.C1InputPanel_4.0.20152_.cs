@@ -857,7 +857,7 @@ namespace C1.Win.C1InputPanel {
         public InputComponent FocusedComponent {
             get {
                 if (ContainsFocus) {
-                    for (Element2 element = FocusedElement; element != null; element = element.GetParent()) {
+                    for (Element element = FocusedElement; element != null; element = element.GetParent()) {
                         InputElement focusedInput = element as InputElement;
                         if (focusedInput != null)
                             return (focusedInput.GetInputComponent());
@@ -1320,7 +1320,7 @@ namespace C1.Win.C1InputPanel {
             if (inputComponent != null) {
                 C1InputPanel inputPanel = inputComponent.InputPanel;
                 if (inputPanel != null) {
-                    Element2 element = inputComponent.XInputElement;
+                    Element element = inputComponent.XInputElement;
                     if (element.IsEffectivelyVisible() && ReferenceEquals(element.GetHostControl(), inputPanel)) {
                         if (elementType == InputElementType.RootToolTippedElement)
                             element = ((InputElement)element).GetElement();
@@ -1529,7 +1529,7 @@ namespace C1.Win.C1InputPanel {
                     return false;
                 currentControl = currentControl.Parent;
             }
-            foreach (Element2 element in _xInputPanel.GetContent().GetChildren()) {
+            foreach (Element element in _xInputPanel.GetContent().GetChildren()) {
                 InputElement mnemonicElement = element as InputElement;
                 if (mnemonicElement != null && mnemonicElement.IsVisible() && mnemonicElement.IsLocked() && mnemonicElement.HandleKeyPress(charCode))
                     return (mnemonicElement.HandleKeyDown(charCode));
@@ -1675,7 +1675,7 @@ namespace C1.Win.C1InputPanel {
         }
 
         private InputComponent GetItemAtCore(Point clientPoint, Point screenPoint, bool ignoreLockState) {
-            Element2 element = HitTest(clientPoint);
+            Element element = HitTest(clientPoint);
             if (element == null) {
                 IntPtr hwnd = NativeMethods.WindowFromPoint(new NativePoint(screenPoint));
                 if (hwnd != IntPtr.Zero) {
@@ -1686,7 +1686,7 @@ namespace C1.Win.C1InputPanel {
                     if (parent == handle) {
                         Control control = Control.FromHandle(hwnd);
                         if (control != null) {
-                            element = control.Tag as Element2;
+                            element = control.Tag as Element;
                             if (element != null && !ReferenceEquals(element.GetHostControl(), this))
                                 element = null;
                         }

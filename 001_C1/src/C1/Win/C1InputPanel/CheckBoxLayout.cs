@@ -31,7 +31,7 @@ namespace C1.Win.C1InputPanel
 		private DefaultStyledElement imageCell;
 		private IImageElement textElement;
 		private DefaultStyledElement textCell;
-		private Element2 imageElement;
+		private Element imageElement;
 		private HorizontalAlignment alignment;
 		private bool triState;
 
@@ -158,16 +158,16 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 			
-			protected override void OnStateChanged(Element2.StateFlags previousFlags)
+			protected override void OnStateChanged(Element.StateFlags previousFlags)
 			{
 				if (this.owner != null)
 				{
-					if (this.IsAutoSized() ^ ((previousFlags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
+					if (this.IsAutoSized() ^ ((previousFlags & Element.StateFlags.AutoSized) == Element.StateFlags.AutoSized))
 					{
 						this.owner.SetAutoSized(this.IsAutoSized());
 						this.owner.UpdateStyle();
 					}
-					if (this.IsLayoutRequested() ^ ((previousFlags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+					if (this.IsLayoutRequested() ^ ((previousFlags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 					{
 						this.owner.RequestLayout(this.IsLayoutRequested());
 						this.owner.UpdateStyle();
@@ -244,7 +244,7 @@ namespace C1.Win.C1InputPanel
 			this.checkElement = new CheckBoxElement(this);
 			this.dockPanel = new DockPanel();
 			this.imageCell = new DefaultStyledElement();
-			this.imageElement = new Element2();
+			this.imageElement = new Element();
 			this.textCell = new DefaultStyledElement();
             this.textElement = new LabelElement(this);
 			this.textElement.SetText(string.Empty);
@@ -261,7 +261,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!this.IsCustomStyled())
 			{
-				this.imageElement = new Element2();
+				this.imageElement = new Element();
 				this.imageCell.GetChildren().Clear();
 				this.imageCell.GetChildren().Add(this.imageElement);
 				this.SetCustomStyled(true);
@@ -553,7 +553,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 		
-		internal Element2 ImageElement
+		internal Element ImageElement
 		{
 			get
 			{
@@ -605,19 +605,19 @@ namespace C1.Win.C1InputPanel
 			this.checkElement.SetWidth(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return this.imageElement;
 		}
 		
-		internal override Element2 CheckElement()
+		internal override Element CheckElement()
 		{
 				return this.checkElement;
 			}
 
 		#endregion
 
-		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = inputStyle.ColorSet;

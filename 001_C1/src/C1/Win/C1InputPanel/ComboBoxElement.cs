@@ -58,8 +58,8 @@ namespace C1.Win.C1InputPanel
         /// elements. GetDropDownHeight and GetContentHeight measure between them, and both are null
         /// when nothing is visible.
         /// </summary>
-        private Element2 firstVisibleElement;
-        private Element2 lastVisibleElement;
+        private Element firstVisibleElement;
+        private Element lastVisibleElement;
         /// <summary>
         /// May contain a {0} placeholder, which ValidateItemText fills with the rejected text.
         /// </summary>
@@ -433,7 +433,7 @@ namespace C1.Win.C1InputPanel
             this.dockPanel.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return dockPanel;
         }
@@ -460,7 +460,7 @@ namespace C1.Win.C1InputPanel
         /// returns false for any name it does not handle and true otherwise. IsLockedInHierarchy
         /// being false selects the disabled colors in every branch.
         /// </summary>
-        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = style.ColorSet;
@@ -606,7 +606,7 @@ namespace C1.Win.C1InputPanel
             if (!this.UsesVisualStyle())
             {
                 this.SetUsesVisualStyle(true);
-                this.dropDownCell.SetFlag(Element2.StateFlags.WidthFixed, true);
+                this.dropDownCell.SetFlag(StateFlags.WidthFixed, true);
             }
             InputStyle inputStyle = styleSet.GetInputStyle();
             StyleOverrides style = this.GetInputComponent().Style;
@@ -768,9 +768,9 @@ namespace C1.Win.C1InputPanel
         /// Repaints only when IsLocked() disagrees with the Locked bit in flags. The textEntry
         /// check covers calls made before GetColor has created the children.
         /// </summary>
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(StateFlags flags)
         {
-            if ((this.textEntry != null) && (this.IsLocked() ^ ((flags & Element2.StateFlags.Locked) == Element2.StateFlags.Locked)))
+            if ((this.textEntry != null) && (this.IsLocked() ^ ((flags & StateFlags.Locked) == StateFlags.Locked)))
             {
                 this.Invalidate();
             }
@@ -843,7 +843,7 @@ namespace C1.Win.C1InputPanel
         /// mouse-driven, so a changed selection is validated and its text selected, but it is not
         /// committed through ApplySelectedItemText.
         /// </summary>
-        internal override void HandleChildElement(Element2 child)
+        internal override void HandleChildElement(Element child)
         {
             ComboOptionPanel option = child as ComboOptionPanel;
             if (option != null && items.IndexOf(option) >= 0)
@@ -1423,7 +1423,7 @@ namespace C1.Win.C1InputPanel
                     while (index > 0)
                     {
                         index--;
-                        Element2 previous = list.GetItem(index);
+                        Element previous = list.GetItem(index);
                         if (previous.IsVisible())
                         {
                             if (!(previous is GroupHeaderElement))

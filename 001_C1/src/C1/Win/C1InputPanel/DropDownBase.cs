@@ -261,7 +261,7 @@ namespace C1.Win.C1InputPanel
 			this.Element.SetWidth(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return this.Element;
 		}
@@ -324,7 +324,7 @@ namespace C1.Win.C1InputPanel
 			this.OwnerDropDown.RaiseDropDownClosed();
 		}
 		
-		internal virtual void HandleChildElement(Element2 child)
+		internal virtual void HandleChildElement(Element child)
 		{
 		}
 		

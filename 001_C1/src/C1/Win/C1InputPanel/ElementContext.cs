@@ -349,7 +349,7 @@ namespace C1.Win.C1InputPanel
             _rootPanel.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return _rootPanel;
         }
@@ -384,7 +384,7 @@ namespace C1.Win.C1InputPanel
         /// the border turns hot while the root panel has IsLayoutRequested set, IsFlag3 is set or
         /// the drop-down is open.
         /// </summary>
-        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element element)
         {
             InputStyle font = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = font.ColorSet;
@@ -476,7 +476,7 @@ namespace C1.Win.C1InputPanel
             if (!this.IsCustomStyled())
             {
                 this.SetCustomStyled(true);
-                this.Element.SetFlag(Element2.StateFlags.WidthFixed, true);
+                this.Element.SetFlag(StateFlags.WidthFixed, true);
             }
             InputStyle font = styles.GetInputStyle();
             StyleOverrides style = this.GetInputComponent().Style;
@@ -590,11 +590,11 @@ namespace C1.Win.C1InputPanel
         /// _editor is null until GetColor has run. A repaint is requested only when the incoming
         /// Locked bit differs from the current IsLocked() value.
         /// </summary>
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(StateFlags flags)
         {
             if (_editor != null)
             {
-                if (this.IsLocked() != ((flags & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
+                if (this.IsLocked() != ((flags & StateFlags.Locked) == StateFlags.Locked))
                 {
                     this.Invalidate();
                 }

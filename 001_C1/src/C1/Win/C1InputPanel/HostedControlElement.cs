@@ -85,7 +85,7 @@ namespace C1.Win.C1InputPanel
 			host.SetWidth(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return host;
 		}

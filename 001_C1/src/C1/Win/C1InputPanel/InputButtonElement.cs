@@ -272,12 +272,12 @@ namespace C1.Win.C1InputPanel
 			this.innerElement.SetWidth(A_0);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return this.innerElement;
 		}
 
-		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
+		protected override bool RouteRequestFrom(StyleContext A_0, Element A_1)
 		{
 			ToggleStateElement element = this.innerElement;
 			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
@@ -559,11 +559,11 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void OnStateChanged(Element2.StateFlags A_0)
+		protected override void OnStateChanged(Element.StateFlags A_0)
 		{
-			if (this.IsFlag5() && !this.GetInputComponent().Initializing && this.IsLayoutRequested() ^ ((A_0 & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+			if (this.IsFlag5() && !this.GetInputComponent().Initializing && this.IsLayoutRequested() ^ ((A_0 & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 			{
-				this.imageCell.UpdateFlag(Element2.StateFlags.LayoutRequested, this.IsLayoutRequested(), false);
+				this.imageCell.UpdateFlag(Element.StateFlags.LayoutRequested, this.IsLayoutRequested(), false);
 			}
 		}
 

@@ -255,7 +255,7 @@ namespace C1.Win.C1InputPanel
 			if (name.Length > 0)
 			{
 				XView xview = GetHostControl() as XView;
-				Element2 element = CheckElement();
+				Element element = CheckElement();
 				if (xview != null && element != null)
 				{
 					// get mouse coordinates
@@ -321,7 +321,7 @@ namespace C1.Win.C1InputPanel
 		{
 		}
 
-		internal virtual Element2 GetElement()
+		internal virtual Element GetElement()
 		{
 			return this;
 		}
@@ -336,7 +336,7 @@ namespace C1.Win.C1InputPanel
 			SetFlag(StateFlags.Highlighted, value);
 		}
 
-		internal virtual Element2 CheckElement()
+		internal virtual Element CheckElement()
 		{
 			return GetElement();
 		}
@@ -424,7 +424,7 @@ namespace C1.Win.C1InputPanel
 			XView xview = GetHostControl() as XView;
 			if (xview != null && xview.ContainsFocus)
 			{
-				for (Element2 element = xview.FocusedElement; element != null; element = element.GetParent())
+				for (Element element = xview.FocusedElement; element != null; element = element.GetParent())
 				{
 					if (element == this)
 						return true;
@@ -480,7 +480,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Input Handling
 
-		public override Element2 HitTest(Point pt)
+		public override Element HitTest(Point pt)
 		{
 			if (!InDesignMode())
 				return base.HitTest(pt);

@@ -77,7 +77,7 @@ namespace C1.Win.C1InputPanel
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
-			Element2 selected = InputPanel == null ? null : InputPanel.HitTest(e.Location);
+			Element selected = InputPanel == null ? null : InputPanel.HitTest(e.Location);
 			if (selected == null || selected.GetParent() == null)
 			{
 				return;

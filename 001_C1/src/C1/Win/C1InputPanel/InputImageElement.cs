@@ -114,7 +114,7 @@ namespace C1.Win.C1InputPanel
             imageCell.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return imageCell;
         }

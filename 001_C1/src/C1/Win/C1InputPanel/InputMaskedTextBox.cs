@@ -26,7 +26,7 @@ namespace C1.Win.C1InputPanel
 		{
 			this.XInputElement = new MaskedTextBoxElement(this);
 			this.XInputElement.SetSelectionLength(100);
-			((Element2)this.XInputElement).SetWidth(100);
+			((Element)this.XInputElement).SetWidth(100);
 		}
 		#endregion
 

@@ -33,7 +33,7 @@ namespace C1.Win.C1InputPanel
         {
             XInputElement = new NumericInputElement(this);
             XInputElement.SetSelectionLength(100);
-            ((Element2)XInputElement).SetWidth(100);
+            ((Element)XInputElement).SetWidth(100);
         }
 
 		internal override void Load(XmlNode node)

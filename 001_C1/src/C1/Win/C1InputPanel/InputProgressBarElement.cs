@@ -206,7 +206,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets main container for element layout.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal override Overlay.Framework.Element2 GetElement()
+		internal override Overlay.Framework.Element GetElement()
 		{
 			return progressBar;
 		}
@@ -217,7 +217,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="context">Argument contains renderer that should be used to paint element and control style.</param>
 		/// <param name="element">Argument specifies which part of element should be modified.</param>
 		/// <returns>True if a given part of input element is modified and should be repainted, otherwise false.</returns>
-		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
+		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = inputStyle.ColorSet;
@@ -292,9 +292,9 @@ namespace C1.Win.C1InputPanel
 		/// Called when element state flags are changed.
 		/// </summary>
 		/// <param name="flags">Specifies the flags that are changed.</param>
-		protected override void OnStateChanged(Overlay.Framework.Element2.StateFlags flags)
+		protected override void OnStateChanged(Overlay.Framework.Element.StateFlags flags)
 		{
-			if (progressBar != null && this.IsLocked() ^ ((flags & Overlay.Framework.Element2.StateFlags.Locked) == Overlay.Framework.Element2.StateFlags.Locked))
+			if (progressBar != null && this.IsLocked() ^ ((flags & Overlay.Framework.Element.StateFlags.Locked) == Overlay.Framework.Element.StateFlags.Locked))
 			{
   				this.RefreshPanel();
 			}

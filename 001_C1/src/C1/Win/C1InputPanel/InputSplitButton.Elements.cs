@@ -63,7 +63,7 @@ namespace C1.Win.C1InputPanel
             layoutPanel.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return layoutPanel;
         }
@@ -96,7 +96,7 @@ namespace C1.Win.C1InputPanel
             labelCell.SetVisible(false);
         }
 
-        protected override bool RouteRequestFrom(StyleContext style, Element2 elem)
+        protected override bool RouteRequestFrom(StyleContext style, Element elem)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
@@ -636,16 +636,16 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStateChanged(Element2.StateFlags changedFlags)
+        protected override void OnStateChanged(StateFlags changedFlags)
         {
             if (_buttonSet != null)
             {
-                if (IsAutoSized() ^ ((changedFlags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
+                if (IsAutoSized() ^ ((changedFlags & StateFlags.AutoSized) == StateFlags.AutoSized))
                 {
                     _buttonSet.SetAutoSized(IsAutoSized());
                     _buttonSet.UpdateStyle();
                 }
-                if (IsLayoutRequested() ^ ((changedFlags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+                if (IsLayoutRequested() ^ ((changedFlags & StateFlags.LayoutRequested) == StateFlags.LayoutRequested))
                 {
                     _buttonSet.RequestLayout(IsLayoutRequested());
                     _buttonSet.UpdateStyle();

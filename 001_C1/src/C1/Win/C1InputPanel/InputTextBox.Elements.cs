@@ -123,14 +123,14 @@ namespace C1.Win.C1InputPanel
             _edit.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return _edit;
         }
 
         #endregion Other Properties
 
-        protected override bool RouteRequestFrom(StyleContext style, Element2 elem)
+        protected override bool RouteRequestFrom(StyleContext style, Element elem)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)style.GetStyleSet()).GetInputStyle();
             StyleColorSet styleColors = inputStyle.ColorSet;
@@ -231,9 +231,9 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStateChanged(Element2.StateFlags changedFlags)
+        protected override void OnStateChanged(Element.StateFlags changedFlags)
         {
-            if (_edit != null && IsLocked() ^ ((changedFlags & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
+            if (_edit != null && IsLocked() ^ ((changedFlags & Element.StateFlags.Locked) == Element.StateFlags.Locked))
             {
                 Invalidate();
             }

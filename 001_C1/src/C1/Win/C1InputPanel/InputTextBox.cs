@@ -18,7 +18,7 @@ namespace C1.Win.C1InputPanel
         {
             this.XInputElement = new InputTextBoxEditor(this);
             this.XInputElement.SetSelectionLength(100);
-            ((Element2) this.XInputElement).SetWidth(100);
+            ((Element) this.XInputElement).SetWidth(100);
         }
 
         internal override void Load(XmlNode node)

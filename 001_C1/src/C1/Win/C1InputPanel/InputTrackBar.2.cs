@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Overriden, see base docs.
 		/// </summary>
-		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;

@@ -241,7 +241,7 @@ namespace C1.Win.C1InputPanel
 		#region Elements and state
 
 		/// <summary>Whether the mouse pointer is over the element now.</summary>
-		internal static bool IsElementHot(Element2 element)
+		internal static bool IsElementHot(Element element)
 		{
 			XView view = element.GetHostControl() as XView;
 			if (view == null || !view.IsHandleCreated)
@@ -270,7 +270,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		/// <summary>Marks the element for a new layout and repaints it.</summary>
-		internal static void SetElementDirty(Element2 element)
+		internal static void SetElementDirty(Element element)
 		{
 			element.SetDirty(true);
 			element.Invalidate();

@@ -61,7 +61,7 @@ namespace C1.Win.C1InputPanel
 			SetStyle(context.GetStyle(MenuStyles.Pane).CloneStyle());
 			XView view = GetHostControl() as XView;
 			if (view != null)
-				((Element2)this).GetStyle().Font = view.Font;
+				((Element)this).GetStyle().Font = view.Font;
 			base.ApplyStyle(context);
 		}
 

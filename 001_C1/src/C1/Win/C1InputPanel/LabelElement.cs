@@ -8,15 +8,15 @@ namespace C1.Win.C1InputPanel
 	/// </summary>
 	internal class LabelElement : IImageElement
 	{
-		private readonly Element2 _owner;
+		private readonly Element _owner;
 
-		internal LabelElement(Element2 owner)
+		internal LabelElement(Element owner)
 		{
 			_owner = owner;
 		}
 
 		/// <summary>The input element this text belongs to.</summary>
-		internal Element2 GetOwnerElement()
+		internal Element GetOwnerElement()
 		{
 			return _owner;
 		}

@@ -73,7 +73,7 @@ namespace C1.Win.C1InputPanel
 			_button.SetWidth(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return _button;
 		}
@@ -120,7 +120,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Painting
 
-		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext sri, Element element)
 		{
 			InputStyle style = ((InputPanelStyleSet)sri.GetStyleSet()).GetInputStyle();
 			StyleColorSet set = style.ColorSet;

@@ -51,7 +51,7 @@ namespace C1.Win.C1InputPanel
 				_frameStyle.FillColor = panel.errorFrameColorValue;
 				_frameStyle.Corners = panel.CustomStyle ? Corners.CreateDefault() : new Corners(thickness);
 
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 				{
 					InputElement element = child as InputElement;
 					if (element != null && element.IsVisible() && element.GetOverrideText().Length > 0)
@@ -232,7 +232,7 @@ namespace C1.Win.C1InputPanel
 			// child then gets a final paint at its settled size.
 			UpdateSize();
 
-			foreach (Element2 child in GetChildren())
+			foreach (Element child in GetChildren())
 			{
 				child.OnPaint(g);
 			}

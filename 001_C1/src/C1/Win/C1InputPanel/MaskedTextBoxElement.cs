@@ -103,7 +103,7 @@ namespace C1.Win.C1InputPanel
 			_box.SetWidth(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return _box;
 		}
@@ -112,7 +112,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Painting
 
-		protected override bool RouteRequestFrom(StyleContext sri, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext sri, Element element)
 		{
 			InputStyle style = ((InputPanelStyleSet)sri.GetStyleSet()).GetInputStyle();
 			StyleColorSet set = style.ColorSet;
@@ -235,11 +235,11 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void OnStateChanged(Element2.StateFlags flags)
+		protected override void OnStateChanged(Element.StateFlags flags)
 		{
 			// Repaints only when the Locked bit in flags differs from IsLocked. The null check
 			// skips calls that arrive before the box exists.
-			if (_box != null && IsLocked() ^ ((flags & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
+			if (_box != null && IsLocked() ^ ((flags & Element.StateFlags.Locked) == Element.StateFlags.Locked))
 			{
 				Invalidate();
 			}

@@ -130,7 +130,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnActivated(EventArgs e)
         {
-            if (!IsLayoutRequested() && SetFlag(Element2.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox != null)
+            if (!IsLayoutRequested() && SetFlag(Element.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox != null)
             {
                 Invalidate();
             }
@@ -153,10 +153,10 @@ namespace C1.Win.C1InputPanel
             RequestLayout(false);
         }
 
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element.StateFlags flags)
         {
             base.OnStateChanged(flags);
-            if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+            if (IsLayoutRequested() ^ ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
             {
                 owner.UpdateStyle();
             }

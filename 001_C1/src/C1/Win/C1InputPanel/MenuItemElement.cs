@@ -249,7 +249,7 @@ namespace C1.Win.C1InputPanel
             return new PanelSection(this);
         }
 
-        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element element)
         {
             var inputStyle = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             var colorSet = inputStyle.ColorSet;
@@ -357,7 +357,7 @@ namespace C1.Win.C1InputPanel
             if (!IsCustomStyled())
             {
                 SetCustomStyled(true);
-                arrowCell.SetFlag(Element2.StateFlags.WidthFixed, true);
+                arrowCell.SetFlag(StateFlags.WidthFixed, true);
             }
 
             var inputStyle = styles.GetInputStyle();
@@ -452,13 +452,13 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(StateFlags flags)
         {
             if (!IsCustomStyled() && IsFlag5() &&
                !GetInputComponent().Initializing &&
-               (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested)))
+               (IsLayoutRequested() ^ ((flags & StateFlags.LayoutRequested) == StateFlags.LayoutRequested)))
             {
-                imageCell.UpdateFlag(Element2.StateFlags.LayoutRequested,
+                imageCell.UpdateFlag(StateFlags.LayoutRequested,
                       IsLayoutRequested(),
                       false);
             }

@@ -350,7 +350,7 @@ namespace C1.Win.C1InputPanel
             outerHeaderGroup.SetHeight(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return outerHeaderGroup;
         }
@@ -359,7 +359,7 @@ namespace C1.Win.C1InputPanel
 
         #region Rendering
 
-        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;
@@ -756,12 +756,12 @@ namespace C1.Win.C1InputPanel
             outerGroup.SetWidth(value);
         }
 
-        internal override Element2 GetElement()
+        internal override Element GetElement()
         {
             return outerGroup;
         }
 
-        protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+        protected override bool RouteRequestFrom(StyleContext context, Element element)
         {
             InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
             StyleColorSet colors = style.ColorSet;
@@ -824,12 +824,12 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        private static void ApplyUnderline(Element2 element, bool underlined)
+        private static void ApplyUnderline(Element element, bool underlined)
         {
             ItemList items = element.GetChildren();
             for (int i = 0; i < items.Count; i++)
             {
-                Element2 child = items.GetItem(i);
+                Element child = items.GetItem(i);
 
                 if (child.GetStyle() != null && !child.GetStyle().IsReadOnly)
                 {

@@ -449,7 +449,7 @@ namespace C1.Win.C1InputPanel
                 // Offers the wheel to the first element, from FirstElement up its parents, that is
                 // locked and reports it handled. It then marks the event handled when the
                 // arguments allow it; otherwise the base view handles the wheel.
-                for (Element2 element = this.HitTest(e.Location); element != null; element = element.GetParent())
+                for (Element element = this.HitTest(e.Location); element != null; element = element.GetParent())
                 {
                     if (element.IsLocked() && element.OnMouseWheel(e))
                     {

@@ -41,13 +41,13 @@ namespace C1.Win.C1InputPanel
 				int i = idx - 1;
 				for (; i >= 0; i--)
 				{
-					if (((Element2)items[i]).IsVisible())
+					if (((Element)items[i]).IsVisible())
 						break;
 				}
 				int j = idx + 1;
 				for (; j < items.Count; j++)
 				{
-					if (((Element2)items[j]).IsVisible())
+					if (((Element)items[j]).IsVisible())
 						break;
 				}
 				int width = 0;
@@ -66,13 +66,13 @@ namespace C1.Win.C1InputPanel
 				int i = idx - 1;
 				for (; i >= 0; i--)
 				{
-					if (((Element2)items[i]).IsVisible())
+					if (((Element)items[i]).IsVisible())
 						break;
 				}
 				int j = idx + 1;
 				for (; j < items.Count; j++)
 				{
-					if (((Element2)items[j]).IsVisible())
+					if (((Element)items[j]).IsVisible())
 						break;
 				}
 				int width = 0;
@@ -733,12 +733,12 @@ namespace C1.Win.C1InputPanel
 			_panel.SetHeight(value);
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return _positionInputBox;
 		}
 
-		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = inputStyle.ColorSet;
@@ -978,13 +978,13 @@ namespace C1.Win.C1InputPanel
 			int i = idx - 1;
 			for (; i >= 0; i--)
 			{
-				if (((Element2)_items[i]).IsVisible())
+				if (((Element)_items[i]).IsVisible())
 					break;
 			}
 			int j = idx + 1;
 			for (; j < _items.Count; j++)
 			{
-				if (((Element2)_items[j]).IsVisible())
+				if (((Element)_items[j]).IsVisible())
 					break;
 			}
 			isFirst = i >= 0 && !(_items[i] is NavigatorSeparator);

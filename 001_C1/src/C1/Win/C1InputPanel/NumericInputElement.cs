@@ -661,13 +661,13 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// get the display object of the node that should get mouse focus
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return this.outerPanel;
 		}
 
 		// paint an element
-		protected override bool RouteRequestFrom(StyleContext element, Element2 graphicalElement)
+		protected override bool RouteRequestFrom(StyleContext element, Element graphicalElement)
 		{
 			// get the style based on this one
 			InputStyle style = ((InputPanelStyleSet)element.GetStyleSet()).GetInputStyle();
@@ -905,9 +905,9 @@ namespace C1.Win.C1InputPanel
 			{
 				// Heights are fixed before base.OnPaint runs and assigned after it, from the outer
 				// and spin panel heights that the base pass leaves.
-				spinUpButton.SetFlag(Element2.StateFlags.HeightFixed, false);
-				spinDownButton.SetFlag(Element2.StateFlags.HeightFixed, false);
-				spinPanel.SetFlag(Element2.StateFlags.HeightFixed, true);
+				spinUpButton.SetFlag(Element.StateFlags.HeightFixed, false);
+				spinDownButton.SetFlag(Element.StateFlags.HeightFixed, false);
+				spinPanel.SetFlag(Element.StateFlags.HeightFixed, true);
 			}
 
 			base.OnPaint(gr);
@@ -1018,10 +1018,10 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// Fire state change event on control
-		protected override void OnStateChanged(Element2.StateFlags oldState)
+		protected override void OnStateChanged(Element.StateFlags oldState)
 		{
 			// if it has changed we need to update the internal display
-			if(element != null && IsLocked() ^ ((oldState & Element2.StateFlags.Locked) == Element2.StateFlags.Locked))
+			if(element != null && IsLocked() ^ ((oldState & Element.StateFlags.Locked) == Element.StateFlags.Locked))
 			{
 				// update always
 				Invalidate();

@@ -207,7 +207,7 @@ namespace C1.Win.C1InputPanel
 		/// Resolves the calendar's named styles against the current theme colours. It returns true
 		/// for the names it handles and false so the base handling applies to others.
 		/// </summary>
-		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;
@@ -642,7 +642,7 @@ namespace C1.Win.C1InputPanel
 		private class PrevNextButton : RepeatButtonItem
 		{
 			private PanelMenuElement owner;
-			private Element2 arrow;
+			private Element arrow;
 			private int direction;
 
 			internal PrevNextButton(PanelMenuElement owner, int direction)
@@ -650,7 +650,7 @@ namespace C1.Win.C1InputPanel
 				this.owner = owner;
 				this.direction = direction;
 
-				this.arrow = new Element2();
+				this.arrow = new Element();
 				this.GetChildren().Add(this.arrow);
 			}
 
@@ -659,7 +659,7 @@ namespace C1.Win.C1InputPanel
 			/// colour, a layout request selects the hot colour, and otherwise the normal colour is
 			/// used.
 			/// </summary>
-			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				string name = context.GetStyleName();
@@ -746,9 +746,9 @@ namespace C1.Win.C1InputPanel
 			/// state is copied to the arrow. This keeps the arrow's hot colour in step with the
 			/// button.
 			/// </summary>
-			protected override void OnStateChanged(Element2.StateFlags flags)
+			protected override void OnStateChanged(Element.StateFlags flags)
 			{
-				if (this.IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+				if (this.IsLayoutRequested() ^ ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 				{
 					this.arrow.RequestLayout(this.IsLayoutRequested());
 				}
@@ -763,7 +763,7 @@ namespace C1.Win.C1InputPanel
 		private class YearButton : RepeatButtonItem
 		{
 			private PanelMenuElement owner;
-			private Element2 arrow;
+			private Element arrow;
 			private int direction;
 
 			internal YearButton(PanelMenuElement owner, int direction)
@@ -771,11 +771,11 @@ namespace C1.Win.C1InputPanel
 				this.owner = owner;
 				this.direction = direction;
 
-				this.arrow = new Element2();
+				this.arrow = new Element();
 				this.GetChildren().Add(this.arrow);
 			}
 
-			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				string name = context.GetStyleName();
@@ -853,9 +853,9 @@ namespace C1.Win.C1InputPanel
 				this.owner.ShiftView(this.direction, true);
 			}
 
-			protected override void OnStateChanged(Element2.StateFlags flags)
+			protected override void OnStateChanged(Element.StateFlags flags)
 			{
-				if (this.IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+				if (this.IsLayoutRequested() ^ ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 				{
 					this.arrow.RequestLayout(this.IsLayoutRequested());
 				}
@@ -983,7 +983,7 @@ namespace C1.Win.C1InputPanel
 			/// Draws the footer's sample with the same one-pixel border the grid uses for today's
 			/// cell.
 			/// </summary>
-			protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+			protected override bool RouteRequestFrom(StyleContext context, Element element)
 			{
 				InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 				StyleColorSet colors = style.ColorSet;

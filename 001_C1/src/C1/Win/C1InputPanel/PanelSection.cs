@@ -40,7 +40,7 @@ namespace C1.Win.C1InputPanel
 			ItemList items = GetOwner().Items.GetItems();
 			for (int i = 0; i < items.Count; i++)
 			{
-				Element2 item = items.GetItem(i);
+				Element item = items.GetItem(i);
 				if (item.IsVisible() && item.IsLockedInHierarchy() && item.IsFocusable())
 				{
 					view.FocusedElement = item;

@@ -21,9 +21,9 @@ namespace C1.Win.C1InputPanel
 
 		private Overlay.Framework.DefaultStyledElement textCell;
 
-		private Overlay.Framework.Element2 radioImage;
+		private Overlay.Framework.Element radioImage;
 
-		private Overlay.Framework.Element2 radioMark;
+		private Overlay.Framework.Element radioMark;
 
   		private Overlay.Framework.IImageElement label;
 
@@ -49,7 +49,7 @@ namespace C1.Win.C1InputPanel
 
 			this.SetSelectable(true);
 
-			this.SetFlag(Overlay.Framework.Element2.StateFlags.Highlighted, false);
+			this.SetFlag(Overlay.Framework.Element.StateFlags.Highlighted, false);
 
 			checkElement = new RadioCheckElement(this);
 
@@ -59,7 +59,7 @@ namespace C1.Win.C1InputPanel
 			textCell = new Overlay.Framework.DefaultStyledElement();
 			radioImage = new Overlay.Framework.DefaultStyledElement();
 
-			radioMark = new Overlay.Framework.Element2();
+			radioMark = new Overlay.Framework.Element();
 			label = new LabelElement(this);
 			label.SetText(string.Empty);
 
@@ -158,7 +158,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets element that represents radio button (button check box image).
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal Overlay.Framework.Element2 GetImageElement()
+		internal Overlay.Framework.Element GetImageElement()
 		{
 			return radioImage;
 		}
@@ -178,7 +178,7 @@ namespace C1.Win.C1InputPanel
 		[System.Runtime.CompilerServices.SpecialName]
 		internal override void SetSelectable(bool value)
 		{
-			this.SetFlag(Overlay.Framework.Element2.StateFlags.Highlighted, value);
+			this.SetFlag(Overlay.Framework.Element.StateFlags.Highlighted, value);
 			selectable = value;
 		}
 
@@ -259,7 +259,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets main container for element layout.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal override Overlay.Framework.Element2 GetElement()
+		internal override Overlay.Framework.Element GetElement()
 		{
 			return radioImage;
 		}
@@ -268,7 +268,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets main input element container.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal override Overlay.Framework.Element2 CheckElement()
+		internal override Overlay.Framework.Element CheckElement()
 		{
 			return checkElement;
 		}
@@ -280,7 +280,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="context">Argument contains renderer that should be used to paint element and control style.</param>
 		/// <param name="element">Argument specifies which part of element should be modified.</param>
 		/// <returns>True if a given part of input element is modified and should be repainted, otherwise false.</returns>
-		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element2 element)
+		protected override bool RouteRequestFrom(Overlay.Framework.StyleContext context, Overlay.Framework.Element element)
 		{
 			InputStyle inputStyle = ((InputPanelStyleSet) context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = inputStyle.ColorSet;
@@ -508,7 +508,7 @@ namespace C1.Win.C1InputPanel
 				backColor = styles.GetStyle(CoreStyles.InputPanel).FillColor;
 			}
 			
-  			Rectangle bounds = inputPanel.GetElementBounds((Overlay.Framework.Element2) this.label);
+  			Rectangle bounds = inputPanel.GetElementBounds((Overlay.Framework.Element) this.label);
   			bounds.Inflate(2, 0);
   			bounds.Height += 1;
 
@@ -544,7 +544,7 @@ namespace C1.Win.C1InputPanel
 			C1InputPanel inputPanel = this.GetInputComponent().InputPanel;
    			if (inputPanel != null)
 			{
-				Rectangle bounds = inputPanel.GetElementBounds((Overlay.Framework.Element2) this.label);
+				Rectangle bounds = inputPanel.GetElementBounds((Overlay.Framework.Element) this.label);
 				bounds.Inflate(2, 1);
 				bounds.Height += 1;
 				inputPanel.Invalidate(bounds);
@@ -719,7 +719,7 @@ namespace C1.Win.C1InputPanel
 				{
 					isChecked = value;
 
-					radioElement.SetFlag(Overlay.Framework.Element2.StateFlags.Highlighted, value);
+					radioElement.SetFlag(Overlay.Framework.Element.StateFlags.Highlighted, value);
 
 					if (!radioElement.GetInputComponent().Initializing)
 					{
@@ -805,17 +805,17 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 
-			protected override void OnStateChanged(Overlay.Framework.Element2.StateFlags flags)
+			protected override void OnStateChanged(Overlay.Framework.Element.StateFlags flags)
 			{
 				if (radioElement != null)
 				{
-  					if (this.IsAutoSized() ^ ((flags & Overlay.Framework.Element2.StateFlags.AutoSized) == Overlay.Framework.Element2.StateFlags.AutoSized))
+  					if (this.IsAutoSized() ^ ((flags & Overlay.Framework.Element.StateFlags.AutoSized) == Overlay.Framework.Element.StateFlags.AutoSized))
 					{
 						radioElement.SetAutoSized(this.IsAutoSized());
 						radioElement.UpdateStyle();
 					}
 
-					if (this.IsLayoutRequested() ^ ((flags & Overlay.Framework.Element2.StateFlags.LayoutRequested) == Overlay.Framework.Element2.StateFlags.LayoutRequested))
+					if (this.IsLayoutRequested() ^ ((flags & Overlay.Framework.Element.StateFlags.LayoutRequested) == Overlay.Framework.Element.StateFlags.LayoutRequested))
 					{
 						radioElement.RequestLayout(this.IsLayoutRequested());
 						radioElement.UpdateStyle();

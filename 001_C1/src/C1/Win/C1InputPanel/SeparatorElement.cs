@@ -85,7 +85,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets main container for element layout.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal override Overlay.Framework.Element2 GetElement()
+		internal override Overlay.Framework.Element GetElement()
 		{
 			return line;
 		}

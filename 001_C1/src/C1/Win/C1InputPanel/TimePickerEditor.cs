@@ -224,7 +224,7 @@ namespace C1.Win.C1InputPanel
 		{
 			boxElement.SetWidth(A_0);
 		}
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return boxElement;
 		}
@@ -233,7 +233,7 @@ namespace C1.Win.C1InputPanel
 
 		#region Layout
 
-		protected override bool RouteRequestFrom(StyleContext A_0, Element2 A_1)
+		protected override bool RouteRequestFrom(StyleContext A_0, Element A_1)
 		{
 			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = style.ColorSet;

@@ -79,15 +79,15 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element.StateFlags flags)
         {
-            if (IsAutoSized() ^ ((flags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
+            if (IsAutoSized() ^ ((flags & Element.StateFlags.AutoSized) == Element.StateFlags.AutoSized))
             {
                 owner.GetElement().SetAutoSized(IsAutoSized());
                 owner.UpdateStyle();
             }
 
-            if (IsLayoutRequested() ^ ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+            if (IsLayoutRequested() ^ ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
             {
                 owner.GetElement().RequestLayout(IsLayoutRequested());
                 owner.UpdateStyle();

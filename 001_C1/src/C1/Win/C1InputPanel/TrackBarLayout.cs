@@ -341,12 +341,12 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal override Element2 GetElement()
+		internal override Element GetElement()
 		{
 			return this.thumbHandler;
 		}
 
-		internal override Element2 CheckElement()
+		internal override Element CheckElement()
 		{
 			return this.sliderTrack;
 		}
@@ -357,7 +357,7 @@ namespace C1.Win.C1InputPanel
 		/// picks the disabled color, then IsAutoSized (set by ThumbInteraction while the left
 		/// button is down) picks pressed, and IsLayoutRequested picks hot.
 		/// </summary>
-		protected override bool RouteRequestFrom(StyleContext context, Element2 element)
+		protected override bool RouteRequestFrom(StyleContext context, Element element)
 		{
 			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColor color;
@@ -534,7 +534,7 @@ namespace C1.Win.C1InputPanel
 			{
 				this.sliderTrack.GetStyle().Padding = paddings;
 				this.InvalidateLayout();
-				Element2 p = this;
+				Element p = this;
 				while (p.GetParent() != null)
 				{
 					p = p.GetParent();
@@ -1103,11 +1103,11 @@ namespace C1.Win.C1InputPanel
 				base.OnMouseUp(e);
 			}
 
-			protected override void OnStateChanged(Element2.StateFlags flags)
+			protected override void OnStateChanged(Element.StateFlags flags)
 			{
 				// Runs when the track's LayoutRequested state differs from the one in flags. While
 				// the track bar has focus, the thumb keeps the state that OnEditorEnter gave it.
-				if ((this.IsLayoutRequested() ^ (flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested) && !this.owner.HasFocus())
+				if ((this.IsLayoutRequested() ^ (flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested) && !this.owner.HasFocus())
 				{
 					this.owner.GetThumbHandler().RequestLayout(this.IsLayoutRequested());
 				}
@@ -1122,22 +1122,22 @@ namespace C1.Win.C1InputPanel
 				bool button3DEffect;
 				if (this.owner.GetOrientation() == Orientation.Horizontal)
 				{
-					button3DEffect = this.HasFlag(Element2.StateFlags.WidthFixed);
-					base.SetFlag(Element2.StateFlags.WidthFixed, false);
+					button3DEffect = this.HasFlag(Element.StateFlags.WidthFixed);
+					base.SetFlag(Element.StateFlags.WidthFixed, false);
 				}
 				else
 				{
-					button3DEffect = this.HasFlag(Element2.StateFlags.HeightFixed);
-					base.SetFlag(Element2.StateFlags.HeightFixed, false);
+					button3DEffect = this.HasFlag(Element.StateFlags.HeightFixed);
+					base.SetFlag(Element.StateFlags.HeightFixed, false);
 				}
 				base.OnPaint(graphics);
 				if (this.owner.GetOrientation() == Orientation.Horizontal)
 				{
-					base.SetFlag(Element2.StateFlags.WidthFixed, button3DEffect);
+					base.SetFlag(Element.StateFlags.WidthFixed, button3DEffect);
 				}
 				else
 				{
-					base.SetFlag(Element2.StateFlags.HeightFixed, button3DEffect);
+					base.SetFlag(Element.StateFlags.HeightFixed, button3DEffect);
 				}
 			}
 

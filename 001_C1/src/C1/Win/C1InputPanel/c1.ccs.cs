@@ -51,7 +51,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        protected override bool RouteRequestFrom(StyleContext sm, Element2 child)
+        protected override bool RouteRequestFrom(StyleContext sm, Element child)
         {
             InputStyle inputStyle = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = inputStyle.ColorSet;
@@ -213,16 +213,16 @@ namespace C1.Win.C1InputPanel
             base.OnMouseClick(e);
         }
 
-        protected override void OnStateChanged(Element2.StateFlags flags)
+        protected override void OnStateChanged(Element.StateFlags flags)
         {
             if (this.owner_ != null)
             {
-                if (this.IsAutoSized() != ((flags & Element2.StateFlags.AutoSized) == Element2.StateFlags.AutoSized))
+                if (this.IsAutoSized() != ((flags & Element.StateFlags.AutoSized) == Element.StateFlags.AutoSized))
                 {
                     this.owner_.SetAutoSized(this.IsAutoSized());
                     this.owner_.UpdateStyle();
                 }
-                if (this.IsLayoutRequested() != ((flags & Element2.StateFlags.LayoutRequested) == Element2.StateFlags.LayoutRequested))
+                if (this.IsLayoutRequested() != ((flags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
                 {
                     this.owner_.RequestLayout(this.IsLayoutRequested());
                     this.owner_.UpdateStyle();
@@ -492,7 +492,7 @@ namespace C1.Win.C1InputPanel
             this.ApplyDefaultStyles(this.GetDefaultStyleSet());
         }
 
-        protected override bool RouteRequestFrom(StyleContext sm, Element2 child)
+        protected override bool RouteRequestFrom(StyleContext sm, Element child)
         {
             InputStyle elem = ((InputPanelStyleSet)sm.GetStyleSet()).GetInputStyle();
             StyleColorSet colorSet = elem.ColorSet;

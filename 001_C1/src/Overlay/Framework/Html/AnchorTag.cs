@@ -1,6 +1,6 @@
 namespace Overlay.Framework.Html
 {
-	internal class AnchorTag : Element2
+	internal class AnchorTag : Element
 	{
 		private string _href;
 		private string _target;

@@ -120,7 +120,7 @@ namespace Overlay.Framework.Html
                 this.indentLevel = value;
             }
         }
-        protected override bool BreaksRightEdge(Element2 node, int x, int limit)
+        protected override bool BreaksRightEdge(Element node, int x, int limit)
         {
             if (node is LineFlow)
             {
@@ -128,7 +128,7 @@ namespace Overlay.Framework.Html
             }
             return base.BreaksRightEdge(node, x, limit);
         }
-        protected override bool BreaksLeftEdge(Element2 node, int x, int limit)
+        protected override bool BreaksLeftEdge(Element node, int x, int limit)
         {
             if (node is LineFlow)
             {
@@ -136,7 +136,7 @@ namespace Overlay.Framework.Html
             }
             return base.BreaksLeftEdge(node, x, limit);
         }
-        protected override bool IsFloatingNode(Element2 node)
+        protected override bool IsFloatingNode(Element node)
         {
             if (node is LineFlow)
             {
@@ -144,7 +144,7 @@ namespace Overlay.Framework.Html
             }
             return base.IsFloatingNode(node);
         }
-        protected override int GetSpacingBetween(Element2 previous, Element2 next)
+        protected override int GetSpacingBetween(Element previous, Element next)
         {
             if (previous != null && next != null)
             {
@@ -201,7 +201,7 @@ namespace Overlay.Framework.Html
         }
         private void ApplyBlockStyle(HtmlReader reader, string tag)
         {
-            for (Element2 ancestor = this.GetParent(); ancestor != null; ancestor = ancestor.GetParent())
+            for (Element ancestor = this.GetParent(); ancestor != null; ancestor = ancestor.GetParent())
             {
                 if (ancestor.GetStyle() != null && ancestor.GetStyle().HorizontalAlign != 0)
                 {

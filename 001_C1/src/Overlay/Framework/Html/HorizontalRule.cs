@@ -32,7 +32,7 @@ namespace Overlay.Framework.Html
 			appearance.BackImage = _hr;
 			appearance.ImageLayout = SlotKind.Slot5;
 
-			Element2 row = new Element2(appearance);
+			Element row = new Element(appearance);
 			row.SetHeight(2);
 			GetChildren().Add(row);
 
@@ -118,9 +118,9 @@ namespace Overlay.Framework.Html
 			return BoxStyle.ResolveFontHeight(this);
 		}
 
-		public override Element2.ElementKind GetElementKind()
+		public override Element.ElementKind GetElementKind()
 		{
-			return Element2.ElementKind.Block | Element2.ElementKind.Inline;
+			return Element.ElementKind.Block | Element.ElementKind.Inline;
 		}
 	}
 }

@@ -174,7 +174,7 @@ namespace Overlay.Framework.Html
 			Bounds.Width = UnlimitedWidth;
 			for (int i = 0; i < cells.Count; i++)
 			{
-				Element2 cell = cells.GetItem(i);
+				Element cell = cells.GetItem(i);
 				cell.SetWidth(-1);
 				cell.SetHeight(-1);
 				cell.OnPaint(graphics);
@@ -200,7 +200,7 @@ namespace Overlay.Framework.Html
 			int[] heights = new int[rows];
 			for (int i = 0; i < cells.Count; i++)
 			{
-				Element2 cell = cells.GetItem(i);
+				Element cell = cells.GetItem(i);
 				cell.SetWidth(widths[cellPositions[i].X]);
 				cell.SetHeight(-1);
 				cell.OnPaint(graphics);
@@ -223,7 +223,7 @@ namespace Overlay.Framework.Html
 			}
 			for (int i = 0; i < cells.Count; i++)
 			{
-				Element2 cell = cells.GetItem(i);
+				Element cell = cells.GetItem(i);
 				Point position = cellPositions[i];
 				cell.SetLocation(new Point(left[position.X], top[position.Y]));
 				cell.SetHeight(heights[position.Y]);

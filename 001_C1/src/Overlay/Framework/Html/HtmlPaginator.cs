@@ -56,7 +56,7 @@ namespace Overlay.Framework.Html
 			}
 		}
 
-		private static void CollectBoxes(Element2 element, List<Rectangle> boxes)
+		private static void CollectBoxes(Element element, List<Rectangle> boxes)
 		{
 			if (!element.IsVisible())
 			{
@@ -71,7 +71,7 @@ namespace Overlay.Framework.Html
 				}
 				return;
 			}
-			foreach (Element2 child in element.GetChildren())
+			foreach (Element child in element.GetChildren())
 			{
 				CollectBoxes(child, boxes);
 			}

@@ -260,13 +260,13 @@ namespace Overlay.Framework.Html
 		#region Styles
 
 		// the style of the current tag (its own formatting and its style attribute)
-		public BoxStyle ParseStyle(BoxStyle style, Element2 element)
+		public BoxStyle ParseStyle(BoxStyle style, Element element)
 		{
 			return ParseTagStyle(style, element, _tagName);
 		}
 
 		// the formatting a tag gives its content, then the current style attribute
-		public BoxStyle ParseTagStyle(BoxStyle style, Element2 element, string tag)
+		public BoxStyle ParseTagStyle(BoxStyle style, Element element, string tag)
 		{
 			_source = style;
 			BoxStyle result = style;
@@ -356,7 +356,7 @@ namespace Overlay.Framework.Html
 		}
 
 		// the named HTML attributes of the current tag
-		public BoxStyle ParseAttributes(BoxStyle style, Element2 element, string[] names)
+		public BoxStyle ParseAttributes(BoxStyle style, Element element, string[] names)
 		{
 			_source = style;
 			BoxStyle result = style;
@@ -424,7 +424,7 @@ namespace Overlay.Framework.Html
 		}
 
 		// the face, size and color attributes of a font tag
-		public BoxStyle ParseFontStyle(BoxStyle style, Element2 element)
+		public BoxStyle ParseFontStyle(BoxStyle style, Element element)
 		{
 			_source = style;
 			BoxStyle result = style;
@@ -448,7 +448,7 @@ namespace Overlay.Framework.Html
 		}
 
 		// sizes 1..7 as in HTML (3 is the body font), or +n/-n relative to the current font
-		private float GetFontSizeFactor(string size, Element2 element)
+		private float GetFontSizeFactor(string size, Element element)
 		{
 			size = size.Trim();
 			bool relative = size.StartsWith("+") || size.StartsWith("-");
@@ -466,7 +466,7 @@ namespace Overlay.Framework.Html
 			return target / BoxStyle.ResolveFont(element).SizeInPoints;
 		}
 
-		private BoxStyle ApplyCss(BoxStyle result, Element2 element, string css)
+		private BoxStyle ApplyCss(BoxStyle result, Element element, string css)
 		{
 			foreach (string declaration in css.Split(';'))
 			{
@@ -549,7 +549,7 @@ namespace Overlay.Framework.Html
 			return result;
 		}
 
-		private static Font FontOf(BoxStyle style, Element2 element)
+		private static Font FontOf(BoxStyle style, Element element)
 		{
 			return style != null && style.Font != null ? style.Font : BoxStyle.ResolveFont(element);
 		}
@@ -619,7 +619,7 @@ namespace Overlay.Framework.Html
 		}
 
 		// adds a font style, scales the size or changes the face of the font in effect
-		private Font ChangeFont(ref BoxStyle result, Element2 element, FontStyle add, float scale, string face)
+		private Font ChangeFont(ref BoxStyle result, Element element, FontStyle add, float scale, string face)
 		{
 			Font current = FontOf(result, element);
 			FontStyle fontStyle = current.Style | add;

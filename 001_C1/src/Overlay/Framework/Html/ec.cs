@@ -172,10 +172,10 @@ namespace Overlay.Framework.Html
             base.OnPaint(graphics);
             if (this.IsWidthFixed())
             {
-                this.SetFlag(Element2.StateFlags.WidthFixed, false);
+                this.SetFlag(Element.StateFlags.WidthFixed, false);
                 this.SetDirty(true);
                 base.OnPaint(graphics);
-                this.SetFlag(Element2.StateFlags.WidthFixed, true);
+                this.SetFlag(Element.StateFlags.WidthFixed, true);
             }
         }
 
@@ -226,7 +226,7 @@ namespace Overlay.Framework.Html
             reader.SkipWhitespace();
         }
 
-        private void ShowHotkeys(Element2 element)
+        private void ShowHotkeys(Element element)
         {
             if (element != null)
             {
@@ -237,7 +237,7 @@ namespace Overlay.Framework.Html
                 element.GetStyle().KeyPrefix = HotkeyPrefix.Show;
                 if (element.HasChildren())
                 {
-                    foreach (Element2 child in element.GetChildren())
+                    foreach (Element child in element.GetChildren())
                     {
                         this.ShowHotkeys(child);
                     }
@@ -245,7 +245,7 @@ namespace Overlay.Framework.Html
             }
         }
 
-        private static void CollectAnimatedImages(ArrayList images, Element2 element)
+        private static void CollectAnimatedImages(ArrayList images, Element element)
         {
             ImageElement imageElement = element as ImageElement;
             if (imageElement != null && imageElement.Image != null)
@@ -258,7 +258,7 @@ namespace Overlay.Framework.Html
             }
             if (element != null && element.HasChildren())
             {
-                foreach (Element2 child in element.GetChildren())
+                foreach (Element child in element.GetChildren())
                 {
                     BodyElement.CollectAnimatedImages(images, child);
                 }

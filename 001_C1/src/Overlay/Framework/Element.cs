@@ -8,9 +8,9 @@ using System.Runtime.InteropServices;
 
 namespace Overlay.Framework
 {
-	internal class Element2
+	internal class Element
 	{
-		protected Element2 Parent;
+		protected Element Parent;
 		protected Rectangle Bounds;		// client coordinates (relative to container)
 		protected BoxStyle Style;
 		protected StateFlags Flags;
@@ -21,24 +21,24 @@ namespace Overlay.Framework
 		[DllImport("user32.dll", EntryPoint = "GetForegroundWindow", ExactSpelling = true)]
 		internal extern static IntPtr GetForegroundWindow();
 
-		public Element2(BoxStyle style)
+		public Element(BoxStyle style)
 		{
 			SetStyle(style);
 			SetFlag(StateFlags.Visible | StateFlags.WidthFixed | StateFlags.HeightFixed | StateFlags.Locked | StateFlags.Pressed | StateFlags.Highlighted, true);
 		}
 
-		public Element2() : this((BoxStyle)null)
+		public Element() : this((BoxStyle)null)
 		{
 		}
 
-		public Element2 GetParent()
+		public Element GetParent()
 		{
 			return Parent;
 		}
 
-		public Element2 GetRoot()
+		public Element GetRoot()
 		{
-			Element2 root = this;
+			Element root = this;
 			while (root.GetParent() != null)
 			{
 				root = root.GetParent();
@@ -105,7 +105,7 @@ namespace Overlay.Framework
 			RouteRequestFrom(context, this);
 		}
 
-		protected virtual bool RouteRequestFrom(StyleContext context, Element2 source)
+		protected virtual bool RouteRequestFrom(StyleContext context, Element source)
 		{
 			return Parent != null && Parent.RouteRequestFrom(context, source);
 		}
@@ -129,7 +129,7 @@ namespace Overlay.Framework
 
 		public bool IsEffectivelyVisible()
 		{
-			for (Element2 element = this; element != null; element = element.GetParent())
+			for (Element element = this; element != null; element = element.GetParent())
 			{
 				if (!element.IsVisible())
 				{
@@ -187,7 +187,7 @@ namespace Overlay.Framework
 			{
 				return false;
 			}
-			for (Element2 element = this; element != null; element = element.GetParent())
+			for (Element element = this; element != null; element = element.GetParent())
 			{
 				if (!element.IsLocked() || !element.IsVisible())
 				{
@@ -211,7 +211,7 @@ namespace Overlay.Framework
 				{
 					for (int i = 0; i < children.Count; i++)
 					{
-						Element2 child = children.GetItem(i);
+						Element child = children.GetItem(i);
 						if (child != null)
 						{
 							child.SetSuspended(value);
@@ -262,7 +262,7 @@ namespace Overlay.Framework
 			XView view = GetHostControl() as XView;
 			if (view != null && view.Focused)
 			{
-				for (Element2 element = view.FocusedElement; element != null; element = element.GetParent())
+				for (Element element = view.FocusedElement; element != null; element = element.GetParent())
 				{
 					if ((object)element == (object)this)
 					{
@@ -282,7 +282,7 @@ namespace Overlay.Framework
 		{
 			if (value != IsLayoutRequested())
 			{
-				for (Element2 element = this; element != null; element = element.GetParent())
+				for (Element element = this; element != null; element = element.GetParent())
 				{
 					if (element.SetFlag(StateFlags.LayoutRequested, value))
 					{
@@ -344,19 +344,19 @@ namespace Overlay.Framework
 			SetHeight(value.Height);
 		}
 
-		public Rectangle GetBoundsRelativeTo(Element2 baseElement)
+		public Rectangle GetBoundsRelativeTo(Element baseElement)
 		{
 			return ComputeBoundsRelativeTo(baseElement, false, false);
 		}
 
-		public Rectangle ComputeBoundsRelativeTo(Element2 baseElement, bool isClipping, bool intersect)
+		public Rectangle ComputeBoundsRelativeTo(Element baseElement, bool isClipping, bool intersect)
 		{
 			Rectangle rcParent = GetBounds();
 			if (isClipping)
 			{
 				rcParent = GetEffectiveStyle().RemoveInsets(rcParent);
 			}
-			Element2 element = this;
+			Element element = this;
 			while (element.GetParent() != null && (object)element.GetParent() != (object)baseElement)
 			{
 				element = element.GetParent();
@@ -460,7 +460,7 @@ namespace Overlay.Framework
 			bool notify = GetParent() == null || !GetParent().IsDirty();
 			if (dirty)
 			{
-				for (Element2 element = GetParent(); element != null; element = element.GetParent())
+				for (Element element = GetParent(); element != null; element = element.GetParent())
 				{
 					element.SetFlag(StateFlags.Dirty, true);
 				}
@@ -515,14 +515,14 @@ namespace Overlay.Framework
 			return GetChildren() != null && GetChildren().Count > 0;
 		}
 
-		public virtual Element2 Clone()
+		public virtual Element Clone()
 		{
-			Element2 clone = (Element2)MemberwiseClone();
+			Element clone = (Element)MemberwiseClone();
 			clone.Parent = null;
 			if (GetChildren() != null)
 			{
 				clone.SetChildren(new ItemList(clone));
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 				{
 					clone.GetChildren().Add(child == null ? null : child.Clone());
 				}
@@ -575,7 +575,7 @@ namespace Overlay.Framework
 				}
 				for (int i = 0; i < GetChildren().Count; i++)
 				{
-					Element2 child = GetChildren().GetItem(i);
+					Element child = GetChildren().GetItem(i);
 					if (child.IsVisible())
 					{
 						Rectangle rc = child.GetBounds();
@@ -597,7 +597,7 @@ namespace Overlay.Framework
 		}
 
 		//hit-tests an input point (or returns null if out of bounds)
-		public virtual Element2 HitTest(Point point)
+		public virtual Element HitTest(Point point)
 		{
 			if (!IsVisible() || !GetBounds().Contains(point))
 				return null;
@@ -607,10 +607,10 @@ namespace Overlay.Framework
 				point.Offset(-rect.X, -GetBounds().Y);
 				for (int i = GetChildren().Count - 1; i >= 0; --i)
 				{
-					Element2 child = GetChildren().GetItem(i);
+					Element child = GetChildren().GetItem(i);
 					if (child != null)
 					{
-						Element2 hit = child.HitTest(point);
+						Element hit = child.HitTest(point);
 						if (hit != null)
 							return hit;
 					}
@@ -635,9 +635,9 @@ namespace Overlay.Framework
 			return this;
 		}
 
-		public Element2 FindAncestor(Type type)
+		public Element FindAncestor(Type type)
 		{
-			for (Element2 element = GetParent(); element != null; element = element.GetParent())
+			for (Element element = GetParent(); element != null; element = element.GetParent())
 			{
 				if (type.IsAssignableFrom(element.GetType()))
 				{
@@ -652,9 +652,9 @@ namespace Overlay.Framework
 			return Point.Empty;
 		}
 
-		public bool IsWithinElement(Element2 parent)
+		public bool IsWithinElement(Element parent)
 		{
-			for (Element2 element = this; element != null; element = element.GetParent())
+			for (Element element = this; element != null; element = element.GetParent())
 			{
 				if ((object)element == (object)parent)
 				{
@@ -785,7 +785,7 @@ namespace Overlay.Framework
 		{
 		}
 
-		private void ClearLayoutRequested(Element2 element)
+		private void ClearLayoutRequested(Element element)
 		{
 			if (element != null)
 			{
@@ -805,7 +805,7 @@ namespace Overlay.Framework
 		{
 			if (HasChildren())
 			{
-				foreach (Element2 child in GetChildren())
+				foreach (Element child in GetChildren())
 				{
 					if (child != null && !child.IsDirty())
 					{
@@ -819,7 +819,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		internal void SetParent(Element2 parent)
+		internal void SetParent(Element parent)
 		{
 			if (Parent != null && parent != null && (object)Parent != (object)parent)
 			{
@@ -936,7 +936,7 @@ namespace Overlay.Framework
 			return (Bitmap)ResourceLoader.GetImage(sResource);
 		}
 
-		public static IReadyCheck FindMnemonicTarget(Element2 elem, char keyChar)
+		public static IReadyCheck FindMnemonicTarget(Element elem, char keyChar)
 		{
 			if (!elem.IsEffectivelyVisible() || !elem.IsLockedInHierarchy()) return null;
 			ValueElement valueElement = elem as ValueElement;
@@ -955,7 +955,7 @@ namespace Overlay.Framework
 			}
 			if (elem.HasChildren())
 			{
-				foreach (Element2 child in elem.GetChildren())
+				foreach (Element child in elem.GetChildren())
 				{
 					IReadyCheck target = FindMnemonicTarget(child, keyChar);
 					if (target != null)
