@@ -498,7 +498,7 @@ namespace Overlay.Framework
 	{
 		#region Data
 
-		private Row2 row;
+		private Row row;
 		private int cellIndex;
 
 		#endregion
@@ -525,7 +525,7 @@ namespace Overlay.Framework
 		/// </summary>
 		/// <param name="row">The row that holds the cell.</param>
 		/// <param name="cellIndex">Cell number.</param>
-		public CellReference(Row2 row, int cellIndex)
+		public CellReference(Row row, int cellIndex)
 		{
 			this.row = row;
 			this.cellIndex = cellIndex;
@@ -692,7 +692,7 @@ namespace Overlay.Framework
 	/// Represents a row of a grid layout.
 	/// </summary>
 	[DefaultMember("Item")]
-	internal class Row2 : LayoutBase
+	internal class Row : LayoutBase
 	{
 
 		#region Data
@@ -705,9 +705,9 @@ namespace Overlay.Framework
 
 		#region Construction
 		/// <summary>
-		/// Creates and initializes a new instance of Row2 class.
+		/// Creates and initializes a new instance of Row class.
 		/// </summary>
-		public Row2()
+		public Row()
 		{
 		}
 		#endregion
@@ -745,7 +745,7 @@ namespace Overlay.Framework
 			if (index < 0 || index >= rows.Count || !object.ReferenceEquals(rows.GetItem(index), this))
 			{
 				int i = 0;
-				foreach (Row2 row in rows)
+				foreach (Row row in rows)
 				{
 					row.index = i++;
 				}
@@ -858,7 +858,7 @@ namespace Overlay.Framework
 	}
 
 	/// <summary>
-	/// Implements a strongly typed collection of Row2 objects.
+	/// Implements a strongly typed collection of Row objects.
 	/// </summary>
 	[DefaultMember("Item")]
 	internal class RowCollection : ItemList
@@ -890,17 +890,17 @@ namespace Overlay.Framework
 		#region Indexer
 
 		/// <summary>
-		/// Returns a Row2 object by index.
+		/// Returns a Row object by index.
 		/// </summary>
-		public new Row2 GetItem(int index)
+		public new Row GetItem(int index)
 		{
-			return (Row2)base.GetItem(index);
+			return (Row)base.GetItem(index);
 		}
 
 		/// <summary>
-		/// Sets a Row2 object by index.
+		/// Sets a Row object by index.
 		/// </summary>
-		public void SetRow(int index, Row2 value)
+		public void SetRow(int index, Row value)
 		{
 			base.SetItem(index, value);
 		}
@@ -915,7 +915,7 @@ namespace Overlay.Framework
 		/// <summary>
 		/// Adds an item to the collection.
 		/// </summary>
-		public int AddRow(Row2 row)
+		public int AddRow(Row row)
 		{
 			return base.Add(row);
 		}
@@ -925,7 +925,7 @@ namespace Overlay.Framework
 		/// </summary>
 		public int AddNewRow()
 		{
-			return this.AddRow(new Row2());
+			return this.AddRow(new Row());
 		}
 
 		#endregion

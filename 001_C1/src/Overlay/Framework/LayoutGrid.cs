@@ -165,7 +165,7 @@ namespace Overlay.Framework
 			maxSpan = 1;
 			for (int r = 0; r < Rows.Count; r++)
 			{
-				Row2 row = Rows.GetItem(r);
+				Row row = Rows.GetItem(r);
 				row.SetHeightOverride(-1);
 				if (row.IsVisible())
 				{
@@ -262,7 +262,7 @@ namespace Overlay.Framework
 			int r0 = FindRow(rcell.Top - rect.Y);
 			for (int r = r0; r < Rows.Count; r++)
 			{
-				Row2 row = Rows.GetItem(r);
+				Row row = Rows.GetItem(r);
 				if (row.IsVisible())
 				{
 					Rectangle bounds = row.GetBounds();
@@ -282,7 +282,7 @@ namespace Overlay.Framework
 			
 			clone.rows = new RowCollection(clone);
 			clone.elementList = clone.rows;
-			foreach (Row2 row in this.Rows)
+			foreach (Row row in this.Rows)
 				clone.rows.Add(row.Clone());
 
 			clone.columns = new ColumnCollection(clone);
@@ -313,7 +313,7 @@ namespace Overlay.Framework
 
 			for(int r = 0; r < Rows.Count; r++)
 			{
-				Row2 row = Rows.GetItem(r);
+				Row row = Rows.GetItem(r);
 				if (!row.HasCellSizes())
 					continue;
 
@@ -352,7 +352,7 @@ namespace Overlay.Framework
 		// sizes the auto-sized columns to their content
 		private void AutoSizeColumns(Graphics g)
 		{
-			foreach (Row2 row in Rows)
+			foreach (Row row in Rows)
 			{
 				if (row.IsVisible() && row.HasSizeFlags())
 					row.SetWidth(-1);
@@ -520,7 +520,7 @@ namespace Overlay.Framework
 			int gap = Spacing;
 			for (int r = 0; r < Rows.Count; r++)
 			{
-				Row2 row = Rows.GetItem(r);
+				Row row = Rows.GetItem(r);
 				if (row.IsVisible() && row.IsHeightFixed())
 				{
 					int height = 0;
@@ -572,12 +572,12 @@ namespace Overlay.Framework
 			if (IsHeightFixed())
 			{
 				int max = 0;
-				foreach (Row2 row in Rows)
+				foreach (Row row in Rows)
 				{
 					if (row.IsVisible() && row.IsHeightFixed() && row.GetHeight() > max)
 						max = row.GetHeight();
 				}
-				foreach (Row2 row in Rows)
+				foreach (Row row in Rows)
 				{
 					if (row.IsVisible() && row.IsHeightFixed())
 						row.SetHeight(max);
@@ -586,7 +586,7 @@ namespace Overlay.Framework
 			else
 			{
 				int visible = 0;
-				foreach (Row2 row in Rows)
+				foreach (Row row in Rows)
 				{
 					if (row.IsVisible())
 						visible++;
@@ -594,7 +594,7 @@ namespace Overlay.Framework
 				int count = visible;
 				int height = GetClientBounds().Height;
 				height -= (visible + 1) * Spacing;
-				foreach (Row2 row in Rows)
+				foreach (Row row in Rows)
 				{
 					if (row.IsVisible() && !row.IsHeightFixed())
 					{
@@ -605,7 +605,7 @@ namespace Overlay.Framework
 				if (count > 0)
 				{
 					height /= count;
-					foreach (Row2 row in Rows)
+					foreach (Row row in Rows)
 					{
 						if (row.IsVisible() && row.IsHeightFixed())
 							row.SetHeight(height);
@@ -624,7 +624,7 @@ namespace Overlay.Framework
 				available -= (Rows.Count + 1) * gap;
 				int autoHeight = 0;
 				int otherHeight = 0;
-				foreach (Row2 row in Rows)
+				foreach (Row row in Rows)
 				{
 					if (row.IsVisible())
 					{
@@ -641,7 +641,7 @@ namespace Overlay.Framework
 				if (available > 0 && autoHeight > 0)
 				{
 					float scale = (float)(available - otherHeight) / (float)autoHeight;
-					foreach (Row2 row in Rows)
+					foreach (Row row in Rows)
 					{
 						if (row.IsVisible() && row.IsHeightFixed())
 							row.TrySetHeight((int)(row.GetHeight() * scale));
@@ -691,7 +691,7 @@ namespace Overlay.Framework
 			}
 
 			pt = GetClientBounds().Location;
-			foreach (Row2 row in Rows)
+			foreach (Row row in Rows)
 			{
 				pt.Y += gap;
 				row.SetLocation(pt);
