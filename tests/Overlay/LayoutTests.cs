@@ -29,7 +29,7 @@ namespace Tests.OverlayFramework
             {
                 var view = new XView { Dock = DockStyle.Fill };
                 form.Controls.Add(view);
-                var rowStyle = new BoxStyle { MinimumSize = new Size(5, 0), Margin = new Padding2(2) };
+                var rowStyle = new BoxStyle { MinimumSize = new Size(5, 0), Margin = new BoxEdges(2) };
                 var row = new StackPanel(rowStyle, true);
                 Element a = Box(30, 20), b = Box(40, 25);
                 row.GetChildren().Add(a);
@@ -268,8 +268,8 @@ namespace Tests.OverlayFramework
             Assert.Same(Brushes.Green, brush);
 
             var clone = parentStyle.CloneStyle();
-            clone.BorderSpacing = new Padding2(3);
-            clone.Margin = new Padding2(1, 2, 3, 4);
+            clone.BorderSpacing = new BoxEdges(3);
+            clone.Margin = new BoxEdges(1, 2, 3, 4);
             Assert.True(parentStyle.BorderSpacing.IsEmpty);
             Assert.Equal(new Rectangle(4, 5, 90, 88), clone.RemoveInsets(new Rectangle(0, 0, 100, 100)));
             Assert.Equal(new Rectangle(0, 0, 100, 100), clone.ApplyInsets(clone.RemoveInsets(new Rectangle(0, 0, 100, 100))));

@@ -34,13 +34,13 @@ namespace Overlay.Framework
 			get { return LeftBrush == null && TopBrush == null && RightBrush == null && BottomBrush == null; }
 		}
 
-		public void Paint(Graphics graphics, Rectangle bounds, Corners corners, Padding2 border, bool rightToLeft)
+		public void Paint(Graphics graphics, Rectangle bounds, Corners corners, BoxEdges border, bool rightToLeft)
 		{
 			PaintSides(graphics, bounds, corners, border, LeftBrush, TopBrush, RightBrush, BottomBrush, rightToLeft);
 		}
 
 		// border holds the width of each side (already mirrored for right-to-left)
-		public static void PaintSides(Graphics graphics, Rectangle bounds, Corners corners, Padding2 border, Brush left, Brush top, Brush right, Brush bottom, bool rightToLeft)
+		public static void PaintSides(Graphics graphics, Rectangle bounds, Corners corners, BoxEdges border, Brush left, Brush top, Brush right, Brush bottom, bool rightToLeft)
 		{
 			if (rightToLeft)
 			{

@@ -19,7 +19,7 @@ namespace Overlay.Framework
 			internal Brush BackBrush;
 			internal Brush ForeBrush;
 			internal BorderPainter Border;
-			internal Padding2 BorderSpacing;
+			internal BoxEdges BorderSpacing;
 			internal Image BackImage;
 			internal BoxStyle LeftBox;
 			internal BoxStyle TopBox;
@@ -65,8 +65,8 @@ namespace Overlay.Framework
 		private string name;
 		private object content;
 		private bool rightToLeft;
-		private Padding2 padding;
-		private Padding2 margin;
+		private BoxEdges padding;
+		private BoxEdges margin;
 		private Font font;
 		private int fontDescent;
 		private ItemKind horizontalAlign;
@@ -265,22 +265,22 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public Padding2 Margin { get
+		public BoxEdges Margin { get
 		{
 			return this.margin;
 		}
 
 		set
 		{
-			if (Padding2.AreDifferent(this.margin, value))
+			if (BoxEdges.AreDifferent(this.margin, value))
 			{
 				this.margin = value;
 			}
 		} }
 
-		internal Padding2 ResolvedMargin { get
+		internal BoxEdges ResolvedMargin { get
 		{
-			Padding2 result = this.margin;
+			BoxEdges result = this.margin;
 			if (this.rightToLeft)
 			{
 				result.Mirror();
@@ -288,18 +288,18 @@ namespace Overlay.Framework
 			return result;
 		} }
 
-		public Padding2 BorderSpacing { get
+		public BoxEdges BorderSpacing { get
 		{
 			if (this.state == null)
 			{
-				return Padding2.Empty;
+				return BoxEdges.Empty;
 			}
 			return this.state.BorderSpacing;
 		}
 
 		set
 		{
-			if (Padding2.AreDifferent(this.BorderSpacing, value))
+			if (BoxEdges.AreDifferent(this.BorderSpacing, value))
 			{
 				this.EnsureState().BorderSpacing = value;
 			}
@@ -358,22 +358,22 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public Padding2 Padding { get
+		public BoxEdges Padding { get
 		{
 			return this.padding;
 		}
 
 		set
 		{
-			if (Padding2.AreDifferent(this.padding, value))
+			if (BoxEdges.AreDifferent(this.padding, value))
 			{
 				this.padding = value;
 			}
 		} }
 
-		internal Padding2 ResolvedPadding { get
+		internal BoxEdges ResolvedPadding { get
 		{
-			Padding2 result = this.padding;
+			BoxEdges result = this.padding;
 			if (this.rightToLeft)
 			{
 				result.Mirror();
@@ -1178,7 +1178,7 @@ namespace Overlay.Framework
 					element.RouteRequest(context);
 				}
 			}
-			Padding2 outer = this.padding;
+			BoxEdges outer = this.padding;
 			if (this.rightToLeft)
 			{
 				outer.Mirror();
@@ -1189,7 +1189,7 @@ namespace Overlay.Framework
 				this.PaintShadow(graphics, bounds);
 			}
 			Rectangle contentBounds = bounds;
-			Padding2 border = context != null ? context.GetBorder() : this.BorderSpacing;
+			BoxEdges border = context != null ? context.GetBorder() : this.BorderSpacing;
 			if (this.antiAlias && context != null)
 			{
 				bounds.Width -= 1;
@@ -1243,7 +1243,7 @@ namespace Overlay.Framework
 			{
 				if (border.IsEmpty)
 				{
-					border = Padding2.Empty;
+					border = BoxEdges.Empty;
 				}
 				else
 				{
@@ -1340,7 +1340,7 @@ namespace Overlay.Framework
 			}
 			if (value != null)
 			{
-				Padding2 inner = this.margin;
+				BoxEdges inner = this.margin;
 				if (this.rightToLeft)
 				{
 					inner.Mirror();
@@ -1886,7 +1886,7 @@ namespace Overlay.Framework
 			GraphicsPath path = new GraphicsPath();
 			if (!this.corners.IsEmpty)
 			{
-				this.AddRoundedRect(path, bounds, Padding2.Empty);
+				this.AddRoundedRect(path, bounds, BoxEdges.Empty);
 			}
 			else
 			{
@@ -1895,14 +1895,14 @@ namespace Overlay.Framework
 			return path;
 		}
 
-		private GraphicsPath CreateRoundedPath(Rectangle bounds, Padding2 border)
+		private GraphicsPath CreateRoundedPath(Rectangle bounds, BoxEdges border)
 		{
 			GraphicsPath path = new GraphicsPath();
 			this.AddRoundedRect(path, bounds, border);
 			return path;
 		}
 
-		private GraphicsPath CreateBorderPath(Rectangle bounds, Padding2 border)
+		private GraphicsPath CreateBorderPath(Rectangle bounds, BoxEdges border)
 		{
 			GraphicsPath path = new GraphicsPath();
 			if (this.corners.IsEmpty)
@@ -1916,7 +1916,7 @@ namespace Overlay.Framework
 			}
 			else
 			{
-				this.AddRoundedRect(path, bounds, Padding2.Empty);
+				this.AddRoundedRect(path, bounds, BoxEdges.Empty);
 				bounds = border.Deflate(bounds);
 				if (bounds.Width > 0 && bounds.Height > 0)
 				{
@@ -1927,7 +1927,7 @@ namespace Overlay.Framework
 			return path;
 		}
 
-		internal void AddRoundedRect(GraphicsPath path, Rectangle bounds, Padding2 border)
+		internal void AddRoundedRect(GraphicsPath path, Rectangle bounds, BoxEdges border)
 		{
 			Corners radii = this.corners;
 			if (this.rightToLeft)

@@ -491,7 +491,7 @@ namespace Overlay.Framework
 		public virtual int GetBorderExtent()
 		{
 			BoxStyle style = GetEffectiveStyle();
-			Padding2 margin = style.Margin;
+			BoxEdges margin = style.Margin;
 			return margin.Horizontal + style.BorderSpacing.Horizontal + style.Padding.Horizontal + BoxStyle.ResolveFontHeight(this);
 		}
 

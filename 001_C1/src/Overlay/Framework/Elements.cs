@@ -179,7 +179,7 @@ namespace Overlay.Framework {
 
 		static ScrollStrip() {
 			BoxStyle style = new BoxStyle();
-			style.BorderSpacing = new Padding2(1);
+			style.BorderSpacing = new BoxEdges(1);
 			style.Corners = new Corners(5);
 			style.FillColor = System.Drawing.SystemColors.Control;
 			style.HorizontalAlign = ItemKind.Item4;

@@ -393,7 +393,7 @@ namespace Overlay.Framework {
 			style.FillBrush = new SolidBrush(BackColor);
 			style.BackBrush = new SolidBrush(ForeColor);
 			style.Font = Font;
-			style.Margin = new Padding2(3);
+			style.Margin = new BoxEdges(3);
 			if (GetBackgroundImage() != null) {
 				style.BackImage = GetBackgroundImage();
 				style.ImagePlacement = LevelKind.Level1;

@@ -11,7 +11,7 @@ namespace Overlay.Framework
 	{
 		private BoxStyle style;
 		private object styleSet;
-		private Padding2 border;
+		private BoxEdges border;
 		private IPaintTheme background;
 		private Image image;
 		private Brush borderBrush;
@@ -60,12 +60,12 @@ namespace Overlay.Framework
 			styleSet = value;
 		}
 
-		public Padding2 GetBorder()
+		public BoxEdges GetBorder()
 		{
 			return border;
 		}
 
-		public void SetBorder(Padding2 value)
+		public void SetBorder(BoxEdges value)
 		{
 			border = value;
 		}

@@ -162,14 +162,14 @@ namespace Overlay.Framework
 			// the style of the HTML body paints the box: border, fill (a gradient from white at the
 			// top), rounded corners and shadow
 			BoxStyle style = ((Html.BodyElement)_label.GetDocument()).GetStyle();
-			style.BorderSpacing = new Padding2(Border ? 1 : 0);
+			style.BorderSpacing = new BoxEdges(Border ? 1 : 0);
 			style.ForeBrush = new SolidBrush(BorderColor);
 			style.FillColor = BackgroundGradient == StepKind.Step0 ? BackColor : Color.White;
 			style.GradientEndColor = BackgroundGradient <= StepKind.Step1 ? BackColor : GradientEndColors[(int)BackgroundGradient - 2];
 			style.FillMode = BackgroundGradient == StepKind.Step0 ? SixWayKind.Variant1 : SixWayKind.Variant3;
 			style.Corners = new Corners(RoundedCorners ? 3 : 0);
 			style.IsOpaque = Shadow;
-			style.Padding = new Padding2(0, 0, Shadow ? BoxStyle.ShadowDepth : 0, Shadow ? BoxStyle.ShadowDepth : 0);
+			style.Padding = new BoxEdges(0, 0, Shadow ? BoxStyle.ShadowDepth : 0, Shadow ? BoxStyle.ShadowDepth : 0);
 			Size size = MaxWidth > 0 ? _label.MeasureSizeWithWidth(MaxWidth) : _label.MeasureSize();
 			_popup.Bounds = new Rectangle(control.PointToScreen(point), size);
 			_shownOn = window;

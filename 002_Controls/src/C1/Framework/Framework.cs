@@ -2,7 +2,7 @@
 // element tree painted in one host control). XView is Overlay's XView with the tooltip, cursor and
 // double-click routing the split container uses; AreaContent is an Overlay DockPanel element with
 // property-style members; AreaStyle is an Overlay BoxStyle with the state styles and image the
-// contents set; Thickness is Overlay's Padding2.
+// contents set; Thickness is Overlay's BoxEdges.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -357,7 +357,7 @@ namespace C1.Framework
         }
 
         // border widths; the children are placed inside them
-        internal new Padding2 Border
+        internal new BoxEdges Border
         {
             get { return BorderSpacing; }
             set { BorderSpacing = value; }
@@ -411,7 +411,7 @@ namespace C1.Framework
             if (state._image != null) s._image = state._image;
             if (state.Font != null) s.Font = state.Font;
             if (state._borderBrush != null) s._borderBrush = state._borderBrush;
-            if (!state.BorderSpacing.Equals(Padding2.Empty)) s.BorderSpacing = state.BorderSpacing;
+            if (!state.BorderSpacing.Equals(BoxEdges.Empty)) s.BorderSpacing = state.BorderSpacing;
             return s;
         }
     }
@@ -654,8 +654,8 @@ namespace C1.Framework
             {
                 g.FillRectangle(back, rc);
             }
-            Padding2 border = style.Border;
-            if (style.BorderBrush != null && !border.Equals(Padding2.Empty))
+            BoxEdges border = style.Border;
+            if (style.BorderBrush != null && !border.Equals(BoxEdges.Empty))
             {
                 g.FillRectangle(style.BorderBrush, rc.X, rc.Y, rc.Width, border.Top);
                 g.FillRectangle(style.BorderBrush, rc.X, rc.Bottom - border.Bottom, rc.Width, border.Bottom);

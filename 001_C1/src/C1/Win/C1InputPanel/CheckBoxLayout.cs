@@ -283,7 +283,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Left:
 				{
 					this.textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioLeft).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(spacing.Width, 0, 0, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(spacing.Width, 0, 0, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Left)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Left);
@@ -293,7 +293,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Right:
 				{
 					this.textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioRight).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(0, 0, spacing.Width, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(0, 0, spacing.Width, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Right)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Right);
@@ -303,7 +303,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Center:
 				{
 					this.textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioTop).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(0, spacing.Height, 0, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(0, spacing.Height, 0, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Top)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Top);
@@ -336,7 +336,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Left:
 				{
 					this.textCell.SetStyle(context.GetStyle(CoreStyles.CheckRadioLeft).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(spacing.Width, 0, 0, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(spacing.Width, 0, 0, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Left)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Left);
@@ -346,7 +346,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Right:
 				{
 					this.textCell.SetStyle(context.GetStyle(CoreStyles.CheckRadioRight).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(0, 0, spacing.Width, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(0, 0, spacing.Width, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Right)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Right);
@@ -356,7 +356,7 @@ namespace C1.Win.C1InputPanel
 				case HorizontalAlignment.Center:
 				{
 					this.textCell.SetStyle(context.GetStyle(CoreStyles.CheckRadioTop).CloneStyle());
-					this.textCell.GetStyle().Margin = new Padding2(0, spacing.Height, 0, 0);
+					this.textCell.GetStyle().Margin = new BoxEdges(0, spacing.Height, 0, 0);
 					if (this.dockPanel.GetDock(this.imageCell) != DockStyle.Top)
 					{
 						this.dockPanel.SetDock(this.imageCell, DockStyle.Top);
@@ -626,7 +626,7 @@ namespace C1.Win.C1InputPanel
 			string name = context.GetStyleName();
 			if (name == "CheckImage")
 			{
-				context.SetBorder(new Padding2(1, 1, 1, 1));
+				context.SetBorder(new BoxEdges(1, 1, 1, 1));
 				if (!this.checkElement.IsLockedInHierarchy())
 				{
 					context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));

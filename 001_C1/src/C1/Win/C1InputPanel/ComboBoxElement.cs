@@ -473,7 +473,7 @@ namespace C1.Win.C1InputPanel
                 // it and tb_LostFocus clears it) or the drop-down is open, and the plain border
                 // otherwise.
                 case "BoxElement":
-                    context.SetBorder(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (!this.IsLockedInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
@@ -514,7 +514,7 @@ namespace C1.Win.C1InputPanel
                     }
                     else if (host.IsLayoutRequested())
                     {
-                        context.SetBorder(new Padding2(1, 0, 0, 0));
+                        context.SetBorder(new BoxEdges(1, 0, 0, 0));
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
@@ -523,7 +523,7 @@ namespace C1.Win.C1InputPanel
                 // Button-like frame for fixed mode, checked in the order pressed, hot, enabled,
                 // disabled. The box branch above tests the disabled state first.
                 case "MenuDockPanel":
-                    context.SetBorder(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));

@@ -217,7 +217,7 @@ namespace C1.Win.C1InputPanel
 					style.ImagePlacement = LevelKind.Level5;
 					if (name.EndsWith("Button") || name.EndsWith("Thumb"))
 					{
-						style.BorderSpacing = new Padding2(1);
+						style.BorderSpacing = new BoxEdges(1);
 						style.ForeBrush = null;
 						style.Border = TextBorder();
 					}
@@ -283,7 +283,7 @@ namespace C1.Win.C1InputPanel
 		{
 			foreach (BoxStyle box in new BoxStyle[] { style, style.LeftBox, style.TopBox, style.RightBox, style.BottomBox })
 			{
-				box.BorderSpacing = new Padding2(1);
+				box.BorderSpacing = new BoxEdges(1);
 				box.ForeBrush = null;
 				box.FillColor = fill;
 				if (box.Border.IsEmpty)

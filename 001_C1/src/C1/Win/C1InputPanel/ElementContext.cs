@@ -392,7 +392,7 @@ namespace C1.Win.C1InputPanel
             switch (context.GetStyleName())
             {
                 case "BoxElement":
-                    context.SetBorder(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (!this.IsLockedInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
@@ -433,7 +433,7 @@ namespace C1.Win.C1InputPanel
                     }
                     if (ownerPanel.IsLayoutRequested())
                     {
-                        context.SetBorder(new Padding2(1, 0, 0, 0));
+                        context.SetBorder(new BoxEdges(1, 0, 0, 0));
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(font.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }

@@ -288,7 +288,7 @@ namespace C1.Win.C1InputPanel
 			{
 				case "ButtonInner":
 				{
-					A_0.SetBorder(new Padding2(1, 1, 1, 1));
+					A_0.SetBorder(new BoxEdges(1, 1, 1, 1));
 
 					if (element.IsAutoSized())
 					{
@@ -421,7 +421,7 @@ namespace C1.Win.C1InputPanel
 							A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
 						}
 
-						A_0.SetBorder(new Padding2(1));
+						A_0.SetBorder(new BoxEdges(1));
 						A_0.SetBorderBrush(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
 						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuCheckBox));
 					}

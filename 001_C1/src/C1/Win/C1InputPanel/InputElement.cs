@@ -557,7 +557,7 @@ namespace C1.Win.C1InputPanel
 		{
 			// apply the component padding as margin to the style and its side boxes
 			Padding compPadding = _inputComponent.Padding;
-			Padding2 componentPadding = new Padding2(compPadding.Left, compPadding.Top, compPadding.Right, compPadding.Bottom);
+			BoxEdges componentPadding = new BoxEdges(compPadding.Left, compPadding.Top, compPadding.Right, compPadding.Bottom);
 
 			BoxStyle style = GetStyle();
 			if (style != null)

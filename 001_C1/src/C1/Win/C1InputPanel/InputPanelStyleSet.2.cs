@@ -62,7 +62,7 @@ namespace C1.Win.C1InputPanel
             SetCoreStyle(XCoreStyles.OuterText, xc);
 
             BoxStyle txt = xc.CloneStyle();
-            txt.Margin = new Padding2(0, 0, 0, 1);
+            txt.Margin = new BoxEdges(0, 0, 0, 1);
 
             SetCoreStyle(XCoreStyles.NormalText, txt);
 
@@ -74,7 +74,7 @@ namespace C1.Win.C1InputPanel
 			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.HeaderTextFontPadding];
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
-            xc.Margin = new Padding2(0, 0, 0, 1);
+            xc.Margin = new BoxEdges(0, 0, 0, 1);
             xc.WordWrap = false;
             SetCoreStyle(XCoreStyles.HeaderText, xc);
 
@@ -83,7 +83,7 @@ namespace C1.Win.C1InputPanel
 			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.MenuHeaderFontPadding];
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
-            xc.Margin = new Padding2(0, 0, 0, 1);
+            xc.Margin = new BoxEdges(0, 0, 0, 1);
             xc.WordWrap = false;
             SetCoreStyle(XCoreStyles.MenuHeaderText, xc);
 
@@ -94,7 +94,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.Margin = new Padding2(1, 1, 1, 1);
+            xc.Margin = new BoxEdges(1, 1, 1, 1);
             xc.HorizontalAlign = ItemKind.Item5;
             xc.VerticalAlign = ItemKind.Item5;
             SetCoreStyle(XCoreStyles.BoxElement, xc);
@@ -110,7 +110,7 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.ImagePlacement = LevelKind.Level5;
             xc.ImageLayout = SlotKind.Slot1;
-            xc.Margin = new Padding2(1, 0, 1, 0);
+            xc.Margin = new BoxEdges(1, 0, 1, 0);
             SetCoreStyle(XCoreStyles.DropDownArrow, xc);
 
             xc = new BoxStyle(this);
@@ -127,28 +127,28 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item5;
             xc.VerticalAlign = ItemKind.Item5;
-            xc.Margin = new Padding2(2,2,2,2);
+            xc.Margin = new BoxEdges(2,2,2,2);
             SetElementStyle(XElementStyles.CheckRadio, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item2;
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(4,0,0,0);
+            xc.Margin = new BoxEdges(4,0,0,0);
             SetElementStyle(XElementStyles.CheckRadioLeft, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item3;
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(0,0,4,0);
+            xc.Margin = new BoxEdges(0,0,4,0);
             SetElementStyle(XElementStyles.CheckRadioRight, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item2;
-            xc.Margin = new Padding2(0, 2, 0, 0);
+            xc.Margin = new BoxEdges(0, 2, 0, 0);
             SetElementStyle(XElementStyles.CheckRadioTop, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
@@ -170,50 +170,50 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(4, 4, 5, 4);
+            xc.Margin = new BoxEdges(4, 4, 5, 4);
             xc.MinimumSize = new Size(4,4);
             SetElementStyle(XElementStyles.ButtonInner, xc);
 
             xc = new BoxStyle(this);
             xc.VerticalAlign = ItemKind.Item5;
-            xc.Margin = new Padding2(2, 4, 2, 4);
+            xc.Margin = new BoxEdges(2, 4, 2, 4);
             SetElementStyle(XElementStyles.MenuDockPanel, xc);
 
             xc = new BoxStyle(this);
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(2, 0, 2, 0);
+            xc.Margin = new BoxEdges(2, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuImageCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.VerticalAlign = ItemKind.Item4;
             xc.HorizontalAlign = ItemKind.Item5;
-            xc.Margin = new Padding2(2, 0, 2, 0);
+            xc.Margin = new BoxEdges(2, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuTextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(4, 0, 2, 0);
+            xc.Margin = new BoxEdges(4, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuDropDownCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item5;
             xc.VerticalAlign = ItemKind.Item5;
-            xc.Margin = new Padding2(1, 1, 1, 1);
+            xc.Margin = new BoxEdges(1, 1, 1, 1);
             SetElementStyle(XElementStyles.SplitOuter, xc);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item2;
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(1, 3, 2, 3);
+            xc.Margin = new BoxEdges(1, 3, 2, 3);
             SetElementStyle(XElementStyles.SplitButton, xc);
 
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item2;
             xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(4, 3, 3, 3);
+            xc.Margin = new BoxEdges(4, 3, 3, 3);
             SetElementStyle(XElementStyles.SplitDropDown, xc);
 
             xc = new BoxStyle(this);
@@ -225,7 +225,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(bs);
 
             xc = new BoxStyle(this);
-            xc.Margin = new Padding2(7, 2, 7, 2);
+            xc.Margin = new BoxEdges(7, 2, 7, 2);
             xc.HorizontalAlign = ItemKind.Item2;
             xc.VerticalAlign = ItemKind.Item4;
             SetElementStyle(XElementStyles.GroupHeaderOuter, xc);
@@ -245,7 +245,7 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.ImagePlacement = LevelKind.Level5;
             xc.ImageLayout = SlotKind.Slot1;
-            xc.Margin = new Padding2(1, 2, 1, 2);
+            xc.Margin = new BoxEdges(1, 2, 1, 2);
             SetElementStyle(XElementStyles.CollapsingGlyph, xc);
 
             xc = new BoxStyle(this);
@@ -257,7 +257,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item5;
             xc.VerticalAlign = ItemKind.Item5;
-			xc.Margin = new Padding2(5, 3, 6, 4);
+			xc.Margin = new BoxEdges(5, 3, 6, 4);
 			SetElementStyle(XElementStyles.OptionElement, xc);
 
 			xc = new BoxStyle(this);
@@ -271,14 +271,14 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item5;
             xc.VerticalAlign = ItemKind.Item4;
-			xc.Margin = new Padding2(2, 3, 2, 2);
+			xc.Margin = new BoxEdges(2, 3, 2, 2);
 			SetElementStyle(XElementStyles.TrackBarHorizontal, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item5;
-			xc.Margin = new Padding2(3, 2, 2, 2);
+			xc.Margin = new BoxEdges(3, 2, 2, 2);
 			SetElementStyle(XElementStyles.TrackBarVertical, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -295,7 +295,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = LevelKind.Level5;
 			xc.ImageLayout = SlotKind.Slot1;
-			xc.Margin = new Padding2(4, 4, 4, 4);
+			xc.Margin = new BoxEdges(4, 4, 4, 4);
 			SetElementStyle(XElementStyles.TrackBarButton, xc);
 
 			xc = new BoxStyle(this);
@@ -315,12 +315,12 @@ namespace C1.Win.C1InputPanel
 			xc.HorizontalAlign = ItemKind.Item5;
 			xc.VerticalAlign = ItemKind.Item4;
             xc.Margin =
-				new Padding2(istyle.ConstSet[StyleConst.ProgressBarPadding]);
+				new BoxEdges(istyle.ConstSet[StyleConst.ProgressBarPadding]);
 			SetElementStyle(XElementStyles.ProgressBarOuter, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-            xc.Margin = new Padding2(2);
+            xc.Margin = new BoxEdges(2);
 			SetElementStyle(XElementStyles.ProgressBarInner, xc);
 
 			xc = new BoxStyle(this);
@@ -329,17 +329,17 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
-			xc.Margin = new Padding2(4,4,3,5);
+			xc.Margin = new BoxEdges(4,4,3,5);
 			xc.VerticalAlign = ItemKind.Item2;
 			SetElementStyle(XElementStyles.TextBoxElement, xc);
 
 			xc = new BoxStyle(this);
-            xc.Margin = new Padding2(1, 1, 1, 1);
+            xc.Margin = new BoxEdges(1, 1, 1, 1);
 			SetElementStyle(XElementStyles.UpDownElement, xc);
 
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
-			xc.Margin = new Padding2(3,3,2,4);
+			xc.Margin = new BoxEdges(3,3,2,4);
 			xc.VerticalAlign = ItemKind.Item4;
  			xc.HorizontalAlign = ItemKind.Item2;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
@@ -347,34 +347,34 @@ namespace C1.Win.C1InputPanel
 			SetElementStyle(XElementStyles.UpDownTextBox, xc);
 
 			xc = new BoxStyle(this);
-            xc.Margin = new Padding2(1, 0, 0, 0);
+            xc.Margin = new BoxEdges(1, 0, 0, 0);
 			SetElementStyle(XElementStyles.SpinPanel, xc);
 
             xc = new BoxStyle(this);
-            xc.Margin = new Padding2(4, 0, 4, 0);
+            xc.Margin = new BoxEdges(4, 0, 4, 0);
             xc.VerticalAlign = ItemKind.Item4;
             SetElementStyle(XElementStyles.SpinUpButton, xc);
 
 			xc = new BoxStyle(this);
-			xc.Margin = new Padding2(4, 0, 4, 0);
+			xc.Margin = new BoxEdges(4, 0, 4, 0);
 			xc.VerticalAlign = ItemKind.Item4;
 			SetElementStyle(XElementStyles.SpinDownButton, xc);
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = LevelKind.Level5;
 			xc.ImageLayout = SlotKind.Slot1;
-			xc.Margin = new Padding2(1,0,1,0);
+			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinUpArrow, xc);
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = LevelKind.Level5;
 			xc.ImageLayout = SlotKind.Slot1;
-			xc.Margin = new Padding2(1,0,1,0);
+			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinDownArrow, xc);
 
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
-			xc.Margin = new Padding2(3,3,2,4);
+			xc.Margin = new BoxEdges(3,3,2,4);
 			xc.VerticalAlign = ItemKind.Item4;
  			xc.HorizontalAlign = ItemKind.Item2;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
@@ -384,19 +384,19 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(4, 3, 3, 3);
+            xc.Margin = new BoxEdges(4, 3, 3, 3);
 			SetElementStyle(XElementStyles.ComboDropDown, xc);
 
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.VerticalAlign = ItemKind.Item4;
-			xc.Margin = new Padding2(3,1,2,1);
+			xc.Margin = new BoxEdges(3,1,2,1);
 			SetElementStyle(XElementStyles.DatePickerDropDown, xc);
 
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item5;
 			xc.VerticalAlign = ItemKind.Item5;
-			xc.Margin = new Padding2(2,2,2,2);
+			xc.Margin = new BoxEdges(2,2,2,2);
 			SetElementStyle(XElementStyles.InputImage, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -405,7 +405,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.Margin = new Padding2(4, 4);
+			xc.Margin = new BoxEdges(4, 4);
 			xc.HorizontalAlign = ItemKind.Item4;
 			xc.VerticalAlign = ItemKind.Item4;
 			SetElementStyle(XElementStyles.NavigatorButton, xc);
@@ -453,7 +453,7 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item2;
-            xc.Margin = new Padding2(0, 3, 0, 0);
+            xc.Margin = new BoxEdges(0, 3, 0, 0);
             xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
             SetDropDownStyle(XDropDownStyles.ComboGripPanel, xc);
             xc.AttachRenderCache(StyleContext.Default);
@@ -461,7 +461,7 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item2;
-            xc.Margin = new Padding2(0, 2, 0, 0);
+            xc.Margin = new BoxEdges(0, 2, 0, 0);
             xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
             SetDropDownStyle(XDropDownStyles.ComboGripTopPanel, xc);
             xc.AttachRenderCache(StyleContext.Default);
@@ -475,13 +475,13 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-			xc.Margin = new Padding2(2);
+			xc.Margin = new BoxEdges(2);
             SetCalendarStyle(XCalendarStyles.PaneGrid, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.Padding = new Padding2(0, 0, 0, 3);
-            xc.Margin = new Padding2(2, 2, 2, 2);
+            xc.Padding = new BoxEdges(0, 0, 0, 3);
+            xc.Margin = new BoxEdges(2, 2, 2, 2);
             xc.HorizontalAlign = ItemKind.Item4;
             xc.VerticalAlign = ItemKind.Item5;
             SetCalendarStyle(XCalendarStyles.Header, xc);
@@ -503,13 +503,13 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(bs);
 
 			xc = new BoxStyle(this);
-			xc.Margin = new Padding2(5, 5, 6, 5);
+			xc.Margin = new BoxEdges(5, 5, 6, 5);
 			xc.VerticalAlign = ItemKind.Item4;
 			SetCalendarStyle(XCalendarStyles.PrevButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.Margin = new Padding2(6, 5, 5, 5);
+			xc.Margin = new BoxEdges(6, 5, 5, 5);
 			xc.VerticalAlign = ItemKind.Item4;
 			SetCalendarStyle(XCalendarStyles.NextButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
@@ -522,14 +522,14 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.Margin = new Padding2(4, 1, 4, 2);
+			xc.Margin = new BoxEdges(4, 1, 4, 2);
 			xc.HorizontalAlign = ItemKind.Item3;
 			xc.VerticalAlign = ItemKind.Item4;
 			SetCalendarStyle(XCalendarStyles.DayHeader, xc);
 
             StyleContext bn;
             bn = new StyleContext(xc);
-            bn.SetBorder(new Padding2(0,0,0,1));
+            bn.SetBorder(new BoxEdges(0,0,0,1));
             bn.SetBorderBrush(csColor.GetBrush(StyleColor.MenuSeparator));
             bn.SetForeColor(csColor[StyleColor.CalendarText]);
             xc.AttachRenderCache(bn);
@@ -537,7 +537,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.Margin = new Padding2(0,2,4,2);
+			xc.Margin = new BoxEdges(0,2,4,2);
 			xc.HorizontalAlign = ItemKind.Item3;
 			xc.VerticalAlign = ItemKind.Item4;
             xc.WordWrap = false;
@@ -546,7 +546,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
             xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.Margin = new Padding2(0, 2, 4, 2);
+			xc.Margin = new BoxEdges(0, 2, 4, 2);
 			xc.HorizontalAlign = ItemKind.Item3;
 			xc.VerticalAlign = ItemKind.Item4;
 			xc.WordWrap = false;
@@ -555,7 +555,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.Margin = new Padding2(0, 2, 4, 2);
+			xc.Margin = new BoxEdges(0, 2, 4, 2);
 			xc.HorizontalAlign = ItemKind.Item3;
 			xc.VerticalAlign = ItemKind.Item4;
 			xc.WordWrap = false;
@@ -572,12 +572,12 @@ namespace C1.Win.C1InputPanel
             SetCalendarStyle(XCalendarStyles.DayCellFocused, xc);
 
             xc = new BoxStyle(this);
-            xc.Margin = new Padding2(0, 4, 0, 0);
+            xc.Margin = new BoxEdges(0, 4, 0, 0);
             xc.HorizontalAlign = ItemKind.Item4;
             SetCalendarStyle(XCalendarStyles.BottomCell, xc);
 
             bn = new StyleContext(xc);
-            bn.SetBorder(new Padding2(0, 1, 0, 0));
+            bn.SetBorder(new BoxEdges(0, 1, 0, 0));
             bn.SetBorderBrush(csColor.GetBrush(StyleColor.MenuSeparator));
             xc.AttachRenderCache(bn);
 
@@ -601,11 +601,11 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item5;
 			xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(2,2,2,2);
+            xc.Margin = new BoxEdges(2,2,2,2);
             SetMenuStyle(XMenuStyles.MenuItem, xc);
 
 			xc = new BoxStyle(this);
-	        xc.Margin = new Padding2(2,2,2,2);
+	        xc.Margin = new BoxEdges(2,2,2,2);
             xc.HorizontalAlign = ItemKind.Item4;
 			xc.VerticalAlign = ItemKind.Item4;
 			SetMenuStyle(XMenuStyles.MenuImageCell, xc);
@@ -614,13 +614,13 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = LevelKind.Level5;
 			xc.ImageLayout = SlotKind.Slot1;
-			xc.Margin = new Padding2(2,2,2,2);
+			xc.Margin = new BoxEdges(2,2,2,2);
 			SetMenuStyle(XMenuStyles.MenuToggleImageCell, xc);
 
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.VerticalAlign = ItemKind.Item4;
-			xc.Margin = new Padding2(5,0,5,0);
+			xc.Margin = new BoxEdges(5,0,5,0);
 			SetMenuStyle(XMenuStyles.MenuLabelCell, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -632,18 +632,18 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.VerticalAlign = ItemKind.Item4;
-			xc.Margin = new Padding2(2,2,1,2);
+			xc.Margin = new BoxEdges(2,2,1,2);
 			SetMenuStyle(XMenuStyles.MenuSplitButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
 			xc.VerticalAlign = ItemKind.Item4;
-			xc.Margin = new Padding2(7,3,7,2);
+			xc.Margin = new BoxEdges(7,3,7,2);
 			SetMenuStyle(XMenuStyles.MenuSplitDropDown, xc);
 
 			xc = new BoxStyle(this);
 			xc.VerticalAlign = ItemKind.Item4;
-            xc.Margin = new Padding2(7, 1, 5, 0);
+            xc.Margin = new BoxEdges(7, 1, 5, 0);
 			SetMenuStyle(XMenuStyles.SubmenuArrowCell, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -654,7 +654,7 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
             xc.Padding =
-                new Padding2(istyle.ConstSet[StyleConst.MenuSeparatorLeftPadding],
+                new BoxEdges(istyle.ConstSet[StyleConst.MenuSeparatorLeftPadding],
                     1,0,1);
             SetMenuStyle(XMenuStyles.ItemSeparator, xc);
 
@@ -669,7 +669,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.Margin = new Padding2(4, 2, 4, 2);
+			xc.Margin = new BoxEdges(4, 2, 4, 2);
 			xc.HorizontalAlign = ItemKind.Item2;
 			xc.VerticalAlign = ItemKind.Item4;
 			SetMenuStyle(XMenuStyles.GroupHeaderOuter, xc);
@@ -684,7 +684,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.VerticalAlign = ItemKind.Item4;
 			xc.HorizontalAlign = ItemKind.Item2;
-            xc.Margin = new Padding2(6, 0, 6, 0);
+            xc.Margin = new BoxEdges(6, 0, 6, 0);
             SetMenuStyle(XMenuStyles.HeaderTextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
         }   

@@ -225,7 +225,7 @@ namespace C1.Win.C1InputPanel
 			switch (context.GetStyleName())
 			{
 			case "ProgressBarInner":
-				context.SetBorder(new Overlay.Framework.Padding2(1, 1, 1, 1));
+				context.SetBorder(new Overlay.Framework.BoxEdges(1, 1, 1, 1));
 				if (!this.IsLockedInHierarchy())
 				{
 					context.SetBorderBrush(colorSet.GetBrush(StyleColor.ProgressBarDisabledBorder));

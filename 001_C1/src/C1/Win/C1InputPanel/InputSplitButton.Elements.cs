@@ -103,7 +103,7 @@ namespace C1.Win.C1InputPanel
             switch (style.GetStyleName())
             {
                 case "SplitOuter":
-                    style.SetBorder(new Padding2(1, 1, 1, 1));
+                    style.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (DropDownVisible)
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonPressedBorder));
@@ -152,13 +152,13 @@ namespace C1.Win.C1InputPanel
 
                     if (Element.IsLayoutRequested())
                     {
-                        style.SetBorder(new Padding2(1, 0, 0, 0));
+                        style.SetBorder(new BoxEdges(1, 0, 0, 0));
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
                     else if (_splitButton.IsLayoutRequested())
                     {
-                        style.SetBorder(new Padding2(1, 0, 0, 0));
+                        style.SetBorder(new BoxEdges(1, 0, 0, 0));
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
                     }
@@ -236,7 +236,7 @@ namespace C1.Win.C1InputPanel
                         break;
                     }
 
-                    style.SetBorder(new Padding2(0, 1, 1, 1));
+                    style.SetBorder(new BoxEdges(0, 1, 1, 1));
                     if (Element.IsLayoutRequested())
                     {
                         style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.MenuHot));

@@ -138,7 +138,7 @@ namespace C1.Win.C1InputPanel
             switch (style.GetStyleName())
             {
                 case "TextBoxElement":
-                    style.SetBorder(new Padding2(1, 1, 1, 1));
+                    style.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (!IsLockedInHierarchy())
                     {
                         style.SetBackground(styleColors.GetColorSource(StyleColor.BoxDisabledBackground));

@@ -147,7 +147,7 @@ namespace C1.Win.C1InputPanel
 				case "VScrollBarButton":
 					if (element.IsLockedInHierarchy())
 					{
-						context.SetBorder(new Padding2(1));
+						context.SetBorder(new BoxEdges(1));
 						StyleColor border;
 						if (element.IsAutoSized())
 						{
@@ -171,7 +171,7 @@ namespace C1.Win.C1InputPanel
 				case "VScrollBarThumb":
 					if (element.IsLockedInHierarchy())
 					{
-						context.SetBorder(new Padding2(1));
+						context.SetBorder(new BoxEdges(1));
 						StyleColor border;
 						if (element.IsAutoSized())
 						{

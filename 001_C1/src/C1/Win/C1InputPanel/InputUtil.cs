@@ -231,9 +231,9 @@ namespace C1.Win.C1InputPanel
 			return color.IsEmpty ? color : Color.FromArgb(255, color);
 		}
 
-		internal static Padding2 PaddingToThickness(Padding padding)
+		internal static BoxEdges PaddingToThickness(Padding padding)
 		{
-			return new Padding2(padding.Left, padding.Top, padding.Right, padding.Bottom);
+			return new BoxEdges(padding.Left, padding.Top, padding.Right, padding.Bottom);
 		}
 
 		#endregion

@@ -123,7 +123,7 @@ namespace C1.Win.C1InputPanel
 				// Uses one-pixel padding. When IsLockedInHierarchy is false the disabled colours
 				// apply. Otherwise the border takes the focused colour while IsFlag3 or
 				// IsLayoutRequested holds.
-				sri.SetBorder(new Padding2(1, 1, 1, 1));
+				sri.SetBorder(new BoxEdges(1, 1, 1, 1));
 				if (!IsLockedInHierarchy())
 				{
 					sri.SetBackground(set.GetColorSource(StyleColor.BoxDisabledBackground));

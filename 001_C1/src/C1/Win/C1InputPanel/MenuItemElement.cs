@@ -257,7 +257,7 @@ namespace C1.Win.C1InputPanel
             switch (context.GetStyleName())
             {
                 case "MenuDockPanel":
-                    context.SetBorder(new Padding2(1, 1, 1, 1));
+                    context.SetBorder(new BoxEdges(1, 1, 1, 1));
                     if (DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonPressedBorder));

@@ -755,7 +755,7 @@ namespace C1.Win.C1InputPanel
 						context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 					return true;
 				case "TextBoxElement":
-					context.SetBorder(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new BoxEdges(1, 1, 1, 1));
 					if (IsLockedInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.BoxText]));

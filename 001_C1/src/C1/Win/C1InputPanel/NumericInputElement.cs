@@ -680,7 +680,7 @@ namespace C1.Win.C1InputPanel
 				// IsLockedInHierarchy is false, hot border when the outer panel reports
 				// IsLayoutRequested or IsFlag3 is set, normal otherwise.
 				case "BoxElement":
-					element.SetBorder(new Padding2(1, 1, 1, 1));
+					element.SetBorder(new BoxEdges(1, 1, 1, 1));
 
 					// disabled, hot or normal box
 					if(!IsLockedInHierarchy())

@@ -223,7 +223,7 @@ namespace C1.Win.C1InputPanel
 				// Today's day gets a one-pixel border and then falls through to the plain day text
 				// colour.
 				case "DayToday":
-					context.SetBorder(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new BoxEdges(1, 1, 1, 1));
 					context.SetBorderBrush(colors.GetBrush(StyleColor.DayTodayBorder));
 					goto case "Day";
                 case "DayTrail":
@@ -252,7 +252,7 @@ namespace C1.Win.C1InputPanel
 					}
 					else if (element.IsLayoutRequested())
 					{
-						context.SetBorder(new Padding2(1, 1, 1, 1));
+						context.SetBorder(new BoxEdges(1, 1, 1, 1));
 						context.SetBorderBrush(colors.GetBrush(StyleColor.CalendarHotToggledBorder));
 
 						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.CalendarHotDay));
@@ -992,7 +992,7 @@ namespace C1.Win.C1InputPanel
 				switch (name)
 				{
 				case "DayToday":
-					context.SetBorder(new Padding2(1, 1, 1, 1));
+					context.SetBorder(new BoxEdges(1, 1, 1, 1));
 					context.SetBorderBrush(colors.GetBrush(StyleColor.DayTodayBorder));
 					return true;
 				}

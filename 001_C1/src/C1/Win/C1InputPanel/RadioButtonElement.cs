@@ -315,7 +315,7 @@ namespace C1.Win.C1InputPanel
 				}
 				return true;
 			case "RadioButtonImage":
-				context.SetBorder(new Overlay.Framework.Padding2(1));
+				context.SetBorder(new Overlay.Framework.BoxEdges(1));
 
 				StyleColor color2;
 				StyleBrush brush;
@@ -401,7 +401,7 @@ namespace C1.Win.C1InputPanel
 			{
 			case HorizontalAlignment.Left:
 				textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioLeft).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(childSpacing.Width, 0, 0, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(childSpacing.Width, 0, 0, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Left)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Left);
@@ -409,7 +409,7 @@ namespace C1.Win.C1InputPanel
 				break;
 			case HorizontalAlignment.Right:
 				textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioRight).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(0, 0, childSpacing.Width, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(0, 0, childSpacing.Width, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Right)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Right);
@@ -417,7 +417,7 @@ namespace C1.Win.C1InputPanel
 				break;
 			case HorizontalAlignment.Center:
 				textCell.SetStyle(styles.GetElementStyle(XElementStyles.CheckRadioTop).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(0, childSpacing.Height, 0, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(0, childSpacing.Height, 0, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Top)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Top);
@@ -458,7 +458,7 @@ namespace C1.Win.C1InputPanel
 			{
 			case HorizontalAlignment.Left:
 				textCell.SetStyle(styles.GetStyle(CoreStyles.CheckRadioLeft).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(childSpacing.Width, 0, 0, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(childSpacing.Width, 0, 0, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Left)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Left);
@@ -466,7 +466,7 @@ namespace C1.Win.C1InputPanel
 				break;
 			case HorizontalAlignment.Right:
 				textCell.SetStyle(styles.GetStyle(CoreStyles.CheckRadioRight).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(0, 0, childSpacing.Width, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(0, 0, childSpacing.Width, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Right)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Right);
@@ -475,7 +475,7 @@ namespace C1.Win.C1InputPanel
   
 			case HorizontalAlignment.Center:
 				textCell.SetStyle(styles.GetStyle(CoreStyles.CheckRadioTop).CloneStyle());
-				textCell.GetStyle().Margin = new Overlay.Framework.Padding2(0, childSpacing.Height, 0, 0);
+				textCell.GetStyle().Margin = new Overlay.Framework.BoxEdges(0, childSpacing.Height, 0, 0);
 				if (dockPanel.GetDock(imageCell) != DockStyle.Top)
 				{
 					dockPanel.SetDock(imageCell, DockStyle.Top);

@@ -106,7 +106,7 @@ namespace C1.Win.C1InputPanel
 		{
 			A_1 = A_1.CloneStyle();
 			System.Windows.Forms.Padding padding = A_0.GetInputComponent().Padding;
-			A_1.Margin = new Padding2(padding.Left, padding.Top, padding.Right, padding.Bottom);
+			A_1.Margin = new BoxEdges(padding.Left, padding.Top, padding.Right, padding.Bottom);
 			if (this.HorizontalAlignment != InputContentAlignment.NotSet)
 			{
 				A_1.HorizontalAlign = (ItemKind)((int)this.HorizontalAlignment);

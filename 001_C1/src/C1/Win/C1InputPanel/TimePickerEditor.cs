@@ -241,7 +241,7 @@ namespace C1.Win.C1InputPanel
 			switch (A_0.GetStyleName())
 			{
 				case "BoxElement":
-					A_0.SetBorder(new Padding2(1, 1, 1, 1));
+					A_0.SetBorder(new BoxEdges(1, 1, 1, 1));
 					if (!this.IsLockedInHierarchy())
 					{
 						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));

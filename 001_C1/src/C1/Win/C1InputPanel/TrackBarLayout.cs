@@ -390,7 +390,7 @@ namespace C1.Win.C1InputPanel
 				// top gets height - height/2 - 1 and the bottom height/2: height 6 gives 2 and 3,
 				// and height 7 gives 3 and 3.
 				int paddingW = this.sliderTrack.GetHeight();
-				context.SetBorder(new Padding2(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
+				context.SetBorder(new BoxEdges(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
 				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
@@ -399,7 +399,7 @@ namespace C1.Win.C1InputPanel
 			{
 				// Splits the track's width the same way for the vertical layout.
 				int paddingH = this.sliderTrack.GetWidth();
-				context.SetBorder(new Padding2(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
+				context.SetBorder(new BoxEdges(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
 				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
 				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
@@ -512,25 +512,25 @@ namespace C1.Win.C1InputPanel
 			double range = Math.Max(this.maximum - this.minimum, 1);
 			double space;
 			int length;
-			Padding2 paddings;
+			BoxEdges paddings;
 			if (this.GetOrientation() == Orientation.Horizontal)
 			{
 				length = this.thumbHandler.GetWidth();
 				space = this.dockPanel.GetWidth() - this.dockPanel.GetStyle().Margin.Horizontal - this.minusButton.GetWidth() - this.plusButton.GetWidth() - length;
 				length = (int)((double)((this.currentValue - this.minimum) * space) / range);
-				paddings = new Padding2(length, 0, 0, 0);
+				paddings = new BoxEdges(length, 0, 0, 0);
 			}
 			else
 			{
 				length = this.thumbHandler.GetHeight();
 				space = this.dockPanel.GetHeight() - this.dockPanel.GetStyle().Margin.Vertical - this.minusButton.GetHeight() - this.plusButton.GetHeight() - length;
 				length = (int)((double)((this.maximum - this.currentValue) * space) / range);
-				paddings = new Padding2(0, length, 0, 0);
+				paddings = new BoxEdges(0, length, 0, 0);
 			}
-			// Only when Padding2.a accepts the existing and the new padding is the padding stored
+			// Only when BoxEdges.a accepts the existing and the new padding is the padding stored
 			// on the track's style. Layout is then invalidated and the whole tree is repainted
 			// from its root into this same graphics.
-			if (this.sliderTrack.GetStyle() != null && Padding2.AreDifferent(this.sliderTrack.GetStyle().Padding, paddings))
+			if (this.sliderTrack.GetStyle() != null && BoxEdges.AreDifferent(this.sliderTrack.GetStyle().Padding, paddings))
 			{
 				this.sliderTrack.GetStyle().Padding = paddings;
 				this.InvalidateLayout();

@@ -509,7 +509,7 @@ namespace C1.Win.C1InputPanel
                     }
                     if (this.borderWidth_ > 0 && this.borderBrush_ != null)
                     {
-                        sm.SetBorder(new Padding2(this.borderWidth_));
+                        sm.SetBorder(new BoxEdges(this.borderWidth_));
                         sm.SetBorderBrush(this.borderBrush_);
                     }
                     sm.SetImage(this.backImage_);
@@ -549,7 +549,7 @@ namespace C1.Win.C1InputPanel
                     if (child.IsLockedInHierarchy())
                     {
                         StyleColor borderColor;
-                        sm.SetBorder(new Padding2(1));
+                        sm.SetBorder(new BoxEdges(1));
                         if (child.IsAutoSized())
                         {
                             borderColor = StyleColor.ScrollBarButtonPressedBorder;
@@ -573,7 +573,7 @@ namespace C1.Win.C1InputPanel
                     if (child.IsLockedInHierarchy())
                     {
                         StyleColor borderColor;
-                        sm.SetBorder(new Padding2(1));
+                        sm.SetBorder(new BoxEdges(1));
                         if (child.IsAutoSized())
                         {
                             borderColor = StyleColor.ScrollBarThumbPressedBorder;
@@ -617,7 +617,7 @@ namespace C1.Win.C1InputPanel
             all.Margin = InputUtil.PaddingToThickness(this.inputPanel_.Padding);
             if (this.borderWidth_ > 0)
             {
-                all.Margin = new Padding2(all.Margin.Left + this.borderWidth_, all.Margin.Top + this.borderWidth_, all.Margin.Right + this.borderWidth_, all.Margin.Bottom + this.borderWidth_);
+                all.Margin = new BoxEdges(all.Margin.Left + this.borderWidth_, all.Margin.Top + this.borderWidth_, all.Margin.Right + this.borderWidth_, all.Margin.Bottom + this.borderWidth_);
             }
             switch (this.backImageLayout_)
             {
@@ -713,7 +713,7 @@ namespace C1.Win.C1InputPanel
             }
             if (this.borderWidth_ > 0)
             {
-                all.BorderSpacing = new Padding2(this.borderWidth_);
+                all.BorderSpacing = new BoxEdges(this.borderWidth_);
                 all.ForeColor = this.borderColor_;
             }
             all.Font = this.inputPanel_.Font;

@@ -33,7 +33,7 @@ namespace Overlay.Framework.Html
 			}
 			base.ParseBlockTag(reader);
 			SetStyle(GetStyle() != null ? GetStyle().CloneStyle() : HtmlDefaults.CreateStyle());
-			Padding2 margin = GetStyle().Margin;
+			BoxEdges margin = GetStyle().Margin;
 			margin.Left += 24;
 			GetStyle().Margin = margin;
 		}
@@ -120,10 +120,10 @@ namespace Overlay.Framework.Html
 					cellPositions.Add(new Point(column++, row));
 					cell.ParseContent(reader);
 					BoxStyle style = cell.GetStyle() != null ? cell.GetStyle().CloneStyle() : HtmlDefaults.CreateStyle();
-					style.Margin = new Padding2(cellPadding);
+					style.Margin = new BoxEdges(cellPadding);
 					if (border > 0)
 					{
-						style.BorderSpacing = new Padding2(1);
+						style.BorderSpacing = new BoxEdges(1);
 					}
 					cell.SetStyle(style);
 				}

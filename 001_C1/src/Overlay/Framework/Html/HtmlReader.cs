@@ -336,7 +336,7 @@ namespace Overlay.Framework.Html
 				case "blockquote":
 				case "dd":
 					result = Writable(result);
-					result.Margin = new Padding2(40, 0, tag == "dd" ? 0 : 40, 0);
+					result.Margin = new BoxEdges(40, 0, tag == "dd" ? 0 : 40, 0);
 					break;
 				case "a":
 					if (_attributes.Contains("href"))
@@ -396,7 +396,7 @@ namespace Overlay.Framework.Html
 					case "rightmargin":
 					case "bottommargin":
 						result = Writable(result);
-						Padding2 margin = result.Margin;
+						BoxEdges margin = result.Margin;
 						int size = HtmlDefaults.GetInt(value);
 						if (name == "leftmargin") margin.Left = size;
 						else if (name == "topmargin") margin.Top = size;

@@ -269,7 +269,7 @@ namespace Overlay.Framework.Html
         {
             BodyElement.bodyStyle = HtmlDefaults.CreateStyle();
             BodyElement.bodyStyle.Font = new Font("Times New Roman", 12f);
-            BodyElement.bodyStyle.Margin = new Padding2(12);
+            BodyElement.bodyStyle.Margin = new BoxEdges(12);
             BodyElement.bodyStyle.IsReadOnly = true;
             BodyElement.hotkeyStyle = new BoxStyle();
             BodyElement.hotkeyStyle.KeyPrefix = HotkeyPrefix.Show;

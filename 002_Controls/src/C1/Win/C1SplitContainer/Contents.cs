@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Framework;
-using Thickness = Overlay.Framework.Padding2;
+using Thickness = Overlay.Framework.BoxEdges;
 
 namespace C1.Win.C1SplitContainer
 {

@@ -424,7 +424,7 @@ namespace C1.Win.C1SplitContainer
             style.BackColor = sc.BackColor;
             if (sc.BorderWidth > 0)
             {
-                style.Border = new Overlay.Framework.Padding2(sc.BorderWidth);
+                style.Border = new Overlay.Framework.BoxEdges(sc.BorderWidth);
                 style.BorderColor = sc.BorderColor.IsEmpty ? sc.FixedLineColor : sc.BorderColor;
             }
 

@@ -5,24 +5,24 @@ namespace Overlay.Framework
 	/// <summary>
 	/// Widths of the four sides of a box (margin, padding or border spacing of a BoxStyle).
 	/// </summary>
-	internal struct Padding2
+	internal struct BoxEdges
 	{
 		public int Left;
 		public int Top;
 		public int Right;
 		public int Bottom;
 
-		public static readonly Padding2 Empty = new Padding2(0);
+		public static readonly BoxEdges Empty = new BoxEdges(0);
 
-		public Padding2(int all) : this(all, all, all, all)
+		public BoxEdges(int all) : this(all, all, all, all)
 		{
 		}
 
-		public Padding2(int horizontal, int vertical) : this(horizontal, vertical, horizontal, vertical)
+		public BoxEdges(int horizontal, int vertical) : this(horizontal, vertical, horizontal, vertical)
 		{
 		}
 
-		public Padding2(int left, int top, int right, int bottom)
+		public BoxEdges(int left, int top, int right, int bottom)
 		{
 			Left = left;
 			Top = top;
@@ -45,7 +45,7 @@ namespace Overlay.Framework
 			get { return Left == 0 && Top == 0 && Right == 0 && Bottom == 0; }
 		}
 
-		public static bool AreDifferent(Padding2 a, Padding2 b)
+		public static bool AreDifferent(BoxEdges a, BoxEdges b)
 		{
 			return a.Left != b.Left || a.Top != b.Top || a.Right != b.Right || a.Bottom != b.Bottom;
 		}
