@@ -149,7 +149,7 @@ namespace Tests.OverlayFramework
                 e.OnPaint(g);
         }
 
-        static StackPanel Row(ItemKind align, int width, params Element[] children)
+        static StackPanel Row(BoxAlignment align, int width, params Element[] children)
         {
             var row = new StackPanel(new BoxStyle { HorizontalAlign = align }, true);
             foreach (var c in children) row.GetChildren().Add(c);
@@ -162,13 +162,13 @@ namespace Tests.OverlayFramework
         [Fact]
         public void Stack_SpreadsOrRightAlignsTheFreeWidth()
         {
-            var spread = Row(ItemKind.Item5, 70, Box(10, 10), Box(10, 10), Box(10, 10), Box(10, 10));
+            var spread = Row(BoxAlignment.Spread, 70, Box(10, 10), Box(10, 10), Box(10, 10), Box(10, 10));
             Assert.Equal(new[] { 0, 20, 40, 60 }, spread.GetChildren().Cast<Element>().Select(e => e.GetX()));
-            var right = Row(ItemKind.Item3, 70, Box(10, 10), Box(20, 10));
+            var right = Row(BoxAlignment.Far, 70, Box(10, 10), Box(20, 10));
             Assert.Equal(new[] { 40, 50 }, right.GetChildren().Cast<Element>().Select(e => e.GetX()));
             Element hidden = Box(10, 10);
             hidden.SetVisible(false);
-            var gap = Row(ItemKind.Item5, 70, Box(10, 10), hidden, Box(10, 10), Box(10, 10));
+            var gap = Row(BoxAlignment.Spread, 70, Box(10, 10), hidden, Box(10, 10), Box(10, 10));
             Assert.Equal(60, gap.GetChildren().GetItem(3).GetX());
         }
 

@@ -69,8 +69,8 @@ namespace Overlay.Framework
 		private BoxEdges margin;
 		private Font font;
 		private int fontDescent;
-		private ItemKind horizontalAlign;
-		private ItemKind verticalAlign;
+		private BoxAlignment horizontalAlign;
+		private BoxAlignment verticalAlign;
 		private LevelKind backgroundPlacement;
 		private SlotKind backgroundLayout;
 		private string formatString = string.Empty;
@@ -453,7 +453,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public ItemKind HorizontalAlign { get
+		public BoxAlignment HorizontalAlign { get
 		{
 			return this.horizontalAlign;
 		}
@@ -467,14 +467,14 @@ namespace Overlay.Framework
 				{
 					switch (value)
 					{
-						case ItemKind.Item2:
+						case BoxAlignment.Near:
 						{
 							this.textFormat |= TextFormatFlags.Right;
 							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
 							break;
 						}
-						case ItemKind.Item4:
-						case ItemKind.Item5:
+						case BoxAlignment.Center:
+						case BoxAlignment.Spread:
 						{
 							this.textFormat |= TextFormatFlags.HorizontalCenter;
 							this.textFormat &= ~(TextFormatFlags.Right);
@@ -492,14 +492,14 @@ namespace Overlay.Framework
 				{
 					switch (value)
 					{
-						case ItemKind.Item3:
+						case BoxAlignment.Far:
 						{
 							this.textFormat |= TextFormatFlags.Right;
 							this.textFormat &= ~(TextFormatFlags.HorizontalCenter);
 							break;
 						}
-						case ItemKind.Item4:
-						case ItemKind.Item5:
+						case BoxAlignment.Center:
+						case BoxAlignment.Spread:
 						{
 							this.textFormat |= TextFormatFlags.HorizontalCenter;
 							this.textFormat &= ~(TextFormatFlags.Right);
@@ -516,7 +516,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public ItemKind VerticalAlign { get
+		public BoxAlignment VerticalAlign { get
 		{
 			return this.verticalAlign;
 		}
@@ -528,14 +528,14 @@ namespace Overlay.Framework
 				this.verticalAlign = value;
 				switch (value)
 				{
-					case ItemKind.Item3:
+					case BoxAlignment.Far:
 					{
 						this.textFormat |= TextFormatFlags.Bottom;
 						this.textFormat &= ~(TextFormatFlags.VerticalCenter);
 						break;
 					}
-					case ItemKind.Item4:
-					case ItemKind.Item5:
+					case BoxAlignment.Center:
+					case BoxAlignment.Spread:
 					{
 						this.textFormat |= TextFormatFlags.VerticalCenter;
 						this.textFormat &= ~(TextFormatFlags.Bottom);

@@ -425,8 +425,8 @@ namespace Overlay.Framework
 				{
 					if (this.HasFlag(Element.StateFlags.Clipped))
 					{
-						ItemKind align = style.HorizontalAlign;
-						if (align != ItemKind.Item1 && align != ItemKind.Item2)
+						BoxAlignment align = style.HorizontalAlign;
+						if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 						{
 							int lineY = this.GetChildren().GetItem(start).GetY();
 							for (int i = start + 1; i < this.GetChildren().Count; i++)
@@ -446,8 +446,8 @@ namespace Overlay.Framework
 					}
 					else
 					{
-						ItemKind align = style.VerticalAlign;
-						if (align != ItemKind.Item1 && align != ItemKind.Item2)
+						BoxAlignment align = style.VerticalAlign;
+						if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 						{
 							Element child = this.GetChildren().GetItem(start);
 							int lineX = child.GetX();

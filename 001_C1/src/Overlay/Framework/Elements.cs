@@ -182,8 +182,8 @@ namespace Overlay.Framework {
 			style.BorderSpacing = new BoxEdges(1);
 			style.Corners = new Corners(5);
 			style.FillColor = System.Drawing.SystemColors.Control;
-			style.HorizontalAlign = ItemKind.Item4;
-			style.VerticalAlign = ItemKind.Item4;
+			style.HorizontalAlign = BoxAlignment.Center;
+			style.VerticalAlign = BoxAlignment.Center;
 			style.TopBox = style.CloneStyle();
 			style.TopBox.FillColor = System.Drawing.SystemColors.ControlDark;
 			s_defaultElementLook = style;

@@ -164,7 +164,7 @@ namespace Overlay.Framework
 			return html.Replace("\r\n", "<br>").Replace("\n", "<br>");
 		}
 
-		protected void DistributeHorizontally(Rectangle place, ItemKind alignment, int start, int count)
+		protected void DistributeHorizontally(Rectangle place, BoxAlignment alignment, int start, int count)
 		{
 			if (GetChildren().Count > 0)
 			{
@@ -195,19 +195,19 @@ namespace Overlay.Framework
 
 					if (!HasFlag(StateFlags.Suspended))
 					{
-						// Item3 (the value mapped from right alignment elsewhere) shifts the whole
-						// run by the free width, and Item4 (centre) shifts it by half. Item5 moves
+						// Far (the value mapped from right alignment elsewhere) shifts the whole
+						// run by the free width, and Center (centre) shifts it by half. Spread moves
 						// item j of the run by extra * j / (n - 1). Example: 30 pixels free across
 						// four visible items give offsets 0, 10, 20 and 30.
 						switch(alignment)
 						{
-							case ItemKind.Item3:
+							case BoxAlignment.Far:
 								GetChildren().ApplyToRange(extraWidth, 0, start, count);
 								break;
-							case ItemKind.Item4:
+							case BoxAlignment.Center:
 								GetChildren().ApplyToRange(extraWidth / 2, 0, start, count);
 								break;
-							case ItemKind.Item5:
+							case BoxAlignment.Spread:
 								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
@@ -226,13 +226,13 @@ namespace Overlay.Framework
 						// sign.
 						switch(alignment)
 						{
-							case ItemKind.Item3:
+							case BoxAlignment.Far:
 								GetChildren().ApplyToRange(-extraWidth, 0, start, count);
 								break;
-							case ItemKind.Item4:
+							case BoxAlignment.Center:
 								GetChildren().ApplyToRange(-(extraWidth / 2), 0, start, count);
 								break;
-							case ItemKind.Item5:
+							case BoxAlignment.Spread:
 								int v = 0;
 								for (int n1 = 1; n1 < count; n1++)
 								{
@@ -249,7 +249,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		protected void DistributeVertically(Rectangle place, ItemKind alignment, int start, int count)
+		protected void DistributeVertically(Rectangle place, BoxAlignment alignment, int start, int count)
 		{
 			if (GetChildren().Count > 0)
 			{
@@ -279,13 +279,13 @@ namespace Overlay.Framework
 					// Follows the same rules on the Y axis, but there is no Suspended branch.
 					switch(alignment)
 					{
-						case ItemKind.Item3:
+						case BoxAlignment.Far:
 							GetChildren().ApplyToRange(0, extraHeight, start, count);
 							break;
-						case ItemKind.Item4:
+						case BoxAlignment.Center:
 							GetChildren().ApplyToRange(0, extraHeight / 2, start, count);
 							break;
-						case ItemKind.Item5:
+						case BoxAlignment.Spread:
 							int v = 0;
 							for (int n1 = 1; n1 < count; n1++)
 							{

@@ -427,15 +427,15 @@ namespace Overlay.Framework
         {
             Rectangle client = this.GetClientBounds();
             BoxStyle style = this.GetEffectiveStyle();
-            ItemKind align = style.HorizontalAlign;
-            if (align != 0 && align != ItemKind.Item2 && (align != ItemKind.Item5 || !this.IsSuspended()))
+            BoxAlignment align = style.HorizontalAlign;
+            if (align != 0 && align != BoxAlignment.Near && (align != BoxAlignment.Spread || !this.IsSuspended()))
             {
-                int lineCount = (align == ItemKind.Item5) ? (lineStarts.Count - 1) : lineStarts.Count;
+                int lineCount = (align == BoxAlignment.Spread) ? (lineStarts.Count - 1) : lineStarts.Count;
                 for (int line = 0; line < lineCount; line++)
                 {
                     int start = lineStarts[line];
                     int end = (line + 1 < lineStarts.Count) ? lineStarts[line + 1] : base.GetChildren().Count;
-                    if (align != ItemKind.Item5 || (base.GetChildren().GetItem(end - 1).GetElementKind() & Element.ElementKind.Inline) == 0)
+                    if (align != BoxAlignment.Spread || (base.GetChildren().GetItem(end - 1).GetElementKind() & Element.ElementKind.Inline) == 0)
                     {
                         this.DistributeHorizontally(client, align, start, end - start);
                     }
@@ -447,7 +447,7 @@ namespace Overlay.Framework
                 int end = (line + 1 < lineStarts.Count) ? lineStarts[line + 1] : base.GetChildren().Count;
                 this.AlignBaselines(start, end - start);
             }
-            if (style.VerticalAlign != 0 && style.VerticalAlign != ItemKind.Item2)
+            if (style.VerticalAlign != 0 && style.VerticalAlign != BoxAlignment.Near)
             {
                 this.AlignVertically(client, style.VerticalAlign, lineStarts);
             }
@@ -467,7 +467,7 @@ namespace Overlay.Framework
                 child.Offset(0, maxAbove - childAbove);
             }
         }
-        private void AlignVertically(Rectangle client, ItemKind align, List<int> lineStarts)
+        private void AlignVertically(Rectangle client, BoxAlignment align, List<int> lineStarts)
         {
             int bottom = 0;
             for (int index = lineStarts[lineStarts.Count - 1]; index < base.GetChildren().Count; index++)
@@ -481,13 +481,13 @@ namespace Overlay.Framework
             }
             switch (align)
             {
-                case ItemKind.Item3:
+                case BoxAlignment.Far:
                     base.GetChildren().ApplyToAll(0, space);
                     break;
-                case ItemKind.Item4:
+                case BoxAlignment.Center:
                     base.GetChildren().ApplyToAll(0, space / 2);
                     break;
-                case ItemKind.Item5:
+                case BoxAlignment.Spread:
                     for (int line = 0; line < lineStarts.Count; line++)
                     {
                         int start = lineStarts[line];

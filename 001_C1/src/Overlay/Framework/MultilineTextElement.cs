@@ -148,13 +148,13 @@ namespace Overlay.Framework
 		{
 			TextBox textBox = EditBox;
 
-			ItemKind textAlign = GetEffectiveStyle().HorizontalAlign;
+			BoxAlignment textAlign = GetEffectiveStyle().HorizontalAlign;
 			switch (textAlign)
 			{
-				case ItemKind.Item4:
+				case BoxAlignment.Center:
 					textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 					break;
-				case ItemKind.Item3:
+				case BoxAlignment.Far:
 					textBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 					break;
 				default:
@@ -162,8 +162,8 @@ namespace Overlay.Framework
 					break;
 			}
 
-			ItemKind verticalAlign = GetEffectiveStyle().VerticalAlign;
-			if (verticalAlign == ItemKind.Item4 || verticalAlign == ItemKind.Item3)
+			BoxAlignment verticalAlign = GetEffectiveStyle().VerticalAlign;
+			if (verticalAlign == BoxAlignment.Center || verticalAlign == BoxAlignment.Far)
 			{
 				_textBoxStartLine = LineCount;
 				Rectangle charRect = textBox.ClientRectangle;
@@ -172,10 +172,10 @@ namespace Overlay.Framework
 
 				switch (verticalAlign)
 				{
-					case ItemKind.Item3:
+					case BoxAlignment.Far:
 						charRect.Offset(0, offset);
 						break;
-					case ItemKind.Item4:
+					case BoxAlignment.Center:
 						charRect.Offset(0, offset / 2);
 						break;
 					default:

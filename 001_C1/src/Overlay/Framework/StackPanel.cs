@@ -59,7 +59,7 @@ namespace Overlay.Framework
 			bool horizontal = HasFlag(StateFlags.Clipped);
 
 			// stretched children must always be laid out again
-			if (horizontal && style.VerticalAlign == ItemKind.Item5 || !horizontal && style.HorizontalAlign == ItemKind.Item5)
+			if (horizontal && style.VerticalAlign == BoxAlignment.Spread || !horizontal && style.HorizontalAlign == BoxAlignment.Spread)
 			{
 				foreach (Element child in GetChildren())
 					child.SetFlag(StateFlags.Dirty, true);
@@ -182,7 +182,7 @@ namespace Overlay.Framework
 		private void LayoutChild(Graphics graphics, Element child, BoxStyle style, Rectangle bounds, bool horizontal)
 		{
 			bool sizeForced = false;
-			if (horizontal && style.VerticalAlign == ItemKind.Item5)
+			if (horizontal && style.VerticalAlign == BoxAlignment.Spread)
 			{
 				if (!IsHeightFixed() && child.IsHeightFixed())
 				{
@@ -193,7 +193,7 @@ namespace Overlay.Framework
 				if (sizeForced)
 					child.UpdateFlag(StateFlags.HeightFixed, true, false);
 			}
-			else if (!horizontal && style.HorizontalAlign == ItemKind.Item5)
+			else if (!horizontal && style.HorizontalAlign == BoxAlignment.Spread)
 			{
 				if (!IsWidthFixed() && child.IsWidthFixed())
 				{
@@ -219,10 +219,10 @@ namespace Overlay.Framework
 			Rectangle bounds = GetClientBounds();
 			if (HasFlag(StateFlags.Clipped))
 			{
-				ItemKind align = style.VerticalAlign;
-				if (align != ItemKind.Item1 && align != ItemKind.Item2)
+				BoxAlignment align = style.VerticalAlign;
+				if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 				{
-					if (align == ItemKind.Item5)
+					if (align == BoxAlignment.Spread)
 						StretchChildren(graphics, false);
 					else
 					{
@@ -231,9 +231,9 @@ namespace Overlay.Framework
 					}
 				}
 				align = style.HorizontalAlign;
-				if (align != ItemKind.Item1 && align != ItemKind.Item2)
+				if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 				{
-					if (align == ItemKind.Item5 && GetChildren().Count == 1)
+					if (align == BoxAlignment.Spread && GetChildren().Count == 1)
 					{
 						StretchChildren(graphics, true);
 						return;
@@ -243,10 +243,10 @@ namespace Overlay.Framework
 			}
 			else
 			{
-				ItemKind align = style.HorizontalAlign;
-				if (align != ItemKind.Item1 && align != ItemKind.Item2)
+				BoxAlignment align = style.HorizontalAlign;
+				if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 				{
-					if (align == ItemKind.Item5)
+					if (align == BoxAlignment.Spread)
 						StretchChildren(graphics, true);
 					else
 					{
@@ -255,9 +255,9 @@ namespace Overlay.Framework
 					}
 				}
 				align = style.VerticalAlign;
-				if (align != ItemKind.Item1 && align != ItemKind.Item2)
+				if (align != BoxAlignment.NotSet && align != BoxAlignment.Near)
 				{
-					if (align == ItemKind.Item5 && GetChildren().Count == 1)
+					if (align == BoxAlignment.Spread && GetChildren().Count == 1)
 					{
 						StretchChildren(graphics, false);
 						return;

@@ -53,12 +53,12 @@ namespace Overlay.Framework {
         Choice5,
         Choice6
     }
-    internal enum ItemKind : byte {
-        Item1,
-        Item2,
-        Item3,
-        Item4,
-        Item5
+    internal enum BoxAlignment : byte {
+        NotSet,
+        Near,
+        Far,
+        Center,
+        Spread
     }
     internal delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
     internal enum SlotKind : byte {

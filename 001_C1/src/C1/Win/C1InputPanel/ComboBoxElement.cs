@@ -599,7 +599,7 @@ namespace C1.Win.C1InputPanel
         /// moment; after that, RefreshStyles only repaints. Editable mode styles the dock panel as
         /// the box and the text entry as ComboTextBox. Fixed mode styles the dock panel as a menu
         /// button and the label as normal text with hotkey prefixes hidden. In both modes Left maps
-        /// to Item2, Right to Item3, and Center falls to Item4.
+        /// to Near, Right to Far, and Center falls to Center.
         /// </summary>
         internal override void ApplyLayout(InputPanelStyleSet styleSet)
         {
@@ -620,13 +620,13 @@ namespace C1.Win.C1InputPanel
                 switch (textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        textStyle.HorizontalAlign = ItemKind.Item2;
+                        textStyle.HorizontalAlign = BoxAlignment.Near;
                         break;
                     case HorizontalAlignment.Right:
-                        textStyle.HorizontalAlign = ItemKind.Item3;
+                        textStyle.HorizontalAlign = BoxAlignment.Far;
                         break;
                     default:
-                        textStyle.HorizontalAlign = ItemKind.Item4;
+                        textStyle.HorizontalAlign = BoxAlignment.Center;
                         break;
                 }
                 this.textEntry.SetStyle(textStyle);
@@ -643,13 +643,13 @@ namespace C1.Win.C1InputPanel
                 switch (textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        textStyle.HorizontalAlign = ItemKind.Item2;
+                        textStyle.HorizontalAlign = BoxAlignment.Near;
                         break;
                     case HorizontalAlignment.Right:
-                        textStyle.HorizontalAlign = ItemKind.Item3;
+                        textStyle.HorizontalAlign = BoxAlignment.Far;
                         break;
                     default:
-                        textStyle.HorizontalAlign = ItemKind.Item4;
+                        textStyle.HorizontalAlign = BoxAlignment.Center;
                         break;
                 }
                 this.textLabel.SetStyle(textStyle);
@@ -716,17 +716,17 @@ namespace C1.Win.C1InputPanel
 
                 this.dockPanel.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DockPanel));
                 this.textCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.TextCell));
-                ItemKind align;
+                BoxAlignment align;
                 switch (this.textAlignment)
                 {
                     case HorizontalAlignment.Left:
-                        align = ItemKind.Item2;
+                        align = BoxAlignment.Near;
                         break;
                     case HorizontalAlignment.Right:
-                        align = ItemKind.Item3;
+                        align = BoxAlignment.Far;
                         break;
                     default:
-                        align = ItemKind.Item4;
+                        align = BoxAlignment.Center;
                         break;
                 }
                 // In fixed mode the label style's bottom box, when present, receives the same

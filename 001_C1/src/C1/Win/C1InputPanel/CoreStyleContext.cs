@@ -182,14 +182,14 @@ namespace C1.Win.C1InputPanel
 				}
 				if (name.Contains("Center") || name.Contains("Middle"))
 				{
-					style.HorizontalAlign = ItemKind.Item4;
-					style.VerticalAlign = ItemKind.Item4;
+					style.HorizontalAlign = BoxAlignment.Center;
+					style.VerticalAlign = BoxAlignment.Center;
 				}
 				if (name == "TopAlignedElement" || name == "CenterAlignedElement")
 				{
 					// as the Custom style's TopAlignedContents and MiddleAlignedContents: the content
 					// spans the element's width (group header backgrounds, separator lines)
-					style.HorizontalAlign = ItemKind.Item5;
+					style.HorizontalAlign = BoxAlignment.Spread;
 				}
 				// the parts of a track bar are sized by their images, plain ones about the Custom
 				// style's sizes (the strips' slices are blank): a 9 x 9 sign on the buttons, an 11 x 17
@@ -202,12 +202,12 @@ namespace C1.Win.C1InputPanel
 					{
 						case TrackBarStyles.MinusButton: style.BackImage = PlainImage(9, 9, _textColor, new Rectangle(1, 4, 7, 1)); break;
 						case TrackBarStyles.PlusButton: style.BackImage = PlainImage(9, 9, _textColor, new Rectangle(1, 4, 7, 1), new Rectangle(4, 1, 1, 7)); break;
-						case TrackBarStyles.HorizontalBar: style.HorizontalAlign = ItemKind.Item5; style.VerticalAlign = ItemKind.Item4; break;
-						case TrackBarStyles.VerticalBar: style.HorizontalAlign = ItemKind.Item4; style.VerticalAlign = ItemKind.Item5; break;
-						case TrackBarStyles.HorizontalDockPanel: style.VerticalAlign = ItemKind.Item5; break;
-						case TrackBarStyles.VerticalDockPanel: style.HorizontalAlign = ItemKind.Item5; break;
-						case TrackBarStyles.HorizontalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(0, 8, 17, 1)); style.VerticalAlign = ItemKind.Item4; style.HorizontalAlign = ItemKind.Item2; break;
-						case TrackBarStyles.VerticalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(8, 0, 1, 17)); style.VerticalAlign = ItemKind.Item2; style.HorizontalAlign = ItemKind.Item4; break;
+						case TrackBarStyles.HorizontalBar: style.HorizontalAlign = BoxAlignment.Spread; style.VerticalAlign = BoxAlignment.Center; break;
+						case TrackBarStyles.VerticalBar: style.HorizontalAlign = BoxAlignment.Center; style.VerticalAlign = BoxAlignment.Spread; break;
+						case TrackBarStyles.HorizontalDockPanel: style.VerticalAlign = BoxAlignment.Spread; break;
+						case TrackBarStyles.VerticalDockPanel: style.HorizontalAlign = BoxAlignment.Spread; break;
+						case TrackBarStyles.HorizontalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(0, 8, 17, 1)); style.VerticalAlign = BoxAlignment.Center; style.HorizontalAlign = BoxAlignment.Near; break;
+						case TrackBarStyles.VerticalSlider: style.BackImage = PlainImage(17, 17, _borderColor, new Rectangle(8, 0, 1, 17)); style.VerticalAlign = BoxAlignment.Near; style.HorizontalAlign = BoxAlignment.Center; break;
 						case TrackBarStyles.HorizontalThumb: style.BackImage = new Bitmap(11, 17); break;
 						case TrackBarStyles.VerticalThumb: style.BackImage = new Bitmap(17, 11); break;
 					}

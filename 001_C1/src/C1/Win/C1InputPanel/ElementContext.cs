@@ -468,8 +468,8 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Theme-based styling path; when cf() is false it calls m(true) and fixes Element()'s
-        /// width. Text alignment maps Left to Item1, Right to Item3 and anything else, Center here,
-        /// to Item2.
+        /// width. Text alignment maps Left to NotSet, Right to Far and anything else, Center here,
+        /// to Near.
         /// </summary>
         internal override void ApplyLayout(InputPanelStyleSet styles)
         {
@@ -486,13 +486,13 @@ namespace C1.Win.C1InputPanel
             switch (_textHorizontalAlignment)
             {
                 case HorizontalAlignment.Left:
-                    textStyle.HorizontalAlign = ItemKind.Item1;
+                    textStyle.HorizontalAlign = BoxAlignment.NotSet;
                     break;
                 case HorizontalAlignment.Right:
-                    textStyle.HorizontalAlign = ItemKind.Item3;
+                    textStyle.HorizontalAlign = BoxAlignment.Far;
                     break;
                 default:
-                    textStyle.HorizontalAlign = ItemKind.Item2;
+                    textStyle.HorizontalAlign = BoxAlignment.Near;
                     break;
             }
             _editor.SetStyle(textStyle);

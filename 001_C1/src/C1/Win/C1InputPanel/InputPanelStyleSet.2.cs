@@ -26,26 +26,26 @@ namespace C1.Win.C1InputPanel
             BoxStyle xc;
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             SetCoreStyle(XCoreStyles.SpreadContents, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetCoreStyle(XCoreStyles.MiddleAlignedContents, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item2;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Near;
             SetCoreStyle(XCoreStyles.TopAlignedContents, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetCoreStyle(XCoreStyles.ImageCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
@@ -56,7 +56,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
             xc.WordWrap = false;
             SetCoreStyle(XCoreStyles.OuterText, xc);
@@ -72,7 +72,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = istyle.FontSet[StyleFont.HeaderText].GetFont(zonefont);
 			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.HeaderTextFontPadding];
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
             xc.Margin = new BoxEdges(0, 0, 0, 1);
             xc.WordWrap = false;
@@ -81,28 +81,28 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
 			xc.Font = istyle.FontSet[StyleFont.MenuHeader].GetFont(zonefont);
 			xc.PaddingEnabled = istyle.FlagSet[StyleFlag.MenuHeaderFontPadding];
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
             xc.Margin = new BoxEdges(0, 0, 0, 1);
             xc.WordWrap = false;
             SetCoreStyle(XCoreStyles.MenuHeaderText, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetCoreStyle(XCoreStyles.TextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
             xc.Margin = new BoxEdges(1, 1, 1, 1);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             SetCoreStyle(XCoreStyles.BoxElement, xc);
 
             xc = new BoxStyle(this);
 			xc.Font = elementFont;
-            xc.VerticalAlign = ItemKind.Item4;
-			xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = BoxAlignment.Center;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
             xc.WordWrap = false;
             SetCoreStyle(XCoreStyles.BoxText, xc);
@@ -114,8 +114,8 @@ namespace C1.Win.C1InputPanel
             SetCoreStyle(XCoreStyles.DropDownArrow, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             xc.Margin = InputUtil.PaddingToThickness(InputPanelDefaults.DefaultPadding);
             SetElementStyle(XElementStyles.InputPanel, xc);
 
@@ -125,29 +125,29 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             xc.Margin = new BoxEdges(2,2,2,2);
             SetElementStyle(XElementStyles.CheckRadio, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(4,0,0,0);
             SetElementStyle(XElementStyles.CheckRadioLeft, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item3;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Far;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(0,0,4,0);
             SetElementStyle(XElementStyles.CheckRadioRight, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item2;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Near;
             xc.Margin = new BoxEdges(0, 2, 0, 0);
             SetElementStyle(XElementStyles.CheckRadioTop, xc);
             xc.AttachRenderCache(StyleContext.Default);
@@ -158,8 +158,8 @@ namespace C1.Win.C1InputPanel
             SetElementStyle(XElementStyles.CheckImage, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.AntiAlias = true;
 			SetElementStyle(XElementStyles.RadioButtonImage, xc);
 
@@ -168,51 +168,51 @@ namespace C1.Win.C1InputPanel
             SetElementStyle(XElementStyles.RadioInnerImage, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(4, 4, 5, 4);
             xc.MinimumSize = new Size(4,4);
             SetElementStyle(XElementStyles.ButtonInner, xc);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.VerticalAlign = BoxAlignment.Spread;
             xc.Margin = new BoxEdges(2, 4, 2, 4);
             SetElementStyle(XElementStyles.MenuDockPanel, xc);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(2, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuImageCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
-            xc.HorizontalAlign = ItemKind.Item5;
+            xc.VerticalAlign = BoxAlignment.Center;
+            xc.HorizontalAlign = BoxAlignment.Spread;
             xc.Margin = new BoxEdges(2, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuTextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(4, 0, 2, 0);
             SetElementStyle(XElementStyles.MenuDropDownCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             xc.Margin = new BoxEdges(1, 1, 1, 1);
             SetElementStyle(XElementStyles.SplitOuter, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(1, 3, 2, 3);
             SetElementStyle(XElementStyles.SplitButton, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(4, 3, 3, 3);
             SetElementStyle(XElementStyles.SplitDropDown, xc);
 
@@ -226,19 +226,19 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.Margin = new BoxEdges(7, 2, 7, 2);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetElementStyle(XElementStyles.GroupHeaderOuter, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item2;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Near;
+            xc.VerticalAlign = BoxAlignment.Center;
             xc.MinimumSize = new Size(6, 0);
             SetElementStyle(XElementStyles.GroupHeaderInner, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetElementStyle(XElementStyles.CollapsingCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
@@ -249,46 +249,46 @@ namespace C1.Win.C1InputPanel
             SetElementStyle(XElementStyles.CollapsingGlyph, xc);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
-            xc.HorizontalAlign = ItemKind.Item2;
+            xc.VerticalAlign = BoxAlignment.Center;
+            xc.HorizontalAlign = BoxAlignment.Near;
             SetElementStyle(XElementStyles.HeaderTextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
 			xc.Margin = new BoxEdges(5, 3, 6, 4);
 			SetElementStyle(XElementStyles.OptionElement, xc);
 
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.WordWrap = false;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.None;
 			SetElementStyle(XElementStyles.OptionText, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Center;
 			xc.Margin = new BoxEdges(2, 3, 2, 2);
 			SetElementStyle(XElementStyles.TrackBarHorizontal, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Spread;
 			xc.Margin = new BoxEdges(3, 2, 2, 2);
 			SetElementStyle(XElementStyles.TrackBarVertical, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item5;
+			xc.VerticalAlign = BoxAlignment.Spread;
 			SetElementStyle(XElementStyles.TrackBarDockHorizontal, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
 			SetElementStyle(XElementStyles.TrackBarDockVertical, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -299,21 +299,21 @@ namespace C1.Win.C1InputPanel
 			SetElementStyle(XElementStyles.TrackBarButton, xc);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item4;
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = BoxAlignment.Center;
+			xc.HorizontalAlign = BoxAlignment.Near;
 			SetElementStyle(XElementStyles.TrackBarSliderHorizontal, xc);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item2;
-			xc.HorizontalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Near;
+			xc.HorizontalAlign = BoxAlignment.Center;
 			SetElementStyle(XElementStyles.TrackBarSliderVertical, xc);
 
 			xc = new BoxStyle(this);
 			SetElementStyle(XElementStyles.TrackBarThumb, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin =
 				new BoxEdges(istyle.ConstSet[StyleConst.ProgressBarPadding]);
 			SetElementStyle(XElementStyles.ProgressBarOuter, xc);
@@ -330,7 +330,7 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.Margin = new BoxEdges(4,4,3,5);
-			xc.VerticalAlign = ItemKind.Item2;
+			xc.VerticalAlign = BoxAlignment.Near;
 			SetElementStyle(XElementStyles.TextBoxElement, xc);
 
 			xc = new BoxStyle(this);
@@ -340,8 +340,8 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.Margin = new BoxEdges(3,3,2,4);
-			xc.VerticalAlign = ItemKind.Item4;
- 			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = BoxAlignment.Center;
+ 			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
             xc.WordWrap = false;
 			SetElementStyle(XElementStyles.UpDownTextBox, xc);
@@ -352,12 +352,12 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.Margin = new BoxEdges(4, 0, 4, 0);
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetElementStyle(XElementStyles.SpinUpButton, xc);
 
 			xc = new BoxStyle(this);
 			xc.Margin = new BoxEdges(4, 0, 4, 0);
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetElementStyle(XElementStyles.SpinDownButton, xc);
 
 			xc = new BoxStyle(this);
@@ -375,27 +375,27 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.Margin = new BoxEdges(3,3,2,4);
-			xc.VerticalAlign = ItemKind.Item4;
- 			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = BoxAlignment.Center;
+ 			xc.HorizontalAlign = BoxAlignment.Near;
 			xc.KeyPrefix = System.Drawing.Text.HotkeyPrefix.Hide;
             xc.WordWrap = false;
 			SetElementStyle(XElementStyles.ComboTextBox, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item2;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Near;
+			xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(4, 3, 3, 3);
 			SetElementStyle(XElementStyles.ComboDropDown, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item2;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Near;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.Margin = new BoxEdges(3,1,2,1);
 			SetElementStyle(XElementStyles.DatePickerDropDown, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Spread;
 			xc.Margin = new BoxEdges(2,2,2,2);
 			SetElementStyle(XElementStyles.InputImage, xc);
 			xc.AttachRenderCache(StyleContext.Default);
@@ -406,8 +406,8 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.Margin = new BoxEdges(4, 4);
-			xc.HorizontalAlign = ItemKind.Item4;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Center;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetElementStyle(XElementStyles.NavigatorButton, xc);
 
             xc = new BoxStyle(this);
@@ -420,8 +420,8 @@ namespace C1.Win.C1InputPanel
             SetDropDownStyle(XDropDownStyles.VScrollArrow, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetDropDownStyle(XDropDownStyles.VScrollBarButton, xc);
 
             xc = new BoxStyle(this);
@@ -440,8 +440,8 @@ namespace C1.Win.C1InputPanel
             SetDropDownStyle(XDropDownStyles.HScrollArrow, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetDropDownStyle(XDropDownStyles.HScrollBarButton, xc);
 
             xc = new BoxStyle(this);
@@ -451,16 +451,16 @@ namespace C1.Win.C1InputPanel
             SetDropDownStyle(XDropDownStyles.HScrollBarPage, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item2;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Near;
             xc.Margin = new BoxEdges(0, 3, 0, 0);
             xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
             SetDropDownStyle(XDropDownStyles.ComboGripPanel, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item2;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Near;
             xc.Margin = new BoxEdges(0, 2, 0, 0);
             xc.Cursor = System.Windows.Forms.Cursors.SizeNS;
             SetDropDownStyle(XDropDownStyles.ComboGripTopPanel, xc);
@@ -470,7 +470,7 @@ namespace C1.Win.C1InputPanel
             SetDropDownStyle(XDropDownStyles.ComboGripHandle, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
 			SetDropDownStyle(XDropDownStyles.Panel, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -482,8 +482,8 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
             xc.Padding = new BoxEdges(0, 0, 0, 3);
             xc.Margin = new BoxEdges(2, 2, 2, 2);
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Spread;
             SetCalendarStyle(XCalendarStyles.Header, xc);
 
             bs = new StyleContext(xc);
@@ -494,8 +494,8 @@ namespace C1.Win.C1InputPanel
 			xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-			xc.HorizontalAlign = ItemKind.Item4;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Center;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetCalendarStyle(XCalendarStyles.HeaderText, xc);
 
             bs = new StyleContext(xc);
@@ -504,13 +504,13 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.Margin = new BoxEdges(5, 5, 6, 5);
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetCalendarStyle(XCalendarStyles.PrevButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
 			xc.Margin = new BoxEdges(6, 5, 5, 5);
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetCalendarStyle(XCalendarStyles.NextButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -523,8 +523,8 @@ namespace C1.Win.C1InputPanel
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
 			xc.Margin = new BoxEdges(4, 1, 4, 2);
-			xc.HorizontalAlign = ItemKind.Item3;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Far;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetCalendarStyle(XCalendarStyles.DayHeader, xc);
 
             StyleContext bn;
@@ -538,8 +538,8 @@ namespace C1.Win.C1InputPanel
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
 			xc.Margin = new BoxEdges(0,2,4,2);
-			xc.HorizontalAlign = ItemKind.Item3;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Far;
+			xc.VerticalAlign = BoxAlignment.Center;
             xc.WordWrap = false;
 			SetCalendarStyle(XCalendarStyles.Day, xc);
 
@@ -547,8 +547,8 @@ namespace C1.Win.C1InputPanel
             xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
 			xc.Margin = new BoxEdges(0, 2, 4, 2);
-			xc.HorizontalAlign = ItemKind.Item3;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Far;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.WordWrap = false;
 			SetCalendarStyle(XCalendarStyles.DayToday, xc);
 
@@ -556,24 +556,24 @@ namespace C1.Win.C1InputPanel
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
 			xc.Margin = new BoxEdges(0, 2, 4, 2);
-			xc.HorizontalAlign = ItemKind.Item3;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Far;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.WordWrap = false;
 			SetCalendarStyle(XCalendarStyles.DayTrail, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             SetCalendarStyle(XCalendarStyles.DayCell, xc);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-            xc.VerticalAlign = ItemKind.Item5;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+            xc.VerticalAlign = BoxAlignment.Spread;
             SetCalendarStyle(XCalendarStyles.DayCellFocused, xc);
 
             xc = new BoxStyle(this);
             xc.Margin = new BoxEdges(0, 4, 0, 0);
-            xc.HorizontalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
             SetCalendarStyle(XCalendarStyles.BottomCell, xc);
 
             bn = new StyleContext(xc);
@@ -582,7 +582,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(bn);
 
             xc = new BoxStyle(this);
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.VerticalAlign = BoxAlignment.Center;
 			xc.MinimumSize = new Size(6, 0);
 			SetCalendarStyle(XCalendarStyles.TodayDemo, xc);
 			xc.AttachRenderCache(StyleContext.Default);
@@ -590,8 +590,8 @@ namespace C1.Win.C1InputPanel
             xc = new BoxStyle(this);
 			xc.Font = elementFont;
 			xc.PaddingEnabled = elementPadding;
-            xc.HorizontalAlign = ItemKind.Item4;
-            xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+            xc.VerticalAlign = BoxAlignment.Center;
             SetCalendarStyle(XCalendarStyles.TodayDemoText, xc);
 
             bs = new StyleContext(xc);
@@ -599,15 +599,15 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(bs);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(2,2,2,2);
             SetMenuStyle(XMenuStyles.MenuItem, xc);
 
 			xc = new BoxStyle(this);
 	        xc.Margin = new BoxEdges(2,2,2,2);
-            xc.HorizontalAlign = ItemKind.Item4;
-			xc.VerticalAlign = ItemKind.Item4;
+            xc.HorizontalAlign = BoxAlignment.Center;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetMenuStyle(XMenuStyles.MenuImageCell, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
@@ -618,31 +618,31 @@ namespace C1.Win.C1InputPanel
 			SetMenuStyle(XMenuStyles.MenuToggleImageCell, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item2;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Near;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.Margin = new BoxEdges(5,0,5,0);
 			SetMenuStyle(XMenuStyles.MenuLabelCell, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Spread;
 			SetMenuStyle(XMenuStyles.MenuSplit, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item2;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Near;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.Margin = new BoxEdges(2,2,1,2);
 			SetMenuStyle(XMenuStyles.MenuSplitButton, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Center;
 			xc.Margin = new BoxEdges(7,3,7,2);
 			SetMenuStyle(XMenuStyles.MenuSplitDropDown, xc);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.VerticalAlign = BoxAlignment.Center;
             xc.Margin = new BoxEdges(7, 1, 5, 0);
 			SetMenuStyle(XMenuStyles.SubmenuArrowCell, xc);
 			xc.AttachRenderCache(StyleContext.Default);
@@ -663,27 +663,27 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(bs);
 
             xc = new BoxStyle(this);
-            xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item2;
+            xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Near;
             SetMenuStyle(XMenuStyles.GroupHeader, xc);
             xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
 			xc.Margin = new BoxEdges(4, 2, 4, 2);
-			xc.HorizontalAlign = ItemKind.Item2;
-			xc.VerticalAlign = ItemKind.Item4;
+			xc.HorizontalAlign = BoxAlignment.Near;
+			xc.VerticalAlign = BoxAlignment.Center;
 			SetMenuStyle(XMenuStyles.GroupHeaderOuter, xc);
 
 			xc = new BoxStyle(this);
-			xc.HorizontalAlign = ItemKind.Item5;
-			xc.VerticalAlign = ItemKind.Item5;
+			xc.HorizontalAlign = BoxAlignment.Spread;
+			xc.VerticalAlign = BoxAlignment.Spread;
 			xc.MinimumSize = new Size(1, 0);
 			SetMenuStyle(XMenuStyles.GroupHeaderInner, xc);
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.VerticalAlign = ItemKind.Item4;
-			xc.HorizontalAlign = ItemKind.Item2;
+			xc.VerticalAlign = BoxAlignment.Center;
+			xc.HorizontalAlign = BoxAlignment.Near;
             xc.Margin = new BoxEdges(6, 0, 6, 0);
             SetMenuStyle(XMenuStyles.HeaderTextCell, xc);
             xc.AttachRenderCache(StyleContext.Default);

@@ -169,13 +169,13 @@ namespace C1.Win.C1InputPanel
             switch (_textAlign)
             {
                 case HorizontalAlignment.Left:
-                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item2;
+                    textBoxRenderStyle.HorizontalAlign = BoxAlignment.Near;
                     break;
                 case HorizontalAlignment.Center:
-                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item4;
+                    textBoxRenderStyle.HorizontalAlign = BoxAlignment.Center;
                     break;
                 case HorizontalAlignment.Right:
-                    textBoxRenderStyle.HorizontalAlign = ItemKind.Item3;
+                    textBoxRenderStyle.HorizontalAlign = BoxAlignment.Far;
                     break;
             }
             _edit.SetStyle(textBoxRenderStyle);

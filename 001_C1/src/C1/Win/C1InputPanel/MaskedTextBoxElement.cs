@@ -154,17 +154,17 @@ namespace C1.Win.C1InputPanel
 			SetStyle(panelStyle.ApplyLayout(this, style.GetCoreStyle(XCoreStyles.TopAlignedContents)));
 
 			BoxStyle elementStyle = panelStyle.ApplyFontAndUnderline(style.GetElementStyle(XElementStyles.TextBoxElement), true);
-			// Left maps to Item2, Center to Item4 and Right to Item3.
+			// Left maps to Near, Center to Center and Right to Far.
 			switch (_textAlign)
 			{
 				case System.Windows.Forms.HorizontalAlignment.Left:
-					elementStyle.HorizontalAlign = ItemKind.Item2;
+					elementStyle.HorizontalAlign = BoxAlignment.Near;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Center:
-					elementStyle.HorizontalAlign = ItemKind.Item4;
+					elementStyle.HorizontalAlign = BoxAlignment.Center;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Right:
-					elementStyle.HorizontalAlign = ItemKind.Item3;
+					elementStyle.HorizontalAlign = BoxAlignment.Far;
 					break;
 			}
 			_box.SetStyle(elementStyle);

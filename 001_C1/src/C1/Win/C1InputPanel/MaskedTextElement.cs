@@ -115,10 +115,10 @@ namespace C1.Win.C1InputPanel
                 textBox.Font = BoxStyle.ResolveFont(this);
                 switch (GetEffectiveStyle().HorizontalAlign)
                 {
-                    case ItemKind.Item4:
+                    case BoxAlignment.Center:
                         textBox.TextAlign = HorizontalAlignment.Center;
                         break;
-                    case ItemKind.Item3:
+                    case BoxAlignment.Far:
                         textBox.TextAlign = HorizontalAlignment.Right;
                         break;
                     default:

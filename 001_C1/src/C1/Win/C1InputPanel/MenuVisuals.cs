@@ -458,7 +458,7 @@ namespace C1.Win.C1InputPanel
             {
                 node = node.CloneStyle();
                 node.HorizontalAlign = (headerAlignment == HorizontalAlignment.Right) ?
-                    ItemKind.Item3 : ItemKind.Item4;
+                    BoxAlignment.Far : BoxAlignment.Center;
             }
 
             outerHeaderGroup.SetStyle(node);
@@ -512,13 +512,13 @@ namespace C1.Win.C1InputPanel
             switch (headerAlignment)
             {
                 case HorizontalAlignment.Left:
-                    node.HorizontalAlign = ItemKind.Item2;
+                    node.HorizontalAlign = BoxAlignment.Near;
                     break;
                 case HorizontalAlignment.Center:
-                    node.HorizontalAlign = ItemKind.Item4;
+                    node.HorizontalAlign = BoxAlignment.Center;
                     break;
                 case HorizontalAlignment.Right:
-                    node.HorizontalAlign = ItemKind.Item3;
+                    node.HorizontalAlign = BoxAlignment.Far;
                     break;
             }
 

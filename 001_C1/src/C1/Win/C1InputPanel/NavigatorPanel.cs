@@ -808,13 +808,13 @@ namespace C1.Win.C1InputPanel
 			switch (_positionHAlignment)
 			{
 				case HorizontalAlignment.Left:
-					textStyle.HorizontalAlign = ItemKind.Item2;
+					textStyle.HorizontalAlign = BoxAlignment.Near;
 					break;
 				case HorizontalAlignment.Center:
-					textStyle.HorizontalAlign = ItemKind.Item4;
+					textStyle.HorizontalAlign = BoxAlignment.Center;
 					break;
 				case HorizontalAlignment.Right:
-					textStyle.HorizontalAlign = ItemKind.Item3;
+					textStyle.HorizontalAlign = BoxAlignment.Far;
 					break;
 			}
 			_positionInputBox.SetStyle(textStyle);

@@ -815,13 +815,13 @@ namespace C1.Win.C1InputPanel
 			switch(GetTextAlignment())
 			{
 				case System.Windows.Forms.HorizontalAlignment.Left:
-					updownTextBox.HorizontalAlign = ItemKind.Item2;
+					updownTextBox.HorizontalAlign = BoxAlignment.Near;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Center:
-					updownTextBox.HorizontalAlign = ItemKind.Item4;
+					updownTextBox.HorizontalAlign = BoxAlignment.Center;
 					break;
 				case System.Windows.Forms.HorizontalAlignment.Right:
-					updownTextBox.HorizontalAlign = ItemKind.Item3;
+					updownTextBox.HorizontalAlign = BoxAlignment.Far;
 					break;
 			}
 

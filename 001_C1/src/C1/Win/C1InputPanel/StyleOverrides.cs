@@ -109,11 +109,11 @@ namespace C1.Win.C1InputPanel
 			A_1.Margin = new BoxEdges(padding.Left, padding.Top, padding.Right, padding.Bottom);
 			if (this.HorizontalAlignment != InputContentAlignment.NotSet)
 			{
-				A_1.HorizontalAlign = (ItemKind)((int)this.HorizontalAlignment);
+				A_1.HorizontalAlign = (BoxAlignment)((int)this.HorizontalAlignment);
 			}
 			if (this.VerticalAlignment != InputContentAlignment.NotSet)
 			{
-				A_1.VerticalAlign = (ItemKind)((int)this.VerticalAlignment);
+				A_1.VerticalAlign = (BoxAlignment)((int)this.VerticalAlignment);
 			}
 			return A_1;
 		}
@@ -185,11 +185,11 @@ namespace C1.Win.C1InputPanel
 				}
 				if (this.HorizontalAlignment != InputContentAlignment.NotSet)
 				{
-					A_0.HorizontalAlign = (ItemKind)((int)this.HorizontalAlignment);
+					A_0.HorizontalAlign = (BoxAlignment)((int)this.HorizontalAlignment);
 				}
 				if (this.VerticalAlignment != InputContentAlignment.NotSet)
 				{
-					A_0.VerticalAlign = (ItemKind)((int)this.VerticalAlignment);
+					A_0.VerticalAlign = (BoxAlignment)((int)this.VerticalAlignment);
 				}
 			}
 		}

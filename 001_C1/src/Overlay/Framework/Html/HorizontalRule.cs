@@ -25,8 +25,8 @@ namespace Overlay.Framework.Html
 		public HorizontalRule(HtmlReader reader)
 		{
 			SetStyle(HtmlDefaults.CreateStyle());
-			GetStyle().VerticalAlign = ItemKind.Item4;
-			GetStyle().HorizontalAlign = ItemKind.Item4;
+			GetStyle().VerticalAlign = BoxAlignment.Center;
+			GetStyle().HorizontalAlign = BoxAlignment.Center;
 
 			BoxStyle appearance = HtmlDefaults.CreateStyle();
 			appearance.BackImage = _hr;
@@ -72,7 +72,7 @@ namespace Overlay.Framework.Html
 					object alignment = HtmlDefaults.TryConvertAlignment(align);
 					if (alignment != null)
 					{
-						GetStyle().HorizontalAlign = (ItemKind)alignment;
+						GetStyle().HorizontalAlign = (BoxAlignment)alignment;
 					}
 				}
 			}

@@ -97,22 +97,22 @@ namespace Overlay.Framework.Html
 			return result;
 		}
 
-		// an align/valign value as the ItemKind the layouts use (boxed), or null
+		// an align/valign value as the BoxAlignment the layouts use (boxed), or null
 		public static object TryConvertAlignment(string value)
 		{
 			switch (value.Trim().ToLower(CultureInfo.InvariantCulture))
 			{
 				case "left":
 				case "top":
-					return ItemKind.Item2;
+					return BoxAlignment.Near;
 				case "right":
 				case "bottom":
-					return ItemKind.Item3;
+					return BoxAlignment.Far;
 				case "center":
 				case "middle":
-					return ItemKind.Item4;
+					return BoxAlignment.Center;
 				case "justify":
-					return ItemKind.Item5;
+					return BoxAlignment.Spread;
 			}
 			return null;
 		}

@@ -331,7 +331,7 @@ namespace Overlay.Framework.Html
 					break;
 				case "center":
 					result = Writable(result);
-					result.HorizontalAlign = ItemKind.Item4;
+					result.HorizontalAlign = BoxAlignment.Center;
 					break;
 				case "blockquote":
 				case "dd":
@@ -374,7 +374,7 @@ namespace Overlay.Framework.Html
 						if (align != null)
 						{
 							result = Writable(result);
-							result.HorizontalAlign = (ItemKind)align;
+							result.HorizontalAlign = (BoxAlignment)align;
 						}
 						break;
 					case "valign":
@@ -382,7 +382,7 @@ namespace Overlay.Framework.Html
 						if (valign != null)
 						{
 							result = Writable(result);
-							result.VerticalAlign = (ItemKind)valign;
+							result.VerticalAlign = (BoxAlignment)valign;
 						}
 						break;
 					case "bgcolor":
@@ -527,7 +527,7 @@ namespace Overlay.Framework.Html
 						if (align != null)
 						{
 							result = Writable(result);
-							result.HorizontalAlign = (ItemKind)align;
+							result.HorizontalAlign = (BoxAlignment)align;
 						}
 						break;
 					case "width":
