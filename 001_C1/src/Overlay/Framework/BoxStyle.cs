@@ -1206,11 +1206,11 @@ namespace Overlay.Framework
 					IPaintTheme theme = context.GetBackground();
 					if (theme != null)
 					{
-						Brush fillBrush = theme.GetBrush2(bounds);
+						Brush fillBrush = theme.GetBrush(bounds);
 						if (fillBrush != null)
 						{
 							graphics.FillEllipse(fillBrush, bounds);
-							if (theme.IsEnabled())
+							if (theme.MustDisposeBrush())
 							{
 								fillBrush.Dispose();
 							}
@@ -1287,7 +1287,7 @@ namespace Overlay.Framework
 						theme = context.GetBackground();
 						if (theme != null)
 						{
-							backgroundBrush = theme.GetBrush2(bounds);
+							backgroundBrush = theme.GetBrush(bounds);
 						}
 					}
 					else
@@ -1310,7 +1310,7 @@ namespace Overlay.Framework
 								graphics.FillPath(backgroundBrush, backgroundPath);
 							}
 						}
-						if (theme != null && theme.IsEnabled())
+						if (theme != null && theme.MustDisposeBrush())
 						{
 							backgroundBrush.Dispose();
 						}

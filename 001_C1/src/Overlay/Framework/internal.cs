@@ -35,8 +35,8 @@ namespace Overlay.Framework {
         void Reset();
     }
     internal interface IPaintTheme {
-        bool IsEnabled();
-        Brush GetBrush2(Rectangle bounds);
+        bool MustDisposeBrush();
+        Brush GetBrush(Rectangle bounds);
         Color GetColor();
     }
     internal interface IReadyCheck {

@@ -84,9 +84,9 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        bool IPaintTheme.IsEnabled() { return false; }
+        bool IPaintTheme.MustDisposeBrush() { return false; }
 
-        Brush IPaintTheme.GetBrush2(Rectangle bounds)
+        Brush IPaintTheme.GetBrush(Rectangle bounds)
         {
             return brush;
         }

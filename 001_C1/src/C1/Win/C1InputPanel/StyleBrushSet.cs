@@ -60,12 +60,12 @@ namespace C1.Win.C1InputPanel {
 				this.index = (int)styleBrush;
 				this.activeRect = activeRect;
 			}
-			bool IPaintTheme.IsEnabled()
+			bool IPaintTheme.MustDisposeBrush()
 			{
 					Theme theme = owner.themes[index];
 					return (theme != null) && theme.IsGradient;
 				}
-			Brush IPaintTheme.GetBrush2(Rectangle bounds) {
+			Brush IPaintTheme.GetBrush(Rectangle bounds) {
 				Brush brush = owner.brushs[index];
 				if (brush != null) {
 					return brush; //return cached brush; or produce new one
@@ -73,14 +73,14 @@ namespace C1.Win.C1InputPanel {
 				Color color = owner.colors[index];
 				if (!color.IsEmpty) {
 					brush = new SolidBrush(color);
-					owner.brushs[index] = brush; //cache it for next GetBrush2() call
+					owner.brushs[index] = brush; //cache it for next GetBrush() call
 					return brush;
 				}
 				Theme theme = owner.themes[index];
 				if (theme != null) {
 					if (!theme.IsGradient) {
 						brush = theme.GetBrush(Rectangle.Empty);
-						owner.brushs[index] = brush; //cache it for next GetBrush2() call
+						owner.brushs[index] = brush; //cache it for next GetBrush() call
 						return brush;
 					}
 					//gradients are sized to activeRect if it is set, else to bounds

@@ -78,11 +78,11 @@ namespace C1.Win.C1InputPanel {
 				this.owner = owner;
 				this.styleColor = styleColor;
 			}
-			bool IPaintTheme.IsEnabled()
+			bool IPaintTheme.MustDisposeBrush()
 			{
 					return false;
 				}
-			Brush IPaintTheme.GetBrush2(Rectangle bounds) {
+			Brush IPaintTheme.GetBrush(Rectangle bounds) {
 				return owner.GetBrush(styleColor);
 			}
 			Color IPaintTheme.GetColor() {

@@ -279,12 +279,12 @@ namespace C1.Win.C1InputPanel
             this.SetContent(this.innerPanel_);
         }
 
-        bool IPaintTheme.IsEnabled()
+        bool IPaintTheme.MustDisposeBrush()
         {
             return false;
         }
 
-        Brush IPaintTheme.GetBrush2(Rectangle bounds)
+        Brush IPaintTheme.GetBrush(Rectangle bounds)
         {
             return this.backBrush_;
         }
