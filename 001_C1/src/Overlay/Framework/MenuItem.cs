@@ -156,7 +156,7 @@ namespace Overlay.Framework
 			set { Title = value; }
 		}
 
-		string ITitled.IsEnabled()
+		string ITitled.GetToolTipText()
 		{
 			return this.Caption;
 		}

@@ -642,7 +642,7 @@ namespace Overlay.Framework
 			for (Element element = _hotElement; element != null; element = element.GetParent())
 			{
 				ITitled titled = element as ITitled;
-				string text = titled == null ? null : titled.IsEnabled();
+				string text = titled == null ? null : titled.GetToolTipText();
 				if (!string.IsNullOrEmpty(text))
 				{
 					Point pt = PointToClient(Control.MousePosition);

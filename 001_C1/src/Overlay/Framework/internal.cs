@@ -43,7 +43,7 @@ namespace Overlay.Framework {
         bool IsReady();
     }
     internal interface ITitled {
-        string IsEnabled();
+        string GetToolTipText();
     }
     internal enum ChoiceKind {
         Choice1,

@@ -546,7 +546,7 @@ namespace C1.Framework
         }
 
         // the tooltip Overlay's view shows while the area is hovered: the text of an IToolTip area
-        string ITitled.IsEnabled()
+        string ITitled.GetToolTipText()
         {
             IToolTip toolTip = this as IToolTip;
             return toolTip == null ? null : TextToHtml(toolTip.ToolTip, false);

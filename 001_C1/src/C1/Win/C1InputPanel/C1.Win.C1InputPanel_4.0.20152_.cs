@@ -1068,7 +1068,7 @@ namespace C1.Win.C1InputPanel {
 
         public string GetToolTip(Control control) {
             if (ReferenceEquals(control, this))
-                return ((ITitled)_xInputPanel).IsEnabled();
+                return ((ITitled)_xInputPanel).GetToolTipText();
             return (ToolTip.GetToolTip(control));
         }
 

@@ -245,7 +245,7 @@ namespace C1.Win.C1InputPanel
 		{
 		}
 
-		string ITitled.IsEnabled()
+		string ITitled.GetToolTipText()
 		{
 			// use inner name if available, else owner name, else default text
 			string name = _innerName.Length > 0 ? _innerName : _ownerName;

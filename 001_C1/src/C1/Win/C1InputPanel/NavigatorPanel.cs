@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
 
 			#region ITitled implementation
 
-			string ITitled.IsEnabled() { return _owner.GetButtonText(_button); }
+			string ITitled.GetToolTipText() { return _owner.GetButtonText(_button); }
 
 			#endregion
 
@@ -152,7 +152,7 @@ namespace C1.Win.C1InputPanel
 
 			#region ITitled implementation
 
-			string ITitled.IsEnabled() { return _owner.GetButtonText(_button); }
+			string ITitled.GetToolTipText() { return _owner.GetButtonText(_button); }
 
 			#endregion
 

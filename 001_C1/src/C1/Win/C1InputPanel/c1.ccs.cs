@@ -294,7 +294,7 @@ namespace C1.Win.C1InputPanel
             return this.backColor_;
         }
 
-        string ITitled.IsEnabled()
+        string ITitled.GetToolTipText()
         {
             return this.text_;
         }
