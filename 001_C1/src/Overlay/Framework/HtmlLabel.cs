@@ -113,11 +113,11 @@ namespace Overlay.Framework {
 
 		#region Public Event
 
-		internal void AddLinkClicked(ValueChangedEventHandler handler) {
+		internal void AddLinkClicked(LinkClickEventHandler handler) {
 			_linkClicked += handler;
 		}
 
-		internal void RemoveLinkClicked(ValueChangedEventHandler handler) {
+		internal void RemoveLinkClicked(LinkClickEventHandler handler) {
 			_linkClicked -= handler;
 		}
 
@@ -535,7 +535,7 @@ namespace Overlay.Framework {
 		Cursor _defaultCursor;
 		Timer _timer;
 		int _currentTick;
-		ValueChangedEventHandler _linkClicked;
+		LinkClickEventHandler _linkClicked;
 
 		#endregion
 	}

@@ -71,7 +71,7 @@ namespace Overlay.Framework
 		private readonly ToolTip _toolTip = new ToolTip();
 		private readonly List<ToolTipEntry> _entries = new List<ToolTipEntry>();
 		private IWin32Window _shownOn;
-		private ValueChangedEventHandler _linkClicked;
+		private LinkClickEventHandler _linkClicked;
 		private ToolTipWindow _popup;
 		private HtmlLabel _label;
 		private Timer _hideTimer;
@@ -88,12 +88,12 @@ namespace Overlay.Framework
 			get { return _entries; }
 		}
 
-		public void AddLinkClickedHandler(ValueChangedEventHandler handler)
+		public void AddLinkClickedHandler(LinkClickEventHandler handler)
 		{
 			_linkClicked += handler;
 		}
 
-		public void RemoveLinkClickedHandler(ValueChangedEventHandler handler)
+		public void RemoveLinkClickedHandler(LinkClickEventHandler handler)
 		{
 			_linkClicked -= handler;
 		}

@@ -95,7 +95,7 @@ namespace Overlay.Framework {
         Variant5,
         Variant6
     }
-    internal delegate void ValueChangedEventHandler(object sender, LinkClickEventArgs e);
+    internal delegate void LinkClickEventHandler(object sender, LinkClickEventArgs e);
     internal enum QuadKind {
         Kind1,
         Kind2,

@@ -124,7 +124,7 @@ namespace C1.Win.C1InputPanel {
             AutoSizeElement = ModeKind.Fourth;
             ShowToolTips = true;
             _toolTipSettings = new ToolTipSettings(ToolTip, Font);
-            ToolTip.AddLinkClickedHandler(new ValueChangedEventHandler(ToolTip_LinkClicked));
+            ToolTip.AddLinkClickedHandler(new LinkClickEventHandler(ToolTip_LinkClicked));
             base.BorderStyle = BorderStyle.None;
             base.RightToLeft = RightToLeft.No;
             HandleElementFocus = true;
