@@ -898,11 +898,11 @@ namespace Overlay.Framework {
 				Invalidate();
 			} // ScrollArrow.OnStateChanged
 
-			protected override void IsEnabled() {
+			protected override void OnClick() {
 				ScrollBar cnt = GetParent() as ScrollBar;
 				cnt.ScrollByPart(this);
-				base.IsEnabled();
-			} // ScrollArrow.IsEnabled
+				base.OnClick();
+			} // ScrollArrow.OnClick
 		} // ScrollArrow
 
 		#endregion classScrollArrow
@@ -927,7 +927,7 @@ namespace Overlay.Framework {
 				Invalidate();
 			} // ScrollTrack.OnStateChanged
 
-			protected override void IsEnabled() {
+			protected override void OnClick() {
 				ScrollBar cnt = GetParent() as ScrollBar;
 				bool hor = (cnt.GetOrientation() == System.Windows.Forms.Orientation.Horizontal);
 				System.Windows.Forms.Control ctl = GetHostControl();
@@ -945,9 +945,9 @@ namespace Overlay.Framework {
 						} // if
 					} // else if
 					cnt.ScrollByPart(this);
-					base.IsEnabled();
+					base.OnClick();
 				} // if
-			} // ScrollTrack.IsEnabled
+			} // ScrollTrack.OnClick
 		} // ScrollTrack
 
 		#endregion classScrollTrack

@@ -47,10 +47,10 @@ namespace Overlay.Framework
 		{
 		}
 
-		protected override void IsEnabled()
+		protected override void OnClick()
 		{
 			IsSelected = true;
-			base.IsEnabled();
+			base.OnClick();
 		}
 	}
 }

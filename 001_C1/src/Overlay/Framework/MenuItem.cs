@@ -165,13 +165,13 @@ namespace Overlay.Framework
 
 		public void Press()
 		{
-			this.IsEnabled();
+			this.OnClick();
 		}
 		public override void OnKeyDown(KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return && !e.Handled)
 			{
-				IsEnabled();
+				OnClick();
 				e.Handled = true;
 			}
 
@@ -187,7 +187,7 @@ namespace Overlay.Framework
 		{
 			if(e.KeyCode == Keys.Space && !e.Handled && IsAutoSized())
 			{
-				IsEnabled();
+				OnClick();
 				SetAutoSized(false);
 				e.Handled = true;
 			}
@@ -204,12 +204,12 @@ namespace Overlay.Framework
 		{			
 			if (IsAutoSized() && e.Button == MouseButtons.Left)
 			{
-				IsEnabled();
+				OnClick();
 				SetAutoSized(false);
 			}
 		}
 
-		protected virtual void IsEnabled()
+		protected virtual void OnClick()
 		{
 			if (_activated != null)
 			{

@@ -78,7 +78,7 @@ namespace Overlay.Framework
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				IsEnabled();
+				OnClick();
 				_timerTime = _repeatDelayDefault;
 				_lastClick = DateTime.UtcNow;
 				StartEditTimer();
@@ -127,7 +127,7 @@ namespace Overlay.Framework
 			DateTime time = DateTime.UtcNow;
 			if (time.Subtract(_lastClick).TotalMilliseconds > _timerTime)
 			{
-				IsEnabled();
+				OnClick();
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace Controls.Framework
 		}
 
 		// MenuItem's activation
-		protected override void IsEnabled()
+		protected override void OnClick()
 		{
 			OnToggle();
 		}
@@ -28,7 +28,7 @@ namespace Controls.Framework
 		// raises the item's activation
 		protected virtual void OnToggle()
 		{
-			base.IsEnabled();
+			base.OnClick();
 		}
 
 		// the item shows its own state again

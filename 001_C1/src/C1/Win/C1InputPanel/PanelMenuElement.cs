@@ -736,7 +736,7 @@ namespace C1.Win.C1InputPanel
 				this.arrow.SetSize(this.arrow.GetStyle().BackImage.Size);
 			}
 
-			protected override void IsEnabled()
+			protected override void OnClick()
 			{
 				this.owner.ShiftView(this.direction, false);
 			}
@@ -848,7 +848,7 @@ namespace C1.Win.C1InputPanel
 				this.arrow.SetSize(this.arrow.GetStyle().BackImage.Size);
 			}
 
-			protected override void IsEnabled()
+			protected override void OnClick()
 			{
 				this.owner.ShiftView(this.direction, true);
 			}
@@ -1052,7 +1052,7 @@ namespace C1.Win.C1InputPanel
 			/// <summary>
 			/// Activating the footer runs the same jump to today as the Home key.
 			/// </summary>
-			protected override void IsEnabled()
+			protected override void OnClick()
 			{
 				this.owner.StretchRows();
 			}

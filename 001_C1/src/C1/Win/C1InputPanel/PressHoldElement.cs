@@ -37,7 +37,7 @@ namespace C1.Win.C1InputPanel
 			this.RequestLayout(true);
 		}
 
-		protected override void IsEnabled()
+		protected override void OnClick()
 		{
 			if (inMouseDown || IsAutoSized())
 			{
@@ -46,13 +46,13 @@ namespace C1.Win.C1InputPanel
 				if ((Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left &&
 					InputUtil.IsElementHot(this))
 				{
-					base.IsEnabled();
+					base.OnClick();
 				}//end if
 				else
 				{
 					this.SetAutoSized(false);
 				}//end else
 			}//end if
-		}//end IsEnabled
+		}//end OnClick
 	}//end class PressHoldElement
 }//end namespace C1.Win.C1InputPanel
