@@ -39,7 +39,7 @@ namespace Tests.OverlayFramework
                 Element fill = new Element();
                 dock.AddChild(fill, DockStyle.Fill);
                 view.Element = dock;
-                view.AutoSizeElement = ModeKind.Fourth;
+                view.AutoSizeElement = AutoSizeElement.Both;
                 form.Show();
                 view.Refresh();
 

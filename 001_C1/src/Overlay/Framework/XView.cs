@@ -25,7 +25,7 @@ namespace Overlay.Framework
 		private BorderStyle _borderStyle = BorderStyle.None;
 		private TextRenderingHint _textRenderingHint = TextRenderingHint.SystemDefault;
 		private bool _handleElementFocus;
-		private ModeKind _autoSizeElement = ModeKind.First;
+		private AutoSizeElement _autoSizeElement = AutoSizeElement.None;
 		private Timer _mouseMoveTimer;
 		private VScrollBar _vScrollBar;
 		private HScrollBar _hScrollBar;
@@ -108,7 +108,7 @@ namespace Overlay.Framework
 
 		// how the root element follows the client size: First not at all, Second its width,
 		// Third its height, Fourth both
-		internal ModeKind AutoSizeElement
+		internal AutoSizeElement AutoSizeElement
 		{
 			get { return _autoSizeElement; }
 			set
@@ -476,11 +476,11 @@ namespace Overlay.Framework
 		{
 			Size client = ClientSize;
 			_host.SetBounds(new Rectangle(Point.Empty, client));
-			if (_autoSizeElement == ModeKind.Second || _autoSizeElement == ModeKind.Fourth)
+			if (_autoSizeElement == AutoSizeElement.Width || _autoSizeElement == AutoSizeElement.Both)
 			{
 				_element.SetWidth(client.Width);
 			}
-			if (_autoSizeElement == ModeKind.Third || _autoSizeElement == ModeKind.Fourth)
+			if (_autoSizeElement == AutoSizeElement.Height || _autoSizeElement == AutoSizeElement.Both)
 			{
 				_element.SetHeight(client.Height);
 			}

@@ -3,11 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace Overlay.Framework {
-    internal enum ModeKind {
-        First,
-        Second,
-        Third,
-        Fourth
+    internal enum AutoSizeElement {
+        None,
+        Width,
+        Height,
+        Both
     }
     [Flags]
     internal enum AccessFlags {

@@ -235,7 +235,7 @@ namespace C1.Framework
         internal new AutoSizeElement AutoSizeElement
         {
             get { return (AutoSizeElement)(int)base.AutoSizeElement; }
-            set { base.AutoSizeElement = (ModeKind)(int)value; }
+            set { base.AutoSizeElement = (Overlay.Framework.AutoSizeElement)(int)value; }
         }
 
         /// <summary>Stops painting until the matching EndUpdate.</summary>

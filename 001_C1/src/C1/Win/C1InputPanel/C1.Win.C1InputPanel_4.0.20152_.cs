@@ -121,7 +121,7 @@ namespace C1.Win.C1InputPanel {
             _groupIndent = 8;
             _mouseWheelEdit = true;
             base.ScrollBars = ScrollBars.None;
-            AutoSizeElement = ModeKind.Fourth;
+            AutoSizeElement = AutoSizeElement.Both;
             ShowToolTips = true;
             _toolTipSettings = new ToolTipSettings(ToolTip, Font);
             ToolTip.AddLinkClickedHandler(new LinkClickEventHandler(ToolTip_LinkClicked));
