@@ -85,7 +85,7 @@ namespace Overlay.Framework
 		private TextFormatFlags textFormat = TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | TextFormatFlags.NoPadding;
 		private Corners corners;
 		private bool antiAlias;
-		private ThreeWayKind textOrientation;
+		private TextOrientation textOrientation;
 		private StyleContext renderCache;
 		private StyleState state;
 		internal static readonly BoxStyle Default;
@@ -786,7 +786,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public ThreeWayKind TextOrientation { get
+		public TextOrientation TextOrientation { get
 		{
 			return this.textOrientation;
 		}
@@ -1550,7 +1550,7 @@ namespace Overlay.Framework
 				maxWidth = int.MaxValue;
 			}
 			Size size;
-			if (this.TextOrientation != ThreeWayKind.Option1)
+			if (this.TextOrientation != TextOrientation.Horizontal)
 			{
 				StringFormat format = this.CreateStringFormat();
 				format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
@@ -1757,12 +1757,12 @@ namespace Overlay.Framework
 				}
 				switch (this.textOrientation)
 				{
-					case ThreeWayKind.Option1:
+					case TextOrientation.Horizontal:
 					{
 						TextRenderer.DrawText(graphics, value as string, textFont, bounds, context != null ? BoxStyle.EnsureColor(context.GetForeColor()) : BoxStyle.ResolveBackColor(element), this.textFormat);
 						break;
 					}
-					case ThreeWayKind.Option2:
+					case TextOrientation.VerticalUp:
 					{
 						using (Matrix rotation = new Matrix())
 						{
@@ -1774,7 +1774,7 @@ namespace Overlay.Framework
 						}
 						break;
 					}
-					case ThreeWayKind.Option3:
+					case TextOrientation.VerticalDown:
 					{
 						this.DrawTextWithFormat(context, graphics, element, value as string, textFont, bounds);
 						break;
@@ -2077,7 +2077,7 @@ namespace Overlay.Framework
 					format.HotkeyPrefix = HotkeyPrefix.Show;
 				}
 			}
-			if (this.textOrientation != ThreeWayKind.Option1)
+			if (this.textOrientation != TextOrientation.Horizontal)
 			{
 				format.FormatFlags |= StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical;
 			}

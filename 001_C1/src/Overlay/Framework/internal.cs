@@ -82,10 +82,10 @@ namespace Overlay.Framework {
         Level8,
         Level9
     }
-    internal enum ThreeWayKind : byte {
-        Option1,
-        Option2,
-        Option3
+    internal enum TextOrientation : byte {
+        Horizontal,
+        VerticalUp,
+        VerticalDown
     }
     internal enum SixWayKind : byte {
         Variant1,
