@@ -21,7 +21,7 @@ namespace Overlay.Framework
 		public Color ForeColor = SystemColors.InfoText;
 		public Color BorderColor = SystemColors.InfoText;
 		public Font Font = SystemFonts.StatusFont;
-		public StepKind BackgroundGradient;
+		public ToolTipGradientKind BackgroundGradient;
 		public Image BackgroundImage;
 		public ChoiceKind BackgroundImageLayout;
 		public bool Border = true;
@@ -164,9 +164,9 @@ namespace Overlay.Framework
 			BoxStyle style = ((Html.BodyElement)_label.GetDocument()).GetStyle();
 			style.BorderSpacing = new BoxEdges(Border ? 1 : 0);
 			style.ForeBrush = new SolidBrush(BorderColor);
-			style.FillColor = BackgroundGradient == StepKind.Step0 ? BackColor : Color.White;
-			style.GradientEndColor = BackgroundGradient <= StepKind.Step1 ? BackColor : GradientEndColors[(int)BackgroundGradient - 2];
-			style.FillMode = BackgroundGradient == StepKind.Step0 ? SixWayKind.Variant1 : SixWayKind.Variant3;
+			style.FillColor = BackgroundGradient == ToolTipGradientKind.None ? BackColor : Color.White;
+			style.GradientEndColor = BackgroundGradient <= ToolTipGradientKind.Automatic ? BackColor : GradientEndColors[(int)BackgroundGradient - 2];
+			style.FillMode = BackgroundGradient == ToolTipGradientKind.None ? SixWayKind.Variant1 : SixWayKind.Variant3;
 			style.Corners = new Corners(RoundedCorners ? 3 : 0);
 			style.IsOpaque = Shadow;
 			style.Padding = new BoxEdges(0, 0, Shadow ? BoxStyle.ShadowDepth : 0, Shadow ? BoxStyle.ShadowDepth : 0);

@@ -21,14 +21,14 @@ namespace Overlay.Framework {
         internal int First;
         internal int Second;
     }
-    internal enum StepKind {
-        Step0,
-        Step1,
-        Step2,
-        Step3,
-        Step4,
-        Step5,
-        Step6
+    internal enum ToolTipGradientKind {
+        None,
+        Automatic,
+        Silver,
+        Blue,
+        Gold,
+        Olive,
+        Vista
     }
     internal interface IHostControl {
         Control Owner();

@@ -139,7 +139,7 @@ namespace C1.Framework
         internal ToolTipGradient Gradient
         {
             get { return (ToolTipGradient)(int)_info.BackgroundGradient; }
-            set { _info.BackgroundGradient = (StepKind)(int)value; }
+            set { _info.BackgroundGradient = (ToolTipGradientKind)(int)value; }
         }
 
         internal Color BackColor

@@ -23,7 +23,7 @@ namespace C1.Win.C1InputPanel
             _baseInfo.AutomaticDelay = 500;
             _baseInfo.AutoPopDelay = 5000;
             _baseInfo.BorderColor = _defaultBorderColor;
-            _baseInfo.BackgroundGradient = (StepKind)_defaultGradient;
+            _baseInfo.BackgroundGradient = (ToolTipGradientKind)_defaultGradient;
             _baseInfo.Font = defaultFont;
         }
 
@@ -300,7 +300,7 @@ namespace C1.Win.C1InputPanel
             set
             {
                 if (!_gradientSet)
-                    _baseInfo.BackgroundGradient = (StepKind)value;
+                    _baseInfo.BackgroundGradient = (ToolTipGradientKind)value;
                 _defaultGradient = value;
             }
         }
@@ -556,7 +556,7 @@ namespace C1.Win.C1InputPanel
             get { return (ToolTipGradient)(_baseInfo.BackgroundGradient); }
             set
             {
-                _baseInfo.BackgroundGradient = (StepKind)value;
+                _baseInfo.BackgroundGradient = (ToolTipGradientKind)value;
                 _gradientSet = true;
             }
         }
@@ -574,7 +574,7 @@ namespace C1.Win.C1InputPanel
         /// </summary>
         protected void ResetBackgroundGradient()
         {
-            _baseInfo.BackgroundGradient = (StepKind)_defaultGradient;
+            _baseInfo.BackgroundGradient = (ToolTipGradientKind)_defaultGradient;
             _gradientSet = false;
         }
 
