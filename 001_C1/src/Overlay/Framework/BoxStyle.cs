@@ -71,10 +71,10 @@ namespace Overlay.Framework
 		private int fontDescent;
 		private BoxAlignment horizontalAlign;
 		private BoxAlignment verticalAlign;
-		private LevelKind backgroundPlacement;
+		private ImageAlignment backgroundPlacement;
 		private SlotKind backgroundLayout;
 		private string formatString = string.Empty;
-		private LevelKind imagePlacement;
+		private ImageAlignment imagePlacement;
 		private SlotKind imageLayout = SlotKind.Slot5;
 		private Size minimumSize = Size.Empty;
 		private int wrapWidth;
@@ -205,7 +205,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public LevelKind ImagePlacement { get
+		public ImageAlignment ImagePlacement { get
 		{
 			return this.imagePlacement;
 		}
@@ -551,7 +551,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public LevelKind BackgroundPlacement { get
+		public ImageAlignment BackgroundPlacement { get
 		{
 			return this.backgroundPlacement;
 		}
@@ -1376,7 +1376,7 @@ namespace Overlay.Framework
 			}
 		}
 
-		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, LevelKind placement, bool disabled, bool rightToLeft, bool mirror)
+		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, ImageAlignment placement, bool disabled, bool rightToLeft, bool mirror)
 		{
 			if (layout == SlotKind.Slot8)
 			{
@@ -1440,34 +1440,34 @@ namespace Overlay.Framework
 					{
 						switch (placement)
 						{
-							case LevelKind.Level1:
+							case ImageAlignment.TopLeft:
 							{
-								placement = LevelKind.Level3;
+								placement = ImageAlignment.TopRight;
 								break;
 							}
-							case LevelKind.Level3:
+							case ImageAlignment.TopRight:
 							{
-								placement = LevelKind.Level1;
+								placement = ImageAlignment.TopLeft;
 								break;
 							}
-							case LevelKind.Level4:
+							case ImageAlignment.MiddleLeft:
 							{
-								placement = LevelKind.Level6;
+								placement = ImageAlignment.MiddleRight;
 								break;
 							}
-							case LevelKind.Level6:
+							case ImageAlignment.MiddleRight:
 							{
-								placement = LevelKind.Level4;
+								placement = ImageAlignment.MiddleLeft;
 								break;
 							}
-							case LevelKind.Level7:
+							case ImageAlignment.BottomLeft:
 							{
-								placement = LevelKind.Level9;
+								placement = ImageAlignment.BottomRight;
 								break;
 							}
-							case LevelKind.Level9:
+							case ImageAlignment.BottomRight:
 							{
-								placement = LevelKind.Level7;
+								placement = ImageAlignment.BottomLeft;
 								break;
 							}
 						}
@@ -2174,48 +2174,48 @@ namespace Overlay.Framework
 			return image;
 		}
 
-		private static Rectangle AlignRect(Rectangle container, Rectangle item, LevelKind placement)
+		private static Rectangle AlignRect(Rectangle container, Rectangle item, ImageAlignment placement)
 		{
 			int extraWidth = container.Width - item.Width;
 			int extraHeight = container.Height - item.Height;
 			switch (placement)
 			{
-				case LevelKind.Level3:
+				case ImageAlignment.TopRight:
 				{
 					item.Offset(extraWidth, 0);
 					break;
 				}
-				case LevelKind.Level2:
+				case ImageAlignment.TopCenter:
 				{
 					item.Offset(extraWidth / 2, 0);
 					break;
 				}
-				case LevelKind.Level4:
+				case ImageAlignment.MiddleLeft:
 				{
 					item.Offset(0, extraHeight / 2);
 					break;
 				}
-				case LevelKind.Level6:
+				case ImageAlignment.MiddleRight:
 				{
 					item.Offset(extraWidth, extraHeight / 2);
 					break;
 				}
-				case LevelKind.Level5:
+				case ImageAlignment.MiddleCenter:
 				{
 					item.Offset(extraWidth / 2, extraHeight / 2);
 					break;
 				}
-				case LevelKind.Level7:
+				case ImageAlignment.BottomLeft:
 				{
 					item.Offset(0, extraHeight);
 					break;
 				}
-				case LevelKind.Level9:
+				case ImageAlignment.BottomRight:
 				{
 					item.Offset(extraWidth, extraHeight);
 					break;
 				}
-				case LevelKind.Level8:
+				case ImageAlignment.BottomCenter:
 				{
 					item.Offset(extraWidth / 2, extraHeight);
 					break;

@@ -396,7 +396,7 @@ namespace Overlay.Framework {
 			style.Margin = new BoxEdges(3);
 			if (GetBackgroundImage() != null) {
 				style.BackImage = GetBackgroundImage();
-				style.ImagePlacement = LevelKind.Level1;
+				style.ImagePlacement = ImageAlignment.TopLeft;
 				switch (GetBackgroundLayout()) {
 					case ChoiceKind.Choice1:
 						style.ImageLayout = SlotKind.Slot1;
@@ -405,14 +405,14 @@ namespace Overlay.Framework {
 						style.ImageLayout = SlotKind.Slot4;
 						break;
 					case ChoiceKind.Choice3:
-						style.ImagePlacement = LevelKind.Level5;
+						style.ImagePlacement = ImageAlignment.MiddleCenter;
 						style.ImageLayout = SlotKind.Slot1;
 						break;
 					case ChoiceKind.Choice4:
 						style.ImageLayout = SlotKind.Slot2;
 						break;
 					case ChoiceKind.Choice5:
-						style.ImagePlacement = LevelKind.Level5;
+						style.ImagePlacement = ImageAlignment.MiddleCenter;
 						style.ImageLayout = SlotKind.Slot3;
 						break;
 					case ChoiceKind.Choice6:

@@ -71,16 +71,16 @@ namespace Overlay.Framework {
         Slot7,
         Slot8
     }
-    internal enum LevelKind : byte {
-        Level1,
-        Level2,
-        Level3,
-        Level4,
-        Level5,
-        Level6,
-        Level7,
-        Level8,
-        Level9
+    internal enum ImageAlignment : byte {
+        TopLeft,
+        TopCenter,
+        TopRight,
+        MiddleLeft,
+        MiddleCenter,
+        MiddleRight,
+        BottomLeft,
+        BottomCenter,
+        BottomRight
     }
     internal enum TextOrientation : byte {
         Horizontal,

@@ -22,7 +22,6 @@ using ElementCollection = Overlay.Framework.ItemList;
 using ElementClickEventArgs = Overlay.Framework.LinkClickEventArgs;
 using ContentBuilder = Overlay.Framework.BoxStyle;
 using BoxSpacing = Overlay.Framework.BoxEdges;
-using ImageKind = Overlay.Framework.LevelKind;
 using BackgroundKind = Overlay.Framework.SlotKind;
 using BorderStyle = Overlay.Framework.ChoiceKind;
 
@@ -843,7 +842,7 @@ namespace Controls.Framework
 			if (PopupImage != null)
 			{
 				builder.BackImage = PopupImage;
-				builder.ImagePlacement = ImageKind.Level1;
+				builder.ImagePlacement = ImageAlignment.TopLeft;
 				switch (BorderStyle)
 				{
 				case BorderStyle.Choice1:
@@ -853,14 +852,14 @@ namespace Controls.Framework
 					builder.BackgroundLayout = BackgroundKind.Slot5;
 					break;
 				case BorderStyle.Choice3:
-					builder.ImagePlacement = ImageKind.Level5;
+					builder.ImagePlacement = ImageAlignment.MiddleCenter;
 					builder.BackgroundLayout = BackgroundKind.Slot1;
 					break;
 				case BorderStyle.Choice4:
 					builder.BackgroundLayout = BackgroundKind.Slot2;
 					break;
 				case BorderStyle.Choice5:
-					builder.ImagePlacement = ImageKind.Level5;
+					builder.ImagePlacement = ImageAlignment.MiddleCenter;
 					builder.BackgroundLayout = BackgroundKind.Slot3;
 					break;
 				case BorderStyle.Choice6:
@@ -874,7 +873,7 @@ namespace Controls.Framework
 				if (image != null)
 				{
 					builder.BackImage = image;
-					builder.ImagePlacement = ImageKind.Level1;
+					builder.ImagePlacement = ImageAlignment.TopLeft;
 					builder.BackgroundLayout = BackgroundKind.Slot4;
 				}
 			}

@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
             this.SetStyle(overrides.ApplyLayout(this, styles.GetElementStyle(XElementStyles.InputImage)));
 
             BoxStyle node = styles.GetElementStyle(XElementStyles.ImageElement).CloneStyle();
-            node.BackgroundPlacement = (LevelKind)alignment;
+            node.BackgroundPlacement = (ImageAlignment)alignment;
             node.BackgroundLayout = (SlotKind)scaling;
             imageCell.SetStyle(node);
         }
@@ -138,7 +138,7 @@ namespace C1.Win.C1InputPanel
             GetPadding();
 
             BoxStyle node = context.GetStyle(CoreStyles.ImageElement).CloneStyle();
-            node.BackgroundPlacement = (LevelKind)alignment;
+            node.BackgroundPlacement = (ImageAlignment)alignment;
             node.BackgroundLayout = (SlotKind)scaling;
             imageCell.SetStyle(node);
         }

@@ -108,7 +108,7 @@ namespace C1.Win.C1InputPanel
             SetCoreStyle(XCoreStyles.BoxText, xc);
 
             xc = new BoxStyle(this);
-            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImagePlacement = ImageAlignment.MiddleCenter;
             xc.ImageLayout = SlotKind.Slot1;
             xc.Margin = new BoxEdges(1, 0, 1, 0);
             SetCoreStyle(XCoreStyles.DropDownArrow, xc);
@@ -153,7 +153,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
             SetElementStyle(XElementStyles.CheckImage, xc);
 
@@ -243,7 +243,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImagePlacement = ImageAlignment.MiddleCenter;
             xc.ImageLayout = SlotKind.Slot1;
             xc.Margin = new BoxEdges(1, 2, 1, 2);
             SetElementStyle(XElementStyles.CollapsingGlyph, xc);
@@ -293,7 +293,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			xc.Margin = new BoxEdges(4, 4, 4, 4);
 			SetElementStyle(XElementStyles.TrackBarButton, xc);
@@ -361,13 +361,13 @@ namespace C1.Win.C1InputPanel
 			SetElementStyle(XElementStyles.SpinDownButton, xc);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinUpArrow, xc);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinDownArrow, xc);
@@ -415,7 +415,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImagePlacement = ImageAlignment.MiddleCenter;
             xc.ImageLayout = SlotKind.Slot1;
             SetDropDownStyle(XDropDownStyles.VScrollArrow, xc);
 
@@ -435,7 +435,7 @@ namespace C1.Win.C1InputPanel
             xc.AttachRenderCache(StyleContext.Default);
 
             xc = new BoxStyle(this);
-            xc.ImagePlacement = LevelKind.Level5;
+            xc.ImagePlacement = ImageAlignment.MiddleCenter;
             xc.ImageLayout = SlotKind.Slot1;
             SetDropDownStyle(XDropDownStyles.HScrollArrow, xc);
 
@@ -515,7 +515,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			SetCalendarStyle(XCalendarStyles.PrevNextArrow, xc);
 
@@ -612,7 +612,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			xc.Margin = new BoxEdges(2,2,2,2);
 			SetMenuStyle(XMenuStyles.MenuToggleImageCell, xc);
@@ -648,7 +648,7 @@ namespace C1.Win.C1InputPanel
 			xc.AttachRenderCache(StyleContext.Default);
 
 			xc = new BoxStyle(this);
-			xc.ImagePlacement = LevelKind.Level5;
+			xc.ImagePlacement = ImageAlignment.MiddleCenter;
 			xc.ImageLayout = SlotKind.Slot1;
 			SetMenuStyle(XMenuStyles.SubmenuArrowElement, xc);
 

@@ -623,7 +623,7 @@ namespace C1.Win.C1InputPanel
             {
                 case ImageLayout.None:
                     all.ImageLayout = SlotKind.Slot1;
-                    all.ImagePlacement = LevelKind.Level1;
+                    all.ImagePlacement = ImageAlignment.TopLeft;
                     break;
 
                 case ImageLayout.Tile:
@@ -632,7 +632,7 @@ namespace C1.Win.C1InputPanel
 
                 case ImageLayout.Center:
                     all.ImageLayout = SlotKind.Slot1;
-                    all.ImagePlacement = LevelKind.Level5;
+                    all.ImagePlacement = ImageAlignment.MiddleCenter;
                     break;
 
                 case ImageLayout.Stretch:
@@ -686,7 +686,7 @@ namespace C1.Win.C1InputPanel
                 {
                     case ImageLayout.None:
                         all.ImageLayout = SlotKind.Slot1;
-                        all.ImagePlacement = LevelKind.Level1;
+                        all.ImagePlacement = ImageAlignment.TopLeft;
                         break;
 
                     case ImageLayout.Tile:
@@ -695,7 +695,7 @@ namespace C1.Win.C1InputPanel
 
                     case ImageLayout.Center:
                         all.ImageLayout = SlotKind.Slot1;
-                        all.ImagePlacement = LevelKind.Level5;
+                        all.ImagePlacement = ImageAlignment.MiddleCenter;
                         break;
 
                     case ImageLayout.Stretch:
