@@ -907,11 +907,11 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public SixWayKind FillMode { get
+		public GradientStyle FillMode { get
 		{
 			if (this.state == null)
 			{
-				return SixWayKind.Variant1;
+				return GradientStyle.Solid;
 			}
 			return this.state.Fill.GetGradientStyle();
 		}

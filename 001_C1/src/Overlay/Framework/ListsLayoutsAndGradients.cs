@@ -959,7 +959,7 @@ namespace Overlay.Framework
 		/// <para>Linear gradients: Variant2, Variant3, Variant4, Variant5.</para>
 		/// <para>Path gradient: Variant6.</para>
 		///</remarks>
-		public SixWayKind GetGradientStyle()
+		public GradientStyle GetGradientStyle()
 		{
 			return gradientStyle;
 		}
@@ -971,7 +971,7 @@ namespace Overlay.Framework
 		/// <para>Linear gradients: Variant2, Variant3, Variant4, Variant5.</para>
 		/// <para>Path gradient: Variant6.</para>
 		///</remarks>
-		public void SetGradientStyle(SixWayKind value)
+		public void SetGradientStyle(GradientStyle value)
 		{
 			if (gradientStyle != value)
 			{
@@ -1104,7 +1104,7 @@ namespace Overlay.Framework
 			if (centerPoint != value)
 			{
 				centerPoint = value;
-				if (this.GetGradientStyle() == SixWayKind.Variant6)
+				if (this.GetGradientStyle() == GradientStyle.Radial)
 				{
 					this.InvalidateBrush();
 				}
@@ -1132,7 +1132,7 @@ namespace Overlay.Framework
 			{
 				brush = value;
 				ownsBrush = false;
-				gradientStyle = SixWayKind.Variant1;
+				gradientStyle = GradientStyle.Solid;
 				System.Drawing.SolidBrush solid = value as System.Drawing.SolidBrush;
 				startColor = solid != null ? solid.Color : System.Drawing.Color.Transparent;
 				endColor = System.Drawing.Color.Transparent;
@@ -1198,20 +1198,20 @@ namespace Overlay.Framework
 			if (startColor == System.Drawing.Color.Transparent)
 			{
 				// blended brushes ignore empty start or end color property
-				if (gradientStyle == SixWayKind.Variant1 || (endColor == System.Drawing.Color.Transparent && colorBlend == null))
+				if (gradientStyle == GradientStyle.Solid || (endColor == System.Drawing.Color.Transparent && colorBlend == null))
 				{
 					return null;
 				}
 			}
 
 			// build new brush
-			if (gradientStyle == SixWayKind.Variant1)
+			if (gradientStyle == GradientStyle.Solid)
 			{
 				brush = new System.Drawing.SolidBrush(startColor);
 				ownsBrush = true;
 				return brush;
 			}
-			else if (gradientStyle == SixWayKind.Variant6)
+			else if (gradientStyle == GradientStyle.Radial)
 			{
 				System.Drawing.Drawing2D.GraphicsPath ellipse = new System.Drawing.Drawing2D.GraphicsPath();
 				System.Drawing.Rectangle ellipseRect = rect; ellipseRect.Inflate(rect.Width / 4, rect.Height / 4);
@@ -1236,16 +1236,16 @@ namespace Overlay.Framework
 				float angle = 0f;	// from left to right
 				switch (gradientStyle)
 				{
-					case SixWayKind.Variant2:
+					case GradientStyle.Horizontal:
 						angle = 0f;
 						break;
-					case SixWayKind.Variant3:
+					case GradientStyle.Vertical:
 						angle = 90f;	// up to down
 						break;
-					case SixWayKind.Variant5:
+					case GradientStyle.BackwardDiagonal:
 						angle = 135f;	// RT to LB
 						break;
-					case SixWayKind.Variant4:
+					case GradientStyle.ForwardDiagonal:
 						angle = 45f;	// LT to RB
 						break;
 				}
@@ -1300,7 +1300,7 @@ namespace Overlay.Framework
 		#region Data
 
 		private System.Drawing.Brush brush;
-		private SixWayKind gradientStyle;
+		private GradientStyle gradientStyle;
 		private bool gammaCorrection = true;
 		private System.Drawing.Color startColor = System.Drawing.Color.Transparent;
 		private System.Drawing.Color endColor = System.Drawing.Color.Transparent;

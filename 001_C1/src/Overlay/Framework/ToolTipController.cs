@@ -166,7 +166,7 @@ namespace Overlay.Framework
 			style.ForeBrush = new SolidBrush(BorderColor);
 			style.FillColor = BackgroundGradient == ToolTipGradientKind.None ? BackColor : Color.White;
 			style.GradientEndColor = BackgroundGradient <= ToolTipGradientKind.Automatic ? BackColor : GradientEndColors[(int)BackgroundGradient - 2];
-			style.FillMode = BackgroundGradient == ToolTipGradientKind.None ? SixWayKind.Variant1 : SixWayKind.Variant3;
+			style.FillMode = BackgroundGradient == ToolTipGradientKind.None ? GradientStyle.Solid : GradientStyle.Vertical;
 			style.Corners = new Corners(RoundedCorners ? 3 : 0);
 			style.IsOpaque = Shadow;
 			style.Padding = new BoxEdges(0, 0, Shadow ? BoxStyle.ShadowDepth : 0, Shadow ? BoxStyle.ShadowDepth : 0);

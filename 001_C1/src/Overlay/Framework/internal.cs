@@ -87,13 +87,13 @@ namespace Overlay.Framework {
         VerticalUp,
         VerticalDown
     }
-    internal enum SixWayKind : byte {
-        Variant1,
-        Variant2,
-        Variant3,
-        Variant4,
-        Variant5,
-        Variant6
+    internal enum GradientStyle : byte {
+        Solid,
+        Horizontal,
+        Vertical,
+        ForwardDiagonal,
+        BackwardDiagonal,
+        Radial
     }
     internal delegate void LinkClickEventHandler(object sender, LinkClickEventArgs e);
     internal enum QuadKind {

@@ -20,7 +20,7 @@ namespace C1.Win.C1InputPanel
 		{
 			_panel = panel;
 			_frameStyle = new BoxStyle();
-			_frameStyle.FillMode = SixWayKind.Variant6;
+			_frameStyle.FillMode = GradientStyle.Radial;
 			SetHitTestEnabled(true);
 		}
 		#endregion
