@@ -72,10 +72,10 @@ namespace Overlay.Framework
 		private BoxAlignment horizontalAlign;
 		private BoxAlignment verticalAlign;
 		private ImageAlignment backgroundPlacement;
-		private SlotKind backgroundLayout;
+		private ImageScaling backgroundLayout;
 		private string formatString = string.Empty;
 		private ImageAlignment imagePlacement;
-		private SlotKind imageLayout = SlotKind.Slot5;
+		private ImageScaling imageLayout = ImageScaling.TileStretch;
 		private Size minimumSize = Size.Empty;
 		private int wrapWidth;
 		private bool isOpaque = false;
@@ -109,7 +109,7 @@ namespace Overlay.Framework
 			this.content = content;
 			this.wordWrap = true;
 			this.textFormat = TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | TextFormatFlags.NoPadding;
-			this.imageLayout = SlotKind.Slot5;
+			this.imageLayout = ImageScaling.TileStretch;
 			this.formatString = string.Empty;
 		}
 
@@ -218,7 +218,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public SlotKind ImageLayout { get
+		public ImageScaling ImageLayout { get
 		{
 			return this.imageLayout;
 		}
@@ -564,7 +564,7 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public SlotKind BackgroundLayout { get
+		public ImageScaling BackgroundLayout { get
 		{
 			return this.backgroundLayout;
 		}
@@ -1376,9 +1376,9 @@ namespace Overlay.Framework
 			}
 		}
 
-		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, ImageAlignment placement, bool disabled, bool rightToLeft, bool mirror)
+		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, ImageScaling layout, ImageAlignment placement, bool disabled, bool rightToLeft, bool mirror)
 		{
-			if (layout == SlotKind.Slot8)
+			if (layout == ImageScaling.None)
 			{
 				return;
 			}
@@ -1397,7 +1397,7 @@ namespace Overlay.Framework
 			Size imageSize = image.Size;
 			switch (layout)
 			{
-				case SlotKind.Slot2:
+				case ImageScaling.Stretch:
 				{
 					if (disabled)
 					{
@@ -1409,14 +1409,14 @@ namespace Overlay.Framework
 					}
 					break;
 				}
-				case SlotKind.Slot5:
-				case SlotKind.Slot6:
-				case SlotKind.Slot7:
+				case ImageScaling.TileStretch:
+				case ImageScaling.TileStretchHorizontal:
+				case ImageScaling.TileStretchVertical:
 				{
 					BoxStyle.DrawStretchedImage(graphics, image, bounds, layout, imageSize.Width, imageSize.Height, disabled);
 					break;
 				}
-				case SlotKind.Slot4:
+				case ImageScaling.Tile:
 				{
 					using (TextureBrush tileBrush = new TextureBrush(image, WrapMode.Tile))
 					{
@@ -1425,10 +1425,10 @@ namespace Overlay.Framework
 					}
 					break;
 				}
-				case SlotKind.Slot3:
-				case SlotKind.Slot1:
+				case ImageScaling.Scale:
+				case ImageScaling.Clip:
 				{
-					if (layout == SlotKind.Slot3 && imageSize.Width > 0 && imageSize.Height > 0)
+					if (layout == ImageScaling.Scale && imageSize.Width > 0 && imageSize.Height > 0)
 					{
 						float scale = Math.Min((float) bounds.Width / (float) imageSize.Width, (float) bounds.Height / (float) imageSize.Height);
 						scaleX = (scaleY = scale);
@@ -2224,19 +2224,19 @@ namespace Overlay.Framework
 			return item;
 		}
 
-		private static void DrawStretchedImage(Graphics graphics, Image image, Rectangle bounds, SlotKind layout, int imageWidth, int imageHeight, bool disabled)
+		private static void DrawStretchedImage(Graphics graphics, Image image, Rectangle bounds, ImageScaling layout, int imageWidth, int imageHeight, bool disabled)
 		{
 			Size edge = new Size(Math.Max(1, Math.Min(imageWidth / 3, bounds.Width / 3)), Math.Max(1, Math.Min(imageHeight / 3, bounds.Height / 3)));
 			Rectangle sourceRect;
 			Rectangle targetRect;
 			switch (layout)
 			{
-				case SlotKind.Slot6:
+				case ImageScaling.TileStretchHorizontal:
 				{
 					edge.Height = 0;
 					break;
 				}
-				case SlotKind.Slot7:
+				case ImageScaling.TileStretchVertical:
 				{
 					edge.Width = 0;
 					break;

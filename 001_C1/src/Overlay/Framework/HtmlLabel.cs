@@ -399,24 +399,24 @@ namespace Overlay.Framework {
 				style.ImagePlacement = ImageAlignment.TopLeft;
 				switch (GetBackgroundLayout()) {
 					case ChoiceKind.Choice1:
-						style.ImageLayout = SlotKind.Slot1;
+						style.ImageLayout = ImageScaling.Clip;
 						break;
 					case ChoiceKind.Choice2:
-						style.ImageLayout = SlotKind.Slot4;
+						style.ImageLayout = ImageScaling.Tile;
 						break;
 					case ChoiceKind.Choice3:
 						style.ImagePlacement = ImageAlignment.MiddleCenter;
-						style.ImageLayout = SlotKind.Slot1;
+						style.ImageLayout = ImageScaling.Clip;
 						break;
 					case ChoiceKind.Choice4:
-						style.ImageLayout = SlotKind.Slot2;
+						style.ImageLayout = ImageScaling.Stretch;
 						break;
 					case ChoiceKind.Choice5:
 						style.ImagePlacement = ImageAlignment.MiddleCenter;
-						style.ImageLayout = SlotKind.Slot3;
+						style.ImageLayout = ImageScaling.Scale;
 						break;
 					case ChoiceKind.Choice6:
-						style.ImageLayout = SlotKind.Slot5;
+						style.ImageLayout = ImageScaling.TileStretch;
 						break;
 				}
 			}

@@ -61,15 +61,15 @@ namespace Overlay.Framework {
         Spread
     }
     internal delegate void StateChangedEventHandler(object sender, StateChangedEventArgs e);
-    internal enum SlotKind : byte {
-        Slot1,
-        Slot2,
-        Slot3,
-        Slot4,
-        Slot5,
-        Slot6,
-        Slot7,
-        Slot8
+    internal enum ImageScaling : byte {
+        Clip,
+        Stretch,
+        Scale,
+        Tile,
+        TileStretch,
+        TileStretchHorizontal,
+        TileStretchVertical,
+        None
     }
     internal enum ImageAlignment : byte {
         TopLeft,

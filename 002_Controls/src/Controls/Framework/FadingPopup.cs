@@ -22,7 +22,6 @@ using ElementCollection = Overlay.Framework.ItemList;
 using ElementClickEventArgs = Overlay.Framework.LinkClickEventArgs;
 using ContentBuilder = Overlay.Framework.BoxStyle;
 using BoxSpacing = Overlay.Framework.BoxEdges;
-using BackgroundKind = Overlay.Framework.SlotKind;
 using BorderStyle = Overlay.Framework.ChoiceKind;
 
 namespace Controls.Framework
@@ -838,7 +837,7 @@ namespace Controls.Framework
 			builder.BackColor = BackColor;
 			builder.ForeColor = ForeColor;
 			// BorderStyle picks how an explicit PopupImage is laid out. Without one, the image
-			// from the ContentContainer, if any, is used with BackgroundKind.Slot4.
+			// from the ContentContainer, if any, is used with ImageScaling.Tile.
 			if (PopupImage != null)
 			{
 				builder.BackImage = PopupImage;
@@ -846,24 +845,24 @@ namespace Controls.Framework
 				switch (BorderStyle)
 				{
 				case BorderStyle.Choice1:
-					builder.BackgroundLayout = BackgroundKind.Slot1;
+					builder.BackgroundLayout = ImageScaling.Clip;
 					break;
 				case BorderStyle.Choice2:
-					builder.BackgroundLayout = BackgroundKind.Slot5;
+					builder.BackgroundLayout = ImageScaling.TileStretch;
 					break;
 				case BorderStyle.Choice3:
 					builder.ImagePlacement = ImageAlignment.MiddleCenter;
-					builder.BackgroundLayout = BackgroundKind.Slot1;
+					builder.BackgroundLayout = ImageScaling.Clip;
 					break;
 				case BorderStyle.Choice4:
-					builder.BackgroundLayout = BackgroundKind.Slot2;
+					builder.BackgroundLayout = ImageScaling.Stretch;
 					break;
 				case BorderStyle.Choice5:
 					builder.ImagePlacement = ImageAlignment.MiddleCenter;
-					builder.BackgroundLayout = BackgroundKind.Slot3;
+					builder.BackgroundLayout = ImageScaling.Scale;
 					break;
 				case BorderStyle.Choice6:
-					builder.BackgroundLayout = BackgroundKind.Slot4;
+					builder.BackgroundLayout = ImageScaling.Tile;
 					break;
 				}
 			}
@@ -874,7 +873,7 @@ namespace Controls.Framework
 				{
 					builder.BackImage = image;
 					builder.ImagePlacement = ImageAlignment.TopLeft;
-					builder.BackgroundLayout = BackgroundKind.Slot4;
+					builder.BackgroundLayout = ImageScaling.Tile;
 				}
 			}
 			builder.Font = Font;

@@ -213,7 +213,7 @@ namespace C1.Win.C1InputPanel
 					}
 					// the line is tiled along the track, the sign sits in the button's middle; buttons
 					// and thumb are bordered faces, the buttons' hot and pressed ones on the hot face
-					style.ImageLayout = name.EndsWith("Slider") ? SlotKind.Slot4 : SlotKind.Slot1;
+					style.ImageLayout = name.EndsWith("Slider") ? ImageScaling.Tile : ImageScaling.Clip;
 					style.ImagePlacement = ImageAlignment.MiddleCenter;
 					if (name.EndsWith("Button") || name.EndsWith("Thumb"))
 					{

@@ -127,7 +127,7 @@ namespace C1.Win.C1InputPanel
 
             BoxStyle node = styles.GetElementStyle(XElementStyles.ImageElement).CloneStyle();
             node.BackgroundPlacement = (ImageAlignment)alignment;
-            node.BackgroundLayout = (SlotKind)scaling;
+            node.BackgroundLayout = (ImageScaling)scaling;
             imageCell.SetStyle(node);
         }
 
@@ -139,7 +139,7 @@ namespace C1.Win.C1InputPanel
 
             BoxStyle node = context.GetStyle(CoreStyles.ImageElement).CloneStyle();
             node.BackgroundPlacement = (ImageAlignment)alignment;
-            node.BackgroundLayout = (SlotKind)scaling;
+            node.BackgroundLayout = (ImageScaling)scaling;
             imageCell.SetStyle(node);
         }
 

@@ -109,7 +109,7 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.ImagePlacement = ImageAlignment.MiddleCenter;
-            xc.ImageLayout = SlotKind.Slot1;
+            xc.ImageLayout = ImageScaling.Clip;
             xc.Margin = new BoxEdges(1, 0, 1, 0);
             SetCoreStyle(XCoreStyles.DropDownArrow, xc);
 
@@ -154,7 +154,7 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
             SetElementStyle(XElementStyles.CheckImage, xc);
 
 			xc = new BoxStyle(this);
@@ -244,7 +244,7 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.ImagePlacement = ImageAlignment.MiddleCenter;
-            xc.ImageLayout = SlotKind.Slot1;
+            xc.ImageLayout = ImageScaling.Clip;
             xc.Margin = new BoxEdges(1, 2, 1, 2);
             SetElementStyle(XElementStyles.CollapsingGlyph, xc);
 
@@ -294,7 +294,7 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			xc.Margin = new BoxEdges(4, 4, 4, 4);
 			SetElementStyle(XElementStyles.TrackBarButton, xc);
 
@@ -324,7 +324,7 @@ namespace C1.Win.C1InputPanel
 			SetElementStyle(XElementStyles.ProgressBarInner, xc);
 
 			xc = new BoxStyle(this);
-			xc.ImageLayout = SlotKind.Slot5;
+			xc.ImageLayout = ImageScaling.TileStretch;
 			SetElementStyle(XElementStyles.ProgressBarProgress, xc);
 
 			xc = new BoxStyle(this);
@@ -362,13 +362,13 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinUpArrow, xc);
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			xc.Margin = new BoxEdges(1,0,1,0);
 			SetElementStyle(XElementStyles.SpinDownArrow, xc);
 
@@ -416,7 +416,7 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.ImagePlacement = ImageAlignment.MiddleCenter;
-            xc.ImageLayout = SlotKind.Slot1;
+            xc.ImageLayout = ImageScaling.Clip;
             SetDropDownStyle(XDropDownStyles.VScrollArrow, xc);
 
             xc = new BoxStyle(this);
@@ -436,7 +436,7 @@ namespace C1.Win.C1InputPanel
 
             xc = new BoxStyle(this);
             xc.ImagePlacement = ImageAlignment.MiddleCenter;
-            xc.ImageLayout = SlotKind.Slot1;
+            xc.ImageLayout = ImageScaling.Clip;
             SetDropDownStyle(XDropDownStyles.HScrollArrow, xc);
 
             xc = new BoxStyle(this);
@@ -516,7 +516,7 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			SetCalendarStyle(XCalendarStyles.PrevNextArrow, xc);
 
 			xc = new BoxStyle(this);
@@ -613,7 +613,7 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			xc.Margin = new BoxEdges(2,2,2,2);
 			SetMenuStyle(XMenuStyles.MenuToggleImageCell, xc);
 
@@ -649,7 +649,7 @@ namespace C1.Win.C1InputPanel
 
 			xc = new BoxStyle(this);
 			xc.ImagePlacement = ImageAlignment.MiddleCenter;
-			xc.ImageLayout = SlotKind.Slot1;
+			xc.ImageLayout = ImageScaling.Clip;
 			SetMenuStyle(XMenuStyles.SubmenuArrowElement, xc);
 
 			xc = new BoxStyle(this);

@@ -622,25 +622,25 @@ namespace C1.Win.C1InputPanel
             switch (this.backImageLayout_)
             {
                 case ImageLayout.None:
-                    all.ImageLayout = SlotKind.Slot1;
+                    all.ImageLayout = ImageScaling.Clip;
                     all.ImagePlacement = ImageAlignment.TopLeft;
                     break;
 
                 case ImageLayout.Tile:
-                    all.ImageLayout = SlotKind.Slot4;
+                    all.ImageLayout = ImageScaling.Tile;
                     break;
 
                 case ImageLayout.Center:
-                    all.ImageLayout = SlotKind.Slot1;
+                    all.ImageLayout = ImageScaling.Clip;
                     all.ImagePlacement = ImageAlignment.MiddleCenter;
                     break;
 
                 case ImageLayout.Stretch:
-                    all.ImageLayout = SlotKind.Slot2;
+                    all.ImageLayout = ImageScaling.Stretch;
                     break;
 
                 case ImageLayout.Zoom:
-                    all.ImageLayout = SlotKind.Slot3;
+                    all.ImageLayout = ImageScaling.Scale;
                     break;
             }
             all.Font = this.inputPanel_.Font;
@@ -685,25 +685,25 @@ namespace C1.Win.C1InputPanel
                 switch (this.backImageLayout_)
                 {
                     case ImageLayout.None:
-                        all.ImageLayout = SlotKind.Slot1;
+                        all.ImageLayout = ImageScaling.Clip;
                         all.ImagePlacement = ImageAlignment.TopLeft;
                         break;
 
                     case ImageLayout.Tile:
-                        all.ImageLayout = SlotKind.Slot4;
+                        all.ImageLayout = ImageScaling.Tile;
                         break;
 
                     case ImageLayout.Center:
-                        all.ImageLayout = SlotKind.Slot1;
+                        all.ImageLayout = ImageScaling.Clip;
                         all.ImagePlacement = ImageAlignment.MiddleCenter;
                         break;
 
                     case ImageLayout.Stretch:
-                        all.ImageLayout = SlotKind.Slot2;
+                        all.ImageLayout = ImageScaling.Stretch;
                         break;
 
                     case ImageLayout.Zoom:
-                        all.ImageLayout = SlotKind.Slot3;
+                        all.ImageLayout = ImageScaling.Scale;
                         break;
                 }
             }

@@ -30,7 +30,7 @@ namespace Overlay.Framework.Html
 
 			BoxStyle appearance = HtmlDefaults.CreateStyle();
 			appearance.BackImage = _hr;
-			appearance.ImageLayout = SlotKind.Slot5;
+			appearance.ImageLayout = ImageScaling.TileStretch;
 
 			Element row = new Element(appearance);
 			row.SetHeight(2);
