@@ -1738,7 +1738,7 @@ namespace Overlay.Framework
 
 		private void PaintContent(Graphics graphics, Element element, object value, Rectangle bounds, StyleContext context)
 		{
-			AccessFlags flags = AccessFlags.None;
+			FontFlags flags = FontFlags.None;
 			bool disposeResource = false;
 			if (value is string)
 			{
@@ -1751,7 +1751,7 @@ namespace Overlay.Framework
 					flags = context.GetFontFlags();
 				}
 				Font textFont = BoxStyle.ResolveFont(element);
-				if (flags != AccessFlags.None)
+				if (flags != FontFlags.None)
 				{
 					disposeResource = BoxStyle.ApplyFontFlags(ref textFont, flags);
 				}
@@ -1821,7 +1821,7 @@ namespace Overlay.Framework
 						flags = context.GetFontFlags();
 					}
 					Font textFont = BoxStyle.ResolveFont(element);
-					if (flags != AccessFlags.None)
+					if (flags != FontFlags.None)
 					{
 						disposeResource = BoxStyle.ApplyFontFlags(ref textFont, flags);
 					}
@@ -1971,27 +1971,27 @@ namespace Overlay.Framework
 			return bounds;
 		}
 
-		private static bool ApplyFontFlags(ref Font textFont, AccessFlags flags)
+		private static bool ApplyFontFlags(ref Font textFont, FontFlags flags)
 		{
 			FontStyle style = textFont.Style;
-			if ((flags & AccessFlags.Primary) == AccessFlags.Primary)
+			if ((flags & FontFlags.Strikeout) == FontFlags.Strikeout)
 			{
 				style |= FontStyle.Strikeout;
 			}
 			else
 			{
-				if ((flags & AccessFlags.Secondary) == AccessFlags.Secondary)
+				if ((flags & FontFlags.NoStrikeout) == FontFlags.NoStrikeout)
 				{
 					style &= ~(FontStyle.Strikeout);
 				}
 			}
-			if ((flags & AccessFlags.Tertiary) == AccessFlags.Tertiary)
+			if ((flags & FontFlags.Underline) == FontFlags.Underline)
 			{
 				style |= FontStyle.Underline;
 			}
 			else
 			{
-				if ((flags & AccessFlags.Quaternary) == AccessFlags.Quaternary)
+				if ((flags & FontFlags.NoUnderline) == FontFlags.NoUnderline)
 				{
 					style &= ~(FontStyle.Underline);
 				}

@@ -20,7 +20,7 @@ namespace Overlay.Framework
 		private Brush rightBrush;
 		private Brush bottomBrush;
 		private Color foreColor = Color.Empty;
-		private AccessFlags fontFlags;
+		private FontFlags fontFlags;
 
 		public StyleContext(BoxStyle style)
 		{
@@ -130,7 +130,7 @@ namespace Overlay.Framework
 			foreColor = value;
 		}
 
-		public AccessFlags GetFontFlags()
+		public FontFlags GetFontFlags()
 		{
 			return fontFlags;
 		}

@@ -10,12 +10,12 @@ namespace Overlay.Framework {
         Both
     }
     [Flags]
-    internal enum AccessFlags {
+    internal enum FontFlags {
         None = 0x0,
-        Primary = 0x1,
-        Secondary = 0x2,
-        Tertiary = 0x4,
-        Quaternary = 0x8
+        Strikeout = 0x1,
+        NoStrikeout = 0x2,
+        Underline = 0x4,
+        NoUnderline = 0x8
     }
     internal struct IntPair {
         internal int First;
