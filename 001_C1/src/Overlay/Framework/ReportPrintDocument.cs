@@ -17,7 +17,7 @@ namespace Overlay.Framework
         private Element _printingItem;
         private Element _headerItem;
         private Element _footerItem;
-        private QuadKind _pagePartitionSettings;
+        private PrintScaleMode _pagePartitionSettings;
         private int _currentPageIdx;
         private List<Rectangle> _bodyReadyPrintRectList;
         private Bitmap bmp = new Bitmap(10, 10);
@@ -31,7 +31,7 @@ namespace Overlay.Framework
             this._bodyItem = bodyItem;
             this._headerItem = headerItem;
             this._footerItem = footerItem;
-            this._pagePartitionSettings = QuadKind.Kind2;
+            this._pagePartitionSettings = PrintScaleMode.FitWidth;
         }
 
         public ReportPrintDocument(Element bodyItem)
@@ -61,7 +61,7 @@ namespace Overlay.Framework
             set { this._footerItem = value; }
         }
 
-        public QuadKind ScaleMode
+        public PrintScaleMode ScaleMode
         {
             get { return this._pagePartitionSettings; }
             set { this._pagePartitionSettings = value; }
@@ -284,7 +284,7 @@ namespace Overlay.Framework
 
             // get item for paging; in this mode a copy is laid out to the page width.
             Element bodyPrintingItem;
-            if (this._pagePartitionSettings == QuadKind.Kind4)
+            if (this._pagePartitionSettings == PrintScaleMode.LayoutToWidth)
             {
                 bodyPrintingItem = this._bodyItem.Clone();
                 bodyPrintingItem.SetWidth(bodyMarginBoungs.Width);
@@ -310,11 +310,11 @@ namespace Overlay.Framework
             // normalize partition body rectangle in respect to "print body rout"
             switch (this._pagePartitionSettings)
             {
-                case QuadKind.Kind3:
+                case PrintScaleMode.FitPage:
                     bodyMarginBoungs = partitionBodyRect;
                     break;
 
-                case QuadKind.Kind2:
+                case PrintScaleMode.FitWidth:
                     if (partitionBodyRect.Width > bodyMarginBoungs.Width)
                     {
                         float resizeRatio = partitionBodyRect.Width / (float)bodyMarginBoungs.Width;

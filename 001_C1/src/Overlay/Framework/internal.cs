@@ -96,10 +96,10 @@ namespace Overlay.Framework {
         Radial
     }
     internal delegate void LinkClickEventHandler(object sender, LinkClickEventArgs e);
-    internal enum QuadKind {
-        Kind1,
-        Kind2,
-        Kind3,
-        Kind4
+    internal enum PrintScaleMode {
+        None,
+        FitWidth,
+        FitPage,
+        LayoutToWidth
     }
 }
