@@ -14,7 +14,7 @@ namespace Overlay.Framework.Html
         internal const int MaxValue = 32767;
         internal const int MinValue = -32768;
         private readonly double _value;
-        private readonly HtmlNodeKind _type;
+        private readonly CssUnit _type;
         /// <summary>
         /// Represents an empty Unit.
         /// </summary>
@@ -34,7 +34,7 @@ namespace Overlay.Framework.Html
                 throw new ArgumentOutOfRangeException("value");
             }
             this._value = (double) value;
-            this._type = HtmlNodeKind.Kind1;
+            this._type = CssUnit.Pixel;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Overlay.Framework.Html
                 throw new ArgumentOutOfRangeException("value");
             }
             this._value = (int) value;
-            this._type = HtmlNodeKind.Kind1;
+            this._type = CssUnit.Pixel;
         }
 
         /// <summary>
@@ -56,13 +56,13 @@ namespace Overlay.Framework.Html
         /// </summary>
         /// <param name="value">A double precision floating value indicating the size.</param>
         /// <param name="type">The unit of the value.</param>
-        public CssLength(double value, HtmlNodeKind type)
+        public CssLength(double value, CssUnit type)
         {
             if (value < -32768.0 || value > 32767.0)
             {
                 throw new ArgumentOutOfRangeException("value");
             }
-            if (type == HtmlNodeKind.Kind1)
+            if (type == CssUnit.Pixel)
             {
                 this._value = (int) value;
             }
@@ -77,7 +77,7 @@ namespace Overlay.Framework.Html
         /// Initializes a new instance of the Unit class.
         /// </summary>
         /// <param name="text">A value optionally followed by a two-letter unit identifier specifying a Cascading Style Sheets (CSS) unit of measurement.</param>
-        public CssLength(string text) : this(text, CultureInfo.CurrentCulture, HtmlNodeKind.Kind1)
+        public CssLength(string text) : this(text, CultureInfo.CurrentCulture, CssUnit.Pixel)
         {
         }
 
@@ -86,7 +86,7 @@ namespace Overlay.Framework.Html
         /// </summary>
         /// <param name="text">A value optionally followed by a two-letter unit identifier specifying a Cascading Style Sheets (CSS) unit of measurement.</param>
         /// <param name="culture">Culture-specific formatting information</param>
-        public CssLength(string text, CultureInfo culture) : this(text, culture, HtmlNodeKind.Kind1)
+        public CssLength(string text, CultureInfo culture) : this(text, culture, CssUnit.Pixel)
         {
         }
 
@@ -96,12 +96,12 @@ namespace Overlay.Framework.Html
         /// <param name="text">A value optionally followed by a two-letter unit identifier specifying a Cascading Style Sheets (CSS) unit of measurement.</param>
         /// <param name="culture">Culture-specific formatting information</param>
         /// <param name="defaultUnit">The default unit to assume for unformatted text.</param>
-        internal CssLength(string text, CultureInfo culture, HtmlNodeKind defaultUnit)
+        internal CssLength(string text, CultureInfo culture, CssUnit defaultUnit)
         {
             if (string.IsNullOrEmpty(text))
             {
                 this._value = 0.0;
-                this._type = default(HtmlNodeKind);
+                this._type = default(CssUnit);
                 return;
             }
             if (culture == null)
@@ -141,7 +141,7 @@ namespace Overlay.Framework.Html
             {
                 TypeConverter converter = new SingleConverter();
                 this._value = (float)converter.ConvertFromString(null, culture, input);
-                if (this._type == HtmlNodeKind.Kind1)
+                if (this._type == CssUnit.Pixel)
                 {
                     this._value = (int)this._value;
                 }
@@ -167,20 +167,20 @@ namespace Overlay.Framework.Html
         /// <returns><see langword="true"/> if the size is empty; otherwise, <see langword="false"/>.</returns>
         public bool IsEmpty()
         {
-            return (this._type == default(HtmlNodeKind));
+            return (this._type == default(CssUnit));
         }
 
         /// <summary>
         /// Gets the Cascading Style Sheets (CSS) unit indicator of the Unit.
         /// </summary>
         /// <returns>A CSS unit of measurement. The default is Pixel.</returns>
-        public HtmlNodeKind GetUnit()
+        public CssUnit GetUnit()
         {
             if (!this.IsEmpty())
             {
                 return this._type;
             }
-            return HtmlNodeKind.Kind1;
+            return CssUnit.Pixel;
         }
 
         /// <summary>
@@ -253,76 +253,76 @@ namespace Overlay.Framework.Html
         /// <summary>
         /// Gets the CSS suffix of a unit.
         /// </summary>
-        private static string GetUnitSuffix(HtmlNodeKind unit)
+        private static string GetUnitSuffix(CssUnit unit)
         {
             switch (unit)
             {
-                case HtmlNodeKind.Kind1:
+                case CssUnit.Pixel:
                     return "px";
-                case HtmlNodeKind.Kind2:
+                case CssUnit.Point:
                     return "pt";
-                case HtmlNodeKind.Kind3:
+                case CssUnit.Pica:
                     return "pc";
-                case HtmlNodeKind.Kind4:
+                case CssUnit.Inch:
                     return "in";
-                case HtmlNodeKind.Kind5:
+                case CssUnit.Millimeter:
                     return "mm";
-                case HtmlNodeKind.Kind6:
+                case CssUnit.Centimeter:
                     return "cm";
-                case HtmlNodeKind.Kind7:
+                case CssUnit.Percentage:
                     return "%";
-                case HtmlNodeKind.Kind8:
+                case CssUnit.Em:
                     return "em";
-                case HtmlNodeKind.Kind9:
+                case CssUnit.Ex:
                     return "ex";
                 default:
                     return string.Empty;
             }
         }
 
-        private static HtmlNodeKind ParseUnit(string value)
+        private static CssUnit ParseUnit(string value)
         {
             if (string.IsNullOrEmpty(value))
             {
-                return HtmlNodeKind.Kind1;
+                return CssUnit.Pixel;
             }
             if (value.Equals("px"))
             {
-                return HtmlNodeKind.Kind1;
+                return CssUnit.Pixel;
             }
             if (value.Equals("pt"))
             {
-                return HtmlNodeKind.Kind2;
+                return CssUnit.Point;
             }
             if (value.Equals("%"))
             {
-                return HtmlNodeKind.Kind7;
+                return CssUnit.Percentage;
             }
             if (value.Equals("pc"))
             {
-                return HtmlNodeKind.Kind3;
+                return CssUnit.Pica;
             }
             if (value.Equals("in"))
             {
-                return HtmlNodeKind.Kind4;
+                return CssUnit.Inch;
             }
             if (value.Equals("mm"))
             {
-                return HtmlNodeKind.Kind5;
+                return CssUnit.Millimeter;
             }
             if (value.Equals("cm"))
             {
-                return HtmlNodeKind.Kind6;
+                return CssUnit.Centimeter;
             }
             if (value.Equals("em"))
             {
-                return HtmlNodeKind.Kind8;
+                return CssUnit.Em;
             }
             if (!value.Equals("ex"))
             {
                 throw new ArgumentOutOfRangeException("value");
             }
-            return HtmlNodeKind.Kind9;
+            return CssUnit.Ex;
         }
         #endregion ** private/internal helpers
 
@@ -356,7 +356,7 @@ namespace Overlay.Framework.Html
         /// <returns>The new Unit instance.</returns>
         public static CssLength FromPercentage(double value)
         {
-            return new CssLength(value, HtmlNodeKind.Kind7);
+            return new CssLength(value, CssUnit.Percentage);
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace Overlay.Framework.Html
         /// <returns>The new Unit instance.</returns>
         public static CssLength FromPoints(int value)
         {
-            return new CssLength((double)value, HtmlNodeKind.Kind2);
+            return new CssLength((double)value, CssUnit.Point);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace Overlay.Framework.Html
                 return string.Empty;
             }
             string text;
-            if (this._type == HtmlNodeKind.Kind1)
+            if (this._type == CssUnit.Pixel)
             {
                 text = ((int) this._value).ToString(provider);
             }

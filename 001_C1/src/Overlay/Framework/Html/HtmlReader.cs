@@ -559,18 +559,18 @@ namespace Overlay.Framework.Html
 		{
 			try
 			{
-				CssLength length = new CssLength(value, CultureInfo.InvariantCulture, HtmlNodeKind.Kind1);
+				CssLength length = new CssLength(value, CultureInfo.InvariantCulture, CssUnit.Pixel);
 				double v = length.GetValue();
 				switch (length.GetUnit())
 				{
-					case HtmlNodeKind.Kind2: return (float)v;
-					case HtmlNodeKind.Kind3: return (float)(v * 12);
-					case HtmlNodeKind.Kind4: return (float)(v * 72);
-					case HtmlNodeKind.Kind5: return (float)(v * 72 / 25.4);
-					case HtmlNodeKind.Kind6: return (float)(v * 72 / 2.54);
-					case HtmlNodeKind.Kind7: return (float)(v * current / 100);
-					case HtmlNodeKind.Kind8: return (float)(v * current);
-					case HtmlNodeKind.Kind9: return (float)(v * current / 2);
+					case CssUnit.Point: return (float)v;
+					case CssUnit.Pica: return (float)(v * 12);
+					case CssUnit.Inch: return (float)(v * 72);
+					case CssUnit.Millimeter: return (float)(v * 72 / 25.4);
+					case CssUnit.Centimeter: return (float)(v * 72 / 2.54);
+					case CssUnit.Percentage: return (float)(v * current / 100);
+					case CssUnit.Em: return (float)(v * current);
+					case CssUnit.Ex: return (float)(v * current / 2);
 					default: return (float)(v * 72 / 96);
 				}
 			}

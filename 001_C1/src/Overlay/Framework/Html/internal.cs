@@ -1,14 +1,14 @@
 namespace Overlay.Framework.Html {
-	internal enum HtmlNodeKind {
-		Kind6 = 6,
-		Kind8 = 8,
-		Kind9 = 9,
-		Kind4 = 4,
-		Kind5 = 5,
-		Kind7 = 7,
-		Kind3 = 3,
-		Kind1 = 1,
-		Kind2 = 2
+	internal enum CssUnit {
+		Centimeter = 6,
+		Em = 8,
+		Ex = 9,
+		Inch = 4,
+		Millimeter = 5,
+		Percentage = 7,
+		Pica = 3,
+		Pixel = 1,
+		Point = 2
 	}
 	internal enum HtmlTokenKind {
 		Token0,
