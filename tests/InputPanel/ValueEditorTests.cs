@@ -114,8 +114,8 @@ namespace Tests.InputPanel
             using (Show(panel, combo))
             {
                 ClickAt(panel, Center(panel.GetItemBounds(combo)));
-                combo.XInputElement.OnKeyPress2(new KeyPressEventArgs('a'));
-                combo.XInputElement.OnKeyPress2(new KeyPressEventArgs('v'));
+                combo.XInputElement.OnKeyPress(new KeyPressEventArgs('a'));
+                combo.XInputElement.OnKeyPress(new KeyPressEventArgs('v'));
                 Assert.Equal("Avocado", combo.Text);
             }
         }

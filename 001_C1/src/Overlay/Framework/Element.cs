@@ -772,7 +772,7 @@ namespace Overlay.Framework
 		public virtual void OnKeyUp(KeyEventArgs e)
 		{
 		}
-		public virtual void OnKeyPress2(KeyPressEventArgs e)
+		public virtual void OnKeyPress(KeyPressEventArgs e)
 		{
 		}
 		//returns true if the element takes the key as input (arrows, Enter, ...) rather than

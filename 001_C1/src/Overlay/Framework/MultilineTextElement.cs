@@ -282,7 +282,7 @@ namespace Overlay.Framework
 
 				if (Editor != null)
 				{
-					Editor.OnKeyPress2(e);
+					Editor.OnKeyPress(e);
 				}
 
 				base.OnKeyPress(e);

@@ -770,7 +770,7 @@ namespace Overlay.Framework
 			base.OnKeyPress(e);
 			if (_focusedElement != null && !e.Handled)
 			{
-				_focusedElement.OnKeyPress2(e);
+				_focusedElement.OnKeyPress(e);
 			}
 		}
 

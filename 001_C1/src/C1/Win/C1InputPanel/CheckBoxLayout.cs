@@ -452,7 +452,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnKeyPress2(KeyPressEventArgs e)
+		public override void OnKeyPress(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
 		}

@@ -1113,7 +1113,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        public override void OnKeyPress2(KeyPressEventArgs e)
+        public override void OnKeyPress(KeyPressEventArgs e)
         {
             if (!this.IsEditable())
             {

@@ -708,7 +708,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnKeyPress2(KeyPressEventArgs A_0)
+		public override void OnKeyPress(KeyPressEventArgs A_0)
 		{
 			this.GetInputComponent().RaiseKeyPress(A_0);
 		}

@@ -202,7 +202,7 @@ namespace C1.Win.C1InputPanel
                 var element = Tag as MaskedTextElement;
                 if (element != null)
                 {
-                    element.OnKeyPress2(e);
+                    element.OnKeyPress(e);
                 }
                 base.OnKeyPress(e);
             }

@@ -293,7 +293,7 @@ namespace C1.Win.C1InputPanel
             // they are in child-window mode.
             if (this.IsChildWindow() && !e.Handled)
             {
-                _comboBox.OnKeyPress2(e);
+                _comboBox.OnKeyPress(e);
                 if (!e.Handled)
                 {
                     _comboBox.HandleTypedCharacter(e);

@@ -593,10 +593,10 @@ namespace C1.Win.C1InputPanel
 		/// Raises the KeyPress event. 
 		/// </summary>
 		/// <param name="e">KeyPressEventArgs.</param>
-		public override void OnKeyPress2(KeyPressEventArgs e)
+		public override void OnKeyPress(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
-			base.OnKeyPress2(e);
+			base.OnKeyPress(e);
 		}
 
 		/// <summary>

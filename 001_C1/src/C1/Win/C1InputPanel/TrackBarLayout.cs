@@ -789,7 +789,7 @@ namespace C1.Win.C1InputPanel
 			this.GetInputComponent().RaiseKeyUp(e);
 		}
 
-		public override void OnKeyPress2(KeyPressEventArgs e)
+		public override void OnKeyPress(KeyPressEventArgs e)
 		{
 			this.GetInputComponent().RaiseKeyPress(e);
 		}
