@@ -145,7 +145,7 @@ namespace Overlay.Framework
                 }
 			}
 
-			this.SetSize2(size);
+			this.SetClientSize(size);
 
 			Rectangle remaining = GetClientBounds();
 			foreach (Element child in this.GetChildren())

@@ -130,7 +130,7 @@ namespace Overlay.Framework {
 			}
 			RenderChildren(dc);
 			if (HasSizeFlags() && (Content != null)) {
-				SetSize2(Content.GetSize());
+				SetClientSize(Content.GetSize());
 			}
 			System.Drawing.Point maxPos = System.Drawing.Point.Empty;
 			System.Drawing.Rectangle clientArea = GetClientBounds();

@@ -105,7 +105,7 @@ namespace Overlay.Framework
 				// The right and bottom edges of the visible children are turned into a
 				// client-relative size by subtracting the client origin. With no visible children
 				// the size stays empty. Example: children ending at right 120 and bottom 60, with
-				// the client origin at (4, 4), give 116 x 56 before SetSize2 applies the style's
+				// the client origin at (4, 4), give 116 x 56 before SetClientSize applies the style's
 				// insets.
 				if (GetChildren() != null)
 				{
@@ -131,11 +131,11 @@ namespace Overlay.Framework
 					}
 				}
 
-				SetSize2(ownerRect.Size);
+				SetClientSize(ownerRect.Size);
 			}
 		}
 
-		protected void SetSize2(Size place)
+		protected void SetClientSize(Size place)
 		{
 			if (HasSizeFlags())
 			{

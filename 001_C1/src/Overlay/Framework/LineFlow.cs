@@ -402,7 +402,7 @@ namespace Overlay.Framework
                 }
             }
             size.Height = position.Y + above + below - client.Y;
-            this.SetSize2(size);
+            this.SetClientSize(size);
             if (lineStarts.Count > 0)
             {
                 this.AlignLines(lineStarts);

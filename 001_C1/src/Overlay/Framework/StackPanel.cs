@@ -176,7 +176,7 @@ namespace Overlay.Framework
 					}
 				}
 			}
-			base.SetSize2(selfSize);
+			base.SetClientSize(selfSize);
 		}
 
 		private void LayoutChild(Graphics graphics, Element child, BoxStyle style, Rectangle bounds, bool horizontal)

@@ -266,7 +266,7 @@ namespace C1.Win.C1InputPanel
 					size.Height -= client.Y;
 				}
 
-				SetSize2(size);
+				SetClientSize(size);
 			}
 		}
 

@@ -229,7 +229,7 @@ namespace Overlay.Framework.Html
 				cell.SetHeight(heights[position.Y]);
 				cell.OnPaint(graphics);
 			}
-			SetSize2(new Size(x - client.X, y - client.Y));
+			SetClientSize(new Size(x - client.X, y - client.Y));
 			SetDirty(false);
 		}
 	}
