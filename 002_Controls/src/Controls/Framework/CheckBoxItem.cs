@@ -10,15 +10,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Overlay.Framework;
-using ContentBuilder = Overlay.Framework.BoxStyle;
-using PopupElement = Overlay.Framework.Element;
-using ItemRenderer = Overlay.Framework.ValueElement;
 
 namespace Controls.Framework
 {
 	internal class CheckBoxItem : InteractiveItem
 	{
-		internal PopupElement Element
+		internal Element Element
 		{
 			get
 			{
@@ -30,7 +27,7 @@ namespace Controls.Framework
 			}
 		}
 
-		private class CheckImageProvider : ItemRenderer
+		private class CheckImageProvider : ValueElement
 		{
 			public override object GetValue()
 			{
@@ -46,12 +43,12 @@ namespace Controls.Framework
 		/// </summary>
 		private int elementIndex = -1;
 
-		public CheckBoxItem(ContentBuilder builder, params object[] items)
+		public CheckBoxItem(BoxStyle builder, params object[] items)
 			: base(builder, items)
 		{
 		}
 
-		public CheckBoxItem(ContentBuilder builder)
+		public CheckBoxItem(BoxStyle builder)
 			: this(builder, null)
 		{
 		}

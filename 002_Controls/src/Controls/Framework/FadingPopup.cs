@@ -1,6 +1,6 @@
 /*
- * Shows the popup as a borderless, non-activating, topmost layered window whose content is an
- * HtmlDocument built from Text. ApplyStyle rebuilds that document from the colours, font, image
+ * Shows the popup as a borderless, non-activating, topmost layered window whose content is a
+ * BodyElement built from Text. ApplyStyle rebuilds that document from the colours, font, image
  * and padding, then calls UpdateLayout. UpdateLayout measures the document, sizes the window and
  * cuts its Region to a rounded box or a balloon. IsShown places the window with UpdateLocation and
  * fades it with a 15 ms timer that moves Opacity by 0.1 per tick. The balloon's tail side is
@@ -15,13 +15,7 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using Overlay.Framework;
-using HtmlDocument = Overlay.Framework.Html.BodyElement;
-using HtmlElement = Overlay.Framework.Html.AnchorTag;
-using PopupElement = Overlay.Framework.Element;
-using ElementCollection = Overlay.Framework.ItemList;
-using ElementClickEventArgs = Overlay.Framework.LinkClickEventArgs;
-using ContentBuilder = Overlay.Framework.BoxStyle;
-using BoxSpacing = Overlay.Framework.BoxEdges;
+using Overlay.Framework.Html;
 using BorderStyle = Overlay.Framework.ChoiceKind;
 
 namespace Controls.Framework
@@ -76,7 +70,7 @@ namespace Controls.Framework
 
 		private PopupHost host;
 
-		private HtmlDocument document;
+		private BodyElement document;
 
 		/// <summary>
 		/// Used only for the outline path drawn in OnPaint; OutlineColor replaces it with a new
@@ -625,15 +619,15 @@ namespace Controls.Framework
 			if (base.Enabled)
 			{
 				// Hit-tests the document, then walks backward from the hit element within its
-				// parent's collection. The first HtmlElement found decides, through IsOpening(), whether
+				// parent's collection. The first AnchorTag found decides, through IsOpening(), whether
 				// the hand cursor is shown.
-				PopupElement element = document.HitTest(new Point(e.X, e.Y));
+				Element element = document.HitTest(new Point(e.X, e.Y));
 				if (element != null && element.GetParent() != null)
 				{
-					ElementCollection elements = element.GetParent().GetChildren();
+					ItemList elements = element.GetParent().GetChildren();
 					for (int index = elements.IndexOf(element); index >= 0; index--)
 					{
-						if (elements.GetItem(index) is HtmlElement htmlElement)
+						if (elements.GetItem(index) is AnchorTag htmlElement)
 						{
 							overLink = htmlElement.IsOpening();
 							break;
@@ -674,20 +668,20 @@ namespace Controls.Framework
 			host.OnPopupMouseDown();
 			if (base.Enabled)
 			{
-				PopupElement element = document.HitTest(new Point(e.X, e.Y));
+				Element element = document.HitTest(new Point(e.X, e.Y));
 				if (element != null && element.GetParent() != null)
 				{
-					ElementCollection elements = element.GetParent().GetChildren();
+					ItemList elements = element.GetParent().GetChildren();
 					for (int index = elements.IndexOf(element); index >= 0; index--)
 					{
-						if (elements.GetItem(index) is HtmlElement htmlElement)
+						if (elements.GetItem(index) is AnchorTag htmlElement)
 						{
 							if (htmlElement.IsOpening())
 							{
 								// Uses the same backward walk as OnMouseMove. Only when IsOpening() is
 								// true is the button, with the href and target of that element, passed to
 								// host.OnLinkClicked.
-								ElementClickEventArgs eventArgs = new ElementClickEventArgs(e.Button, htmlElement.GetHref(), htmlElement.GetTarget());
+								LinkClickEventArgs eventArgs = new LinkClickEventArgs(e.Button, htmlElement.GetHref(), htmlElement.GetTarget());
 								host.OnLinkClicked(eventArgs);
 							}
 							break;
@@ -738,7 +732,7 @@ namespace Controls.Framework
 			{
 				using (Graphics g = CreateGraphics())
 				{
-					HtmlDocument htmlDocument = document;
+					BodyElement htmlDocument = document;
 					// The document's height and width are reset to -1 (auto) before the text is loaded, so the
 					// first measure is not bound by a previous width.
 					htmlDocument.SetHeight(-1);
@@ -764,13 +758,13 @@ namespace Controls.Framework
 						animationTimer.Stop();
 						animationTimer = null;
 					}
-					((PopupElement)htmlDocument).OnPaint(g);
+					((Element)htmlDocument).OnPaint(g);
 					// If the measured width exceeds a positive MaxWidth, MaxWidth is set as the width and
 					// the document is measured again. A MaxWidth of zero or less means no limit.
 					if (maxWidth > 0 && htmlDocument.GetWidth() > maxWidth)
 					{
 						htmlDocument.SetWidth(maxWidth);
-						((PopupElement)htmlDocument).OnPaint(g);
+						((Element)htmlDocument).OnPaint(g);
 					}
 					// A balloon narrower than 48 pixels is widened to 48, so the 16-pixel corners
 					// and the tail, which spans x+16 to x+32, still fit.
@@ -833,7 +827,7 @@ namespace Controls.Framework
 			{
 				Hide();
 			}
-			ContentBuilder builder = new ContentBuilder();
+			BoxStyle builder = new BoxStyle();
 			builder.BackColor = BackColor;
 			builder.ForeColor = ForeColor;
 			// BorderStyle picks how an explicit PopupImage is laid out. Without one, the image
@@ -882,12 +876,12 @@ namespace Controls.Framework
 			// because its outline is the drawn path.
 			if (drawOutline && !bordered)
 			{
-				builder.BorderSpacing = new BoxSpacing(1);
+				builder.BorderSpacing = new BoxEdges(1);
 				builder.ForeBrush = new SolidBrush(OutlineColor);
 			}
 			// Every style change discards the old document and builds a new one, then re-runs
 			// layout.
-			document = new HtmlDocument(builder, host.IsRightToLeft());
+			document = new BodyElement(builder, host.IsRightToLeft());
 			UpdateLayout();
 			if (flag)
 			{
@@ -895,19 +889,19 @@ namespace Controls.Framework
 			}
 		}
 
-		private BoxSpacing GetPadding()
+		private BoxEdges GetPadding()
 		{
 			if (!bordered)
 			{
 				if (!Shadowed)
 				{
-					return new BoxSpacing(3);
+					return new BoxEdges(3);
 				}
-				return new BoxSpacing(3);
+				return new BoxEdges(3);
 			}
 			// A balloon gets 8 pixels all round, plus 16 on the side picked by tailAtBottom. This
 			// makes the client size include the tail drawn outside the body in CreateBalloonPath.
-			BoxSpacing padding = new BoxSpacing(8);
+			BoxEdges padding = new BoxEdges(8);
 			if (tailAtBottom)
 			{
 				padding.Bottom = padding.Bottom + 16;

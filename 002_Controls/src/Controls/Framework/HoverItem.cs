@@ -7,7 +7,7 @@
  */
 using System;
 using System.Windows.Forms;
-using ContentBuilder = Overlay.Framework.BoxStyle;
+using Overlay.Framework;
 
 namespace Controls.Framework
 {
@@ -25,14 +25,14 @@ namespace Controls.Framework
 
 		private DateTime startTime;
 
-		public HoverItem(ContentBuilder builder, params object[] items)
+		public HoverItem(BoxStyle builder, params object[] items)
 			: base(builder, items)
 		{
 			initialDelay = 500;
 			timerInterval = 150;
 		}
 
-		public HoverItem(ContentBuilder builder)
+		public HoverItem(BoxStyle builder)
 			: this(builder, null)
 		{
 		}

@@ -2,19 +2,18 @@
  * Turns a check item into a radio choice: when it becomes checked inside a parent that has
  * children, every RadioButtonItem among the parent's children is set to false except this one.
  */
-using ContentBuilder = Overlay.Framework.BoxStyle;
-using PopupElement = Overlay.Framework.Element;
+using Overlay.Framework;
 
 namespace Controls.Framework
 {
 	internal class RadioButtonItem : CheckBoxItem
 	{
-		public RadioButtonItem(ContentBuilder builder, params object[] items)
+		public RadioButtonItem(BoxStyle builder, params object[] items)
 			: base(builder, items)
 		{
 		}
 
-		public RadioButtonItem(ContentBuilder builder)
+		public RadioButtonItem(BoxStyle builder)
 			: this(builder, null)
 		{
 		}
@@ -34,7 +33,7 @@ namespace Controls.Framework
 			base.UpdateState();
 			if (Checked && GetParent() != null && GetParent().HasChildren())
 			{
-				foreach (PopupElement item in GetParent().GetChildren())
+				foreach (Element item in GetParent().GetChildren())
 				{
 					if (item is RadioButtonItem radioButton)
 					{
