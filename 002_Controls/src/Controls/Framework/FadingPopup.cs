@@ -758,13 +758,13 @@ namespace Controls.Framework
 						animationTimer.Stop();
 						animationTimer = null;
 					}
-					((Element)htmlDocument).OnPaint(g);
+					htmlDocument.OnPaint(g);
 					// If the measured width exceeds a positive MaxWidth, MaxWidth is set as the width and
 					// the document is measured again. A MaxWidth of zero or less means no limit.
 					if (maxWidth > 0 && htmlDocument.GetWidth() > maxWidth)
 					{
 						htmlDocument.SetWidth(maxWidth);
-						((Element)htmlDocument).OnPaint(g);
+						htmlDocument.OnPaint(g);
 					}
 					// A balloon narrower than 48 pixels is widened to 48, so the 16-pixel corners
 					// and the tail, which spans x+16 to x+32, still fit.
