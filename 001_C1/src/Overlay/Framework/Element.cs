@@ -748,9 +748,8 @@ namespace Overlay.Framework
 		}
 		public virtual void OnDeactivated(EventArgs e)
 		{
-			bool down;
-			SetAutoSized(down = false);
-			RequestLayout(down);
+			SetAutoSized(false);
+			RequestLayout(false);
 		}
 		public virtual void OnValidating(CancelEventArgs e)
 		{
