@@ -21,10 +21,10 @@ namespace Overlay.Framework
 			internal BorderPainter Border;
 			internal BoxEdges BorderSpacing;
 			internal Image BackImage;
-			internal BoxStyle LeftBox;
-			internal BoxStyle TopBox;
-			internal BoxStyle RightBox;
-			internal BoxStyle BottomBox;
+			internal BoxStyle HotStyle;
+			internal BoxStyle PressedStyle;
+			internal BoxStyle HotPressedStyle;
+			internal BoxStyle DisabledStyle;
 			internal int Width = -1;
 			internal int Height = -1;
 			internal GradientFill Fill = new GradientFill();
@@ -41,21 +41,21 @@ namespace Overlay.Framework
 				copy.Fill = this.Fill.Clone();
 				copy.Border = this.Border.Clone();
 				copy.Border.SetOwner(owner);
-				if (this.LeftBox != null)
+				if (this.HotStyle != null)
 				{
-					copy.LeftBox = this.LeftBox.CloneStyle();
+					copy.HotStyle = this.HotStyle.CloneStyle();
 				}
-				if (this.TopBox != null)
+				if (this.PressedStyle != null)
 				{
-					copy.TopBox = this.TopBox.CloneStyle();
+					copy.PressedStyle = this.PressedStyle.CloneStyle();
 				}
-				if (this.RightBox != null)
+				if (this.HotPressedStyle != null)
 				{
-					copy.RightBox = this.RightBox.CloneStyle();
+					copy.HotPressedStyle = this.HotPressedStyle.CloneStyle();
 				}
-				if (this.BottomBox != null)
+				if (this.DisabledStyle != null)
 				{
-					copy.BottomBox = this.BottomBox.CloneStyle();
+					copy.DisabledStyle = this.DisabledStyle.CloneStyle();
 				}
 				return copy;
 			}
@@ -799,71 +799,71 @@ namespace Overlay.Framework
 			}
 		} }
 
-		public BoxStyle LeftBox { get
+		public BoxStyle HotStyle { get
 		{
 			if (this.state == null)
 			{
 				return null;
 			}
-			return this.state.LeftBox;
+			return this.state.HotStyle;
 		}
 
 		set
 		{
-			if (this.LeftBox != value)
+			if (this.HotStyle != value)
 			{
-				this.EnsureState().LeftBox = value;
+				this.EnsureState().HotStyle = value;
 			}
 		} }
 
-		public BoxStyle TopBox { get
+		public BoxStyle PressedStyle { get
 		{
 			if (this.state == null)
 			{
 				return null;
 			}
-			return this.state.TopBox;
+			return this.state.PressedStyle;
 		}
 
 		set
 		{
-			if (this.TopBox != value)
+			if (this.PressedStyle != value)
 			{
-				this.EnsureState().TopBox = value;
+				this.EnsureState().PressedStyle = value;
 			}
 		} }
 
-		public BoxStyle RightBox { get
+		public BoxStyle HotPressedStyle { get
 		{
 			if (this.state == null)
 			{
 				return null;
 			}
-			return this.state.RightBox;
+			return this.state.HotPressedStyle;
 		}
 
 		set
 		{
-			if (this.RightBox != value)
+			if (this.HotPressedStyle != value)
 			{
-				this.EnsureState().RightBox = value;
+				this.EnsureState().HotPressedStyle = value;
 			}
 		} }
 
-		public BoxStyle BottomBox { get
+		public BoxStyle DisabledStyle { get
 		{
 			if (this.state == null)
 			{
 				return null;
 			}
-			return this.state.BottomBox;
+			return this.state.DisabledStyle;
 		}
 
 		set
 		{
-			if (this.BottomBox != value)
+			if (this.DisabledStyle != value)
 			{
-				this.EnsureState().BottomBox = value;
+				this.EnsureState().DisabledStyle = value;
 			}
 		} }
 
@@ -1580,9 +1580,9 @@ namespace Overlay.Framework
 			{
 				if (this.state != null)
 				{
-					if ((this.state.LeftBox == null || !this.state.LeftBox.IsOpaque) && (this.state.TopBox == null || !this.state.TopBox.IsOpaque) && (this.state.RightBox == null || !this.state.RightBox.IsOpaque))
+					if ((this.state.HotStyle == null || !this.state.HotStyle.IsOpaque) && (this.state.PressedStyle == null || !this.state.PressedStyle.IsOpaque) && (this.state.HotPressedStyle == null || !this.state.HotPressedStyle.IsOpaque))
 					{
-						return this.state.BottomBox != null && this.state.BottomBox.IsOpaque;
+						return this.state.DisabledStyle != null && this.state.DisabledStyle.IsOpaque;
 					}
 					else
 					{

@@ -80,21 +80,21 @@ namespace Overlay.Framework
 		{
 			if (Style != null && Style.Content == null)
 			{
-				if (!IsLockedInHierarchy() && Style.BottomBox != null)
+				if (!IsLockedInHierarchy() && Style.DisabledStyle != null)
 				{
-					return Style.BottomBox;
+					return Style.DisabledStyle;
 				}
-				if (IsLayoutRequested() && IsAutoSized() && Style.RightBox != null)
+				if (IsLayoutRequested() && IsAutoSized() && Style.HotPressedStyle != null)
 				{
-					return Style.RightBox;
+					return Style.HotPressedStyle;
 				}
-				if (IsAutoSized() && Style.TopBox != null)
+				if (IsAutoSized() && Style.PressedStyle != null)
 				{
-					return Style.TopBox;
+					return Style.PressedStyle;
 				}
-				if (IsLayoutRequested() && Style.LeftBox != null)
+				if (IsLayoutRequested() && Style.HotStyle != null)
 				{
-					return Style.LeftBox;
+					return Style.HotStyle;
 				}
 			}
 			return Style;
@@ -289,7 +289,7 @@ namespace Overlay.Framework
 						BoxStyle style = element.GetStyle();
 						if (style != null)
 						{
-							if (style.Content != null || style.LeftBox != null)
+							if (style.Content != null || style.HotStyle != null)
 							{
 								element.Invalidate();
 							}
@@ -312,7 +312,7 @@ namespace Overlay.Framework
 		{
 			if (SetFlag(StateFlags.AutoSized, value) && GetStyle() != null)
 			{
-				if (GetStyle().Content != null || GetStyle().TopBox != null)
+				if (GetStyle().Content != null || GetStyle().PressedStyle != null)
 				{
 					Invalidate();
 				}

@@ -184,8 +184,8 @@ namespace Overlay.Framework {
 			style.FillColor = System.Drawing.SystemColors.Control;
 			style.HorizontalAlign = BoxAlignment.Center;
 			style.VerticalAlign = BoxAlignment.Center;
-			style.TopBox = style.CloneStyle();
-			style.TopBox.FillColor = System.Drawing.SystemColors.ControlDark;
+			style.PressedStyle = style.CloneStyle();
+			style.PressedStyle.FillColor = System.Drawing.SystemColors.ControlDark;
 			s_defaultElementLook = style;
 		} // ScrollStrip
 

@@ -696,17 +696,17 @@ namespace C1.Win.C1InputPanel
                 }
                 boxStyle = textOverrides.ApplyToAllStyles(context.GetComboBoxStyle(ComboBoxStyles.TextArea));
                 boxStyle.Border = context.TextBorder();
-                boxStyle.BottomBox.Border = context.TextBottomBorder();
+                boxStyle.DisabledStyle.Border = context.TextBottomBorder();
                 // The text area's left sub-box carries the hot border, and RefreshStyles takes its
                 // fill brush for the hot state.
-                boxStyle.LeftBox.Border = context.TextHotBorder();
+                boxStyle.HotStyle.Border = context.TextHotBorder();
                 this.textEntry.SetStyle(boxStyle);
 
                 boxStyle = context.GetComboBoxStyle(ComboBoxStyles.DropDownEditable).CloneStyle();
                 boxStyle.Border = context.DropDownBorder();
-                boxStyle.LeftBox.Border = context.DropDownLeftBorder();
-                boxStyle.TopBox.Border = context.DropDownTopBorder();
-                boxStyle.BottomBox.Border = context.DropDownBottomBorder();
+                boxStyle.HotStyle.Border = context.DropDownLeftBorder();
+                boxStyle.PressedStyle.Border = context.DropDownTopBorder();
+                boxStyle.DisabledStyle.Border = context.DropDownBottomBorder();
                 this.Element.SetStyle(boxStyle);
             }
             else
@@ -734,10 +734,10 @@ namespace C1.Win.C1InputPanel
                 this.textLabel.SetStyle(style.CreateTextStyle(context, this, false));
                 this.textLabel.GetStyle().KeyPrefix = HotkeyPrefix.None;
                 this.textLabel.GetStyle().HorizontalAlign = align;
-                if (this.textLabel.GetStyle().BottomBox != null)
+                if (this.textLabel.GetStyle().DisabledStyle != null)
                 {
-                    this.textLabel.GetStyle().BottomBox.KeyPrefix = HotkeyPrefix.None;
-                    this.textLabel.GetStyle().BottomBox.HorizontalAlign = align;
+                    this.textLabel.GetStyle().DisabledStyle.KeyPrefix = HotkeyPrefix.None;
+                    this.textLabel.GetStyle().DisabledStyle.HorizontalAlign = align;
                 }
             }
             this.dropDownCell.SetStyle(context.GetComboBoxStyle(ComboBoxStyles.DropDownCell));
@@ -802,7 +802,7 @@ namespace C1.Win.C1InputPanel
                     {
                         elementStyle.Border = context.DropDownHotBorder();
                         textStyle.Border = context.TextHotBorder();
-                        textStyle.FillBrush = textArea.LeftBox.FillBrush;
+                        textStyle.FillBrush = textArea.HotStyle.FillBrush;
                     }
                     else
                     {

@@ -145,8 +145,8 @@ namespace C1.Win.C1InputPanel
 					// drop-down's pane, which is hot while the mouse is over any of its items)
 					if (name != "Pane")
 					{
-						style.LeftBox = new BoxStyle();
-						style.LeftBox.Border = TextHotBorder();
+						style.HotStyle = new BoxStyle();
+						style.HotStyle.Border = TextHotBorder();
 					}
 				}
 				if (name.Contains("Button") || name.Contains("Thumb"))
@@ -223,11 +223,11 @@ namespace C1.Win.C1InputPanel
 					}
 					if (name.EndsWith("Button"))
 					{
-						style.LeftBox = style.CloneStyle();
-						style.LeftBox.FillColor = _buttonHotColor;
-						style.TopBox = style.LeftBox;
-						style.RightBox = style.LeftBox;
-						style.BottomBox = style.CloneStyle();
+						style.HotStyle = style.CloneStyle();
+						style.HotStyle.FillColor = _buttonHotColor;
+						style.PressedStyle = style.HotStyle;
+						style.HotPressedStyle = style.HotStyle;
+						style.DisabledStyle = style.CloneStyle();
 					}
 				}
 				// the arrows of the calendar header and the today mark are sized by their images
@@ -242,20 +242,20 @@ namespace C1.Win.C1InputPanel
 						case CalendarStyles.DayToday: style.BackImage = _images.GetDayCellImage(DayCellState.Today); break;
 					}
 				}
-				// buttons and boxes have state variants the elements dress (LeftBox hot, TopBox
-				// pressed, BottomBox disabled), empty until an element fills them
+				// buttons and boxes have state variants the elements dress (HotStyle hot, PressedStyle
+				// pressed, DisabledStyle disabled), empty until an element fills them
 				if (name.Contains("Button") || name.StartsWith("TextArea") || name.Contains("DropDown") || name.EndsWith("Element") || name == "UpDownTextBox" || part is ScrollBarStyles && name.Contains("Thumb"))
 				{
-					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
-					if (style.TopBox == null) style.TopBox = new BoxStyle();
-					if (style.RightBox == null) style.RightBox = new BoxStyle();
-					if (style.BottomBox == null) style.BottomBox = new BoxStyle();
+					if (style.HotStyle == null) style.HotStyle = new BoxStyle();
+					if (style.PressedStyle == null) style.PressedStyle = new BoxStyle();
+					if (style.HotPressedStyle == null) style.HotPressedStyle = new BoxStyle();
+					if (style.DisabledStyle == null) style.DisabledStyle = new BoxStyle();
 				}
 				// list options, menu items and calendar days are hot on the hot button face
 				if (name == "OptionElement" || name == "ItemInner" || name.StartsWith("DayCell"))
 				{
-					if (style.LeftBox == null) style.LeftBox = new BoxStyle();
-					style.LeftBox.FillColor = _buttonHotColor;
+					if (style.HotStyle == null) style.HotStyle = new BoxStyle();
+					style.HotStyle.FillColor = _buttonHotColor;
 				}
 				// the plain boxes of the style: text boxes on the window color, buttons on the
 				// button face (the style's image strips are not drawn from)
@@ -281,14 +281,14 @@ namespace C1.Win.C1InputPanel
 		// border), around the fill
 		private void Box(BoxStyle style, Color fill)
 		{
-			foreach (BoxStyle box in new BoxStyle[] { style, style.LeftBox, style.TopBox, style.RightBox, style.BottomBox })
+			foreach (BoxStyle box in new BoxStyle[] { style, style.HotStyle, style.PressedStyle, style.HotPressedStyle, style.DisabledStyle })
 			{
 				box.BorderSpacing = new BoxEdges(1);
 				box.ForeBrush = null;
 				box.FillColor = fill;
 				if (box.Border.IsEmpty)
 				{
-					box.Border = box == style.LeftBox ? TextHotBorder() : TextBorder();
+					box.Border = box == style.HotStyle ? TextHotBorder() : TextBorder();
 				}
 			}
 		}

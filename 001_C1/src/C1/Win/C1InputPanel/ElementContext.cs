@@ -534,14 +534,14 @@ namespace C1.Win.C1InputPanel
             }
             BoxStyle boxStyle = temp.ApplyToAllStyles(styles.GetStyle(ComboBoxStyles.TextArea));
             boxStyle.Border = styles.TextBorder();
-            boxStyle.BottomBox.Border = styles.TextBottomBorder();
-            boxStyle.LeftBox.Border = styles.TextHotBorder();
+            boxStyle.DisabledStyle.Border = styles.TextBottomBorder();
+            boxStyle.HotStyle.Border = styles.TextHotBorder();
             _editor.SetStyle(boxStyle);
             boxStyle = styles.GetStyle(CoreStyles.DropDownDateElement).CloneStyle();
             boxStyle.Border = styles.DropDownBorder();
-            boxStyle.LeftBox.Border = styles.DropDownLeftBorder();
-            boxStyle.TopBox.Border = styles.DropDownTopBorder();
-            boxStyle.BottomBox.Border = styles.DropDownBottomBorder();
+            boxStyle.HotStyle.Border = styles.DropDownLeftBorder();
+            boxStyle.PressedStyle.Border = styles.DropDownTopBorder();
+            boxStyle.DisabledStyle.Border = styles.DropDownBottomBorder();
             this.Element.SetStyle(boxStyle);
             this.Element.SetWidth(30);
             _dropDown.SetStyle(styles.GetStyle(CoreStyles.DropDownDateArrow));
@@ -573,7 +573,7 @@ namespace C1.Win.C1InputPanel
                     {
                         dropDownStyle.Border = temp.DropDownHotBorder();
                         editorStyle.Border = temp.TextHotBorder();
-                        editorStyle.FillBrush = textArea.LeftBox.FillBrush;
+                        editorStyle.FillBrush = textArea.HotStyle.FillBrush;
                     }
                     else
                     {

@@ -563,14 +563,14 @@ namespace C1.Win.C1InputPanel
 			if (style != null)
 			{
 				style.Margin = componentPadding;
-				if (style.LeftBox != null)
-					style.LeftBox.Margin = componentPadding;
-				if (style.TopBox != null)
-					style.TopBox.Margin = componentPadding;
-				if (style.RightBox != null)
-					style.RightBox.Margin = componentPadding;
-				if (style.BottomBox != null)
-					style.BottomBox.Margin = componentPadding;
+				if (style.HotStyle != null)
+					style.HotStyle.Margin = componentPadding;
+				if (style.PressedStyle != null)
+					style.PressedStyle.Margin = componentPadding;
+				if (style.HotPressedStyle != null)
+					style.HotPressedStyle.Margin = componentPadding;
+				if (style.DisabledStyle != null)
+					style.DisabledStyle.Margin = componentPadding;
 			}
 			return style;
 		}

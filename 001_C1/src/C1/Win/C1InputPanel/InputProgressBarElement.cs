@@ -283,8 +283,8 @@ namespace C1.Win.C1InputPanel
 
 			if (!IsLockedInHierarchy())
 			{
-				progressBar.SetStyle(progressBar.GetStyle().BottomBox);
-				progressBar.SetPainter(progressBar.GetPainter().BottomBox);
+				progressBar.SetStyle(progressBar.GetStyle().DisabledStyle);
+				progressBar.SetPainter(progressBar.GetPainter().DisabledStyle);
 			}
 		}
 

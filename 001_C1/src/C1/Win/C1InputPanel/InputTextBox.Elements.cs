@@ -219,8 +219,8 @@ namespace C1.Win.C1InputPanel
                 BoxStyle basicTextboxStyle = panelLayout.GetStyle(CoreStyles.TextBoxElement);
                 if (_edit.IsLayoutRequested() || IsFlag3())
                 {
-                    textboxRenderingStyle.BackImage = basicTextboxStyle.LeftBox.BackImage;
-                    textboxRenderingStyle.FillBrush = basicTextboxStyle.LeftBox.FillBrush;
+                    textboxRenderingStyle.BackImage = basicTextboxStyle.HotStyle.BackImage;
+                    textboxRenderingStyle.FillBrush = basicTextboxStyle.HotStyle.FillBrush;
                 }
                 else
                 {

@@ -163,11 +163,11 @@ namespace C1.Win.C1InputPanel
 			_button.SetStyle(elementStyle);
 			elementStyle.WordWrap = _autoEllipsis;
 			elementStyle.KeyPrefix = _hotkeyPrefix;
-			// BottomBox, when present, gets the same wrap and prefix settings so both boxes agree.
-			if (elementStyle.BottomBox != null)
+			// DisabledStyle, when present, gets the same wrap and prefix settings so both boxes agree.
+			if (elementStyle.DisabledStyle != null)
 			{
-				elementStyle.BottomBox.WordWrap = _autoEllipsis;
-				elementStyle.BottomBox.KeyPrefix = _hotkeyPrefix;
+				elementStyle.DisabledStyle.WordWrap = _autoEllipsis;
+				elementStyle.DisabledStyle.KeyPrefix = _hotkeyPrefix;
 			}
 		}
 

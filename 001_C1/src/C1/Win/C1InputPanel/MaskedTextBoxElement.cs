@@ -203,7 +203,7 @@ namespace C1.Win.C1InputPanel
 		internal override void UpdateStyle()
 		{
 			// A custom style only needs a repaint. Otherwise the background is swapped between the
-			// LeftBox variant, used while IsLayoutRequested or IsFlag3 holds, and the normal one.
+			// HotStyle variant, used while IsLayoutRequested or IsFlag3 holds, and the normal one.
 			// Nothing is swapped when there is no panel or the box has no style.
 			if (HasCustomStyle())
 			{
@@ -222,8 +222,8 @@ namespace C1.Win.C1InputPanel
 
 				if (_box.IsLayoutRequested() || IsFlag3())
 				{
-					boxStyle.BackImage = textBoxStyle.LeftBox.BackImage;
-					boxStyle.FillBrush = textBoxStyle.LeftBox.FillBrush;
+					boxStyle.BackImage = textBoxStyle.HotStyle.BackImage;
+					boxStyle.FillBrush = textBoxStyle.HotStyle.FillBrush;
 				}
 				else
 				{

@@ -130,7 +130,7 @@ namespace C1.Win.C1InputPanel
 
         public override void OnActivated(EventArgs e)
         {
-            if (!IsLayoutRequested() && SetFlag(Element.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox != null)
+            if (!IsLayoutRequested() && SetFlag(Element.StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().HotStyle != null)
             {
                 Invalidate();
             }

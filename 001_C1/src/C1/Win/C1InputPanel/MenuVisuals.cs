@@ -539,9 +539,9 @@ namespace C1.Win.C1InputPanel
             headerText.SetStyle(node);
 
             node.KeyPrefix = hotkeyPrefix;
-            if (node.BottomBox != null)
+            if (node.DisabledStyle != null)
             {
-                node.BottomBox.KeyPrefix = hotkeyPrefix;
+                node.DisabledStyle.KeyPrefix = hotkeyPrefix;
             }
 
             if (overrides.Font == null)
@@ -555,9 +555,9 @@ namespace C1.Win.C1InputPanel
                 boldFont = font;
                 node.Font = font;
 
-                if (node.BottomBox != null)
+                if (node.DisabledStyle != null)
                 {
-                    node.BottomBox.Font = font;
+                    node.DisabledStyle.Font = font;
                 }
             }
 

@@ -895,8 +895,8 @@ namespace C1.Win.C1InputPanel
 				BoxStyle textBoxStyle = context.GetStyle(CoreStyles.TextBoxElement);
 				if (IsLayoutRequested() || IsFlag3())
 				{
-					style.BackImage = textBoxStyle.LeftBox.BackImage;
-					style.FillBrush = textBoxStyle.LeftBox.FillBrush;
+					style.BackImage = textBoxStyle.HotStyle.BackImage;
+					style.FillBrush = textBoxStyle.HotStyle.FillBrush;
 				}
 				else
 				{

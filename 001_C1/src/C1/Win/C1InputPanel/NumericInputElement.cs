@@ -882,12 +882,12 @@ namespace C1.Win.C1InputPanel
 				// Each spin button takes two images from definitions for its left and top boxes
 				// and is sized to the first image; the arrows are sized to their style's back
 				// image.
-				spinUpButton.GetStyle().LeftBox.BackImage = definitions.SpinUpImage();
-				spinUpButton.GetStyle().TopBox.BackImage = definitions.SpinUpPressedImage();
+				spinUpButton.GetStyle().HotStyle.BackImage = definitions.SpinUpImage();
+				spinUpButton.GetStyle().PressedStyle.BackImage = definitions.SpinUpPressedImage();
 				spinUpButton.SetSize(definitions.SpinUpImage().Size);
 				spinDownButton.SetStyle(definitions.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox.BackImage = definitions.SpinDownImage();
-				spinDownButton.GetStyle().TopBox.BackImage = definitions.SpinDownPressedImage();
+				spinDownButton.GetStyle().HotStyle.BackImage = definitions.SpinDownImage();
+				spinDownButton.GetStyle().PressedStyle.BackImage = definitions.SpinDownPressedImage();
 				spinDownButton.SetSize(definitions.SpinDownImage().Size);
 
 				// the elements of the button
@@ -972,9 +972,9 @@ namespace C1.Win.C1InputPanel
 			if(outerPanel.IsLayoutRequested() || IsFlag3())
 			{
 				// use mouse-over colors for border and background
-				outerPanel.GetStyle().BackImage = style.LeftBox.BackImage;
-				outerPanel.GetStyle().FillBrush = style.LeftBox.FillBrush;
-				element.GetStyle().FillBrush = style.LeftBox.FillBrush;
+				outerPanel.GetStyle().BackImage = style.HotStyle.BackImage;
+				outerPanel.GetStyle().FillBrush = style.HotStyle.FillBrush;
+				element.GetStyle().FillBrush = style.HotStyle.FillBrush;
 
 				// use mouse-over colors for the buttons as well
 				if(spinVisible)

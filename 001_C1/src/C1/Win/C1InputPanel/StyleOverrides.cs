@@ -160,10 +160,10 @@ namespace C1.Win.C1InputPanel
 		{
 			A_0 = A_0.CloneStyle();
 			this.ApplyTo(A_0);
-			this.ApplyTo(A_0.LeftBox);
-			this.ApplyTo(A_0.TopBox);
-			this.ApplyTo(A_0.RightBox);
-			this.ApplyTo(A_0.BottomBox);
+			this.ApplyTo(A_0.HotStyle);
+			this.ApplyTo(A_0.PressedStyle);
+			this.ApplyTo(A_0.HotPressedStyle);
+			this.ApplyTo(A_0.DisabledStyle);
 			return A_0;
 		}
 
@@ -201,17 +201,17 @@ namespace C1.Win.C1InputPanel
 			if (this.Font != null)
 			{
 				style.Font = this.Font;
-				if (style.BottomBox != null)
+				if (style.DisabledStyle != null)
 				{
-					style.BottomBox.Font = this.Font;
+					style.DisabledStyle.Font = this.Font;
 				}
 			}
 			if (this.Underlined)
 			{
 				style.PaddingEnabled = true;
-				if (style.BottomBox != null)
+				if (style.DisabledStyle != null)
 				{
-					style.BottomBox.PaddingEnabled = true;
+					style.DisabledStyle.PaddingEnabled = true;
 				}
 			}
 			C1InputPanel instance;

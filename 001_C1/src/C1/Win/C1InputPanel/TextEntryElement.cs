@@ -164,7 +164,7 @@ namespace C1.Win.C1InputPanel
 
 		public override void OnActivated(EventArgs e)
 		{
-			if (!IsLayoutRequested() && this.SetFlag(StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().LeftBox != null)
+			if (!IsLayoutRequested() && this.SetFlag(StateFlags.LayoutRequested, true) && GetStyle() != null && GetStyle().HotStyle != null)
 			{
 				Invalidate();
 			}

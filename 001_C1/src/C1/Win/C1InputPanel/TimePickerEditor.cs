@@ -372,12 +372,12 @@ namespace C1.Win.C1InputPanel
 				textElement.SetStyle(textOverrides.ApplyToAllStyles(A_0.GetStyle(CoreStyles.UpDownTextBoxElement)));
 				spinPanel.SetStyle(A_0.GetStyle(CoreStyles.OuterElement));
 				spinUpButton.SetStyle(A_0.GetStyle(CoreStyles.SpinUpButton).CloneStyle());
-				spinUpButton.GetStyle().LeftBox.BackImage = A_0.SpinUpImage();
-				spinUpButton.GetStyle().TopBox.BackImage = A_0.SpinUpPressedImage();
+				spinUpButton.GetStyle().HotStyle.BackImage = A_0.SpinUpImage();
+				spinUpButton.GetStyle().PressedStyle.BackImage = A_0.SpinUpPressedImage();
 				spinUpButton.SetSize(A_0.SpinUpImage().Size);
 				spinDownButton.SetStyle(A_0.GetStyle(CoreStyles.SpinDownButton).CloneStyle());
-				spinDownButton.GetStyle().LeftBox.BackImage = A_0.SpinDownImage();
-				spinDownButton.GetStyle().TopBox.BackImage = A_0.SpinDownPressedImage();
+				spinDownButton.GetStyle().HotStyle.BackImage = A_0.SpinDownImage();
+				spinDownButton.GetStyle().PressedStyle.BackImage = A_0.SpinDownPressedImage();
 				spinDownButton.SetSize(A_0.SpinDownImage().Size);
 				spinUpArrow.SetStyle(A_0.GetStyle(CoreStyles.SpinUpArrow));
 				spinUpArrow.SetSize(spinUpArrow.GetStyle().BackImage.Size);
@@ -434,9 +434,9 @@ namespace C1.Win.C1InputPanel
 			bool spinVisible = this.spinPanel.IsVisible();
 			if (boxElement.IsLayoutRequested() || this.IsFlag3())
 			{
-				boxElement.GetStyle().BackImage = boxStyle.LeftBox.BackImage;
-				boxElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush;
-				textElement.GetStyle().FillBrush = boxStyle.LeftBox.FillBrush;
+				boxElement.GetStyle().BackImage = boxStyle.HotStyle.BackImage;
+				boxElement.GetStyle().FillBrush = boxStyle.HotStyle.FillBrush;
+				textElement.GetStyle().FillBrush = boxStyle.HotStyle.FillBrush;
 				if (spinVisible)
 				{
 					spinUpButton.GetStyle().BackImage = context.SpinUpHotImage();

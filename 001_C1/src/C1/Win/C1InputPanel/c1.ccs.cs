@@ -155,9 +155,9 @@ namespace C1.Win.C1InputPanel
             if (!this.IsCustomStyled())
             {
                 BoxStyle style = this.optionElement_.GetStyle();
-                if (style != null && style.LeftBox != null && !ReferenceEquals(style.BackBrush, style.LeftBox.BackBrush))
+                if (style != null && style.HotStyle != null && !ReferenceEquals(style.BackBrush, style.HotStyle.BackBrush))
                 {
-                    this.textElement_.GetStyle().BackBrush = this.IsLayoutRequested() ? style.LeftBox.BackBrush : style.BackBrush;
+                    this.textElement_.GetStyle().BackBrush = this.IsLayoutRequested() ? style.HotStyle.BackBrush : style.BackBrush;
                 }
             }
         }
