@@ -1343,25 +1343,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.dataSourceChangedHandler, handler2;
+		  EventHandler handler = this.dataSourceChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.dataSourceChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.dataSourceChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.dataSourceChangedHandler, handler2;
+		  EventHandler handler = this.dataSourceChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.dataSourceChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.dataSourceChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  	  
@@ -1388,25 +1388,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.displayMemberChangedHandler, handler2;
+		  EventHandler handler = this.displayMemberChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.displayMemberChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.displayMemberChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.displayMemberChangedHandler, handler2;
+		  EventHandler handler = this.displayMemberChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.displayMemberChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.displayMemberChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
@@ -1432,25 +1432,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.valueMemberChangedHandler, handler2;
+		  EventHandler handler = this.valueMemberChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.valueMemberChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.valueMemberChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.valueMemberChangedHandler, handler2;
+		  EventHandler handler = this.valueMemberChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.valueMemberChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.valueMemberChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
@@ -1477,25 +1477,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.selectedValueChangedHandler, handler2;
+		  EventHandler handler = this.selectedValueChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedValueChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedValueChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.selectedValueChangedHandler, handler2;
+		  EventHandler handler = this.selectedValueChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedValueChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedValueChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  	  
@@ -1545,25 +1545,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.formattingEnabledChangedHandler, handler2;
+		  EventHandler handler = this.formattingEnabledChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.formattingEnabledChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.formattingEnabledChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.formattingEnabledChangedHandler, handler2;
+		  EventHandler handler = this.formattingEnabledChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.formattingEnabledChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.formattingEnabledChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
@@ -1589,25 +1589,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  ListControlConvertEventHandler handler = this.formatHandler, handler2;
+		  ListControlConvertEventHandler handler = this.formatHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    ListControlConvertEventHandler handler3 = (ListControlConvertEventHandler) Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<ListControlConvertEventHandler>( ref this.formatHandler, handler3, handler2);
+		    expected = handler;
+		    ListControlConvertEventHandler updated = (ListControlConvertEventHandler) Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<ListControlConvertEventHandler>( ref this.formatHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  ListControlConvertEventHandler handler = this.formatHandler, handler2;
+		  ListControlConvertEventHandler handler = this.formatHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    ListControlConvertEventHandler handler3 = (ListControlConvertEventHandler) Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<ListControlConvertEventHandler>( ref this.formatHandler, handler3, handler2);
+		    expected = handler;
+		    ListControlConvertEventHandler updated = (ListControlConvertEventHandler) Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<ListControlConvertEventHandler>( ref this.formatHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 
@@ -1633,25 +1633,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.selectedIndexChangedHandler, handler2;
+		  EventHandler handler = this.selectedIndexChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedIndexChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler) Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedIndexChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.selectedIndexChangedHandler, handler2;
+		  EventHandler handler = this.selectedIndexChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedIndexChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler) Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.selectedIndexChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
@@ -1678,25 +1678,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.highlightedIndexChangedHandler, handler2;
+		  EventHandler handler = this.highlightedIndexChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.highlightedIndexChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.highlightedIndexChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.highlightedIndexChangedHandler, handler2;
+		  EventHandler handler = this.highlightedIndexChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.highlightedIndexChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.highlightedIndexChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
@@ -1722,25 +1722,25 @@ namespace C1.Win.C1InputPanel
 	  {
 		add
 		{
-		  EventHandler handler = this.boundValueChangedHandler, handler2;
+		  EventHandler handler = this.boundValueChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.boundValueChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler) Delegate.Combine(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.boundValueChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 		remove
 		{
-		  EventHandler handler = this.boundValueChangedHandler, handler2;
+		  EventHandler handler = this.boundValueChangedHandler, expected;
 		  do
 		  {
-		    handler2 = handler;
-		    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-		    handler = Interlocked.CompareExchange<EventHandler>( ref this.boundValueChangedHandler, handler3, handler2);
+		    expected = handler;
+		    EventHandler updated = (EventHandler) Delegate.Remove(expected, value);
+		    handler = Interlocked.CompareExchange<EventHandler>( ref this.boundValueChangedHandler, updated, expected);
 		  }
-		  while (handler != handler2);
+		  while (handler != expected);
 		}
 	  }
 	  
