@@ -42,7 +42,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load( XmlNode node )
 		{
-			this.ReadAttributes( node, PanelFlags.Flag8 );
+			this.ReadAttributes( node, PanelFlags.NoDisableOnNoData );
 			this.CheckOnClick = InputUtil.Read( node, "checkOnClick", false );
 
 			string val = InputUtil.Read( node, "pressed", string.Empty );
@@ -96,7 +96,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save( XmlWriter writer )
 		{
 			writer.WriteStartElement( "button" );
-			this.WriteAttributes( writer, PanelFlags.Flag8 );
+			this.WriteAttributes( writer, PanelFlags.NoDisableOnNoData );
 
 			InputUtil.Write( writer, "checkOnClick", this.CheckOnClick, false );
 

@@ -461,13 +461,13 @@ namespace C1.Win.C1InputPanel
       if (s.Length > 0)
         Tag = s;
 
-      if ((flags & PanelFlags.Flag6) == 0)
+      if ((flags & PanelFlags.NoText) == 0)
         Text = InputUtil.Read(node, "text", string.Empty);
 
-      if ((flags & PanelFlags.Flag8) == 0)
+      if ((flags & PanelFlags.NoDisableOnNoData) == 0)
         DisableOnNoData = InputUtil.Read(node, "disableOnNoData", true);
 
-      if ((flags & PanelFlags.Flag7) == 0)
+      if ((flags & PanelFlags.NoFont) == 0)
       {
         s = InputUtil.Read(node, "font", string.Empty);
         if (s.Length > 0)
@@ -507,10 +507,10 @@ namespace C1.Win.C1InputPanel
       
       ErrorText = InputUtil.Read(node, "errorText", string.Empty);
 
-      if ((flags & PanelFlags.Flag5) == 0)
+      if ((flags & PanelFlags.NoTabStop) == 0)
         TabStop = InputUtil.Read(node, "tabStop", false);
 
-      if ((flags & PanelFlags.Flag4) == 0)
+      if ((flags & PanelFlags.NoBreak) == 0)
       {
         s = InputUtil.Read(node, "break", string.Empty);
         if (s.Length > 0)
@@ -519,7 +519,7 @@ namespace C1.Win.C1InputPanel
           Break = BreakType.None;
       }
 
-      if ((flags & PanelFlags.Flag1) == 0)
+      if ((flags & PanelFlags.NoHeight) == 0)
       {
         s = InputUtil.Read(node, "elementHeight", string.Empty);
         if (s.Length > 0)
@@ -539,7 +539,7 @@ namespace C1.Win.C1InputPanel
         else
           VerticalAlign = InputContentAlignment.NotSet;
       }
-      if ((flags & PanelFlags.Flag2) == 0)
+      if ((flags & PanelFlags.NoWidth) == 0)
       {
         s = InputUtil.Read(node, "elementWidth", string.Empty);
         if (s.Length > 0)
@@ -560,7 +560,7 @@ namespace C1.Win.C1InputPanel
           HorizontalAlign = InputContentAlignment.NotSet;
       }
 
-      if ((flags & PanelFlags.Flag3) == 0)
+      if ((flags & PanelFlags.NoPadding) == 0)
       {
         s = InputUtil.Read(node, "padding", string.Empty);
         if (s.Length > 0)
@@ -586,13 +586,13 @@ namespace C1.Win.C1InputPanel
       if (text != null)
         InputUtil.Write(writer, "tag", (string)Tag, string.Empty);
 
-      if ((flags & PanelFlags.Flag6) == 0)
+      if ((flags & PanelFlags.NoText) == 0)
         InputUtil.Write(writer, "text", Text, string.Empty);
 
-      if ((flags & PanelFlags.Flag8) == 0)
+      if ((flags & PanelFlags.NoDisableOnNoData) == 0)
         InputUtil.Write(writer, "disableOnNoData", DisableOnNoData, true);
 
-      if ((flags & PanelFlags.Flag7) == 0)
+      if ((flags & PanelFlags.NoFont) == 0)
       {
         if (Font != null)
         {
@@ -616,16 +616,16 @@ namespace C1.Win.C1InputPanel
 
       InputUtil.Write(writer, "errorText", ErrorText, string.Empty);
 
-      if ((flags & PanelFlags.Flag5) == 0)
+      if ((flags & PanelFlags.NoTabStop) == 0)
         InputUtil.Write(writer, "tabStop", TabStop, false);
 
-      if ((flags & PanelFlags.Flag4) == 0)
+      if ((flags & PanelFlags.NoBreak) == 0)
       {
         if (Break != BreakType.None)
           writer.WriteAttributeString("break", Break.ToString());
       }
 
-      if ((flags & PanelFlags.Flag1) == 0)
+      if ((flags & PanelFlags.NoHeight) == 0)
       {
         if (ShouldSerializeElementHeight())
           writer.WriteAttributeString("elementHeight", ElementHeight.ToString());
@@ -635,7 +635,7 @@ namespace C1.Win.C1InputPanel
           writer.WriteAttributeString("verticalAlign", VerticalAlign.ToString());
       }
 
-      if ((flags & PanelFlags.Flag2) == 0)
+      if ((flags & PanelFlags.NoWidth) == 0)
       {
         if (ShouldSerializeElementWidth())
           writer.WriteAttributeString("elementWidth", ElementWidth.ToString());
@@ -645,7 +645,7 @@ namespace C1.Win.C1InputPanel
           writer.WriteAttributeString("horizontalAlign", HorizontalAlign.ToString());
       }
 
-      if ((flags & PanelFlags.Flag3) == 0)
+      if ((flags & PanelFlags.NoPadding) == 0)
       {
         if (ShouldSerializePadding())
         {

@@ -22,7 +22,7 @@ namespace C1.Win.C1InputPanel
 		{
 			// Uses the same flags as Save, so the shared attributes read back are exactly the ones
 			// written.
-			ReadAttributes(node, PanelFlags.Flag6 | PanelFlags.Flag8);
+			ReadAttributes(node, PanelFlags.NoText | PanelFlags.NoDisableOnNoData);
 
 			TypeConverter cvtFlags = TypeDescriptor.GetConverter(typeof(InputNavigatorItems));
 			String strNavigatorItems = InputUtil.Read(node, "navigatorItems", string.Empty);
@@ -105,7 +105,7 @@ namespace C1.Win.C1InputPanel
 		{
 			writer.WriteStartElement("dataNavigator");
 
-			WriteAttributes(writer, PanelFlags.Flag6 | PanelFlags.Flag8);
+			WriteAttributes(writer, PanelFlags.NoText | PanelFlags.NoDisableOnNoData);
 
 			TypeConverter Cvt;
 			// Each optional value is written only when it differs from the default that Load

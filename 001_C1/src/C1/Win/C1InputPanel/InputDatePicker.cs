@@ -21,7 +21,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			this.ReadAttributes(node, PanelFlags.Flag6);
+			this.ReadAttributes(node, PanelFlags.NoText);
         
 			string s = InputUtil.Read(node, "value", string.Empty);
 
@@ -51,7 +51,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("datePicker");
-			this.WriteAttributes(writer, PanelFlags.Flag6);
+			this.WriteAttributes(writer, PanelFlags.NoText);
 
 			if (this.ShouldSerializeValue())
 				writer.WriteAttributeString("value", this.Value.ToString(CultureInfo.InvariantCulture));

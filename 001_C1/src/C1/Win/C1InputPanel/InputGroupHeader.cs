@@ -56,7 +56,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Load(XmlNode node)
 		{
 			// read common properties
-			this.ReadAttributes(node, PanelFlags.Flag2 | PanelFlags.Flag4 | PanelFlags.Flag5 | PanelFlags.Flag8);
+			this.ReadAttributes(node, PanelFlags.NoWidth | PanelFlags.NoBreak | PanelFlags.NoTabStop | PanelFlags.NoDisableOnNoData);
 
 			string val;
 
@@ -145,7 +145,7 @@ namespace C1.Win.C1InputPanel
 		{
 			writer.WriteStartElement("groupHeader");
 
-			this.WriteAttributes(writer, PanelFlags.Flag2 | PanelFlags.Flag4 | PanelFlags.Flag5 | PanelFlags.Flag8);
+			this.WriteAttributes(writer, PanelFlags.NoWidth | PanelFlags.NoBreak | PanelFlags.NoTabStop | PanelFlags.NoDisableOnNoData);
 
 			if (this.ShouldSerializeBackColor())
 			{

@@ -31,13 +31,13 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.Flag5);
+			ReadAttributes(node, PanelFlags.NoTabStop);
 		}
 
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("htmlLabel");
-			WriteAttributes(writer, PanelFlags.Flag5);
+			WriteAttributes(writer, PanelFlags.NoTabStop);
 			writer.WriteEndElement();
 		}
 

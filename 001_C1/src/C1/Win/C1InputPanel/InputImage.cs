@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		internal override void Load( System.Xml.XmlNode node )
 		{
-			this.ReadAttributes( node, PanelFlags.Location2 | PanelFlags.Default2 | PanelFlags.Appearance );
+			this.ReadAttributes( node, PanelFlags.NoTabStop | PanelFlags.NoText | PanelFlags.NoFont );
 
 			// InputImage.ImageAlign
 			string align = InputUtil.Read( node, "imageAlign", string.Empty );
@@ -73,7 +73,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save( System.Xml.XmlWriter writer )
 		{
 			writer.WriteStartElement( "image" );
-			this.WriteAttributes( writer, PanelFlags.Location2 | PanelFlags.Default2 | PanelFlags.Appearance );
+			this.WriteAttributes( writer, PanelFlags.NoTabStop | PanelFlags.NoText | PanelFlags.NoFont );
 
 			// InputImage.ImageAlign
 			if ( this.ImageAlign != InputImageAlignment.TopLeft )

@@ -50,7 +50,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="node">Xml Node that contains the input component.</param>
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.Flag5);
+			ReadAttributes(node, PanelFlags.NoTabStop);
 			
 			AutoEllipsis = InputUtil.Read(node, "autoEllipsis", true);
 
@@ -71,7 +71,7 @@ namespace C1.Win.C1InputPanel
 		{
 			writer.WriteStartElement("label");
 
-			WriteAttributes(writer, PanelFlags.Flag5);
+			WriteAttributes(writer, PanelFlags.NoTabStop);
 
 			InputUtil.Write(writer, "autoEllipsis", AutoEllipsis, true);
 			

@@ -100,7 +100,7 @@ namespace C1.Win.C1InputPanel
         internal override void Load(System.Xml.XmlNode node) 
 		{
             _items.Clear(true);
-            this.ReadAttributes(node, PanelFlags.Flag8);
+            this.ReadAttributes(node, PanelFlags.NoDisableOnNoData);
             AutoEllipsis = InputUtil.Read(node, "autoEllipsis", true);
 			TypeConverter converter;
 			converter = TypeDescriptor.GetConverter(typeof(Size));
@@ -139,7 +139,7 @@ namespace C1.Win.C1InputPanel
 
 		internal void WriteSettings(System.Xml.XmlWriter writer) 
 		{
-            WriteAttributes(writer, PanelFlags.Flag8);
+            WriteAttributes(writer, PanelFlags.NoDisableOnNoData);
 			// autoEllipsis
 
             InputUtil.Write(writer, "autoEllipsis", AutoEllipsis, true);

@@ -38,7 +38,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-            this.ReadAttributes(node, PanelFlags.Flag6);
+            this.ReadAttributes(node, PanelFlags.NoText);
 
             String value = InputUtil.Read(node, "minimum", string.Empty);
 
@@ -98,7 +98,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("numericBox");
-            this.WriteAttributes(writer, PanelFlags.Flag6);
+            this.WriteAttributes(writer, PanelFlags.NoText);
 
 			if (this.ShouldSerializeMinimum())
 				writer.WriteAttributeString("minimum",

@@ -40,13 +40,13 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.Flag1 | PanelFlags.Flag2 | PanelFlags.Flag3 | PanelFlags.Flag4 | PanelFlags.Flag8);
+			ReadAttributes(node, PanelFlags.NoHeight | PanelFlags.NoWidth | PanelFlags.NoPadding | PanelFlags.NoBreak | PanelFlags.NoDisableOnNoData);
 		}
 
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("option");
-			WriteAttributes(writer, PanelFlags.Flag1 | PanelFlags.Flag2 | PanelFlags.Flag3 | PanelFlags.Flag4 | PanelFlags.Flag8);
+			WriteAttributes(writer, PanelFlags.NoHeight | PanelFlags.NoWidth | PanelFlags.NoPadding | PanelFlags.NoBreak | PanelFlags.NoDisableOnNoData);
 			writer.WriteEndElement();
 		}
 

@@ -32,7 +32,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.Flag5 | PanelFlags.Flag6 | PanelFlags.Flag7);
+			ReadAttributes(node, PanelFlags.NoTabStop | PanelFlags.NoText | PanelFlags.NoFont);
 			Minimum = InputUtil.Read(node, "minimum", 0);
 			Maximum = InputUtil.Read(node, "maximum", 100);
 			Value = InputUtil.Read(node, "value", 0);
@@ -42,7 +42,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("progressBar");
-			WriteAttributes(writer, PanelFlags.Flag5 | PanelFlags.Flag6 | PanelFlags.Flag7);
+			WriteAttributes(writer, PanelFlags.NoTabStop | PanelFlags.NoText | PanelFlags.NoFont);
 			InputUtil.Write(writer, "minimum", Minimum, 0);
 			InputUtil.Write(writer, "maximum", Maximum, 100);
 			InputUtil.Write(writer, "value", Value, 0);

@@ -33,8 +33,8 @@ namespace C1.Win.C1InputPanel
 
 		internal override void Load(XmlNode node)
 		{
-			// a separator has no text (setting it throws): Flag6 leaves the text out
-			ReadAttributes(node, PanelFlags.Flag6);
+			// a separator has no text (setting it throws): NoText leaves the text out
+			ReadAttributes(node, PanelFlags.NoText);
 		}
 
 		internal override void Save(XmlWriter writer)

@@ -26,7 +26,7 @@ namespace C1.Win.C1InputPanel
 
         internal override void Load(XmlNode node)
         {
-            base.ReadAttributes(node, PanelFlags.Flag6);
+            base.ReadAttributes(node, PanelFlags.NoText);
             string str = InputUtil.Read(node, "value", string.Empty);
             if (str.Length > 0)
             {
@@ -56,7 +56,7 @@ namespace C1.Win.C1InputPanel
         internal override void Save(XmlWriter writer)
         {
             writer.WriteStartElement("timePicker");
-            base.WriteAttributes(writer, PanelFlags.Flag6);
+            base.WriteAttributes(writer, PanelFlags.NoText);
             if (this.ShouldSerializeValue())
             {
                 writer.WriteAttributeString("value", this.Value.ToString());

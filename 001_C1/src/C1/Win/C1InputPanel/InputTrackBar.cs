@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="node">The XML node.</param>
 		internal override void Load(XmlNode node)
 		{
-			ReadAttributes(node, PanelFlags.Flag6 | PanelFlags.Flag7);
+			ReadAttributes(node, PanelFlags.NoText | PanelFlags.NoFont);
 			string orientation = InputUtil.Read(node, "orientation", string.Empty);
 			if (orientation.Length > 0)
 				Orientation = (Orientation)Enum.Parse(typeof(Orientation), orientation);
@@ -69,7 +69,7 @@ namespace C1.Win.C1InputPanel
 		internal override void Save(XmlWriter writer)
 		{
 			writer.WriteStartElement("trackBar");
-			WriteAttributes(writer, PanelFlags.Flag6 | PanelFlags.Flag7);
+			WriteAttributes(writer, PanelFlags.NoText | PanelFlags.NoFont);
 			if (Orientation != Orientation.Horizontal)
 				writer.WriteAttributeString("orientation", Orientation.ToString());
 			InputUtil.Write(writer, "minimum", Minimum, 0);

@@ -10,18 +10,14 @@ namespace C1.Win.C1InputPanel {
     [Flags]
     internal enum PanelFlags {
         None = 0x0,
-        Flag1 = 0x1,
-        Flag2 = 0x2,
-        Flag3 = 0x4,
-        Flag4 = 0x8,
-        Flag5 = 0x10,
-        Flag6 = 0x20,
-        Flag7 = 0x40,
-        Flag8 = 0x80,
-        // the same flags under the names the image component uses: no tab stop, no text, no font
-        Location2 = Flag5,
-        Default2 = Flag6,
-        Appearance = Flag7
+        NoHeight = 0x1,
+        NoWidth = 0x2,
+        NoPadding = 0x4,
+        NoBreak = 0x8,
+        NoTabStop = 0x10,
+        NoText = 0x20,
+        NoFont = 0x40,
+        NoDisableOnNoData = 0x80
     }
     internal interface IImageProperties {
         Size IsEnabled();
