@@ -42,10 +42,10 @@ namespace C1.Win.C1InputPanel
         private DateState _monthDay;
         /// <summary>
         /// Read by OnEditorTextChanged. UpdateText sets it to the requested mode only while the
-        /// editor text is being replaced and then puts back Part1, so Part1 seen in the handler
+        /// editor text is being replaced and then puts back User, so User seen in the handler
         /// means the change did not come from UpdateText.
         /// </summary>
-        private PanelPartKind _editorUpdate;
+        private TextUpdateKind _editorUpdate;
         /// <summary>
         /// Kept in step with _currentSectionIndex; null with index -1 means no segment is active,
         /// and UpdateText then puts the caret at 0.
@@ -172,7 +172,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Puts a date into the working state without applying it. Ignored while IsTextEditing is
-        /// true, and when it equals a non-empty working date. Part2 makes the text-change handler
+        /// true, and when it equals a non-empty working date. ValueChanged makes the text-change handler
         /// refresh an open drop-down and call c(); _currentDate changes only later through
         /// ApplyValue.
         /// </summary>
@@ -185,7 +185,7 @@ namespace C1.Win.C1InputPanel
                     _monthDay.SetDateParts(value);
                     _monthDay.isEmpty = false;
                     _monthDay.isDirty = true;
-                    this.UpdateText(PanelPartKind.Part2);
+                    this.UpdateText(TextUpdateKind.ValueChanged);
                 }
             }
         }
@@ -875,7 +875,7 @@ namespace C1.Win.C1InputPanel
         void UpdateFromDate()
         {
             _monthDay.SetDateAndEmpty(this._currentDate, this.IsValueNull());
-            this.UpdateText(PanelPartKind.Part2);
+            this.UpdateText(TextUpdateKind.ValueChanged);
         }
 
         /// <summary>
@@ -884,13 +884,13 @@ namespace C1.Win.C1InputPanel
         /// caret at 0. An empty working state gives an empty string and leaves the selection
         /// untouched.
         /// </summary>
-        void UpdateText(PanelPartKind mode)
+        void UpdateText(TextUpdateKind mode)
         {
             if (_monthDay.isEmpty)
             {
                 this._editorUpdate = mode;
                 _editor.LoadImage(string.Empty);
-                this._editorUpdate = PanelPartKind.Part1;
+                this._editorUpdate = TextUpdateKind.User;
             }
             else
             {
@@ -901,7 +901,7 @@ namespace C1.Win.C1InputPanel
                 }
                 this._editorUpdate = mode;
                 _editor.LoadImage(builder.ToString());
-                this._editorUpdate = PanelPartKind.Part1;
+                this._editorUpdate = TextUpdateKind.User;
                 if (_currentSection != null)
                 {
                     this.GetTextBox().Select(_currentSection.start, _currentSection.length);
@@ -933,7 +933,7 @@ namespace C1.Win.C1InputPanel
                 {
                     _currentSection.Increment();
                 }
-                this.UpdateText(PanelPartKind.Part2);
+                this.UpdateText(TextUpdateKind.ValueChanged);
                 handled = true;
             }
             return handled;
@@ -957,7 +957,7 @@ namespace C1.Win.C1InputPanel
                 {
                     _currentSection.Decrement();
                 }
-                this.UpdateText(PanelPartKind.Part2);
+                this.UpdateText(TextUpdateKind.ValueChanged);
                 handled = true;
             }
             return handled;
@@ -1108,7 +1108,7 @@ namespace C1.Win.C1InputPanel
                     break;
                 }
             }
-            this.UpdateText(PanelPartKind.Part3);
+            this.UpdateText(TextUpdateKind.TextOnly);
         }
 
         /// <summary>
@@ -1148,7 +1148,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Copies the working date into _currentDate, DateTime.MinValue when empty, calls ae with
-        /// the empty flag, clears isDirty and re-renders with Part3 so the text-change handler does
+        /// the empty flag, clears isDirty and re-renders with TextOnly so the text-change handler does
         /// no more, then calls ab().
         /// </summary>
         void ApplyValue()
@@ -1156,7 +1156,7 @@ namespace C1.Win.C1InputPanel
             this.SetValueNull(_monthDay.isEmpty);
             _currentDate = _monthDay.ToDateTime2();
             _monthDay.isDirty = false;
-            this.UpdateText(PanelPartKind.Part3);
+            this.UpdateText(TextUpdateKind.TextOnly);
             this.GetInputComponent().RaiseChangeCommitted();
         }
 
@@ -1375,7 +1375,7 @@ namespace C1.Win.C1InputPanel
             // lost.
             _currentSectionIndex = -1;
             _currentSection = null;
-            UpdateText(PanelPartKind.Part3);
+            UpdateText(TextUpdateKind.TextOnly);
         }
 
         void OnEditorDoubleClick(object sender, EventArgs e)
@@ -1389,15 +1389,15 @@ namespace C1.Win.C1InputPanel
         }
 
         /// <summary>
-        /// The component's TextChanged is raised for every change. Only Part1 changes are parsed:
+        /// The component's TextChanged is raised for every change. Only User changes are parsed:
         /// empty text clears the date, text that DateTime.TryParse accepts with the working format
-        /// info becomes the date, and anything else is overwritten by the rendered segments. Part2
-        /// refreshes an open drop-down and calls c(); Part3 does nothing more.
+        /// info becomes the date, and anything else is overwritten by the rendered segments. ValueChanged
+        /// refreshes an open drop-down and calls c(); TextOnly does nothing more.
         /// </summary>
         void OnEditorTextChanged(object sender, EventArgs e)
         {
             this.GetInputComponent().RaiseTextChanged();
-            if (this._editorUpdate == PanelPartKind.Part1)
+            if (this._editorUpdate == TextUpdateKind.User)
             {
                 DateTime parsedDate;
                 string text = this.GetTextBox().Text;
@@ -1434,12 +1434,12 @@ namespace C1.Win.C1InputPanel
                 }
                 else
                 {
-                    // Unparsable text is replaced by the rendered segments, and Part3 keeps that
+                    // Unparsable text is replaced by the rendered segments, and TextOnly keeps that
                     // replacement from being parsed again.
-                    UpdateText(PanelPartKind.Part3);
+                    UpdateText(TextUpdateKind.TextOnly);
                 }
             }
-            else if ((this._editorUpdate == PanelPartKind.Part2))
+            else if ((this._editorUpdate == TextUpdateKind.ValueChanged))
             {
                 this.UpdateDropDownDate();
                 this.GetDatePicker().RaiseValueChanged();
@@ -1496,7 +1496,7 @@ namespace C1.Win.C1InputPanel
                         if (!this.IsTextEditing())
                         {
                             SelectPreviousSegment(true);
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                             e.Handled = true;
                         }
                         return;
@@ -1504,7 +1504,7 @@ namespace C1.Win.C1InputPanel
                         if (!this.IsTextEditing())
                         {
                             SelectNextSegment(true);
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                             e.Handled = true;
                         }
                         return;
@@ -1514,7 +1514,7 @@ namespace C1.Win.C1InputPanel
                             this.CommitCurrentSegment(true);
                             this.EnsureValue();
                             this.SelectFirstSegment();
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                             e.Handled = true;
                         }
                         return;
@@ -1524,7 +1524,7 @@ namespace C1.Win.C1InputPanel
                             this.CommitCurrentSegment(true);
                             this.EnsureValue();
                             this.SelectLastSegment();
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                             e.Handled = true;
                         }
                         return;
@@ -1557,7 +1557,7 @@ namespace C1.Win.C1InputPanel
                                         this.CommitCurrentSegment(false);
                                         _monthDay.isEmpty = true;
                                         _monthDay.isDirty = true;
-                                        this.UpdateText(PanelPartKind.Part2);
+                                        this.UpdateText(TextUpdateKind.ValueChanged);
                                     }
                                 }
                             }
@@ -1646,9 +1646,9 @@ namespace C1.Win.C1InputPanel
                                     }
                                 }
                             }
-                            // Runs for every character that reached a segment, and Part2 lets the
+                            // Runs for every character that reached a segment, and ValueChanged lets the
                             // drop-down follow the typed value.
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                         }
                     }
                 }
@@ -1734,7 +1734,7 @@ namespace C1.Win.C1InputPanel
                         this.CommitCurrentSegment(true);
                         if (this.EnsureValue())
                         {
-                            this.UpdateText(PanelPartKind.Part2);
+                            this.UpdateText(TextUpdateKind.ValueChanged);
                         }
                         this.GetTextBox().SelectAll();
                         this.SetWholeTextSelected(true);
@@ -1773,7 +1773,7 @@ namespace C1.Win.C1InputPanel
                 }
                 else if (!_monthDay.isEmpty)
                 {
-                    this.UpdateText(PanelPartKind.Part3);
+                    this.UpdateText(TextUpdateKind.TextOnly);
                 }
             }
             this.SetFlag4(false);

@@ -27,7 +27,7 @@ namespace C1.Win.C1InputPanel
 		private DateTime currentValue;
 		private string format;
 		private TimeState timeState;
-		private PanelPartKind textUpdateKind;
+		private TextUpdateKind textUpdateKind;
 		private FieldSegment activeSegment;
 		private List<FieldSegment> segments;
 		private int activeSegmentIndex;
@@ -561,7 +561,7 @@ namespace C1.Win.C1InputPanel
 					SelectFirstSegment();
 				if (!startedFromNull && activeSegment != null)
 					activeSegment.IncrementValue();
-				this.UpdateText(PanelPartKind.Part2);
+				this.UpdateText(TextUpdateKind.ValueChanged);
 				result = true;
 			}
 			return result;
@@ -576,7 +576,7 @@ namespace C1.Win.C1InputPanel
 					SelectFirstSegment();
 				if (!startedFromNull && activeSegment != null)
 					activeSegment.DecrementValue();
-				this.UpdateText(PanelPartKind.Part2);
+				this.UpdateText(TextUpdateKind.ValueChanged);
 				result = true;
 			}
 			return result;
@@ -586,7 +586,7 @@ namespace C1.Win.C1InputPanel
 			this.SetValueNull(timeState.isNull);
 			this.currentValue = this.timeState.GetValue();
 			this.timeState.hasPendingEdit = false;
-			this.UpdateText(PanelPartKind.Part3);
+			this.UpdateText(TextUpdateKind.TextOnly);
 			this.GetInputComponent().RaiseChangeCommitted();
 		}
 		private void RevertValue()
@@ -665,15 +665,15 @@ namespace C1.Win.C1InputPanel
 		private void LoadValue()
 		{
 			timeState.SetValue(currentValue, this.IsValueNull());
-			this.UpdateText(PanelPartKind.Part2);
+			this.UpdateText(TextUpdateKind.ValueChanged);
 		}
-		private void UpdateText(PanelPartKind A_0)
+		private void UpdateText(TextUpdateKind A_0)
 		{
 			if (timeState.isNull)
 			{
 				this.textUpdateKind = A_0;
 				this.textElement.LoadImage(string.Empty);
-				this.textUpdateKind = PanelPartKind.Part1;
+				this.textUpdateKind = TextUpdateKind.User;
 			}
 			else
 			{
@@ -682,7 +682,7 @@ namespace C1.Win.C1InputPanel
 					this.segments[index].AppendTo(text);
 				this.textUpdateKind = A_0;
 				this.textElement.LoadImage(text.ToString());
-				this.textUpdateKind = PanelPartKind.Part1;
+				this.textUpdateKind = TextUpdateKind.User;
 				if (this.activeSegment != null)
 				{
 					this.TextBox().Select(this.activeSegment.startIndex, this.activeSegment.length);
@@ -791,7 +791,7 @@ namespace C1.Win.C1InputPanel
 			}
 			this.activeSegmentIndex = -1;
 			this.activeSegment = null;
-			this.UpdateText(PanelPartKind.Part3);
+			this.UpdateText(TextUpdateKind.TextOnly);
 		}
 		private void DeactivateSegment(bool A_0)
 		{
@@ -903,7 +903,7 @@ namespace C1.Win.C1InputPanel
 					break;
 				}
 			}
-			this.UpdateText(PanelPartKind.Part3);
+			this.UpdateText(TextUpdateKind.TextOnly);
 		}
 
 		private void CommitEdit(bool A_0)
@@ -959,7 +959,7 @@ namespace C1.Win.C1InputPanel
 		{
 			this.GetInputComponent().RaiseTextChanged();
 
-			if (this.textUpdateKind == PanelPartKind.Part1)
+			if (this.textUpdateKind == TextUpdateKind.User)
 			{
 				string text = this.TextBox().Text;
 				if (text.Length == 0)
@@ -991,11 +991,11 @@ namespace C1.Win.C1InputPanel
 				}
 				else
 				{
-					this.UpdateText(PanelPartKind.Part3);
+					this.UpdateText(TextUpdateKind.TextOnly);
 				}
 				return;
 			}
-			if (this.textUpdateKind == PanelPartKind.Part2)
+			if (this.textUpdateKind == TextUpdateKind.ValueChanged)
 				this.Picker().RaiseValueChanged();
 		}
 		private void OnTextBoxKeyDown(object A_0, KeyEventArgs A_1)
@@ -1040,7 +1040,7 @@ namespace C1.Win.C1InputPanel
 						if (!IsTextBoxReadOnly())
 						{
 							this.SelectPreviousSegment(true);
-							this.UpdateText(PanelPartKind.Part2);
+							this.UpdateText(TextUpdateKind.ValueChanged);
 							A_1.Handled = true;
 						}
 						break;
@@ -1048,7 +1048,7 @@ namespace C1.Win.C1InputPanel
 						if (!IsTextBoxReadOnly())
 						{
 							this.SelectNextSegment(true);
-							this.UpdateText(PanelPartKind.Part2);
+							this.UpdateText(TextUpdateKind.ValueChanged);
 							A_1.Handled = true;
 						}
 						break;
@@ -1058,7 +1058,7 @@ namespace C1.Win.C1InputPanel
 							this.DeactivateSegment(true);
 							this.BeginEditFromNull();
 							this.SelectFirstSegment();
-							this.UpdateText(PanelPartKind.Part2);
+							this.UpdateText(TextUpdateKind.ValueChanged);
 							A_1.Handled = true;
 						}
 						break;
@@ -1068,7 +1068,7 @@ namespace C1.Win.C1InputPanel
 							this.DeactivateSegment(true);
 							this.BeginEditFromNull();
 							this.SelectLastSegment();
-							this.UpdateText(PanelPartKind.Part2);
+							this.UpdateText(TextUpdateKind.ValueChanged);
 							A_1.Handled = true;
 						}
 						break;
@@ -1081,7 +1081,7 @@ namespace C1.Win.C1InputPanel
 								this.DeactivateSegment(false);
 								this.timeState.isNull = true;
 								this.timeState.hasPendingEdit = true;
-								this.UpdateText(PanelPartKind.Part2);
+								this.UpdateText(TextUpdateKind.ValueChanged);
 							}
 						}
 						A_1.Handled = true;
@@ -1150,7 +1150,7 @@ namespace C1.Win.C1InputPanel
 										}
 									}
 								}
-								this.UpdateText(PanelPartKind.Part2);
+								this.UpdateText(TextUpdateKind.ValueChanged);
 							}
 						}
 						break;
@@ -1208,7 +1208,7 @@ namespace C1.Win.C1InputPanel
 					{
 						DeactivateSegment(true);
 						if (this.BeginEditFromNull())
-							UpdateText(PanelPartKind.Part2);
+							UpdateText(TextUpdateKind.ValueChanged);
 						this.TextBox().SelectAll();
 						SetWholeTextSelected(true);
 						return;
@@ -1234,7 +1234,7 @@ namespace C1.Win.C1InputPanel
 					SetWholeTextSelected(false);
 				}
 				else if (!this.timeState.isNull)
-					this.UpdateText(PanelPartKind.Part3);
+					this.UpdateText(TextUpdateKind.TextOnly);
 			}
 			SetFlag4(false);
 		}

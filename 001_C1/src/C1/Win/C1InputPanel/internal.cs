@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 namespace C1.Win.C1InputPanel {
-    internal enum PanelPartKind {
-        Part1,
-        Part2,
-        Part3
+    internal enum TextUpdateKind {
+        User,
+        ValueChanged,
+        TextOnly
     }
     [Flags]
     internal enum PanelFlags {
