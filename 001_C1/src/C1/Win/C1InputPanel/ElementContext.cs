@@ -1602,18 +1602,18 @@ namespace C1.Win.C1InputPanel
                             }
                             if (_currentSection != null)
                             {
-                                // Second means the segment took the character and can take more;
-                                // Third means it took it and is complete, so the next selectable
+                                // Accepted means the segment took the character and can take more;
+                                // Completed means it took it and is complete, so the next selectable
                                 // segment becomes active without wrapping. Example under
-                                // dd/MM/yyyy: typing 4 in the day gives day 4 and Third, because
+                                // dd/MM/yyyy: typing 4 in the day gives day 4 and Completed, because
                                 // 40 exceeds any possible day, so the month becomes active.
-                                ViewKind result = _currentSection.HandleKeyPress(e);
-                                if (result == ViewKind.Second)
+                                SegmentKeyResult result = _currentSection.HandleKeyPress(e);
+                                if (result == SegmentKeyResult.Accepted)
                                 {
                                     _monthDay.isDirty = true;
                                     e.Handled = true;
                                 }
-                                else if (result == ViewKind.Third)
+                                else if (result == SegmentKeyResult.Completed)
                                 {
                                     _monthDay.isDirty = true;
                                     this.SelectNextSegment(false);
@@ -2091,12 +2091,12 @@ namespace C1.Win.C1InputPanel
             }
 
             /// <summary>
-            /// First means not handled, Second consumed with more input possible, Third consumed
+            /// NotHandled means not handled, Accepted consumed with more input possible, Completed consumed
             /// and complete so the caller moves on.
             /// </summary>
-            internal virtual ViewKind HandleKeyPress(KeyPressEventArgs e)
+            internal virtual SegmentKeyResult HandleKeyPress(KeyPressEventArgs e)
             {
-                return ViewKind.First;
+                return SegmentKeyResult.NotHandled;
             }
 
             /// <summary>
@@ -2347,7 +2347,7 @@ namespace C1.Win.C1InputPanel
             /// land in another month or year instead, changing DateState's month or year: 29 typed
             /// in February 2023 under MM/dd/yyyy moves the year to 2024.
             /// </summary>
-            internal override ViewKind HandleKeyPress(KeyPressEventArgs e)
+            internal override SegmentKeyResult HandleKeyPress(KeyPressEventArgs e)
             {
                 if (e.KeyChar >= '0' && e.KeyChar <= '9')
                 {
@@ -2417,7 +2417,7 @@ namespace C1.Win.C1InputPanel
                     }
                     // A digit that could not extend the value starts over: 1 up to the month
                     // length becomes the day, 0 sets Overflow and waits, anything else is refused.
-                    // Example: after 0, typing 5 gives day 5 and, with Overflow set, Third.
+                    // Example: after 0, typing 5 gives day 5 and, with Overflow set, Completed.
                     if (!accepted)
                     {
                         if ((digit > 0) && (digit <= daysInMonth))
@@ -2427,22 +2427,22 @@ namespace C1.Win.C1InputPanel
                         else if (digit == 0)
                         {
                             this.SetOverflow((true));
-                            return ViewKind.Second;
+                            return SegmentKeyResult.Accepted;
                         }
                         else
                         {
-                            return ViewKind.First;
+                            return SegmentKeyResult.NotHandled;
                         }
                     }
                     this.SetEditing((true));
-                    // Third when no further digit could fit: with a 31-day maximum, 3 gives Second
-                    // since 30 fits, while 4 gives Third since 40 does not.
+                    // Completed when no further digit could fit: with a 31-day maximum, 3 gives Accepted
+                    // since 30 fits, while 4 gives Completed since 40 does not.
                     if ((this.IsOverflow() || ((this.day * 10) > daysMaximum)))
                     {
                         this.SetOverflow((false));
-                        return ViewKind.Third;
+                        return SegmentKeyResult.Completed;
                     }
-                    return ViewKind.Second;
+                    return SegmentKeyResult.Accepted;
                 }
                 // Backspace while typing cancels a pending leading zero, drops the last digit of a
                 // value above 10 (23 becomes 2), or otherwise returns to the stored day and stops
@@ -2453,7 +2453,7 @@ namespace C1.Win.C1InputPanel
                     {
                         this.SetOverflow((false));
                         this.SetEditing((false));
-                        return ViewKind.Second;
+                        return SegmentKeyResult.Accepted;
                     }
                     else if (this.day > 10)
                     {
@@ -2464,11 +2464,11 @@ namespace C1.Win.C1InputPanel
                         this.day = this.dateState.day;
                         this.SetEditing((false));
                     }
-                    return ViewKind.Second;
+                    return SegmentKeyResult.Accepted;
                 }
                 else
                 {
-                    return ViewKind.First;
+                    return SegmentKeyResult.NotHandled;
                 }
             }
         }
@@ -2616,10 +2616,10 @@ namespace C1.Win.C1InputPanel
             /// <summary>
             /// Digits work as in the day segment, including for name months: extend while the value
             /// fits the months in the year, else start over, and 0 sets Overflow. Example: 1 gives
-            /// Second since 10 still fits, then 2 gives 12; a first 2 gives Third since 20 exceeds
+            /// Accepted since 10 still fits, then 2 gives 12; a first 2 gives Completed since 20 exceeds
             /// 12.
             /// </summary>
-            internal override ViewKind HandleKeyPress(KeyPressEventArgs e)
+            internal override SegmentKeyResult HandleKeyPress(KeyPressEventArgs e)
             {
                 if ((e.KeyChar >= '0' && e.KeyChar <= '9'))
                 {
@@ -2640,17 +2640,17 @@ namespace C1.Win.C1InputPanel
                         if (digit == 0)
                         {
                             this.SetOverflow(true);
-                            return ViewKind.Second;
+                            return SegmentKeyResult.Accepted;
                         }
-                        return ViewKind.First;
+                        return SegmentKeyResult.NotHandled;
                     }
                     this.SetEditing(true);
                     if (this.IsOverflow() || (this.month * 10) > months)
                     {
                         this.SetOverflow(false);
-                        return ViewKind.Third;
+                        return SegmentKeyResult.Completed;
                     }
-                    return ViewKind.Second;
+                    return SegmentKeyResult.Accepted;
                 }
                 else
                 {
@@ -2689,20 +2689,20 @@ namespace C1.Win.C1InputPanel
                             this.month = match;
                             this.SetLocked(false);
                             this.SetEditing(true);
-                            return ViewKind.Third;
+                            return SegmentKeyResult.Completed;
                         }
                         if (match == 0)
                         {
                             this.SetLocked(false);
                         }
-                        return ViewKind.Second;
+                        return SegmentKeyResult.Accepted;
                     }
                     else if (e.KeyChar == '\b')
                     {
                         if (this.IsLocked())
                         {
                             this.SetLocked(false);
-                            return ViewKind.Second;
+                            return SegmentKeyResult.Accepted;
                         }
                         if (this.IsEditing())
                         {
@@ -2710,22 +2710,22 @@ namespace C1.Win.C1InputPanel
                             {
                                 this.SetOverflow(false);
                                 this.SetEditing(false);
-                                return ViewKind.Second;
+                                return SegmentKeyResult.Accepted;
                             }
                             else if (this.month > 10)
                             {
                                 this.month = this.month / 10;
-                                return ViewKind.Second;
+                                return SegmentKeyResult.Accepted;
                             }
                             else
                             {
                                 this.month = this.dateState.month;
                                 this.SetEditing(false);
-                                return ViewKind.Second;
+                                return SegmentKeyResult.Accepted;
                             }
                         }
                     }
-                    return ViewKind.First;
+                    return SegmentKeyResult.NotHandled;
                 }
             }
         }
@@ -2918,10 +2918,10 @@ namespace C1.Win.C1InputPanel
 
             /// <summary>
             /// A digit is appended while editing and below the width, 4 for yyyy and 2 otherwise,
-            /// else it starts new text. Reaching the full width returns Third. Example in yyyy: 2,
-            /// 0 and 2 each give Second, then 4 gives Third with "2024".
+            /// else it starts new text. Reaching the full width returns Completed. Example in yyyy: 2,
+            /// 0 and 2 each give Accepted, then 4 gives Completed with "2024".
             /// </summary>
-            internal override ViewKind HandleKeyPress(KeyPressEventArgs e)
+            internal override SegmentKeyResult HandleKeyPress(KeyPressEventArgs e)
             {
                 if (e.KeyChar >= '0' && e.KeyChar <= '9')
                 {
@@ -2936,9 +2936,9 @@ namespace C1.Win.C1InputPanel
                     this.SetEditing((true));
                     if ((this.IsChanged() && (this.text.Length == 4)) || (!this.IsChanged() && this.text.Length == 2))
                     {
-                        return ViewKind.Third;
+                        return SegmentKeyResult.Completed;
                     }
-                    return ViewKind.Second;
+                    return SegmentKeyResult.Accepted;
                 }
                 else if (e.KeyChar == '\b' && this.IsEditing())
                 {
@@ -2951,9 +2951,9 @@ namespace C1.Win.C1InputPanel
                         this.SetEditing((false));
                         this.FormatYear();
                     }
-                    return ViewKind.Second;
+                    return SegmentKeyResult.Accepted;
                 }
-                return ViewKind.First;
+                return SegmentKeyResult.NotHandled;
             }
         }
         #endregion

@@ -1119,13 +1119,13 @@ namespace C1.Win.C1InputPanel
 								if (activeSegment != null)
 								{
 
-									ViewKind result = activeSegment.ProcessKeyPress(A_1);
-									if (result == ViewKind.Second)
+									SegmentKeyResult result = activeSegment.ProcessKeyPress(A_1);
+									if (result == SegmentKeyResult.Accepted)
 									{
 										timeState.hasPendingEdit = true;
 										A_1.Handled = true;
 									}
-									else if (result == ViewKind.Third)
+									else if (result == SegmentKeyResult.Completed)
 									{
 										timeState.hasPendingEdit = true;
 										SelectNextSegment(false);
@@ -1412,9 +1412,9 @@ namespace C1.Win.C1InputPanel
 			internal virtual void DecrementValue()
 			{
 			}
-			internal virtual ViewKind ProcessKeyPress(KeyPressEventArgs A_0)
+			internal virtual SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
 			{
-				return ViewKind.First;
+				return SegmentKeyResult.NotHandled;
 			}
 			internal virtual bool AcceptsChar(char A_0)
 			{
@@ -1550,9 +1550,9 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override ViewKind ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
 			{
-				ViewKind result = ViewKind.Second;
+				SegmentKeyResult result = SegmentKeyResult.Accepted;
 
 				bool changed = false;
 				bool update = true;
@@ -1578,7 +1578,7 @@ namespace C1.Win.C1InputPanel
 					if (typing || hour > 2)
 					{
 						SetTyping(false);
-						result = ViewKind.Third;
+						result = SegmentKeyResult.Completed;
 					}
 					changed = true;
 				}
@@ -1601,7 +1601,7 @@ namespace C1.Win.C1InputPanel
 				else
 				{
 					update = false;
-					result = ViewKind.First;
+					result = SegmentKeyResult.NotHandled;
 				}
 				if (changed && !IsFixedLength() && IsPm() && hour < 12)
 					hour += 12;
@@ -1663,9 +1663,9 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override ViewKind ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
 			{
-				ViewKind result = ViewKind.Second;
+				SegmentKeyResult result = SegmentKeyResult.Accepted;
 				if (A_0.KeyChar >= '0' && A_0.KeyChar <= '9')
 				{
 					int digit = A_0.KeyChar - '0';
@@ -1686,7 +1686,7 @@ namespace C1.Win.C1InputPanel
 					if (typing || minute > 5)
 					{
 						SetTyping(false);
-						result = ViewKind.Third;
+						result = SegmentKeyResult.Completed;
 					}
 				}
 				else if (A_0.KeyChar == 8 && IsModified())
@@ -1701,7 +1701,7 @@ namespace C1.Win.C1InputPanel
 					}
 				}
 				else
-					result = ViewKind.First;
+					result = SegmentKeyResult.NotHandled;
 				return result;
 			}
 		}
@@ -1758,9 +1758,9 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override ViewKind ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
 			{
-				ViewKind result = ViewKind.Second;
+				SegmentKeyResult result = SegmentKeyResult.Accepted;
 				if (A_0.KeyChar >= '0' && A_0.KeyChar <= '9')
 				{
 					int digit = A_0.KeyChar - '0';
@@ -1781,7 +1781,7 @@ namespace C1.Win.C1InputPanel
 					if (more || second > 5)
 					{
 						SetTyping(false);
-						result = ViewKind.Third;
+						result = SegmentKeyResult.Completed;
 					}
 				}
 				else if (A_0.KeyChar == 8 && IsModified())
@@ -1796,7 +1796,7 @@ namespace C1.Win.C1InputPanel
 					}
 				}
 				else
-					result = ViewKind.First;
+					result = SegmentKeyResult.NotHandled;
 				return result;
 			}
 		}
@@ -1853,7 +1853,7 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override ViewKind ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
 			{
 				char amChar = 'A';
 				char pmChar = 'P';
@@ -1863,26 +1863,26 @@ namespace C1.Win.C1InputPanel
 					amChar = formatInfo.AMDesignator[0];
 					pmChar = formatInfo.PMDesignator[0];
 				}
-				ViewKind result = ViewKind.First;
+				SegmentKeyResult result = SegmentKeyResult.NotHandled;
 				if (timeState.CharsEqualIgnoreCase(A_0.KeyChar, amChar))
 				{
 					if (hour >= 12)
 						hour -= 12;
 					SetModified(true);
-					result = ViewKind.Third;
+					result = SegmentKeyResult.Completed;
 				}
 				else if (timeState.CharsEqualIgnoreCase(A_0.KeyChar, pmChar))
 				{
 					if (hour < 12)
 						hour += 12;
 					SetModified(true);
-					result = ViewKind.Third;
+					result = SegmentKeyResult.Completed;
 				}
 				else if (A_0.KeyChar == 8 && IsModified())
 				{
 					SetModified(false);
 					hour = timeState.hour;
-					result = ViewKind.Second;
+					result = SegmentKeyResult.Accepted;
 				}
 				return result;
 			}

@@ -24,9 +24,9 @@ namespace C1.Win.C1InputPanel {
         InputImageAlignment GetColor();
         InputImageScaling ImageScaling();
     }
-    internal enum ViewKind {
-        First,
-        Second,
-        Third
+    internal enum SegmentKeyResult {
+        NotHandled,
+        Accepted,
+        Completed
     }
 }
