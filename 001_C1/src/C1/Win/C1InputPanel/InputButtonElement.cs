@@ -65,7 +65,7 @@ namespace C1.Win.C1InputPanel
 			this.SetFocusable(false);
 		}
 
-		Size IImageProperties.IsEnabled()
+		Size IImageProperties.GetImageSize()
 		{
 			if (!this.IsFlag5())
 			{
@@ -75,7 +75,7 @@ namespace C1.Win.C1InputPanel
 			return InputUtil.NotSetSize;
 		}
 
-		InputImageAlignment IImageProperties.GetColor()
+		InputImageAlignment IImageProperties.GetImageAlignment()
 		{
 			if (!this.IsFlag5())
 			{
@@ -85,7 +85,7 @@ namespace C1.Win.C1InputPanel
 			return InputImageAlignment.MiddleCenter;
 		}
 
-		InputImageScaling IImageProperties.ImageScaling()
+		InputImageScaling IImageProperties.GetImageScaling()
 		{
 			if (!this.IsFlag5())
 			{

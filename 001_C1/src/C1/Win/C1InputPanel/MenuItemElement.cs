@@ -78,17 +78,17 @@ namespace C1.Win.C1InputPanel
 
         #region Implementation of IImageProperties
 
-        Size IImageProperties.IsEnabled()
+        Size IImageProperties.GetImageSize()
         {
             return IsFlag5() ? InputUtil.NotSetSize : ImageSizeValue();
         }
 
-        InputImageAlignment IImageProperties.GetColor()
+        InputImageAlignment IImageProperties.GetImageAlignment()
         {
             return IsFlag5() ? InputImageAlignment.MiddleCenter : ImageAlignmentValue();
         }
 
-        InputImageScaling IImageProperties.ImageScaling()
+        InputImageScaling IImageProperties.GetImageScaling()
         {
             return IsFlag5() ? InputImageScaling.Scale : ImageScalingValue();
         }

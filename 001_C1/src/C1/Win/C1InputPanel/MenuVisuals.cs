@@ -96,11 +96,11 @@ namespace C1.Win.C1InputPanel
             return backColor;
         }
 
-        Size IImageProperties.IsEnabled() { return this.ImageSize; }
+        Size IImageProperties.GetImageSize() { return this.ImageSize; }
 
-        InputImageAlignment IImageProperties.GetColor() { return this.ImageScaling; }
+        InputImageAlignment IImageProperties.GetImageAlignment() { return this.ImageScaling; }
 
-        InputImageScaling IImageProperties.ImageScaling() { return this.ImageScaling2; }
+        InputImageScaling IImageProperties.GetImageScaling() { return this.ImageScaling2; }
 
         #endregion
 

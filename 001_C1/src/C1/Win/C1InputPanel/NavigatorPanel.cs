@@ -400,11 +400,11 @@ namespace C1.Win.C1InputPanel
 
 		#region IImageProperties implementation
 
-		Size IImageProperties.IsEnabled() { return ImageSize; }
+		Size IImageProperties.GetImageSize() { return ImageSize; }
 
-		InputImageAlignment IImageProperties.GetColor() { return ImageAlignment; }
+		InputImageAlignment IImageProperties.GetImageAlignment() { return ImageAlignment; }
 
-		InputImageScaling IImageProperties.ImageScaling() { return ImageScaling3; }
+		InputImageScaling IImageProperties.GetImageScaling() { return ImageScaling3; }
 
 		#endregion
 

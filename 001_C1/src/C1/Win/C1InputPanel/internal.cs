@@ -20,9 +20,9 @@ namespace C1.Win.C1InputPanel {
         NoDisableOnNoData = 0x80
     }
     internal interface IImageProperties {
-        Size IsEnabled();
-        InputImageAlignment GetColor();
-        InputImageScaling ImageScaling();
+        Size GetImageSize();
+        InputImageAlignment GetImageAlignment();
+        InputImageScaling GetImageScaling();
     }
     internal enum SegmentKeyResult {
         NotHandled,
