@@ -31,7 +31,7 @@ namespace C1.Win.C1InputPanel
 		/// </summary>
 		internal override void CreateElement()
 		{
-			XInputElement = new LabelElement2(this);
+			XInputElement = new InputLabelElement(this);
 			XInputElement.SetSelectable(false);
 		}
 
@@ -270,9 +270,9 @@ namespace C1.Win.C1InputPanel
 		/// <summary>
 		/// Gets the associated/strongly-typed element of this component.
 		/// </summary>
-		private LabelElement2 XInputLabel
+		private InputLabelElement XInputLabel
 		{
-			get { return (LabelElement2)XInputElement; }
+			get { return (InputLabelElement)XInputElement; }
 		}
 		#endregion
 	}

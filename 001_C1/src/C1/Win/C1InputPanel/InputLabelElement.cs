@@ -16,11 +16,11 @@ using System.Drawing.Text;
 
 namespace C1.Win.C1InputPanel
 {
-	internal class LabelElement2 : InputElement
+	internal class InputLabelElement : InputElement
 	{
 		#region Constructor
 
-		internal LabelElement2(InputLabel owner) : base(owner)
+		internal InputLabelElement(InputLabel owner) : base(owner)
 		{
 		}
 		#endregion
@@ -232,9 +232,9 @@ namespace C1.Win.C1InputPanel
 
 		private class TruncatingTextElement : IImageElement
 		{
-			private LabelElement2 _owner;
+			private InputLabelElement _owner;
 
-			internal TruncatingTextElement(LabelElement2 owner)
+			internal TruncatingTextElement(InputLabelElement owner)
 			{
 				_owner = owner;
 
