@@ -57,7 +57,7 @@ namespace InputPanelExample
             return 0;
         }
 
-        // ---- value editors ([IP3]) ----
+        // ---- value editors ----
         // A numeric box (N2, 0 to 1000, spin buttons), a masked box (a phone mask), a combo box of
         // options and one filled from a data source, a date picker (with its drop-down calendar), a
         // time picker, a track bar with a progress bar that follows it, and two radio buttons of
@@ -93,7 +93,7 @@ namespace InputPanelExample
             panel.Items.AddRange(new InputComponent[] { header, amount, phone, color, unit, day, time, level, progress, small, large });
         }
 
-        // ---- commands, menus, hosted control, HTML label, tooltips, accelerators ([IP4]) ----
+        // ---- commands, menus, hosted control, HTML label, tooltips, accelerators ----
         // A menu with a sub-menu, a split button, a toggle button (CheckOnClick), a hosted
         // NumericUpDown, an HTML label with a link; tooltips on the components; "&" gives the
         // accelerators (Alt+B toggles Bold).
@@ -136,7 +136,7 @@ namespace InputPanelExample
             }
         }
 
-        // ---- data binding, record navigation, visual styles ([IP5]) ----
+        // ---- data binding, record navigation, visual styles ----
         // A second panel on the right bound to a table of people: SetDataBinding makes its header,
         // navigator and editors; edits go to the rows; Delete asks before it removes a row; the
         // combo box at its end switches the panel's visual style.
