@@ -484,7 +484,7 @@ namespace C1.Win.C1InputPanel
 
         protected virtual void NotifyOpened()
         {
-            manager.ImageScaling();
+            manager.OnDropDownOpened();
         }
 
         protected virtual void ApplyElement(Element element)

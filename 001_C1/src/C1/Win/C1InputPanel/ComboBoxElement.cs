@@ -66,7 +66,7 @@ namespace C1.Win.C1InputPanel
         private string invalidItemMessage;
         /// <summary>
         /// UTC tick count stamped whenever keyboard navigation or a prefix search changes the
-        /// selection, and when ImageScaling runs.
+        /// selection, and when OnDropDownOpened runs.
         /// </summary>
         private long activityTicks;
         /// <summary>
@@ -827,9 +827,9 @@ namespace C1.Win.C1InputPanel
         /// After the base call, this stamps the activity time, matches the selection to the text,
         /// and selects all text unless the selection is to be kept or HasTextFocus is true.
         /// </summary>
-        internal override void ImageScaling()
+        internal override void OnDropDownOpened()
         {
-            base.ImageScaling();
+            base.OnDropDownOpened();
             this.activityTicks = DateTime.UtcNow.Ticks;
             this.SyncSelectionWithText();
             if (!this.IsSelectionKept() && !this.HasTextFocus())

@@ -292,7 +292,7 @@ namespace C1.Win.C1InputPanel
 			this.OwnerDropDown.RaiseDropDown();
 		}
 		
-		internal virtual void ImageScaling()
+		internal virtual void OnDropDownOpened()
 		{
 			XView view = this.GetHostControl() as XView;
 			if ((view != null) && view.ShowToolTips)

@@ -672,9 +672,9 @@ namespace C1.Win.C1InputPanel
             base.OpenDropDownPanel();
         }
 
-        internal override void ImageScaling()
+        internal override void OnDropDownOpened()
         {
-            base.ImageScaling();
+            base.OnDropDownOpened();
             this.GetItemsWrapper().InnerElement().FocusInView();
             this.UpdateStyle();
         }

@@ -421,10 +421,10 @@ namespace C1.Win.C1InputPanel
             GetSplitButton().RaiseClick(true);
         }
 
-        internal override void ImageScaling()
+        internal override void OnDropDownOpened()
         {
             GetMainButton().RequestLayout(InputUtil.IsElementHot(GetMainButton()));
-            base.ImageScaling();
+            base.OnDropDownOpened();
 
             ApplyInputPanelStyle();
             UpdateDropDownState(true);

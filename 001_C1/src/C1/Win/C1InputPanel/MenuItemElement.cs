@@ -531,9 +531,9 @@ namespace C1.Win.C1InputPanel
             GetInputComponent().RaiseKeyPress(e);
         }
 
-        internal override void ImageScaling()
+        internal override void OnDropDownOpened()
         {
-            base.ImageScaling();
+            base.OnDropDownOpened();
             Invalidate();
         }
 
