@@ -98,9 +98,9 @@ namespace C1.Win.C1InputPanel
 
         Size IImageProperties.GetImageSize() { return this.ImageSize; }
 
-        InputImageAlignment IImageProperties.GetImageAlignment() { return this.ImageScaling; }
+        InputImageAlignment IImageProperties.GetImageAlignment() { return this.ImageAlignment; }
 
-        InputImageScaling IImageProperties.GetImageScaling() { return this.ImageScaling2; }
+        InputImageScaling IImageProperties.GetImageScaling() { return this.ImageScaling; }
 
         #endregion
 
@@ -236,7 +236,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        internal InputImageAlignment ImageScaling
+        internal InputImageAlignment ImageAlignment
         {
             get { return imageAlignment; }
         }
@@ -250,7 +250,7 @@ namespace C1.Win.C1InputPanel
             }
         }
 
-        internal InputImageScaling ImageScaling2
+        internal InputImageScaling ImageScaling
         {
             get { return imageScaling; }
         }

@@ -332,7 +332,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputButton.ImageScaling();
+				return this.XInputButton.GetAlignment();
 			}
 			set
 			{

@@ -79,7 +79,7 @@ namespace C1.Win.C1InputPanel
 		{
 			if (!this.IsFlag5())
 			{
-				return this.ImageScaling();
+				return this.GetAlignment();
 			}
 
 			return InputImageAlignment.MiddleCenter;
@@ -196,7 +196,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal InputImageAlignment ImageScaling()
+		internal InputImageAlignment GetAlignment()
 		{
 			return this.imageAlignment;
 		}

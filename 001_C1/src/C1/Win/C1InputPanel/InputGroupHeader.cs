@@ -372,7 +372,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageScaling;
+				return this.XInputGroupHeader.ImageAlignment;
 			}
 			set
 			{
@@ -391,7 +391,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputGroupHeader.ImageScaling2;
+				return this.XInputGroupHeader.ImageScaling;
 			}
 			set
 			{
