@@ -137,7 +137,7 @@ namespace C1.Win.C1InputPanel
             {
                 _currentSection.CommitSegment(false);
             }
-            return _monthDay.ToDateTime2().Add(this.GetBoundTime());
+            return _monthDay.ToDateTime().Add(this.GetBoundTime());
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace C1.Win.C1InputPanel
             this.CommitCurrentSegment(true);
             if (!_monthDay.isEmpty)
             {
-                return _monthDay.ToDateTime2();
+                return _monthDay.ToDateTime();
             }
             else
             {
@@ -180,7 +180,7 @@ namespace C1.Win.C1InputPanel
         {
             if (!this.IsTextEditing())
             {
-                if (_monthDay.isEmpty || value != _monthDay.ToDateTime2())
+                if (_monthDay.isEmpty || value != _monthDay.ToDateTime())
                 {
                     _monthDay.SetDateParts(value);
                     _monthDay.isEmpty = false;
@@ -1154,7 +1154,7 @@ namespace C1.Win.C1InputPanel
         void ApplyValue()
         {
             this.SetValueNull(_monthDay.isEmpty);
-            _currentDate = _monthDay.ToDateTime2();
+            _currentDate = _monthDay.ToDateTime();
             _monthDay.isDirty = false;
             this.UpdateText(TextUpdateKind.TextOnly);
             this.GetInputComponent().RaiseChangeCommitted();
@@ -1876,7 +1876,7 @@ namespace C1.Win.C1InputPanel
             /// throws ArgumentOutOfRangeException for an impossible combination, which
             /// DateSegment.CommitSegment catches. An empty state gives DateTime.MinValue.
             /// </summary>
-            internal DateTime ToDateTime2()
+            internal DateTime ToDateTime()
             {
                 if (!this.isEmpty)
                 {
@@ -2072,7 +2072,7 @@ namespace C1.Win.C1InputPanel
                 DateTime date;
                 try
                 {
-                    date = this.dateState.ToDateTime2();
+                    date = this.dateState.ToDateTime();
                 }
                 catch(ArgumentOutOfRangeException)
                 {
