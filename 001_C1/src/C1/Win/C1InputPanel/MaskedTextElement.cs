@@ -27,7 +27,7 @@ namespace C1.Win.C1InputPanel
             TextBox().TabStop = false;
         }
 
-        internal MaskedTextBoxElement Owner2()
+        internal MaskedTextBoxElement GetOwner()
         {
             return owner;
         }
@@ -231,7 +231,7 @@ namespace C1.Win.C1InputPanel
                 var element = Tag as MaskedTextElement;
                 if (element != null)
                 {
-                    var component = element.Owner2().GetInputComponent();
+                    var component = element.GetOwner().GetInputComponent();
                     var inputPanel = component.InputPanel;
                     if (inputPanel != null)
                     {
