@@ -191,9 +191,9 @@ namespace C1.Win.C1InputPanel
 		#region Fields
 
 		private DockPanel _panel;
-		private DefaultStyledElement _panel1;
-		private DefaultStyledElement _panel2;
-		private DefaultStyledElement _panel3;
+		private DefaultStyledElement _buttonPanel;
+		private DefaultStyledElement _positionPanel;
+		private DefaultStyledElement _fillPanel;
 
 		private NavigatorButton _leftButton;
 		private NavigatorMoveButton _prevButton;
@@ -259,9 +259,9 @@ namespace C1.Win.C1InputPanel
 			// Layout:
 
 			_panel = new DockPanel();
-			_panel1 = new DefaultStyledElement();
-			_panel2 = new DefaultStyledElement();
-			_panel3 = new DefaultStyledElement();
+			_buttonPanel = new DefaultStyledElement();
+			_positionPanel = new DefaultStyledElement();
+			_fillPanel = new DefaultStyledElement();
 
 			_leftButton = new NavigatorButton(this, InputNavigatorButton.MoveFirst);
 			_prevButton = new NavigatorMoveButton(this, InputNavigatorButton.MovePrevious);
@@ -312,30 +312,30 @@ namespace C1.Win.C1InputPanel
 			_reloadButton.GetChildren().Add(_imageReloadButton);
 
 			// buttons panel:
-			_panel1.GetChildren().Add(_leftButton);
-			_panel1.GetChildren().Add(_prevButton);
-			_panel2.GetChildren().Add(_separator1);
-			_panel2.GetChildren().Add(_positionInputBox);
-			_panel2.GetChildren().Add(_separator2);
-			_panel2.GetChildren().Add(_countLabel);
-			_panel2.GetChildren().Add(_separator3);
-			_panel1.GetChildren().Add(_panel2);
-			_panel1.GetChildren().Add(_nextButton);
-			_panel1.GetChildren().Add(_rightButton);
-			_panel1.GetChildren().Add(_separator4);
-			_panel1.GetChildren().Add(_addButton);
-			_panel1.GetChildren().Add(_deleteButton);
-			_panel1.GetChildren().Add(_editButton);
-			_panel1.GetChildren().Add(_separator5);
-			_panel1.GetChildren().Add(_applyButton);
-			_panel1.GetChildren().Add(_cancelButton);
-			_panel1.GetChildren().Add(_separator6);
-			_panel1.GetChildren().Add(_saveButton);
-			_panel1.GetChildren().Add(_reloadButton);
+			_buttonPanel.GetChildren().Add(_leftButton);
+			_buttonPanel.GetChildren().Add(_prevButton);
+			_positionPanel.GetChildren().Add(_separator1);
+			_positionPanel.GetChildren().Add(_positionInputBox);
+			_positionPanel.GetChildren().Add(_separator2);
+			_positionPanel.GetChildren().Add(_countLabel);
+			_positionPanel.GetChildren().Add(_separator3);
+			_buttonPanel.GetChildren().Add(_positionPanel);
+			_buttonPanel.GetChildren().Add(_nextButton);
+			_buttonPanel.GetChildren().Add(_rightButton);
+			_buttonPanel.GetChildren().Add(_separator4);
+			_buttonPanel.GetChildren().Add(_addButton);
+			_buttonPanel.GetChildren().Add(_deleteButton);
+			_buttonPanel.GetChildren().Add(_editButton);
+			_buttonPanel.GetChildren().Add(_separator5);
+			_buttonPanel.GetChildren().Add(_applyButton);
+			_buttonPanel.GetChildren().Add(_cancelButton);
+			_buttonPanel.GetChildren().Add(_separator6);
+			_buttonPanel.GetChildren().Add(_saveButton);
+			_buttonPanel.GetChildren().Add(_reloadButton);
 
 			// combine elements into the main panel:
-			_panel.AddChild(_panel1, DockStyle.Left);
-			_panel.AddChild(_panel3, DockStyle.Fill);
+			_panel.AddChild(_buttonPanel, DockStyle.Left);
+			_panel.AddChild(_fillPanel, DockStyle.Fill);
 			this.GetChildren().Add(_panel);
 
 			_items.Add(_leftButton);
@@ -785,8 +785,8 @@ namespace C1.Win.C1InputPanel
 			StyleOverrides style = GetInputComponent().Style;
 			this.SetStyle(style.ApplyLayout(this, layout.GetCoreStyle(XCoreStyles.TopAlignedContents)));
 			_panel.SetStyle(layout.GetCoreStyle(XCoreStyles.SpreadContents));
-			_panel1.SetStyle(layout.GetCoreStyle(XCoreStyles.SpreadContents));
-			_panel2.SetStyle(layout.GetCoreStyle(XCoreStyles.MiddleAlignedContents));
+			_buttonPanel.SetStyle(layout.GetCoreStyle(XCoreStyles.SpreadContents));
+			_positionPanel.SetStyle(layout.GetCoreStyle(XCoreStyles.MiddleAlignedContents));
 			for (int i = 0; i < _items.Count; i++)
 			{
 				INavigatorLayoutItem item = _items[i] as INavigatorLayoutItem;
@@ -829,8 +829,8 @@ namespace C1.Win.C1InputPanel
 			this.SetStyle(overrides.ApplyToAllStyles(style.GetStyle(NavigatorStyles.Navigator)));
 			GetPadding();
 			_panel.SetStyle(style.GetStyle(CoreStyles.OuterElement));
-			_panel1.SetStyle(style.GetStyle(CoreStyles.OuterElement));
-			_panel2.SetStyle(style.GetStyle(NavigatorStyles.CenterPanel));
+			_buttonPanel.SetStyle(style.GetStyle(CoreStyles.OuterElement));
+			_positionPanel.SetStyle(style.GetStyle(NavigatorStyles.CenterPanel));
 			for (int i = 0; i < _items.Count; i++)
 			{
 				INavigatorLayoutItem item = _items[i] as INavigatorLayoutItem;
