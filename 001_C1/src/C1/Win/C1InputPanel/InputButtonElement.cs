@@ -115,9 +115,9 @@ namespace C1.Win.C1InputPanel
 			return this.label.GetText();
 		}
 
-		internal void SetText(string A_0)
+		internal void SetText(string value)
 		{
-			this.label.SetText(A_0);
+			this.label.SetText(value);
 		}
 
 		internal Image GetImageContent()
@@ -125,9 +125,9 @@ namespace C1.Win.C1InputPanel
 			return this.imageHolder.Image;
 		}
 
-		internal void SetImageContent(Image A_0)
+		internal void SetImageContent(Image value)
 		{
-			this.imageHolder.Image = A_0;
+			this.imageHolder.Image = value;
 		}
 
 		internal Image GetImage()
@@ -135,11 +135,11 @@ namespace C1.Win.C1InputPanel
 			return this.image;
 		}
 
-		internal void SetImage(Image A_0)
+		internal void SetImage(Image value)
 		{
-			if (!object.ReferenceEquals(this.image, A_0))
+			if (!object.ReferenceEquals(this.image, value))
 			{
-				this.image = A_0;
+				this.image = value;
 				this.RefreshPanel();
 			}
 		}
@@ -149,16 +149,16 @@ namespace C1.Win.C1InputPanel
 			return this.imageIndex;
 		}
 
-		internal void SetIndex(int A_0)
+		internal void SetIndex(int value)
 		{
-			if (A_0 != this.imageIndex)
+			if (value != this.imageIndex)
 			{
-				if (A_0 >= 0)
+				if (value >= 0)
 				{
 					this.imageKey = String.Empty;
 				}
 
-				this.imageIndex = A_0;
+				this.imageIndex = value;
 				this.RefreshPanel();
 			}
 		}
@@ -168,16 +168,16 @@ namespace C1.Win.C1InputPanel
 			return this.imageKey;
 		}
 
-		internal void SetLabel(string A_0)
+		internal void SetLabel(string value)
 		{
-			if (A_0 != this.imageKey)
+			if (value != this.imageKey)
 			{
-				if (A_0.Length > 0)
+				if (value.Length > 0)
 				{
 					this.imageIndex = -1;
 				}
 
-				this.imageKey = A_0;
+				this.imageKey = value;
 				this.RefreshPanel();
 			}
 		}
@@ -187,11 +187,11 @@ namespace C1.Win.C1InputPanel
 			return this.imageSize;
 		}
 
-		internal void SetSize(Size A_0)
+		internal void SetSize(Size value)
 		{
-			if (this.imageSize.Width != A_0.Width || this.imageSize.Height != A_0.Height)
+			if (this.imageSize.Width != value.Width || this.imageSize.Height != value.Height)
 			{
-				this.imageSize = A_0;
+				this.imageSize = value;
 				this.RefreshPanel();
 			}
 		}
@@ -201,11 +201,11 @@ namespace C1.Win.C1InputPanel
 			return this.imageAlignment;
 		}
 
-		internal void SetAlignment(InputImageAlignment A_0)
+		internal void SetAlignment(InputImageAlignment value)
 		{
-			if (this.imageAlignment != A_0)
+			if (this.imageAlignment != value)
 			{
-				this.imageAlignment = A_0;
+				this.imageAlignment = value;
 				this.RefreshPanel();
 			}
 		}
@@ -215,11 +215,11 @@ namespace C1.Win.C1InputPanel
 			return this.imageScaling;
 		}
 
-		internal void SetScaling(InputImageScaling A_0)
+		internal void SetScaling(InputImageScaling value)
 		{
-			if (this.imageScaling != A_0)
+			if (this.imageScaling != value)
 			{
-				this.imageScaling = A_0;
+				this.imageScaling = value;
 				this.RefreshPanel();
 			}
 		}
@@ -229,9 +229,9 @@ namespace C1.Win.C1InputPanel
 			return this.innerElement.IsPinned();
 		}
 
-		internal void SetToggleChecked(bool A_0)
+		internal void SetToggleChecked(bool value)
 		{
-			this.innerElement.SetPinned(A_0);
+			this.innerElement.SetPinned(value);
 		}
 
 		internal bool IsToggled()
@@ -239,9 +239,9 @@ namespace C1.Win.C1InputPanel
 			return this.innerElement.IsActive();
 		}
 
-		internal void SetToggled(bool A_0)
+		internal void SetToggled(bool value)
 		{
-			this.innerElement.SetActive(A_0);
+			this.innerElement.SetActive(value);
 		}
 
 		internal override int SelectionStart()
@@ -253,9 +253,9 @@ namespace C1.Win.C1InputPanel
 			return -1;
 		}
 
-		internal override void SetSelectionStart(int A_0)
+		internal override void SetSelectionStart(int value)
 		{
-			this.innerElement.SetHeight(A_0);
+			this.innerElement.SetHeight(value);
 		}
 
 		internal override int SelectionLength()
@@ -267,9 +267,9 @@ namespace C1.Win.C1InputPanel
 			return -1;
 		}
 
-		internal override void SetSelectionLength(int A_0)
+		internal override void SetSelectionLength(int value)
 		{
-			this.innerElement.SetWidth(A_0);
+			this.innerElement.SetWidth(value);
 		}
 
 		internal override Element GetElement()
@@ -589,18 +589,18 @@ namespace C1.Win.C1InputPanel
 			button.RaiseClick(true);
 		}
 
-		public override void OnEnter(EventArgs A_0)
+		public override void OnEnter(EventArgs e)
 		{
 			if (!this.IsFlag5())
 			{
 				this.innerElement.RequestLayout(true);
 			}
  
-			base.OnEnter(A_0);
+			base.OnEnter(e);
 			this.GetInputComponent().RaiseGotFocus();
 		}
 
-		public override void OnLeave(EventArgs A_0)
+		public override void OnLeave(EventArgs e)
 		{
 			if (!this.IsFlag5())
 			{
@@ -638,22 +638,22 @@ namespace C1.Win.C1InputPanel
 			return base.OnProcessKey(A_0);
 		}
 
-		public override void OnKeyDown(KeyEventArgs A_0)
+		public override void OnKeyDown(KeyEventArgs e)
 		{
-			this.GetInputComponent().RaiseKeyDown(A_0);
+			this.GetInputComponent().RaiseKeyDown(e);
 
-			if (!A_0.Handled)
+			if (!e.Handled)
 			{
-				if (A_0.KeyData == Keys.Enter)
+				if (e.KeyData == Keys.Enter)
 				{
 					this.innerElement.Activate();
-					A_0.Handled = true;
+					e.Handled = true;
 				}
 				else
 				{
-					if (A_0.KeyCode == Keys.Space)
+					if (e.KeyCode == Keys.Space)
 					{
-						if (A_0.Modifiers == Keys.None || A_0.Modifiers == Keys.Shift)
+						if (e.Modifiers == Keys.None || e.Modifiers == Keys.Shift)
 						{
 							if (!this.IsFlag5())
 							{
@@ -664,26 +664,26 @@ namespace C1.Win.C1InputPanel
 								this.innerElement.Activate();
 							}
 
-							A_0.Handled = true;
+							e.Handled = true;
 						}
 					}
 				}
 			}
 		}
 
-		public override void OnKeyUp(KeyEventArgs A_0)
+		public override void OnKeyUp(KeyEventArgs e)
 		{
-			this.GetInputComponent().RaiseKeyUp(A_0);
+			this.GetInputComponent().RaiseKeyUp(e);
 
-			if (!A_0.Handled)
+			if (!e.Handled)
 			{
 				if (!this.IsFlag5())
 				{
 					if (this.innerElement.IsAutoSized())
 					{
-						if (A_0.Modifiers == Keys.None || A_0.Modifiers == Keys.Shift)
+						if (e.Modifiers == Keys.None || e.Modifiers == Keys.Shift)
 						{
-							if (A_0.KeyCode == Keys.Space)
+							if (e.KeyCode == Keys.Space)
 							{
 								this.innerElement.Activate();
 
@@ -692,14 +692,14 @@ namespace C1.Win.C1InputPanel
 									this.innerElement.SetAutoSized(false);
 								}
 
-								A_0.Handled = true;
+								e.Handled = true;
 							}
 							else
 							{
-								if (A_0.KeyCode == Keys.Escape)
+								if (e.KeyCode == Keys.Escape)
 								{
 									this.innerElement.SetAutoSized(false);
-									A_0.Handled = true;
+									e.Handled = true;
 								}
 							}
 						}
@@ -708,9 +708,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnKeyPress(KeyPressEventArgs A_0)
+		public override void OnKeyPress(KeyPressEventArgs e)
 		{
-			this.GetInputComponent().RaiseKeyPress(A_0);
+			this.GetInputComponent().RaiseKeyPress(e);
 		}
 
 		internal override bool HandleKeyPress(char A_0)

@@ -20,7 +20,7 @@ namespace C1.Win.C1InputPanel
 			this.OnActivate();
 		}
 
-		public override void OnMouseClick(MouseEventArgs A_0)
+		public override void OnMouseClick(MouseEventArgs e)
 		{
 			this.RequestLayout(true);
 		}

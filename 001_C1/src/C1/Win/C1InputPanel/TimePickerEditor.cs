@@ -118,25 +118,25 @@ namespace C1.Win.C1InputPanel
 		{
 			return (IsEditing() || IsFlag3()) ? timeState.isNull : IsValueNull();
 		}
-		internal void SetNullValue(bool A_0)
+		internal void SetNullValue(bool value)
 		{
 			DeactivateSegment(false);
-			if (IsValueNull() && !A_0)
+			if (IsValueNull() && !value)
 				currentValue = InputUtil.TimeAsDateTime;
-			SetValueNull(A_0);
+			SetValueNull(value);
 			LoadValue();
 		}
 		internal string Format()
 		{
 			return format;
 		}
-		internal void SetFormat(string A_0)
+		internal void SetFormat(string value)
 		{
-			if (A_0 == null)
-				A_0 = string.Empty;
-			if (A_0 != format)
+			if (value == null)
+				value = string.Empty;
+			if (value != format)
 			{
-				format = A_0;
+				format = value;
 				if (!GetInputComponent().Initializing)
 					this.BuildSegments();
 				Picker().RaiseFormatChanged();
@@ -146,11 +146,11 @@ namespace C1.Win.C1InputPanel
 		{
 			return spinPanel.IsVisible();
 		}
-		internal void SetSpinVisible(bool A_0)
+		internal void SetSpinVisible(bool value)
 		{
-			if (spinPanel.IsVisible() != A_0)
+			if (spinPanel.IsVisible() != value)
 			{
-				spinPanel.SetVisible(A_0);
+				spinPanel.SetVisible(value);
 				this.RefreshPanel();
 			}
 		}
@@ -158,29 +158,29 @@ namespace C1.Win.C1InputPanel
 		{
 			return spinUpButton.InitialDelay;
 		}
-		internal void SetSpinMaximum(int A_0)
+		internal void SetSpinMaximum(int value)
 		{
-			spinUpButton.InitialDelay = A_0;
-			spinDownButton.InitialDelay = A_0;
+			spinUpButton.InitialDelay = value;
+			spinDownButton.InitialDelay = value;
 		}
 		internal int SpinMinimum()
 		{
 			return spinUpButton.RepeatInterval;
 		}
-		internal void SetSpinMinimum(int A_0)
+		internal void SetSpinMinimum(int value)
 		{
-			spinUpButton.RepeatInterval = A_0;
-			spinDownButton.RepeatInterval = A_0;
+			spinUpButton.RepeatInterval = value;
+			spinDownButton.RepeatInterval = value;
 		}
 		internal HorizontalAlignment Alignment()
 		{
 			return alignment;
 		}
-		internal void SetAlignment(HorizontalAlignment A_0)
+		internal void SetAlignment(HorizontalAlignment value)
 		{
-			if (alignment != A_0)
+			if (alignment != value)
 			{
-				alignment = A_0;
+				alignment = value;
 				this.RefreshPanel();
 			}
 		}
@@ -196,33 +196,33 @@ namespace C1.Win.C1InputPanel
 		{
 			return textElement.IsReadOnly;
 		}
-		internal void SetTextBoxReadOnly(bool A_0)
+		internal void SetTextBoxReadOnly(bool value)
 		{
-			textElement.IsForegroundOwnedByApp(A_0);
+			textElement.IsForegroundOwnedByApp(value);
 		}
 		internal string Text()
 		{
 			return textElement.ContentText;
 		}
-		internal void SetText(string A_0)
+		internal void SetText(string value)
 		{
-			textElement.LoadBitmap(A_0);
+			textElement.LoadBitmap(value);
 		}
 		internal override int SelectionStart()
 		{
 			return boxElement.IsHeightFixed() ? -1 : boxElement.GetHeight();
 		}
-		internal override void SetSelectionStart(int A_0)
+		internal override void SetSelectionStart(int value)
 		{
-			boxElement.SetHeight(A_0);
+			boxElement.SetHeight(value);
 		}
 		internal override int SelectionLength()
 		{
 			return boxElement.IsWidthFixed() ? -1 : boxElement.GetWidth();
 		}
-		internal override void SetSelectionLength(int A_0)
+		internal override void SetSelectionLength(int value)
 		{
-			boxElement.SetWidth(A_0);
+			boxElement.SetWidth(value);
 		}
 		internal override Element GetElement()
 		{
@@ -462,14 +462,14 @@ namespace C1.Win.C1InputPanel
 			if (textElement != null && IsLocked() ^ ((A_0 & StateFlags.Locked) == StateFlags.Locked))
 				Invalidate();
 		}
-		public override void OnValidating(System.ComponentModel.CancelEventArgs A_0)
+		public override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
 			this.DeactivateSegment(true);
 			if (timeState.hasPendingEdit || this.IsValidationPending())
 			{
 				this.SetValidationPending(false);
-				base.OnValidating(A_0);
-				if (A_0.Cancel)
+				base.OnValidating(e);
+				if (e.Cancel)
 				{
 					this.SetValidationPending(true);
 				}
@@ -503,16 +503,16 @@ namespace C1.Win.C1InputPanel
 			}
 			return base.OnProcessKey(A_0);
 		}
-		public override void OnEnter(EventArgs A_0)
+		public override void OnEnter(EventArgs e)
 		{
-			base.OnEnter(A_0);
+			base.OnEnter(e);
 			textElement.EditBox.Focus();
 		}
-		internal override bool HandleMouseDown(MouseEventArgs A_0)
+		internal override bool HandleMouseDown(MouseEventArgs e)
 		{
-			if (A_0.Delta < 0)
+			if (e.Delta < 0)
 				return StepDown();
-			if (A_0.Delta > 0)
+			if (e.Delta > 0)
 				return StepUp();
 			return false;
 		}
@@ -947,15 +947,15 @@ namespace C1.Win.C1InputPanel
 					this.StepDown();
 			}
 		}
-		private void OnTextBoxClick(object A_0, EventArgs A_1)
+		private void OnTextBoxClick(object sender, EventArgs e)
 		{
 			this.GetInputComponent().RaiseClick(true);
 		}
-		private void OnTextBoxDoubleClick(object A_0, EventArgs A_1)
+		private void OnTextBoxDoubleClick(object sender, EventArgs e)
 		{
 			this.GetInputComponent().RaiseDoubleClick(true);
 		}
-		private void OnTextBoxTextChanged(object A_0, EventArgs A_1)
+		private void OnTextBoxTextChanged(object sender, EventArgs e)
 		{
 			this.GetInputComponent().RaiseTextChanged();
 
@@ -998,18 +998,18 @@ namespace C1.Win.C1InputPanel
 			if (this.textUpdateKind == TextUpdateKind.ValueChanged)
 				this.Picker().RaiseValueChanged();
 		}
-		private void OnTextBoxKeyDown(object A_0, KeyEventArgs A_1)
+		private void OnTextBoxKeyDown(object sender, KeyEventArgs e)
 		{
-			GetInputComponent().RaiseKeyDown(A_1);
-			if (!A_1.Handled)
+			GetInputComponent().RaiseKeyDown(e);
+			if (!e.Handled)
 			{
-				switch (A_1.KeyData)
+				switch (e.KeyData)
 				{
 					case Keys.Return:
 						this.DeactivateSegment(true);
 						if (timeState.hasPendingEdit)
 							this.CommitEdit(true);
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case Keys.Escape:
 						this.DeactivateSegment(false);
@@ -1021,27 +1021,27 @@ namespace C1.Win.C1InputPanel
 								this.CommitEdit(false);
 							}
 						}
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case Keys.A | Keys.Control /* Ctrl + A */:
 						this.DeactivateSegment(true);
 						this.TextBox().SelectAll();
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case Keys.Up:
 						this.StepUp();
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case Keys.Down:
 						this.StepDown();
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case Keys.Left:
 						if (!IsTextBoxReadOnly())
 						{
 							this.SelectPreviousSegment(true);
 							this.UpdateText(TextUpdateKind.ValueChanged);
-							A_1.Handled = true;
+							e.Handled = true;
 						}
 						break;
 					case Keys.Right:
@@ -1049,7 +1049,7 @@ namespace C1.Win.C1InputPanel
 						{
 							this.SelectNextSegment(true);
 							this.UpdateText(TextUpdateKind.ValueChanged);
-							A_1.Handled = true;
+							e.Handled = true;
 						}
 						break;
 					case Keys.Home:
@@ -1059,7 +1059,7 @@ namespace C1.Win.C1InputPanel
 							this.BeginEditFromNull();
 							this.SelectFirstSegment();
 							this.UpdateText(TextUpdateKind.ValueChanged);
-							A_1.Handled = true;
+							e.Handled = true;
 						}
 						break;
 					case Keys.End:
@@ -1069,7 +1069,7 @@ namespace C1.Win.C1InputPanel
 							this.BeginEditFromNull();
 							this.SelectLastSegment();
 							this.UpdateText(TextUpdateKind.ValueChanged);
-							A_1.Handled = true;
+							e.Handled = true;
 						}
 						break;
 					case Keys.Delete:
@@ -1084,34 +1084,34 @@ namespace C1.Win.C1InputPanel
 								this.UpdateText(TextUpdateKind.ValueChanged);
 							}
 						}
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 				}
 			}
 		}
-		private void OnTextBoxKeyPress(object A_0, KeyPressEventArgs A_1)
+		private void OnTextBoxKeyPress(object sender, KeyPressEventArgs e)
 		{
-			GetInputComponent().RaiseKeyPress(A_1);
-			if (!A_1.Handled)
+			GetInputComponent().RaiseKeyPress(e);
+			if (!e.Handled)
 			{
-				int keyChar = A_1.KeyChar;
+				int keyChar = e.KeyChar;
 				switch (keyChar)
 				{
 					case 13:
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case 27:
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					case 3:
 						break;
 					case 1:
-						A_1.Handled = true;
+						e.Handled = true;
 						break;
 					default:
 						if (!IsTextBoxReadOnly())
 						{
-							if (!(timeState.isNull && char.IsControl(A_1.KeyChar)))
+							if (!(timeState.isNull && char.IsControl(e.KeyChar)))
 							{
 								BeginEditFromNull();
 								if (activeSegment == null)
@@ -1119,33 +1119,33 @@ namespace C1.Win.C1InputPanel
 								if (activeSegment != null)
 								{
 
-									SegmentKeyResult result = activeSegment.ProcessKeyPress(A_1);
+									SegmentKeyResult result = activeSegment.ProcessKeyPress(e);
 									if (result == SegmentKeyResult.Accepted)
 									{
 										timeState.hasPendingEdit = true;
-										A_1.Handled = true;
+										e.Handled = true;
 									}
 									else if (result == SegmentKeyResult.Completed)
 									{
 										timeState.hasPendingEdit = true;
 										SelectNextSegment(false);
-										A_1.Handled = true;
+										e.Handled = true;
 									}
 									else
 									{
-										if (char.IsControl(A_1.KeyChar)) 
+										if (char.IsControl(e.KeyChar)) 
 										{
 											if (keyChar == 8)
-												A_1.Handled = true;
+												e.Handled = true;
 											break;
 										}
 										if (activeSegmentIndex + 1 < segments.Count)
 										{
 											var nextSegment = segments[activeSegmentIndex + 1];
-											if (nextSegment.AcceptsChar(A_1.KeyChar))
+											if (nextSegment.AcceptsChar(e.KeyChar))
 											{
 												this.SelectNextSegment(false);
-												A_1.Handled = true;
+												e.Handled = true;
 											}
 										}
 									}
@@ -1157,12 +1157,12 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 		}
-		private void OnTextBoxKeyUp(object A_0, KeyEventArgs A_1)
+		private void OnTextBoxKeyUp(object sender, KeyEventArgs e)
 		{
-			GetInputComponent().RaiseKeyUp(A_1);
+			GetInputComponent().RaiseKeyUp(e);
 		}
 
-		private void OnTextBoxGotFocus(object A_0, EventArgs A_1)
+		private void OnTextBoxGotFocus(object sender, EventArgs e)
 		{
 			if (IsFlag1() || TryFocusPanel())
 				return;
@@ -1184,7 +1184,7 @@ namespace C1.Win.C1InputPanel
 					SetFlag4(true);
 			}
 		}
-		private void OnTextBoxLostFocus(object A_0, EventArgs A_1)
+		private void OnTextBoxLostFocus(object sender, EventArgs e)
 		{
 			DeactivateSegment(true);
 			TextBox().Select(0, 0);
@@ -1195,16 +1195,16 @@ namespace C1.Win.C1InputPanel
 				this.GetInputComponent().RaiseLostFocus();
 			}
 		}
-		private void OnTextBoxMouseDown(object A_0, MouseEventArgs A_1)
+		private void OnTextBoxMouseDown(object sender, MouseEventArgs e)
 		{
-			MouseDownHandler(A_1, TextBox());
+			MouseDownHandler(e, TextBox());
 			SetWholeTextSelected(false);
-			if (A_1.Button == MouseButtons.Left)
+			if (e.Button == MouseButtons.Left)
 			{
 				SetEditorMousePressed(true);
 				if (!IsFlag4())
 				{
-					if (A_1.Clicks > 1)
+					if (e.Clicks > 1)
 					{
 						DeactivateSegment(true);
 						if (this.BeginEditFromNull())
@@ -1218,14 +1218,14 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 		}
-		private void OnTextBoxMouseMove(object A_0, MouseEventArgs A_1)
+		private void OnTextBoxMouseMove(object sender, MouseEventArgs e)
 		{
-			MouseMoveHandler(A_1, TextBox());
+			MouseMoveHandler(e, TextBox());
 		}
-		private void OnTextBoxMouseUp(object A_0, MouseEventArgs A_1)
+		private void OnTextBoxMouseUp(object sender, MouseEventArgs e)
 		{
-			MouseUpHandler(A_1, TextBox());
-			if (IsEditorMousePressed() && A_1.Button == MouseButtons.Left)
+			MouseUpHandler(e, TextBox());
+			if (IsEditorMousePressed() && e.Button == MouseButtons.Left)
 			{
 				SetEditorMousePressed(false);
 				if (this.IsFlag4() || IsWholeTextSelected())
@@ -1267,10 +1267,10 @@ namespace C1.Win.C1InputPanel
 			{
 				return dateTimeFormat;
 			}
-			internal void SetCulture(System.Globalization.CultureInfo A_0)
+			internal void SetCulture(System.Globalization.CultureInfo value)
 			{
-				textInfo = A_0.TextInfo;
-				dateTimeFormat = (System.Globalization.DateTimeFormatInfo)A_0.DateTimeFormat.Clone();
+				textInfo = value.TextInfo;
+				dateTimeFormat = (System.Globalization.DateTimeFormatInfo)value.DateTimeFormat.Clone();
 			}
 			internal void SetValue(System.DateTime A_0, bool A_1)
 			{
@@ -1278,12 +1278,12 @@ namespace C1.Win.C1InputPanel
 				isNull = A_1;
 				hasPendingEdit = false;
 			}
-			internal void SetTime(System.DateTime A_0)
+			internal void SetTime(System.DateTime value)
 			{
-				hour = A_0.Hour;
-				minute = A_0.Minute;
-				second = A_0.Second;
-				lastValue = A_0;
+				hour = value.Hour;
+				minute = value.Minute;
+				second = value.Second;
+				lastValue = value;
 			}
 			internal System.DateTime GetValue()
 			{
@@ -1314,65 +1314,65 @@ namespace C1.Win.C1InputPanel
 			{
 				return flags[ActiveFlag];
 			}
-			internal void SetActive(bool A_0)
+			internal void SetActive(bool value)
 			{
-				flags[ActiveFlag] = A_0;
+				flags[ActiveFlag] = value;
 			}
 			internal bool IsSelected()
 			{
 				return flags[SelectedFlag];
 			}
-			internal void SetSelected(bool A_0)
+			internal void SetSelected(bool value)
 			{
-				flags[SelectedFlag] = A_0;
+				flags[SelectedFlag] = value;
 			}
 			internal bool IsModified()
 			{
 				return flags[ModifiedFlag];
 			}
-			internal void SetModified(bool A_0)
+			internal void SetModified(bool value)
 			{
-				flags[ModifiedFlag] = A_0;
+				flags[ModifiedFlag] = value;
 			}
 			internal bool IsTyping()
 			{
 				return flags[TypingFlag];
 			}
-			internal void SetTyping(bool A_0)
+			internal void SetTyping(bool value)
 			{
-				flags[TypingFlag] = A_0;
+				flags[TypingFlag] = value;
 			}
 			internal bool IsFixedLength()
 			{
 				return flags[FixedLengthFlag];
 			}
-			internal void SetFixedLength(bool A_0)
+			internal void SetFixedLength(bool value)
 			{
-				flags[FixedLengthFlag] = A_0;
+				flags[FixedLengthFlag] = value;
 			}
 			internal bool IsTwoDigit()
 			{
 				return flags[TwoDigitFlag];
 			}
-			internal void SetTwoDigit(bool A_0)
+			internal void SetTwoDigit(bool value)
 			{
-				flags[TwoDigitFlag] = A_0;
+				flags[TwoDigitFlag] = value;
 			}
 			internal bool IsPm()
 			{
 				return flags[PmFlag];
 			}
-			internal void SetPm(bool A_0)
+			internal void SetPm(bool value)
 			{
-				flags[PmFlag] = A_0;
+				flags[PmFlag] = value;
 			}
 			internal bool IsNumeric()
 			{
 				return flags[NumericFlag];
 			}
-			internal void SetNumeric(bool A_0)
+			internal void SetNumeric(bool value)
 			{
-				flags[NumericFlag] = A_0;
+				flags[NumericFlag] = value;
 			}
 
 			internal virtual void Activate()
@@ -1412,7 +1412,7 @@ namespace C1.Win.C1InputPanel
 			internal virtual void DecrementValue()
 			{
 			}
-			internal virtual SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
+			internal virtual SegmentKeyResult ProcessKeyPress(KeyPressEventArgs e)
 			{
 				return SegmentKeyResult.NotHandled;
 			}
@@ -1550,15 +1550,15 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs e)
 			{
 				SegmentKeyResult result = SegmentKeyResult.Accepted;
 
 				bool changed = false;
 				bool update = true;
-				if (A_0.KeyChar >= '0' && A_0.KeyChar <= '9')
+				if (e.KeyChar >= '0' && e.KeyChar <= '9')
 				{
-					int digit = A_0.KeyChar - '0';
+					int digit = e.KeyChar - '0';
 					if (!IsFixedLength() && hour > 12)
 						hour -= 12;
 					int combined = hour * 10 + digit;
@@ -1582,7 +1582,7 @@ namespace C1.Win.C1InputPanel
 					}
 					changed = true;
 				}
-				else if (A_0.KeyChar == 8 && IsModified())
+				else if (e.KeyChar == 8 && IsModified())
 				{
 					SetTyping(false);
 					if (!IsFixedLength())
@@ -1663,12 +1663,12 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs e)
 			{
 				SegmentKeyResult result = SegmentKeyResult.Accepted;
-				if (A_0.KeyChar >= '0' && A_0.KeyChar <= '9')
+				if (e.KeyChar >= '0' && e.KeyChar <= '9')
 				{
-					int digit = A_0.KeyChar - '0';
+					int digit = e.KeyChar - '0';
 					int combined = minute * 10 + digit;
 					bool typing = IsTyping();
 					if (IsModified() && combined < 60)
@@ -1689,7 +1689,7 @@ namespace C1.Win.C1InputPanel
 						result = SegmentKeyResult.Completed;
 					}
 				}
-				else if (A_0.KeyChar == 8 && IsModified())
+				else if (e.KeyChar == 8 && IsModified())
 				{
 					SetTyping(false);
 					if (minute > 10)
@@ -1758,12 +1758,12 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs e)
 			{
 				SegmentKeyResult result = SegmentKeyResult.Accepted;
-				if (A_0.KeyChar >= '0' && A_0.KeyChar <= '9')
+				if (e.KeyChar >= '0' && e.KeyChar <= '9')
 				{
-					int digit = A_0.KeyChar - '0';
+					int digit = e.KeyChar - '0';
 					int combined = second * 10 + digit;
 					bool more = IsTyping();
 					if (IsModified() && combined < 60)
@@ -1784,7 +1784,7 @@ namespace C1.Win.C1InputPanel
 						result = SegmentKeyResult.Completed;
 					}
 				}
-				else if (A_0.KeyChar == 8 && IsModified())
+				else if (e.KeyChar == 8 && IsModified())
 				{
 					SetTyping(false);
 					if (second > 10)
@@ -1853,7 +1853,7 @@ namespace C1.Win.C1InputPanel
 				timeState.hasPendingEdit = true;
 				Commit(true);
 			}
-			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs A_0)
+			internal override SegmentKeyResult ProcessKeyPress(KeyPressEventArgs e)
 			{
 				char amChar = 'A';
 				char pmChar = 'P';
@@ -1864,21 +1864,21 @@ namespace C1.Win.C1InputPanel
 					pmChar = formatInfo.PMDesignator[0];
 				}
 				SegmentKeyResult result = SegmentKeyResult.NotHandled;
-				if (timeState.CharsEqualIgnoreCase(A_0.KeyChar, amChar))
+				if (timeState.CharsEqualIgnoreCase(e.KeyChar, amChar))
 				{
 					if (hour >= 12)
 						hour -= 12;
 					SetModified(true);
 					result = SegmentKeyResult.Completed;
 				}
-				else if (timeState.CharsEqualIgnoreCase(A_0.KeyChar, pmChar))
+				else if (timeState.CharsEqualIgnoreCase(e.KeyChar, pmChar))
 				{
 					if (hour < 12)
 						hour += 12;
 					SetModified(true);
 					result = SegmentKeyResult.Completed;
 				}
-				else if (A_0.KeyChar == 8 && IsModified())
+				else if (e.KeyChar == 8 && IsModified())
 				{
 					SetModified(false);
 					hour = timeState.hour;

@@ -32,15 +32,15 @@ namespace C1.Win.C1InputPanel
 			return this.pinned;
 		}
 
-		internal void SetPinned(bool A_0)
+		internal void SetPinned(bool value)
 		{
-			if (this.pinned != A_0)
+			if (this.pinned != value)
 			{
-				this.pinned = A_0;
+				this.pinned = value;
 
 				if (this.TracksPressedState())
 				{
-					if (A_0)
+					if (value)
 					{
 						this.SetAutoSized(this.active);
 					}
@@ -64,23 +64,23 @@ namespace C1.Win.C1InputPanel
 			return this.active;
 		}
 
-		internal void SetActive(bool A_0)
+		internal void SetActive(bool value)
 		{
 			if (this.pinned)
 			{
-				if (this.active != A_0)
+				if (this.active != value)
 				{
-					this.active = A_0;
+					this.active = value;
 
 					if (this.owner.IsFlag5())
 					{
-						this.owner.ContentElement().SetAutoSized(A_0);
+						this.owner.ContentElement().SetAutoSized(value);
 					}
 					else
 					{
 						if (!this.owner.IsCustomStyled())
 						{
-							this.SetAutoSized(A_0);
+							this.SetAutoSized(value);
 						}
 						else
 						{
@@ -95,12 +95,12 @@ namespace C1.Win.C1InputPanel
 			{
 				if (this.owner.InDesignMode())
 				{
-					this.active = A_0;
+					this.active = value;
 				}
 			}
 		}
 
-		public override void OnMouseLeave(EventArgs A_0)
+		public override void OnMouseLeave(EventArgs e)
 		{
 			if (!this.owner.HasFocus())
 			{
@@ -108,7 +108,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnLeave(EventArgs A_0)
+		public override void OnLeave(EventArgs e)
 		{
 			if (this.TracksPressedState())
 			{
@@ -116,9 +116,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnMouseDown(MouseEventArgs A_0)
+		public override void OnMouseDown(MouseEventArgs e)
 		{
-			if (A_0.Button == MouseButtons.Left)
+			if (e.Button == MouseButtons.Left)
 			{
 				if (this.CanClick())
 				{
@@ -129,7 +129,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnMouseMove(EventArgs A_0)
+		public override void OnMouseMove(EventArgs e)
 		{
 			if (this.mouseCaptured)
 			{
@@ -137,9 +137,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override void OnMouseUp(MouseEventArgs A_0)
+		public override void OnMouseUp(MouseEventArgs e)
 		{
-			if (A_0.Button == MouseButtons.Left && this.mouseCaptured)
+			if (e.Button == MouseButtons.Left && this.mouseCaptured)
 			{
 				this.mouseCaptured = false;
 
