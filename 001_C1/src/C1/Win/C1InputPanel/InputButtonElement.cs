@@ -277,23 +277,23 @@ namespace C1.Win.C1InputPanel
 			return this.innerElement;
 		}
 
-		protected override bool RouteRequestFrom(StyleContext A_0, Element A_1)
+		protected override bool RouteRequestFrom(StyleContext context, Element source)
 		{
 			ToggleStateElement element = this.innerElement;
-			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colors = style.ColorSet;
 
 			string styleName;
-			switch (styleName = A_0.GetStyleName())
+			switch (styleName = context.GetStyleName())
 			{
 				case "ButtonInner":
 				{
-					A_0.SetBorder(new BoxEdges(1, 1, 1, 1));
+					context.SetBorder(new BoxEdges(1, 1, 1, 1));
 
 					if (element.IsAutoSized())
 					{
-						A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
-						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
+						context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 					}
 					else
 					{
@@ -301,33 +301,33 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
-								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
+								context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonPressedBorder));
+								context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 							}
 							else
 							{
-								A_0.SetBorderBrush(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
-								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonToggled));
+								context.SetBorderBrush(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
+								context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonToggled));
 							}
 						}
 						else
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonHotBorder));
-								A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
+								context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonHotBorder));
+								context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonBorder));
-									A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.Button));
+									context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonBorder));
+									context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.Button));
 								}
 								else
 								{
-									A_0.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
-									A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonDisabled));
+									context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
+									context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonDisabled));
 								}
 							}
 						}
@@ -339,7 +339,7 @@ namespace C1.Win.C1InputPanel
 				{
 					if (element.IsLayoutRequested())
 					{
-						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuHot));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuHot));
 					}
 
 					break;
@@ -348,7 +348,7 @@ namespace C1.Win.C1InputPanel
 				{
 					if (element.IsAutoSized())
 					{
-						A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+						context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
 					}
 					else
 					{
@@ -356,17 +356,17 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
+								context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonPressedText]));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
+									context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
 								}
 								else
 								{
-									A_0.SetForeColor(colors[StyleColor.ButtonDisabledText]);
+									context.SetForeColor(colors[StyleColor.ButtonDisabledText]);
 								}
 							}
 						}
@@ -374,17 +374,17 @@ namespace C1.Win.C1InputPanel
 						{
 							if (element.IsLayoutRequested())
 							{
-								A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonHotText]));
+								context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonHotText]));
 							}
 							else
 							{
 								if (this.IsLockedInHierarchy())
 								{
-									A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
+									context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
 								}
 								else
 								{
-									A_0.SetForeColor(colors[StyleColor.ButtonDisabledText]);
+									context.SetForeColor(colors[StyleColor.ButtonDisabledText]);
 								}
 							}
 						}
@@ -398,16 +398,16 @@ namespace C1.Win.C1InputPanel
 					{
 						if (element.IsLayoutRequested())
 						{
-							A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHotText]));
+							context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHotText]));
 						}
 						else
 						{
-							A_0.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuText]));
+							context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuText]));
 						}
 					}
 					else
 					{
-						A_0.SetForeColor(colors[StyleColor.MenuDisabledText]);
+						context.SetForeColor(colors[StyleColor.MenuDisabledText]);
 					}
 
 					break;
@@ -418,12 +418,12 @@ namespace C1.Win.C1InputPanel
 					{
 						if (this.GetImageContent() == null)
 						{
-							A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
+							context.SetImage(style.GlyphSet.GetColored(StyleGlyph.MenuCheckMark, colors[StyleColor.MenuCheckMark], false));
 						}
 
-						A_0.SetBorder(new BoxEdges(1));
-						A_0.SetBorderBrush(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
-						A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuCheckBox));
+						context.SetBorder(new BoxEdges(1));
+						context.SetBorderBrush(colors.GetBrush(StyleColor.MenuCheckBoxBorder));
+						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.MenuCheckBox));
 					}
 
 					break;
@@ -437,7 +437,7 @@ namespace C1.Win.C1InputPanel
 			return true;
 		}
 
-		internal override void ApplyLayout(InputPanelStyleSet A_0)
+		internal override void ApplyLayout(InputPanelStyleSet styles)
 		{
 			if (!this.IsCustomStyled())
 			{
@@ -445,7 +445,7 @@ namespace C1.Win.C1InputPanel
 				this.innerElement.SetAutoSized(false);
 			}
 
-			InputStyle inputStyle = A_0.GetInputStyle();
+			InputStyle inputStyle = styles.GetInputStyle();
 
 			this.SetImageContent(this.SelectImage(this.GetImage(), this.GetIndex(), this.GetLabel()));
 
@@ -460,26 +460,26 @@ namespace C1.Win.C1InputPanel
 				}
 
 				this.SetImageContent(InputUtil.ScaleImageTo16x16(this.GetImageContent()));
-				this.SetStyle(A_0.GetCoreStyle(XCoreStyles.SpreadContents));
-				this.innerElement.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuItem));
-				this.dockPanel.SetStyle(A_0.GetCoreStyle(XCoreStyles.SpreadContents));
-				this.imageCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuToggleImageCell));
+				this.SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
+				this.innerElement.SetStyle(styles.GetMenuStyle(XMenuStyles.MenuItem));
+				this.dockPanel.SetStyle(styles.GetCoreStyle(XCoreStyles.SpreadContents));
+				this.imageCell.SetStyle(styles.GetMenuStyle(XMenuStyles.MenuToggleImageCell));
 				this.imageCell.SetSize(this.imageCell.GetStyle().ExpandSize(16, 16));
-				this.textCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.MenuLabelCell));
-				this.arrowCell.SetStyle(A_0.GetMenuStyle(XMenuStyles.SubmenuArrowCell));
+				this.textCell.SetStyle(styles.GetMenuStyle(XMenuStyles.MenuLabelCell));
+				this.arrowCell.SetStyle(styles.GetMenuStyle(XMenuStyles.SubmenuArrowCell));
 				this.arrowCell.SetSize(this.arrowCell.GetStyle().ExpandSize(inputStyle.GlyphSet.GetSize(StyleGlyph.SubmenuArrow)));
-				this.label.SetStyle(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.MenuText), false));
+				this.label.SetStyle(overrides.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.MenuText), false));
 			}
 			else
 			{
-				this.SetStyle(overrides.ApplyLayout(this, A_0.GetCoreStyle(XCoreStyles.SpreadContents)));
-				this.innerElement.SetStyle(A_0.GetElementStyle(XElementStyles.ButtonInner));
-				this.imageCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.ImageCell));
-				this.textCell.SetStyle(A_0.GetCoreStyle(XCoreStyles.TextCell));
-				this.label.SetStyle(overrides.ApplyFontAndUnderline(A_0.GetCoreStyle(XCoreStyles.NormalText), false));
+				this.SetStyle(overrides.ApplyLayout(this, styles.GetCoreStyle(XCoreStyles.SpreadContents)));
+				this.innerElement.SetStyle(styles.GetElementStyle(XElementStyles.ButtonInner));
+				this.imageCell.SetStyle(styles.GetCoreStyle(XCoreStyles.ImageCell));
+				this.textCell.SetStyle(styles.GetCoreStyle(XCoreStyles.TextCell));
+				this.label.SetStyle(overrides.ApplyFontAndUnderline(styles.GetCoreStyle(XCoreStyles.NormalText), false));
 			}
 
-			this.imageHolder.ApplyLayout(A_0);
+			this.imageHolder.ApplyLayout(styles);
 		}
 
 		internal override void ApplyStyle(CoreStyleContext A_0)
@@ -540,14 +540,14 @@ namespace C1.Win.C1InputPanel
 			this.imageHolder.ApplyStyle(A_0);
 		}
 
-		internal override void DrawFocus(Graphics A_0, C1InputPanel A_1)
+		internal override void DrawFocus(Graphics graphics, C1InputPanel panel)
 		{
 			if (!this.IsFlag5())
 			{
-				Rectangle bounds = A_1.GetElementBounds(this.innerElement);
+				Rectangle bounds = panel.GetElementBounds(this.innerElement);
 				bounds.Inflate(-2, -2);
 
-				ControlPaint.DrawFocusRectangle(A_0, bounds, Color.Black, Color.White);
+				ControlPaint.DrawFocusRectangle(graphics, bounds, Color.Black, Color.White);
 			}
 		}
 
@@ -559,9 +559,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void OnStateChanged(Element.StateFlags A_0)
+		protected override void OnStateChanged(Element.StateFlags oldFlags)
 		{
-			if (this.IsFlag5() && !this.GetInputComponent().Initializing && this.IsLayoutRequested() ^ ((A_0 & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
+			if (this.IsFlag5() && !this.GetInputComponent().Initializing && this.IsLayoutRequested() ^ ((oldFlags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 			{
 				this.imageCell.UpdateFlag(Element.StateFlags.LayoutRequested, this.IsLayoutRequested(), false);
 			}
@@ -615,9 +615,9 @@ namespace C1.Win.C1InputPanel
 			this.GetInputComponent().RaiseLostFocus();
 		}
 
-		public override bool OnProcessKey(Keys A_0)
+		public override bool OnProcessKey(Keys keyData)
 		{
-			switch (A_0)
+			switch (keyData)
 			{
 				case Keys.Enter:
 				{
@@ -635,7 +635,7 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 
-			return base.OnProcessKey(A_0);
+			return base.OnProcessKey(keyData);
 		}
 
 		public override void OnKeyDown(KeyEventArgs e)
@@ -723,7 +723,7 @@ namespace C1.Win.C1InputPanel
 			return false;
 		}
 
-		internal override bool HandleKeyDown(char A_0)
+		internal override bool HandleKeyDown(char ch)
 		{
 			this.TryEnsureFocus(true);
 			this.innerElement.Activate();

@@ -233,102 +233,102 @@ namespace C1.Win.C1InputPanel
 
 		#region Layout
 
-		protected override bool RouteRequestFrom(StyleContext A_0, Element A_1)
+		protected override bool RouteRequestFrom(StyleContext context, Element source)
 		{
-			InputStyle style = ((InputPanelStyleSet)A_0.GetStyleSet()).GetInputStyle();
+			InputStyle style = ((InputPanelStyleSet)context.GetStyleSet()).GetInputStyle();
 			StyleColorSet colorSet = style.ColorSet;
 
-			switch (A_0.GetStyleName())
+			switch (context.GetStyleName())
 			{
 				case "BoxElement":
-					A_0.SetBorder(new BoxEdges(1, 1, 1, 1));
+					context.SetBorder(new BoxEdges(1, 1, 1, 1));
 					if (!this.IsLockedInHierarchy())
 					{
-						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					else if (boxElement.IsLayoutRequested() || this.IsFlag3())
 					{
-						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
+						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						A_0.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxBorder));
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
+						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxBorder));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					return true;
 				case "UpDownTextBox":
 					if (this.IsLockedInHierarchy())
 					{
-						A_0.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
+						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
 					{
-						A_0.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						context.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
 					return true;
 				case "SpinPanel":
 					if (spinPanel.IsLockedInHierarchy() && spinPanel.IsLayoutRequested())
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
 					return true;
 				case "SpinUpButton":
 					if (spinUpButton.IsLockedInHierarchy())
 					{
 						if (spinUpButton.IsAutoSized())
-							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if (spinUpButton.IsLayoutRequested())
-							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
-							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
+							context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinUpArrow":
-					A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsLockedInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsLockedInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 				case "SpinDownButton":
 					if (spinDownButton.IsLockedInHierarchy())
 					{
 						if (spinDownButton.IsAutoSized())
-							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
 						else if (spinDownButton.IsLayoutRequested())
-							A_0.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
+							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
 						else
-							A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
+							context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
-						A_0.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
+						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinDownArrow":
-					A_0.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsLockedInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsLockedInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 			}
 			return false;
 		}
 
-		internal override void ApplyLayout(InputPanelStyleSet A_0)
+		internal override void ApplyLayout(InputPanelStyleSet styles)
 		{
-			InputStyle style = A_0.GetInputStyle();
+			InputStyle style = styles.GetInputStyle();
 			StyleOverrides overrides = this.GetInputComponent().Style;
-			this.SetStyle(overrides.ApplyLayout(this, A_0.GetCoreStyle(XCoreStyles.TopAlignedContents)));
-			this.boxElement.SetStyle(A_0.GetCoreStyle(XCoreStyles.BoxElement));
+			this.SetStyle(overrides.ApplyLayout(this, styles.GetCoreStyle(XCoreStyles.TopAlignedContents)));
+			this.boxElement.SetStyle(styles.GetCoreStyle(XCoreStyles.BoxElement));
 			if (spinPanel.IsVisible())
 			{
-				this.spinPanel.SetStyle(A_0.GetElementStyle(XElementStyles.SpinPanel));
+				this.spinPanel.SetStyle(styles.GetElementStyle(XElementStyles.SpinPanel));
 				this.spinUpButton.SetWidth(-1);
-				this.spinUpButton.SetStyle(A_0.GetElementStyle(XElementStyles.SpinUpButton));
+				this.spinUpButton.SetStyle(styles.GetElementStyle(XElementStyles.SpinUpButton));
 				this.spinDownButton.SetWidth(-1);
-				this.spinDownButton.SetStyle(A_0.GetElementStyle(XElementStyles.SpinDownButton));
-				this.spinUpArrow.SetStyle(A_0.GetElementStyle(XElementStyles.SpinUpArrow));
+				this.spinDownButton.SetStyle(styles.GetElementStyle(XElementStyles.SpinDownButton));
+				this.spinUpArrow.SetStyle(styles.GetElementStyle(XElementStyles.SpinUpArrow));
 				this.spinUpArrow.SetSize(spinUpArrow.GetStyle().ExpandSize(style.GlyphSet.GetSize(StyleGlyph.SmallArrowUp)));
-				this.spinDownArrow.SetStyle(A_0.GetElementStyle(XElementStyles.SpinDownArrow));
+				this.spinDownArrow.SetStyle(styles.GetElementStyle(XElementStyles.SpinDownArrow));
 				this.spinDownArrow.SetSize(spinDownArrow.GetStyle().ExpandSize(style.GlyphSet.GetSize(StyleGlyph.SmallArrowDown)));
 			}
-			BoxStyle textStyle = overrides.ApplyFontAndUnderline(A_0.GetElementStyle(XElementStyles.UpDownTextBox), true);
+			BoxStyle textStyle = overrides.ApplyFontAndUnderline(styles.GetElementStyle(XElementStyles.UpDownTextBox), true);
 			switch (this.Alignment())
 			{
 				case HorizontalAlignment.Left:
@@ -386,7 +386,7 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void RenderChildren(Graphics A_0)
+		protected override void RenderChildren(Graphics g)
 		{
 			if (spinPanel.IsVisible())
 			{
@@ -394,7 +394,7 @@ namespace C1.Win.C1InputPanel
 				this.spinDownButton.SetFlag(StateFlags.HeightFixed, false);
 				this.spinPanel.SetFlag(StateFlags.HeightFixed, true);
 			}
-			base.RenderChildren(A_0);
+			base.RenderChildren(g);
 			if (spinPanel.IsVisible())
 			{
 				int height;
@@ -457,9 +457,9 @@ namespace C1.Win.C1InputPanel
 			this.Invalidate();
 		}
 
-		protected override void OnStateChanged(StateFlags A_0)
+		protected override void OnStateChanged(StateFlags oldFlags)
 		{
-			if (textElement != null && IsLocked() ^ ((A_0 & StateFlags.Locked) == StateFlags.Locked))
+			if (textElement != null && IsLocked() ^ ((oldFlags & StateFlags.Locked) == StateFlags.Locked))
 				Invalidate();
 		}
 		public override void OnValidating(System.ComponentModel.CancelEventArgs e)
@@ -480,11 +480,11 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		public override bool OnProcessKey(Keys A_0)
+		public override bool OnProcessKey(Keys keyData)
 		{
 			if (!IsTextBoxReadOnly())
 			{
-				switch (A_0)
+				switch (keyData)
 				{
 					case Keys.Up:
 					case Keys.Down:
@@ -498,10 +498,10 @@ namespace C1.Win.C1InputPanel
 			}
 			if (IsFlag3() && timeState.hasPendingEdit)
 			{
-				if (A_0 == Keys.Return || A_0 == Keys.Escape)
+				if (keyData == Keys.Return || keyData == Keys.Escape)
 					return true;
 			}
-			return base.OnProcessKey(A_0);
+			return base.OnProcessKey(keyData);
 		}
 		public override void OnEnter(EventArgs e)
 		{
@@ -1309,7 +1309,7 @@ namespace C1.Win.C1InputPanel
 			private const int PmFlag = 64;
 			private const int NumericFlag = 128;
 
-			internal abstract void AppendTo(System.Text.StringBuilder A_0);
+			internal abstract void AppendTo(System.Text.StringBuilder builder);
 			internal bool IsActive()
 			{
 				return flags[ActiveFlag];
@@ -1416,7 +1416,7 @@ namespace C1.Win.C1InputPanel
 			{
 				return SegmentKeyResult.NotHandled;
 			}
-			internal virtual bool AcceptsChar(char A_0)
+			internal virtual bool AcceptsChar(char value)
 			{
 				return false;
 			}
@@ -1429,17 +1429,17 @@ namespace C1.Win.C1InputPanel
 				text = A_0;
 			}
 
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
-				A_0.Append(text);
-				length = A_0.Length - startIndex;
+				startIndex = builder.Length;
+				builder.Append(text);
+				length = builder.Length - startIndex;
 			}
-			internal override bool AcceptsChar(char A_0)
+			internal override bool AcceptsChar(char value)
 			{
 				if (string.IsNullOrEmpty(text))
 					return false;
-				if (timeState.CharsEqualIgnoreCase(A_0, text[0]))
+				if (timeState.CharsEqualIgnoreCase(value, text[0]))
 					return true;
 				if (char.IsWhiteSpace(text, 0))
 				{
@@ -1448,7 +1448,7 @@ namespace C1.Win.C1InputPanel
 					for (; index < count && char.IsWhiteSpace(text, index); index++)
 					{
 					}
-					if (index < count && timeState.CharsEqualIgnoreCase(A_0, text[index]))
+					if (index < count && timeState.CharsEqualIgnoreCase(value, text[index]))
 						return true;
 				}
 				return false;
@@ -1456,16 +1456,16 @@ namespace C1.Win.C1InputPanel
 		}
 		private class TimeSeparatorSegment : FieldSegment
 		{
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
-				A_0.Append(timeState.DateTimeFormat().TimeSeparator);
-				length = A_0.Length - startIndex;
+				startIndex = builder.Length;
+				builder.Append(timeState.DateTimeFormat().TimeSeparator);
+				length = builder.Length - startIndex;
 			}
-			internal override bool AcceptsChar(char A_0)
+			internal override bool AcceptsChar(char value)
 			{
 				string separator = timeState.DateTimeFormat().TimeSeparator;
-				return !string.IsNullOrEmpty(separator) && timeState.CharsEqualIgnoreCase(A_0, separator[0]);
+				return !string.IsNullOrEmpty(separator) && timeState.CharsEqualIgnoreCase(value, separator[0]);
 			}
 		}
 		private class HourSegment : FieldSegment
@@ -1501,18 +1501,18 @@ namespace C1.Win.C1InputPanel
 				}
 			}
 
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
+				startIndex = builder.Length;
 				if (!IsSelected())
 				{
 					hour = timeState.hour;
 					UpdateDisplayHour();
 				}
 				if (!IsModified() && IsTwoDigit() && displayHour < 10)
-					A_0.Append('0');
-				A_0.Append(displayHour);
-				length = A_0.Length - startIndex;
+					builder.Append('0');
+				builder.Append(displayHour);
+				length = builder.Length - startIndex;
 			}
 			internal override void Activate()
 			{
@@ -1619,15 +1619,15 @@ namespace C1.Win.C1InputPanel
 				SetActive(true);
 			}
 
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
+				startIndex = builder.Length;
 				if (!IsSelected())
 					minute = timeState.minute;
 				if (!IsModified() && IsTwoDigit() && minute < 10)
-					A_0.Append('0');
-				A_0.Append(minute);
-				length = A_0.Length - startIndex;
+					builder.Append('0');
+				builder.Append(minute);
+				length = builder.Length - startIndex;
 			}
 			internal override void Activate()
 			{
@@ -1714,15 +1714,15 @@ namespace C1.Win.C1InputPanel
 				SetActive(true);
 			}
 
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
+				startIndex = builder.Length;
 				if (!IsSelected())
 					second = timeState.second;
 				if (!IsModified() && IsTwoDigit() && second < 10)
-					A_0.Append('0');
-				A_0.Append(second);
-				length = A_0.Length - startIndex;
+					builder.Append('0');
+				builder.Append(second);
+				length = builder.Length - startIndex;
 			}
 			internal override void Activate()
 			{
@@ -1809,9 +1809,9 @@ namespace C1.Win.C1InputPanel
 				SetActive(true);
 			}
 
-			internal override void AppendTo(StringBuilder A_0)
+			internal override void AppendTo(StringBuilder builder)
 			{
-				startIndex = A_0.Length;
+				startIndex = builder.Length;
 				if (!IsSelected())
 					hour = timeState.hour;
 				System.Globalization.DateTimeFormatInfo formatInfo = timeState.DateTimeFormat();
@@ -1819,11 +1819,11 @@ namespace C1.Win.C1InputPanel
 				{
 					string designator = hour < 12 ? formatInfo.AMDesignator : formatInfo.PMDesignator;
 					if (IsNumeric())
-						A_0.Append(designator[0]);
+						builder.Append(designator[0]);
 					else
-						A_0.Append(designator);
+						builder.Append(designator);
 				}
-				length = A_0.Length - startIndex;
+				length = builder.Length - startIndex;
 			}
 			internal override void Activate()
 			{

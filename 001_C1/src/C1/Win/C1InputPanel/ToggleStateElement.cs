@@ -193,11 +193,11 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		protected override void OnStateChanged(Element.StateFlags A_0)
+		protected override void OnStateChanged(Element.StateFlags oldFlags)
 		{
 			if (this.owner != null)
 			{
-				if (this.IsAutoSized() ^ ((A_0 & Element.StateFlags.AutoSized) == Element.StateFlags.AutoSized))
+				if (this.IsAutoSized() ^ ((oldFlags & Element.StateFlags.AutoSized) == Element.StateFlags.AutoSized))
 				{
 					this.owner.SetAutoSized(this.IsAutoSized());
 					this.owner.UpdateStyle();
@@ -208,7 +208,7 @@ namespace C1.Win.C1InputPanel
 					}
 				}
 
-				if (this.IsLayoutRequested() ^ ((A_0 & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
+				if (this.IsLayoutRequested() ^ ((oldFlags & Element.StateFlags.LayoutRequested) == Element.StateFlags.LayoutRequested))
 				{
 					this.owner.UpdateStyle();
 				}
