@@ -53,17 +53,17 @@ namespace C1.Win.C1InputPanel {
 		[Flags]
 		enum FontDeltaFlags {
 			None = 0,
-			SpecificFont2 = 1,
-			FamilyName2 = 2,
-			Size2 = 4,
-			SizeFactor2 = 8,
-			SizeDelta2 = 16,
-			MaxSize2 = 32,
-			MinSize2 = 64,
-			Bold2 = 128,
-			Italic2 = 256,
-			Strikeout2 = 512,
-			Underline2 = 1024,
+			SpecificFont = 1,
+			FamilyName = 2,
+			Size = 4,
+			SizeFactor = 8,
+			SizeDelta = 16,
+			MaxSize = 32,
+			MinSize = 64,
+			Bold = 128,
+			Italic = 256,
+			Strikeout = 512,
+			Underline = 1024,
 		}
 
 
@@ -122,7 +122,7 @@ namespace C1.Win.C1InputPanel {
 				var prevFont = specificFont;
 				if (((prevFont == null) && (value != null)) || ((prevFont != null) && !prevFont.Equals(value))) {
 					specificFont = value;
-					SetFlag(FontDeltaFlags.SpecificFont2, value != null);
+					SetFlag(FontDeltaFlags.SpecificFont, value != null);
 					OnFontChanged();
 				}
 			}
@@ -138,7 +138,7 @@ namespace C1.Win.C1InputPanel {
 				}
 				if (!familyName.Equals(value, StringComparison.OrdinalIgnoreCase)) {
 					familyName = value;
-                    SetFlag(FontDeltaFlags.FamilyName2, FindFont(value) != null);
+                    SetFlag(FontDeltaFlags.FamilyName, FindFont(value) != null);
 					OnFontChanged();
 				}
 			}
@@ -149,13 +149,13 @@ namespace C1.Win.C1InputPanel {
                 return (style & FontStyle.Bold) == FontStyle.Bold;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.Bold2) || (Bold != value)) {
+				if (!GetFlag(FontDeltaFlags.Bold) || (Bold != value)) {
 					if (value) {
 						style |= FontStyle.Bold;
 					} else {
 						style &= ~FontStyle.Bold;
 					}
-					SetFlag(FontDeltaFlags.Bold2, true);
+					SetFlag(FontDeltaFlags.Bold, true);
 					OnFontChanged();
 				}
 			}
@@ -165,13 +165,13 @@ namespace C1.Win.C1InputPanel {
                 return (style & FontStyle.Italic) == FontStyle.Italic;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.Italic2) || (Italic != value)) {
+				if (!GetFlag(FontDeltaFlags.Italic) || (Italic != value)) {
 					if (value) {
 						style |= FontStyle.Italic;
 					} else {
 						style &= ~FontStyle.Italic;
 					}
-					SetFlag(FontDeltaFlags.Italic2, true);
+					SetFlag(FontDeltaFlags.Italic, true);
 					OnFontChanged();
 				}
 			}
@@ -181,13 +181,13 @@ namespace C1.Win.C1InputPanel {
                 return (style & FontStyle.Strikeout) == FontStyle.Strikeout;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.Strikeout2) || (Strikeout != value)) {
+				if (!GetFlag(FontDeltaFlags.Strikeout) || (Strikeout != value)) {
 					if (value) {
 						style |= FontStyle.Strikeout;
 					} else {
 						style &= ~FontStyle.Strikeout;
 					}
-					SetFlag(FontDeltaFlags.Strikeout2, true);
+					SetFlag(FontDeltaFlags.Strikeout, true);
 					OnFontChanged();
 				}
 			}
@@ -197,13 +197,13 @@ namespace C1.Win.C1InputPanel {
                 return (style & FontStyle.Underline) == FontStyle.Underline;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.Underline2) || (Underline != value)) {
+				if (!GetFlag(FontDeltaFlags.Underline) || (Underline != value)) {
 					if (value) {
 						style |= FontStyle.Underline;
 					} else {
 						style &= ~FontStyle.Underline;
 					}
-					SetFlag(FontDeltaFlags.Underline2, true);
+					SetFlag(FontDeltaFlags.Underline, true);
 					OnFontChanged();
 				}
 			}
@@ -217,9 +217,9 @@ namespace C1.Win.C1InputPanel {
 				if ((value < 0.1f) || (value > 1000f) || Single.IsInfinity(value) || Single.IsNaN(value)) {
 					return;
 				}
-				if (!GetFlag(FontDeltaFlags.Size2) || (size != value)) {
+				if (!GetFlag(FontDeltaFlags.Size) || (size != value)) {
 					size = value;
-					SetFlag(FontDeltaFlags.Size2, true);
+					SetFlag(FontDeltaFlags.Size, true);
 					OnFontChanged();
 				}
 			}
@@ -232,9 +232,9 @@ namespace C1.Win.C1InputPanel {
 				if (Single.IsNaN(value) || (value < 0.1f) || (value > 1000f) || Single.IsInfinity(value)) {
 					return;
 				}
-				if (!GetFlag(FontDeltaFlags.MinSize2) || (minSize != value)) {
+				if (!GetFlag(FontDeltaFlags.MinSize) || (minSize != value)) {
 					minSize = value;
-					SetFlag(FontDeltaFlags.MinSize2, true);
+					SetFlag(FontDeltaFlags.MinSize, true);
 					OnFontChanged();
 				}
 			}
@@ -247,9 +247,9 @@ namespace C1.Win.C1InputPanel {
 				if (Single.IsNaN(value) || (value < 0.1f) || (value > 1000f) || Single.IsInfinity(value)) {
 					return;
 				}
-				if (!GetFlag(FontDeltaFlags.MaxSize2) || (maxSize != value)) {
+				if (!GetFlag(FontDeltaFlags.MaxSize) || (maxSize != value)) {
 					maxSize = value;
-					SetFlag(FontDeltaFlags.MaxSize2, true);
+					SetFlag(FontDeltaFlags.MaxSize, true);
 					OnFontChanged();
 				}
 			}
@@ -259,9 +259,9 @@ namespace C1.Win.C1InputPanel {
 				return sizeFactor;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.SizeFactor2) || (sizeFactor != value)) {
+				if (!GetFlag(FontDeltaFlags.SizeFactor) || (sizeFactor != value)) {
 					sizeFactor = value;
-					SetFlag(FontDeltaFlags.SizeFactor2, true);
+					SetFlag(FontDeltaFlags.SizeFactor, true);
 					OnFontChanged();
 				}
 			}
@@ -271,9 +271,9 @@ namespace C1.Win.C1InputPanel {
 				return sizeDelta;
 			}
 			set {
-				if (!GetFlag(FontDeltaFlags.SizeDelta2) || (sizeDelta != value)) {
+				if (!GetFlag(FontDeltaFlags.SizeDelta) || (sizeDelta != value)) {
 					sizeDelta = value;
-					SetFlag(FontDeltaFlags.SizeDelta2, true);
+					SetFlag(FontDeltaFlags.SizeDelta, true);
 					OnFontChanged();
 				}
 			}
@@ -302,7 +302,7 @@ namespace C1.Win.C1InputPanel {
 
 			//font family
 			FontFamily resultFontFamily;
-			if (GetFlag(FontDeltaFlags.FamilyName2)) {
+			if (GetFlag(FontDeltaFlags.FamilyName)) {
 				resultFontFamily = FindFont(familyName);
 			} else {
 				resultFontFamily = baseFont.FontFamily;
@@ -310,24 +310,24 @@ namespace C1.Win.C1InputPanel {
 
 			//font size
 			float resultSizeInPoints;
-			if (GetFlag(FontDeltaFlags.Size2)) {
+			if (GetFlag(FontDeltaFlags.Size)) {
 				resultSizeInPoints = size;
 			} else {
 				resultSizeInPoints = baseFont.SizeInPoints;
-				if (GetFlag(FontDeltaFlags.SizeFactor2)) {
+				if (GetFlag(FontDeltaFlags.SizeFactor)) {
 					resultSizeInPoints *= sizeFactor;
 				}
-				if (GetFlag(FontDeltaFlags.SizeDelta2)) {
+				if (GetFlag(FontDeltaFlags.SizeDelta)) {
 					resultSizeInPoints += sizeDelta;
 				}
-				if (GetFlag(FontDeltaFlags.MinSize2)) {
+				if (GetFlag(FontDeltaFlags.MinSize)) {
 					if (resultSizeInPoints < minSize) {
 						resultSizeInPoints = minSize;
 					}
 				} else if (resultSizeInPoints < 0.1f) {
 					resultSizeInPoints = 0.1f;
 				}
-				if (GetFlag(FontDeltaFlags.MaxSize2)) {
+				if (GetFlag(FontDeltaFlags.MaxSize)) {
 					if (resultSizeInPoints > maxSize) {
 						resultSizeInPoints = maxSize;
 					}
@@ -338,19 +338,19 @@ namespace C1.Win.C1InputPanel {
 
 			//font style
 			FontStyle resultStyle = baseFont.Style;
-			if (GetFlag(FontDeltaFlags.Bold2)) {
+			if (GetFlag(FontDeltaFlags.Bold)) {
 				resultStyle &= ~FontStyle.Bold;
 				resultStyle |= this.style & FontStyle.Bold;
 			}
-			if (GetFlag(FontDeltaFlags.Italic2)) {
+			if (GetFlag(FontDeltaFlags.Italic)) {
 				resultStyle &= ~FontStyle.Italic;
 				resultStyle |= this.style & FontStyle.Italic;
 			}
-			if (GetFlag(FontDeltaFlags.Strikeout2)) {
+			if (GetFlag(FontDeltaFlags.Strikeout)) {
 				resultStyle &= ~FontStyle.Strikeout;
 				resultStyle |= this.style & FontStyle.Strikeout;
 			}
-			if (GetFlag(FontDeltaFlags.Underline2)) {
+			if (GetFlag(FontDeltaFlags.Underline)) {
 				resultStyle &= ~FontStyle.Underline;
 				resultStyle |= this.style & FontStyle.Underline;
 			}
