@@ -1753,32 +1753,32 @@ namespace C1.Win.C1InputPanel
 	  /// <returns>The string representation of the text.</returns>
 	  public string GetItemText( Object item )
 	  {
-		object obj2;
+		object itemValue;
 		if ( this.displayProperty != null )
 		{
-		  obj2 = this.displayProperty.GetValue( item );
+		  itemValue = this.displayProperty.GetValue( item );
 		}
 		else
 		{
-		  obj2 = item;
+		  itemValue = item;
 		}
 
 		if ( this.XInputComboBox.IsFormattingEnabled() )
 		{
-		  ListControlConvertEventArgs e = new ListControlConvertEventArgs( obj2, typeof(string), item );
+		  ListControlConvertEventArgs e = new ListControlConvertEventArgs( itemValue, typeof(string), item );
 		  this.RaiseFormat( e );
-		  obj2 = e.Value;
+		  itemValue = e.Value;
     	}
 
-		if ( obj2 == null )
+		if ( itemValue == null )
 		{
 		  return string.Empty;
 		}
-		if ( obj2 is string )
+		if ( itemValue is string )
 		{
-		  return (string) obj2;
+		  return (string) itemValue;
 		}
-        return Convert.ToString(obj2, CultureInfo.CurrentCulture);
+        return Convert.ToString(itemValue, CultureInfo.CurrentCulture);
         
 	  }
 	  #endregion

@@ -48,8 +48,8 @@ namespace C1.Win.C1InputPanel
                 do
                 {
                     eventHandler = evt;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler, value);
-                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDown, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Combine(eventHandler, value);
+                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDown, updated, eventHandler);
                 }
                 while (evt != eventHandler);
             }
@@ -60,8 +60,8 @@ namespace C1.Win.C1InputPanel
                 do
                 {
                     eventHandler = evt;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler, value);
-                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDown, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Remove(eventHandler, value);
+                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDown, updated, eventHandler);
                 }
                 while (evt != eventHandler);
             }
@@ -97,8 +97,8 @@ namespace C1.Win.C1InputPanel
                 do
                 {
                     eventHandler = evt;
-                    EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler, value);
-                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDownClosed, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Combine(eventHandler, value);
+                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDownClosed, updated, eventHandler);
                 }
                 while (evt != eventHandler);
             }
@@ -109,8 +109,8 @@ namespace C1.Win.C1InputPanel
                 do
                 {
                     eventHandler = evt;
-                    EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler, value);
-                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDownClosed, value2, eventHandler);
+                    EventHandler updated = (EventHandler)Delegate.Remove(eventHandler, value);
+                    evt = System.Threading.Interlocked.CompareExchange(ref _dropDownClosed, updated, eventHandler);
                 }
                 while (evt != eventHandler);
             }

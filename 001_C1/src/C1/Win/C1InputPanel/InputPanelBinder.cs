@@ -307,8 +307,8 @@ namespace C1.Win.C1InputPanel
 
 			foreach (PropertyDescriptor prop in properties)
 			{
-				string name2 = prop.Name;
-				string displayName = SplitCamelCase(name2);
+				string propertyName = prop.Name;
+				string displayName = SplitCamelCase(propertyName);
 				Type propertyType = prop.PropertyType;
 
 				// Handle binding to nullable values.
@@ -346,11 +346,11 @@ namespace C1.Win.C1InputPanel
 					}
 
 					// Bind enum value.
-					this.Bind(combo, "Text", name2);
+					this.Bind(combo, "Text", propertyName);
 
 					// Set names to match property names.
-					this.FixComponentName(label, "lbl", name2);
-					this.FixComponentName(combo, "cmb", name2);
+					this.FixComponentName(label, "lbl", propertyName);
+					this.FixComponentName(combo, "cmb", propertyName);
 				}
 				else
 				{
@@ -373,10 +373,10 @@ namespace C1.Win.C1InputPanel
 								this._owner.Items.Add(textBox);
 
 								// Bind string value.
-								this.Bind(textBox, "BoundValue", name2);
+								this.Bind(textBox, "BoundValue", propertyName);
 
-								FixComponentName(label, "lbl", name2);
-								FixComponentName(textBox, "txt", name2);
+								FixComponentName(label, "lbl", propertyName);
+								FixComponentName(textBox, "txt", propertyName);
 							}
 							break;
 						case TypeCode.Boolean:
@@ -390,9 +390,9 @@ namespace C1.Win.C1InputPanel
 								this._owner.Items.Add(checkBox);
 
 								// Bind boolean value.
-								this.Bind(checkBox, "BoundValue", name2);
+								this.Bind(checkBox, "BoundValue", propertyName);
 
-								FixComponentName(checkBox, "chk", name2);
+								FixComponentName(checkBox, "chk", propertyName);
 							}
 							break;
 						case TypeCode.Single:
@@ -417,10 +417,10 @@ namespace C1.Win.C1InputPanel
 								this._owner.Items.Add(numericBox);
 
 								// Bind numeric value.
-								this.Bind(numericBox, "BoundValue", name2);
+								this.Bind(numericBox, "BoundValue", propertyName);
 
-								FixComponentName(label, "lbl", name2);
-								FixComponentName(numericBox, "num", name2);
+								FixComponentName(label, "lbl", propertyName);
+								FixComponentName(numericBox, "num", propertyName);
 							}
 							break;
 						case TypeCode.Int16:
@@ -471,10 +471,10 @@ namespace C1.Win.C1InputPanel
 								this._owner.Items.Add(numericBox);
 
 								// Bind numeric value.
-								this.Bind(numericBox, "BoundValue", name2);
+								this.Bind(numericBox, "BoundValue", propertyName);
 
-								FixComponentName(label, "lbl", name2);
-								FixComponentName(numericBox, "num", name2);
+								FixComponentName(label, "lbl", propertyName);
+								FixComponentName(numericBox, "num", propertyName);
 							}
 							break;
 						case TypeCode.DateTime:
@@ -492,10 +492,10 @@ namespace C1.Win.C1InputPanel
 								this._owner.Items.Add(datePicker);
 
 								// Bind date value.
-								this.Bind(datePicker, "BoundValue", name2);
+								this.Bind(datePicker, "BoundValue", propertyName);
 
-								FixComponentName(label, "lbl", name2);
-								FixComponentName(datePicker, "dtp", name2);
+								FixComponentName(label, "lbl", propertyName);
+								FixComponentName(datePicker, "dtp", propertyName);
 							}
 							break;
 						default:
@@ -515,10 +515,10 @@ namespace C1.Win.C1InputPanel
 									this._owner.Items.Add(image);
 
 									// Bind image value.
-									this.Bind(image, "BoundValue", name2);
+									this.Bind(image, "BoundValue", propertyName);
 
-									FixComponentName(label, "lbl", name2);
-									FixComponentName(image, "img", name2);
+									FixComponentName(label, "lbl", propertyName);
+									FixComponentName(image, "img", propertyName);
 								}
 							}
 							break;
