@@ -317,33 +317,33 @@ namespace C1.Win.C1InputPanel
 			case "RadioButtonImage":
 				context.SetBorder(new Overlay.Framework.BoxEdges(1));
 
-				StyleColor color2;
+				StyleColor borderColor;
 				StyleBrush brush;
 				if (!checkElement.IsLockedInHierarchy())
 				{
-					color2 = StyleColor.ButtonDisabledBorder;
+					borderColor = StyleColor.ButtonDisabledBorder;
 					brush = StyleBrush.CheckBoxDisabled;
 				}
 				else
 				{
 					if (checkElement.IsAutoSized())
 					{
-						color2 = StyleColor.ButtonPressedBorder;
+						borderColor = StyleColor.ButtonPressedBorder;
 						brush = StyleBrush.ButtonPressed;
 					}
 					else if (checkElement.IsLayoutRequested())
 					{
-						color2 = StyleColor.ButtonHotBorder;
+						borderColor = StyleColor.ButtonHotBorder;
 						brush = StyleBrush.ButtonHot;
 					}
 					else
 					{
-						color2 = StyleColor.ButtonBorder;
+						borderColor = StyleColor.ButtonBorder;
 						brush = StyleBrush.CheckBox;
 					}
 				}
 
-				context.SetBorderBrush(colorSet.GetBrush(color2));
+				context.SetBorderBrush(colorSet.GetBrush(borderColor));
 				context.SetBackground(inputStyle.BrushSet.GetBrushSource(brush));
 
 				return true;
