@@ -21,7 +21,7 @@ namespace C1.Win.C1InputPanel
 		private int imageIndex = -1;
 		private string imageKey = String.Empty;
 
-		internal InputButtonElement(InputButton A_0):base(A_0)
+		internal InputButtonElement(InputButton owner):base(owner)
 		{
 		}
 

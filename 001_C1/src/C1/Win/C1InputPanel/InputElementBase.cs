@@ -8,9 +8,9 @@ namespace C1.Win.C1InputPanel
 	{
 		private InputComponent component;
 
-		internal InputElementBase(InputComponent A_0)
+		internal InputElementBase(InputComponent component)
 		{
-			this.component = A_0;
+			this.component = component;
 			this.SetHitTestEnabled(true);
 			this.SetOrientation(Orientation.Horizontal);
 		}

@@ -19,9 +19,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal PrepareDateTimeFormatEventArgs(DateTimeFormatInfo A_0)
+		internal PrepareDateTimeFormatEventArgs(DateTimeFormatInfo format)
 		{
-			this._format = A_0;
+			this._format = format;
 		}
 	}
 }

@@ -19,9 +19,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal PrepareNumberFormatEventArgs(NumberFormatInfo A_0)
+		internal PrepareNumberFormatEventArgs(NumberFormatInfo format)
 		{
-			this._format = A_0;
+			this._format = format;
 		}
 	}
 }

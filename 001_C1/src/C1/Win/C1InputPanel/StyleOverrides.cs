@@ -17,9 +17,9 @@ namespace C1.Win.C1InputPanel
 
 		private Color foreColor = Color.Empty;
 
-		internal StyleOverrides(InputComponent A_0)
+		internal StyleOverrides(InputComponent owner)
 		{
-			this.owner = A_0;
+			this.owner = owner;
 		}
 
 		internal Font Font

@@ -36,7 +36,7 @@ namespace C1.Win.C1InputPanel
 
 		#region ctors
 
-		internal TimePickerEditor(InputTimePicker A_0) : base(A_0)
+		internal TimePickerEditor(InputTimePicker owner) : base(owner)
 		{
 			format = string.Empty;
 			segments = new List<FieldSegment>();

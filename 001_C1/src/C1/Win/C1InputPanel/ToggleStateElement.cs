@@ -12,9 +12,9 @@ namespace C1.Win.C1InputPanel
 		private bool mouseCaptured;
 		private bool autoSizedBeforeMouseDown;
 
-		internal ToggleStateElement(InputButtonElement A_0):base(A_0.GetInputComponent())
+		internal ToggleStateElement(InputButtonElement owner):base(owner.GetInputComponent())
 		{
-			this.owner = A_0;
+			this.owner = owner;
 		}
 
 		private bool TracksPressedState()
