@@ -208,7 +208,7 @@ namespace C1.Win.C1InputPanel
 		]
 		public InputImageScaling ImageScaling
 		{
-			get { return XInputDataNavigator.ImageScaling3; }
+			get { return XInputDataNavigator.ImageScaling; }
 			set { XInputDataNavigator.ImageScaling = value; }
 		}
 

@@ -404,7 +404,7 @@ namespace C1.Win.C1InputPanel
 
 		InputImageAlignment IImageProperties.GetImageAlignment() { return ImageAlignment; }
 
-		InputImageScaling IImageProperties.GetImageScaling() { return ImageScaling3; }
+		InputImageScaling IImageProperties.GetImageScaling() { return ImageScaling; }
 
 		#endregion
 
@@ -522,13 +522,9 @@ namespace C1.Win.C1InputPanel
 			}
 		}
 
-		internal InputImageScaling ImageScaling3
-		{
-			get { return _imageScaling; }
-		}
-
 		internal InputImageScaling ImageScaling
 		{
+			get { return _imageScaling; }
 			set
 			{
 				if (_imageScaling != value)
