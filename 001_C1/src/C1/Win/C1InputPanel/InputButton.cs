@@ -198,7 +198,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputButton.GetText2();
+				return this.XInputButton.GetLabelText();
 			}
 			set
 			{

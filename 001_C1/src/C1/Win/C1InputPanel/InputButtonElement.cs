@@ -110,7 +110,7 @@ namespace C1.Win.C1InputPanel
 			return this.imageCell;
 		}
 
-		internal string GetText2()
+		internal string GetLabelText()
 		{
 			return this.label.GetText();
 		}
@@ -715,7 +715,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override bool HandleKeyPress(char A_0)
 		{
-			if (this.IsEffectivelyVisible() && this.IsLockedInHierarchy() && Control.IsMnemonic(A_0, this.GetText2()))
+			if (this.IsEffectivelyVisible() && this.IsLockedInHierarchy() && Control.IsMnemonic(A_0, this.GetLabelText()))
 			{
 				return true;
 			}

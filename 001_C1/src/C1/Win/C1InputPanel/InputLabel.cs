@@ -91,7 +91,7 @@ namespace C1.Win.C1InputPanel
 		{
 			get 
 			{
-				return XInputLabel.GetText6();				
+				return XInputLabel.GetLabelText();				
 			}
 			set 
 			{

@@ -78,7 +78,7 @@ namespace C1.Win.C1InputPanel
 			return _button;
 		}
 
-		internal string GetText6()
+		internal string GetLabelText()
 		{
 			return _button.GetText();
 		}
@@ -189,7 +189,7 @@ namespace C1.Win.C1InputPanel
 			// Claims the key only when all three hold: the element is locked in hierarchy, it is
 			// effectively visible, and Control.IsMnemonic finds charCode as the &-marked character
 			// of the label text.
-			if (IsLockedInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, GetText6())) return true;
+			if (IsLockedInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, GetLabelText())) return true;
 			return false;
 		}
 

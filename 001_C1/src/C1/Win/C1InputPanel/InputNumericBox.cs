@@ -620,7 +620,7 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return XInputNumericBox.GetText5();
+                return XInputNumericBox.GetEditText();
             }
             set
             {

@@ -60,7 +60,7 @@ namespace C1.Win.C1InputPanel
 		[DefaultValue("")]
 		public string GroupName
 		{
-			get { return XRadioButton.GetText4(); }
+			get { return XRadioButton.GetGroupName(); }
 			set { XRadioButton.SetText(value); }
 		}
 

@@ -85,7 +85,7 @@ namespace C1.Win.C1InputPanel
             _edit.IsForegroundOwnedByApp(value);
         }
 
-        internal string GetText3()
+        internal string GetContentText()
         {
             return _edit.ContentText;
         }

@@ -161,7 +161,7 @@ namespace C1.Win.C1InputPanel
         {
             get
             {
-                return this.XInputTextBox.GetText3();
+                return this.XInputTextBox.GetContentText();
             }
             set
             {

@@ -320,7 +320,7 @@ namespace C1.Win.C1InputPanel
 		}
 
 		// Property: Text of the InputNumericBox
-		internal string GetText5()
+		internal string GetEditText()
 		{
 			return GetEditBox().Text;
 		}
@@ -331,7 +331,7 @@ namespace C1.Win.C1InputPanel
 				value = string.Empty;
 
 			// check if the text has been changed
-			string oldText = GetText5();
+			string oldText = GetEditText();
 			if(value != oldText)
 			{
 				// remember current value
@@ -1675,7 +1675,7 @@ namespace C1.Win.C1InputPanel
 			}
 
 			// check if we need to update the text
-			if(GetText5() != map)
+			if(GetEditText() != map)
 			{
 				// remember current state
 				bool wasSuspended = IsChangeSuspended();
@@ -1978,7 +1978,7 @@ namespace C1.Win.C1InputPanel
 					GetEditBox().SelectAll();
 
 				// Fire text changed
-				if(oldText == null || oldText != GetText5())
+				if(oldText == null || oldText != GetEditText())
 					InputNumericBox.RaiseTextChanged();
 
 				// raise an value changed event if necessary
@@ -2001,7 +2001,7 @@ namespace C1.Win.C1InputPanel
 					// Copies the displayed characters including literals such as group separators;
 					// a null value copies nothing, SetDataObject with true keeps the text on the
 					// clipboard after the application exits, and any clipboard error is ignored.
-					string selectedText = GetText5().Substring(selectionStart, selectionLength);
+					string selectedText = GetEditText().Substring(selectionStart, selectionLength);
 
 					// copy to clipboard
 					if(selectedText.Length > 0)
@@ -2047,7 +2047,7 @@ namespace C1.Win.C1InputPanel
 					DeleteSelection();
 
 					// remember current value
-					string oldText = GetText5();
+					string oldText = GetEditText();
 					bool oldValueIsNull = GetIsNull();
 					decimal oldValue = GetValue();
 
@@ -2105,7 +2105,7 @@ namespace C1.Win.C1InputPanel
 			int removeEnd = selStart + selLength;
 			// Returns false only for an empty selection, so any non-empty selection ends the
 			// Delete and Backspace handlers here, even one holding only literals.
-			string textBefore = GetText5();
+			string textBefore = GetEditText();
 			StringBuilder builder1 = new StringBuilder(formatValues.ElementName);
 			StringBuilder builder2 = new StringBuilder(formatValues.StyleKey);
 			StringBuilder builder3 = new StringBuilder(formatValues.ImageKey);
@@ -2294,7 +2294,7 @@ namespace C1.Win.C1InputPanel
 			// only handle if we have current masking info
 			if(currentMask.HasLeadingNegativeSign())
 			{
-				int minusSignPresent = GetText5().IndexOf(numberFormatInfo.NegativeSign);
+				int minusSignPresent = GetEditText().IndexOf(numberFormatInfo.NegativeSign);
 				// Applies only when currentMask.l() is true, and the sign counts as leading only
 				// when everything from the start of the text through the sign is literal, e.g.
 				// "-12" but not "1-2".
@@ -2323,7 +2323,7 @@ namespace C1.Win.C1InputPanel
 			// only handle if we have current masking info
 			if(currentMask.HasTrailingNegativeSign())
 			{
-				int minusSignPresent = GetText5().LastIndexOf(numberFormatInfo.NegativeSign);
+				int minusSignPresent = GetEditText().LastIndexOf(numberFormatInfo.NegativeSign);
 				// The trailing sign must be followed only by literals to the end of the map, e.g.
 				// "12-", and is found with LastIndexOf; the position tests mirror
 				// checkLeadingNegativeSign.
@@ -2345,7 +2345,7 @@ namespace C1.Win.C1InputPanel
 		private void toggleSign(bool negateOnly, bool negateValue)
 		{
 			// remember text
-			string oldText = GetText5();
+			string oldText = GetEditText();
 
 			// reset section data
 			detectSection();
@@ -2444,7 +2444,7 @@ namespace C1.Win.C1InputPanel
 				DeleteSelection();
 
 				// remember current value
-				string oldText = GetText5();
+				string oldText = GetEditText();
 				// Reached only from the integer part or with no known section, and existing
 				// fraction digits are discarded, e.g. "12.34" with the caret in 12 becomes "12"
 				// plus the separator, with the caret after it.
@@ -2485,7 +2485,7 @@ namespace C1.Win.C1InputPanel
 				DeleteSelection();
 
 				// remember current value
-				string oldText = GetText5();
+				string oldText = GetEditText();
 				bool valueChanged = false;
 
 				// change section
@@ -2646,7 +2646,7 @@ namespace C1.Win.C1InputPanel
 
 			// Reached only with an empty selection and no sign cleared; the digit right of the
 			// caret is removed from its section's string.
-			string previousText = GetText5();
+			string previousText = GetEditText();
 			bool valueRemoved = true;
 
 			// based on the position, remove the character right of the cursor
@@ -2802,7 +2802,7 @@ namespace C1.Win.C1InputPanel
 			if(removeRegion(selStart, selectionLength) || checkLeadingNegativeSign(selStart, -1, false, false) || checkTrailingNegativeSign(selStart, -1, false, false))
 				return;
 
-			string previousText = GetText5();
+			string previousText = GetEditText();
 			bool valueRemoved = false;
 
 			// based on the position, remove the character left of the cursor or change the section
@@ -2896,7 +2896,7 @@ namespace C1.Win.C1InputPanel
 			if(IsChangeSuspended() == false)
 			{
 				// is the textbox empty
-				if(GetText5().Length == 0)
+				if(GetEditText().Length == 0)
 				{
 					SetIsNull(true);
 					return;

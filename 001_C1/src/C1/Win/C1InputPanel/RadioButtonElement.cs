@@ -117,7 +117,7 @@ namespace C1.Win.C1InputPanel
 		/// Gets the user-defined data associated with this radio button.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		internal string GetText4()
+		internal string GetGroupName()
 		{
 			return userData;
 		}
