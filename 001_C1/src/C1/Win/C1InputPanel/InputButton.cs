@@ -221,13 +221,13 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputButton.IsFlag2();
+				return this.XInputButton.IsAutoEllipsis();
 			}
 			set
 			{
 				if ( this.AutoEllipsis != value )
 				{
-					this.XInputButton.SetFlag2( value ); 
+					this.XInputButton.SetAutoEllipsis( value ); 
 					C1InputPanel panel = this.InputPanel;
 					if ( panel != null )
 					{

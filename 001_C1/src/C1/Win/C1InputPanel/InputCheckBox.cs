@@ -185,13 +185,13 @@ namespace C1.Win.C1InputPanel
 		{
 			get
 			{
-				return this.XInputCheckBox.IsFlag2();
+				return this.XInputCheckBox.IsAutoEllipsis();
 			}
 			set
 			{
 				if ( this.AutoEllipsis != value )
 				{
-					this.XInputCheckBox.SetFlag2( value ); 
+					this.XInputCheckBox.SetAutoEllipsis( value ); 
 					C1InputPanel panel = this.InputPanel;
 					if ( panel != null )
 					{

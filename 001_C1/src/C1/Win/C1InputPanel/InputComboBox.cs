@@ -936,14 +936,14 @@ namespace C1.Win.C1InputPanel
 	  {
 		get
 		{
-		  return this.XInputComboBox.IsFlag2();
+		  return this.XInputComboBox.IsAutoEllipsis();
 		}
 
 		set
 		{
 		  if (this.AutoEllipsis != value)
 		  {
-      	    this.XInputComboBox.SetFlag2( value );
+      	    this.XInputComboBox.SetAutoEllipsis( value );
       	    C1InputPanel panel = this.InputPanel;
       	    if (panel != null)
       	    {

@@ -829,13 +829,13 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _xinputElement.IsFlag7();
+        return _xinputElement.IsDisableOnNoData();
       }
       set
       {
-        if (_xinputElement.IsFlag7() != value)
+        if (_xinputElement.IsDisableOnNoData() != value)
         {
-          _xinputElement.SetFlag7(value);
+          _xinputElement.SetDisableOnNoData(value);
           UpdateBindingState();
         }
       }
@@ -966,19 +966,19 @@ namespace C1.Win.C1InputPanel
 
     private void UpdateDisabledState(BindingManagerBase bindingManager)
     {
-      if (_xinputElement.IsFlag7() && bindingManager != null && (bindingManager.Count == 0 || bindingManager.Position == -1))
+      if (_xinputElement.IsDisableOnNoData() && bindingManager != null && (bindingManager.Count == 0 || bindingManager.Position == -1))
       {
-        if (!_xinputElement.IsFlag8())
+        if (!_xinputElement.IsDisabledForNoData())
         {
-          _xinputElement.SetFlag8(true);
+          _xinputElement.SetDisabledForNoData(true);
           _xinputElement.SetSavedEnabled(_xinputElement.IsLocked());
           _xinputElement.SetLocked(false);
         }
         return;
       }
-      if (_xinputElement.IsFlag8())
+      if (_xinputElement.IsDisabledForNoData())
       {
-        _xinputElement.SetFlag8(false);
+        _xinputElement.SetDisabledForNoData(false);
         _xinputElement.SetLocked(_xinputElement.GetSavedEnabled());
       }
     }
@@ -1138,11 +1138,11 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _xinputElement.IsFlag8() ? _xinputElement.GetSavedEnabled() : _xinputElement.IsLocked();
+        return _xinputElement.IsDisabledForNoData() ? _xinputElement.GetSavedEnabled() : _xinputElement.IsLocked();
       }
       set
       {
-        if (_xinputElement.IsFlag8())
+        if (_xinputElement.IsDisabledForNoData())
           _xinputElement.SetSavedEnabled(value);
         else
           _xinputElement.SetLocked(value);

@@ -13,13 +13,13 @@ namespace C1.Win.C1InputPanel
 		#region Fields
 
 		private const int _fisTextChanged = 1;
-		private const int _fisTextStyleChanged = 2;
+		private const int _fAutoEllipsis = 2;
 		private const int _fisLayoutInvalid = 4;
 		private const int _fHasTextChanged = 8;
 		private const int _fStyleValid = 16;
 		private const int _fisValidationNeeded = 32;
-		private const int _fisUpdating = 64;
-		private const int _fisMenuPopup = 128;
+		private const int _fDisableOnNoData = 64;
+		private const int _fDisabledForNoData = 128;
 		private const int _fDynamic = 256;
 		private const int _fIsCustomLayout = 512;
 		private const int _fisImageChanged = 1024;
@@ -69,8 +69,8 @@ namespace C1.Win.C1InputPanel
 		internal bool IsFlag1() { return _valid[_fisTextChanged]; }
 		internal void SetFlag1(bool value) { _valid[_fisTextChanged] = value; }
 
-		internal bool IsFlag2() { return _valid[_fisTextStyleChanged]; }
-		internal void SetFlag2(bool value) { _valid[_fisTextStyleChanged] = value; }
+		internal bool IsAutoEllipsis() { return _valid[_fAutoEllipsis]; }
+		internal void SetAutoEllipsis(bool value) { _valid[_fAutoEllipsis] = value; }
 
 		internal bool IsFlag3() { return _valid[_fisLayoutInvalid]; }
 		internal void SetFlag3(bool value) { _valid[_fisLayoutInvalid] = value; }
@@ -84,11 +84,11 @@ namespace C1.Win.C1InputPanel
 		internal bool IsFlag6() { return _valid[_fisValidationNeeded]; }
 		internal void SetFlag6(bool value) { _valid[_fisValidationNeeded] = value; }
 
-		internal bool IsFlag7() { return _valid[_fisUpdating]; }
-		internal void SetFlag7(bool value) { _valid[_fisUpdating] = value; }
+		internal bool IsDisableOnNoData() { return _valid[_fDisableOnNoData]; }
+		internal void SetDisableOnNoData(bool value) { _valid[_fDisableOnNoData] = value; }
 
-		internal bool IsFlag8() { return _valid[_fisMenuPopup]; }
-		internal void SetFlag8(bool value) { _valid[_fisMenuPopup] = value; }
+		internal bool IsDisabledForNoData() { return _valid[_fDisabledForNoData]; }
+		internal void SetDisabledForNoData(bool value) { _valid[_fDisabledForNoData] = value; }
 
 		internal bool IsFlag9() { return _valid[_fDynamic]; }
 		internal void SetFlag9(bool value) { _valid[_fDynamic] = value; }
@@ -237,7 +237,7 @@ namespace C1.Win.C1InputPanel
 			SetFocusable(true);
 			SetPressed(false);
 			SetHitTestEnabled(true);
-			SetFlag7(true);
+			SetDisableOnNoData(true);
 			SetFlag23(true);
 		}
 

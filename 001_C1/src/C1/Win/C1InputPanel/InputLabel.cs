@@ -119,12 +119,12 @@ namespace C1.Win.C1InputPanel
 		[C1Category("Behavior")]
 		public bool AutoEllipsis
 		{
-			get { return XInputLabel.IsFlag2(); }
+			get { return XInputLabel.IsAutoEllipsis(); }
 			set 
 			{
 				if (AutoEllipsis != value)
 				{
-					XInputLabel.SetFlag2(value);
+					XInputLabel.SetAutoEllipsis(value);
 					var inputPanel = InputPanel;
 					if (inputPanel != null)
 						inputPanel.Invalidate();

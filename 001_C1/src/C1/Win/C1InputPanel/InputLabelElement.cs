@@ -36,7 +36,7 @@ namespace C1.Win.C1InputPanel
 		{
 			base.GetColor();
 
-			SetFlag2(true);
+			SetAutoEllipsis(true);
 			SetBreakType(BreakType.None);
 
 			SetFocusable(false);
@@ -254,9 +254,9 @@ namespace C1.Win.C1InputPanel
 
 					bool hasTip = false;
 
-					// Shortening runs only while the owner's IsFlag2 holds; otherwise the full
+					// Shortening runs only while the owner's IsAutoEllipsis holds; otherwise the full
 					// text is drawn and any tooltip is cleared.
-					if (_owner.IsFlag2())
+					if (_owner.IsAutoEllipsis())
 					{
 						StringBuilder textBuf = new StringBuilder(text);
 						int textLen = text.Length;

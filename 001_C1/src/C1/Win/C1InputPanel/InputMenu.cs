@@ -211,12 +211,12 @@ namespace C1.Win.C1InputPanel
 		]
         public bool AutoEllipsis
         {
-            get { return XInputMenu.IsFlag2(); }
+            get { return XInputMenu.IsAutoEllipsis(); }
             set
             {
                 if (AutoEllipsis != value)
                 {
-                    XInputMenu.SetFlag2(value);
+                    XInputMenu.SetAutoEllipsis(value);
                     C1InputPanel panel = InputPanel;
                     if (panel != null)
                         panel.Invalidate();
