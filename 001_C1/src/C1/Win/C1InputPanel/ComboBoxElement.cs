@@ -469,7 +469,7 @@ namespace C1.Win.C1InputPanel
             switch (context.GetStyleName())
             {
                 // Box outline: disabled colors when not locked in the hierarchy, then the hot
-                // border when the dock panel has a layout request, flag 3 is set (tb_GotFocus sets
+                // border when the dock panel has a layout request, TextFocused is set (tb_GotFocus sets
                 // it and tb_LostFocus clears it) or the drop-down is open, and the plain border
                 // otherwise.
                 case "BoxElement":
@@ -479,7 +479,7 @@ namespace C1.Win.C1InputPanel
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                     }
-                    else if (this.dockPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible)
+                    else if (this.dockPanel.IsLayoutRequested() || this.IsTextFocused() || this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -798,7 +798,7 @@ namespace C1.Win.C1InputPanel
                 {
                     CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
                     BoxStyle textArea = context.GetComboBoxStyle(ComboBoxStyles.TextArea);
-                    if (this.dockPanel.IsLayoutRequested() || this.IsFlag3())
+                    if (this.dockPanel.IsLayoutRequested() || this.IsTextFocused())
                     {
                         elementStyle.Border = context.DropDownHotBorder();
                         textStyle.Border = context.TextHotBorder();
@@ -1953,10 +1953,10 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Skipped under flag 1, during suppression, while the drop-down is giving back saved
-        /// focus, or when TryFocusPanel returns true. Otherwise flag 3 turns on the hot box style.
-        /// Gaining focus through activation or with the drop-down open clears flag 4. Gaining it
+        /// focus, or when TryFocusPanel returns true. Otherwise TextFocused turns on the hot box style.
+        /// Gaining focus through activation or with the drop-down open clears SelectAllOnMouseUp. Gaining it
         /// without a mouse press in the TextBox selects all text now, and gaining it by mouse sets
-        /// flag 4 so that tb_MouseUp selects all after a left-button release.
+        /// SelectAllOnMouseUp so that tb_MouseUp selects all after a left-button release.
         /// </summary>
         private void tb_GotFocus(object sender, EventArgs e)
         {
@@ -1968,11 +1968,11 @@ namespace C1.Win.C1InputPanel
             {
                 return;
             }
-            this.SetFlag3(true);
+            this.SetTextFocused(true);
             this.UpdateStyle();
             if (this.IsActivating() || this.DropDownVisible)
             {
-                this.SetFlag4(false);
+                this.SetSelectAllOnMouseUp(false);
                 return;
             }
             if (!InputUtil.IsMouseDownInControl(this.textEntry.EditBox))
@@ -1980,7 +1980,7 @@ namespace C1.Win.C1InputPanel
                 this.textEntry.EditBox.SelectAll();
                 return;
             }
-            this.SetFlag4(true);
+            this.SetSelectAllOnMouseUp(true);
         }
 
         /// <summary>
@@ -2006,9 +2006,9 @@ namespace C1.Win.C1InputPanel
             }
             this.textEntry.EditBox.Select(0, 0);
 
-            if (this.IsFlag3())
+            if (this.IsTextFocused())
             {
-                this.SetFlag3(false);
+                this.SetTextFocused(false);
                 this.UpdateStyle();
                 if (noActiveForm)
                 {
@@ -2097,13 +2097,13 @@ namespace C1.Win.C1InputPanel
         private void tb_MouseUp(object sender, MouseEventArgs e)
         {
             this.MouseUpHandler(e, this.GetTextBox());
-            // Completes the select-all that tb_GotFocus deferred for mouse-driven focus. Flag 4 is
+            // Completes the select-all that tb_GotFocus deferred for mouse-driven focus. SelectAllOnMouseUp is
             // cleared after every button release, so this runs only once.
-            if (e.Button == MouseButtons.Left && this.IsFlag4())
+            if (e.Button == MouseButtons.Left && this.IsSelectAllOnMouseUp())
             {
                 this.textEntry.EditBox.SelectAll();
             }
-            this.SetFlag4(false);
+            this.SetSelectAllOnMouseUp(false);
         }
     }
 }

@@ -196,13 +196,13 @@ namespace C1.Win.C1InputPanel
         }
 
         /// <summary>
-        /// Unless bv() or IsFlag3() is true or the drop-down is open, the answer comes from b0()
+        /// Unless bv() or IsTextFocused() is true or the drop-down is open, the answer comes from b0()
         /// rather than from _monthDay, so the working empty flag counts only while one of those
         /// states holds.
         /// </summary>
         internal bool IsEmptyDate()
         {
-            if (!IsEditing() && !IsFlag3() && !this.DropDownVisible)
+            if (!IsEditing() && !IsTextFocused() && !this.DropDownVisible)
             {
                 return this.IsValueNull();
             }
@@ -381,7 +381,7 @@ namespace C1.Win.C1InputPanel
         /// <summary>
         /// Resolves theme colours by element name; each handled name returns true and any other
         /// name returns false. Disabled colours win whenever IsLockedInHierarchy returns false, and
-        /// the border turns hot while the root panel has IsLayoutRequested set, IsFlag3 is set or
+        /// the border turns hot while the root panel has IsLayoutRequested set, IsTextFocused is set or
         /// the drop-down is open.
         /// </summary>
         protected override bool RouteRequestFrom(StyleContext context, Element element)
@@ -399,7 +399,7 @@ namespace C1.Win.C1InputPanel
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
                         return true;
                     }
-                    if (_rootPanel.IsLayoutRequested() || this.IsFlag3() || this.DropDownVisible)
+                    if (_rootPanel.IsLayoutRequested() || this.IsTextFocused() || this.DropDownVisible)
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -551,7 +551,7 @@ namespace C1.Win.C1InputPanel
         /// <summary>
         /// When cf() is true the state colours come from ApplyStyleElement at paint time, so a
         /// repaint is enough. Otherwise borders and editor fill are swapped here between the hot
-        /// set (IsLayoutRequested, IsFlag3 or an open drop-down) and the normal set, and only when
+        /// set (IsLayoutRequested, IsTextFocused or an open drop-down) and the normal set, and only when
         /// the panel and both styles exist.
         /// </summary>
         internal override void UpdateStyle()
@@ -569,7 +569,7 @@ namespace C1.Win.C1InputPanel
                 {
                     CoreStyleContext temp = control.XInputPanel.GetDefaultStyleSet();
                     BoxStyle textArea = temp.GetStyle(ComboBoxStyles.TextArea);
-                    if ((_rootPanel.IsLayoutRequested() || this.IsFlag3()) || this.DropDownVisible)
+                    if ((_rootPanel.IsLayoutRequested() || this.IsTextFocused()) || this.DropDownVisible)
                     {
                         dropDownStyle.Border = temp.DropDownHotBorder();
                         editorStyle.Border = temp.TextHotBorder();
@@ -628,7 +628,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// While IsTextEditing is false, arrow, Delete, Home and End keys return true without the
-        /// base; these are the keys OnEditorKeyDown acts on under that condition. With IsFlag3 set
+        /// base; these are the keys OnEditorKeyDown acts on under that condition. With IsTextFocused set
         /// and a dirty date, Return and Escape also return true, matching the commit and revert
         /// branches there.
         /// </summary>
@@ -648,7 +648,7 @@ namespace C1.Win.C1InputPanel
                         return true;
                 }
             }
-            if (this.IsFlag3())
+            if (this.IsTextFocused())
             {
                 if (_monthDay.isDirty)
                 {
@@ -1403,10 +1403,10 @@ namespace C1.Win.C1InputPanel
                 string text = this.GetTextBox().Text;
                 if (text.Length == 0)
                 {
-                    // With IsFlag3 false the change is applied at once through ResetDate or
+                    // With IsTextFocused false the change is applied at once through ResetDate or
                     // SetDateTimeValue; with it set, the working state only becomes dirty and
                     // waits for Return, validation or the drop-down.
-                    if (!this.IsFlag3())
+                    if (!this.IsTextFocused())
                     {
                         this.ResetDate(true);
                         return;
@@ -1421,7 +1421,7 @@ namespace C1.Win.C1InputPanel
                 // today; the time part itself is not kept, since only the date parts are stored.
                 if (DateTime.TryParse(text, GetDateFormatInfo(), DateTimeStyles.NoCurrentDateDefault, out parsedDate))
                 {
-                    if (!this.IsFlag3())
+                    if (!this.IsTextFocused())
                     {
                         this.SetDateTimeValue(parsedDate);
                         return;
@@ -1661,7 +1661,7 @@ namespace C1.Win.C1InputPanel
         /// <summary>
         /// Returns early when IsFlag1 is set, when the drop-down holds saved focus, or when
         /// TryFocusPanel succeeds while IsSuppressed is false. Otherwise af(true) and the style
-        /// update run if IsFlag3 was false. With ci() or an open drop-down, ab(false) is called and
+        /// update run if IsTextFocused was false. With ci() or an open drop-down, ab(false) is called and
         /// nothing is selected; if the mouse is down in the TextBox, ab(true) is called and the
         /// selection is left alone; otherwise the whole text is selected.
         /// </summary>
@@ -1675,14 +1675,14 @@ namespace C1.Win.C1InputPanel
             {
                 return;
             }
-            if (!this.IsFlag3())
+            if (!this.IsTextFocused())
             {
-                this.SetFlag3(true);
+                this.SetTextFocused(true);
                 this.UpdateStyle();
             }
             if (this.IsPressed() || this.DropDownVisible)
             {
-                this.SetFlag4(false);
+                this.SetSelectAllOnMouseUp(false);
                 return;
             }
             if (!InputUtil.IsMouseDownInControl(this.GetTextBox()))
@@ -1690,12 +1690,12 @@ namespace C1.Win.C1InputPanel
                 this.GetTextBox().SelectAll();
                 return;
             }
-            this.SetFlag4(true);
+            this.SetSelectAllOnMouseUp(true);
         }
         /// <summary>
         /// Ignored while IsSuppressed is true or the drop-down holds saved focus. The active
         /// segment is committed unless IsOpening is true, the selection collapses to the start, and
-        /// af(false) and the style update run when IsFlag3 was set.
+        /// af(false) and the style update run when IsTextFocused was set.
         /// </summary>
         void OnEditorLostFocus(object sender, EventArgs e)
         {
@@ -1708,9 +1708,9 @@ namespace C1.Win.C1InputPanel
                 this.CommitCurrentSegment(true);
             }
             this.GetTextBox().Select(0, 0);
-            if (this.IsFlag3())
+            if (this.IsTextFocused())
             {
-                this.SetFlag3(false);
+                this.SetTextFocused(false);
                 this.UpdateStyle();
             }
         }
@@ -1718,7 +1718,7 @@ namespace C1.Win.C1InputPanel
         /// a(e, GetTextBox()) and ai(false) run first. A left double click (Clicks above 1)
         /// commits, fills an empty field with today, selects the whole text and calls ai(true); a
         /// single left click activates the segment under the caret, unless the field is empty or
-        /// IsFlag4 is set.
+        /// IsSelectAllOnMouseUp is set.
         /// </summary>
         void OnEditorMouseDown(object sender, MouseEventArgs e)
         {
@@ -1727,7 +1727,7 @@ namespace C1.Win.C1InputPanel
             if (e.Button == MouseButtons.Left)
             {
                 this.SetEditorMousePressed(true);
-                if (this.IsFlag4() == false)
+                if (this.IsSelectAllOnMouseUp() == false)
                 {
                     if (e.Clicks > 1)
                     {
@@ -1756,7 +1756,7 @@ namespace C1.Win.C1InputPanel
         }
 
         /// <summary>
-        /// After a left-button release with b6() true: IsFlag4 or cn() selects the whole text,
+        /// After a left-button release with b6() true: IsSelectAllOnMouseUp or cn() selects the whole text,
         /// otherwise the text is re-rendered so the selection snaps back to the whole active
         /// segment. ab(false) is called after every release.
         /// </summary>
@@ -1766,7 +1766,7 @@ namespace C1.Win.C1InputPanel
             if (this.IsEditorMousePressed() && e.Button == MouseButtons.Left)
             {
                 this.SetEditorMousePressed(false);
-                if (this.IsFlag4() || this.IsWholeTextSelected())
+                if (this.IsSelectAllOnMouseUp() || this.IsWholeTextSelected())
                 {
                     this.GetTextBox().SelectAll();
                     this.SetWholeTextSelected(false);
@@ -1776,7 +1776,7 @@ namespace C1.Win.C1InputPanel
                     this.UpdateText(TextUpdateKind.TextOnly);
                 }
             }
-            this.SetFlag4(false);
+            this.SetSelectAllOnMouseUp(false);
         }
 
         #region DateState

@@ -14,8 +14,8 @@ namespace C1.Win.C1InputPanel
 
 		private const int _fisTextChanged = 1;
 		private const int _fAutoEllipsis = 2;
-		private const int _fisLayoutInvalid = 4;
-		private const int _fHasTextChanged = 8;
+		private const int _fTextFocused = 4;
+		private const int _fSelectAllOnMouseUp = 8;
 		private const int _fStyleValid = 16;
 		private const int _fisValidationNeeded = 32;
 		private const int _fDisableOnNoData = 64;
@@ -72,11 +72,11 @@ namespace C1.Win.C1InputPanel
 		internal bool IsAutoEllipsis() { return _valid[_fAutoEllipsis]; }
 		internal void SetAutoEllipsis(bool value) { _valid[_fAutoEllipsis] = value; }
 
-		internal bool IsFlag3() { return _valid[_fisLayoutInvalid]; }
-		internal void SetFlag3(bool value) { _valid[_fisLayoutInvalid] = value; }
+		internal bool IsTextFocused() { return _valid[_fTextFocused]; }
+		internal void SetTextFocused(bool value) { _valid[_fTextFocused] = value; }
 
-		internal bool IsFlag4() { return _valid[_fHasTextChanged]; }
-		internal void SetFlag4(bool value) { _valid[_fHasTextChanged] = value; }
+		internal bool IsSelectAllOnMouseUp() { return _valid[_fSelectAllOnMouseUp]; }
+		internal void SetSelectAllOnMouseUp(bool value) { _valid[_fSelectAllOnMouseUp] = value; }
 
 		internal bool IsFlag5() { return _valid[_fStyleValid]; }
 		internal void SetFlag5(bool value) { _valid[_fStyleValid] = value; }

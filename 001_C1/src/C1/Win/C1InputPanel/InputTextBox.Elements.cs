@@ -149,7 +149,7 @@ namespace C1.Win.C1InputPanel
                     {
                         style.SetBackground(styleColors.GetColorSource(StyleColor.BoxBackground));
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.BoxText]));
-                        style.SetBorderBrush(styleColors.GetBrush(IsFlag3() || IsLayoutRequested() ?
+                        style.SetBorderBrush(styleColors.GetBrush(IsTextFocused() || IsLayoutRequested() ?
                             StyleColor.BoxHotBorder : StyleColor.BoxBorder));
                     }
                     break;
@@ -217,7 +217,7 @@ namespace C1.Win.C1InputPanel
             {
                 CoreStyleContext panelLayout = inputPanel.XInputPanel.GetDefaultStyleSet();
                 BoxStyle basicTextboxStyle = panelLayout.GetStyle(CoreStyles.TextBoxElement);
-                if (_edit.IsLayoutRequested() || IsFlag3())
+                if (_edit.IsLayoutRequested() || IsTextFocused())
                 {
                     textboxRenderingStyle.BackImage = basicTextboxStyle.HotStyle.BackImage;
                     textboxRenderingStyle.FillBrush = basicTextboxStyle.HotStyle.FillBrush;
@@ -405,9 +405,9 @@ namespace C1.Win.C1InputPanel
                 return;
             }
 
-            if (!IsFlag3())
+            if (!IsTextFocused())
             {
-                this.SetFlag3(true);
+                this.SetTextFocused(true);
                 if (!IsModified())
                 {
                     _currentText = GetTextBox().Text;
@@ -422,7 +422,7 @@ namespace C1.Win.C1InputPanel
             }
             else
             {
-                this.SetFlag4(true);
+                this.SetSelectAllOnMouseUp(true);
             }
         }
 
@@ -433,9 +433,9 @@ namespace C1.Win.C1InputPanel
             textControl.Select(0, 0);
             textControl.ScrollToCaret();
 
-            if (IsFlag3())
+            if (IsTextFocused())
             {
-                this.SetFlag3(false);
+                this.SetTextFocused(false);
                 this.UpdateStyle();
                 GetInputComponent().RaiseLostFocus();
             }
@@ -454,11 +454,11 @@ namespace C1.Win.C1InputPanel
         void OnTextBoxMouseUp(object sender, MouseEventArgs e)
         {
             ForwardMouseUp(e, GetTextBox());
-            if (e.Button == MouseButtons.Left && IsFlag4())
+            if (e.Button == MouseButtons.Left && IsSelectAllOnMouseUp())
             {
                 _edit.EditBox.SelectAll();
             }
-            this.SetFlag4(false);
+            this.SetSelectAllOnMouseUp(false);
         }
 
         #endregion Protected Methods

@@ -121,7 +121,7 @@ namespace C1.Win.C1InputPanel
 			{
 				case "TextBoxElement":
 				// Uses one-pixel padding. When IsLockedInHierarchy is false the disabled colours
-				// apply. Otherwise the border takes the focused colour while IsFlag3 or
+				// apply. Otherwise the border takes the focused colour while IsTextFocused or
 				// IsLayoutRequested holds.
 				sri.SetBorder(new BoxEdges(1, 1, 1, 1));
 				if (!IsLockedInHierarchy())
@@ -134,7 +134,7 @@ namespace C1.Win.C1InputPanel
 				{
 					sri.SetBackground(set.GetColorSource(StyleColor.BoxBackground));
 					sri.SetForeColor(GetInputComponent().Style.ResolveForeColor(set[StyleColor.BoxText]));
-					sri.SetBorderBrush(set.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxFocusedBorder : StyleColor.BoxBorder));
+					sri.SetBorderBrush(set.GetBrush(IsTextFocused() || IsLayoutRequested() ? StyleColor.BoxFocusedBorder : StyleColor.BoxBorder));
 				}
 				return true;
 			}
@@ -203,7 +203,7 @@ namespace C1.Win.C1InputPanel
 		internal override void UpdateStyle()
 		{
 			// A custom style only needs a repaint. Otherwise the background is swapped between the
-			// HotStyle variant, used while IsLayoutRequested or IsFlag3 holds, and the normal one.
+			// HotStyle variant, used while IsLayoutRequested or IsTextFocused holds, and the normal one.
 			// Nothing is swapped when there is no panel or the box has no style.
 			if (HasCustomStyle())
 			{
@@ -220,7 +220,7 @@ namespace C1.Win.C1InputPanel
 
 				BoxStyle textBoxStyle = style.GetStyle(CoreStyles.TextBoxElement);
 
-				if (_box.IsLayoutRequested() || IsFlag3())
+				if (_box.IsLayoutRequested() || IsTextFocused())
 				{
 					boxStyle.BackImage = textBoxStyle.HotStyle.BackImage;
 					boxStyle.FillBrush = textBoxStyle.HotStyle.FillBrush;
@@ -449,9 +449,9 @@ namespace C1.Win.C1InputPanel
 			// earlier committed text.
 			if (IsFlag1() || TryFocusPanel()) return;
 
-			if (!IsFlag3())
+			if (!IsTextFocused())
 			{
-				SetFlag3(true);
+				SetTextFocused(true);
 
 				if (!IsChanged)
 				{
@@ -463,25 +463,25 @@ namespace C1.Win.C1InputPanel
 				Box.RaiseGotFocus();
 			}
 
-			// Keyboard focus selects all of the text. A mouse press sets IsFlag4
-			// instead, and OnTextBoxMouseUp selects all on a left release when IsFlag4 holds.
+			// Keyboard focus selects all of the text. A mouse press sets IsSelectAllOnMouseUp
+			// instead, and OnTextBoxMouseUp selects all on a left release when IsSelectAllOnMouseUp holds.
 			if (!InputUtil.IsMouseDownInControl(_box.TextBox()))
 			{
 				_box.TextBox().SelectAll();
 			}
 			else
 			{
-				SetFlag4(true);
+				SetSelectAllOnMouseUp(true);
 			}
 		}
 
 		private void OnTextBoxLostFocus(object sender, EventArgs e)
 		{
-			// Collapses the selection on leaving; the leave logic runs only while IsFlag3 holds.
+			// Collapses the selection on leaving; the leave logic runs only while IsTextFocused holds.
 			_box.TextBox().Select(0, 0);
-			if (IsFlag3())
+			if (IsTextFocused())
 			{
-				SetFlag3(false);
+				SetTextFocused(false);
 				UpdateStyle();
 				Box.RaiseLostFocus();
 			}
@@ -500,11 +500,11 @@ namespace C1.Win.C1InputPanel
 		private void OnTextBoxMouseUp(object sender, MouseEventArgs e)
 		{
 			MouseUpHandler(e, GetMaskedTextBox());
-			if (e.Button == MouseButtons.Left && IsFlag4())
+			if (e.Button == MouseButtons.Left && IsSelectAllOnMouseUp())
 			{
 				_box.TextBox().SelectAll();
 			}
-			SetFlag4(false);
+			SetSelectAllOnMouseUp(false);
 		}
 
 		#endregion

@@ -755,7 +755,7 @@ namespace C1.Win.C1InputPanel
 					if (IsLockedInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.BoxText]));
-						context.SetBorderBrush(colors.GetBrush(IsFlag3() || IsLayoutRequested() ? StyleColor.BoxHotBorder : StyleColor.BoxBorder));
+						context.SetBorderBrush(colors.GetBrush(IsTextFocused() || IsLayoutRequested() ? StyleColor.BoxHotBorder : StyleColor.BoxBorder));
 						context.SetBackground(colors.GetColorSource(StyleColor.BoxBackground));
 					}
 					else
@@ -889,7 +889,7 @@ namespace C1.Win.C1InputPanel
 			{
 				CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
 				BoxStyle textBoxStyle = context.GetStyle(CoreStyles.TextBoxElement);
-				if (IsLayoutRequested() || IsFlag3())
+				if (IsLayoutRequested() || IsTextFocused())
 				{
 					style.BackImage = textBoxStyle.HotStyle.BackImage;
 					style.FillBrush = textBoxStyle.HotStyle.FillBrush;
@@ -1538,24 +1538,24 @@ namespace C1.Win.C1InputPanel
 		private void PositionInputBox_GotFocus(object sender, EventArgs e)
 		{
 			if (IsFlag1() || TryFocusPanel()) return;
-			if (!IsFlag3())
+			if (!IsTextFocused())
 			{
-				SetFlag3(true);
+				SetTextFocused(true);
 				UpdateStyle();
 				GetInputComponent().RaiseGotFocus();
 			}
 			if (!InputUtil.IsMouseDownInControl(_positionInputBox.EditBox))
 				_positionInputBox.EditBox.SelectAll();
 			else
-				SetFlag4(true);
+				SetSelectAllOnMouseUp(true);
 		}
 
 		private void PositionInputBox_LostFocus(object sender, EventArgs e)
 		{
 			PositionTextBox.Select(0, 0);
-			if (IsFlag3())
+			if (IsTextFocused())
 			{
-				SetFlag3(false);
+				SetTextFocused(false);
 				UpdateStyle();
 				GetInputComponent().RaiseLostFocus();
 			}
@@ -1574,9 +1574,9 @@ namespace C1.Win.C1InputPanel
 		private void PositionInputBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			MouseUpHandler(e, PositionTextBox);
-			if (e.Button == MouseButtons.Left && IsFlag4())
+			if (e.Button == MouseButtons.Left && IsSelectAllOnMouseUp())
 				_positionInputBox.EditBox.SelectAll();
-			SetFlag4(false);
+			SetSelectAllOnMouseUp(false);
 		}
 
 		#endregion

@@ -678,7 +678,7 @@ namespace C1.Win.C1InputPanel
 			{
 				// Border and background follow three states in order: disabled colours when
 				// IsLockedInHierarchy is false, hot border when the outer panel reports
-				// IsLayoutRequested or IsFlag3 is set, normal otherwise.
+				// IsLayoutRequested or IsTextFocused is set, normal otherwise.
 				case "BoxElement":
 					element.SetBorder(new BoxEdges(1, 1, 1, 1));
 
@@ -688,7 +688,7 @@ namespace C1.Win.C1InputPanel
 						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
 						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
-					else if(outerPanel.IsLayoutRequested() || IsFlag3())
+					else if(outerPanel.IsLayoutRequested() || IsTextFocused())
 					{
 						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
 						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -969,7 +969,7 @@ namespace C1.Win.C1InputPanel
 			// Hot look under the same test that ApplyElementStyle uses for BoxElement; the spin
 			// buttons get images from styles only in that state and have their images cleared
 			// otherwise.
-			if(outerPanel.IsLayoutRequested() || IsFlag3())
+			if(outerPanel.IsLayoutRequested() || IsTextFocused())
 			{
 				// use mouse-over colors for border and background
 				outerPanel.GetStyle().BackImage = style.HotStyle.BackImage;
@@ -1188,7 +1188,7 @@ namespace C1.Win.C1InputPanel
 			updatePositions();
 
 			// select contents of textbox
-			if(IsFlag3())
+			if(IsTextFocused())
 				GetEditBox().SelectAll();
 
 			// update
@@ -1974,7 +1974,7 @@ namespace C1.Win.C1InputPanel
 				}
 
 				// only select the text if the field has the focus
-				if(selectAll && IsFlag3())
+				if(selectAll && IsTextFocused())
 					GetEditBox().SelectAll();
 
 				// Fire text changed
@@ -3083,10 +3083,10 @@ namespace C1.Win.C1InputPanel
 				return;
 			}
 
-			if(IsFlag3() == false)
+			if(IsTextFocused() == false)
 			{
 				// fire event
-				SetFlag3(true);
+				SetTextFocused(true);
 
 				// remember the value before editing
 				if(IsEditing() == false)
@@ -3107,14 +3107,14 @@ namespace C1.Win.C1InputPanel
 			// check for double-click-select
 			if(IsPressed())
 			{
-				SetFlag4(false);
+				SetSelectAllOnMouseUp(false);
 			}
 			else
 			{
 				// if the mouse is down in the control, select on mouse up; else select all now
 				if(InputUtil.IsMouseDownInControl(element.EditBox))
 				{
-					SetFlag4(true);
+					SetSelectAllOnMouseUp(true);
 				}
 				else
 				{
@@ -3124,7 +3124,7 @@ namespace C1.Win.C1InputPanel
 		}
 		/// <summary>
 		/// The selection is collapsed on every focus loss, but the component is notified only when
-		/// IsFlag3() is set.
+		/// IsTextFocused() is set.
 		/// </summary>
 		private void onLostFocus(object sender, EventArgs e)
 		{
@@ -3132,10 +3132,10 @@ namespace C1.Win.C1InputPanel
 			element.EditBox.Select(0, 0);
 
 			// see if the focus actually left this container
-			if(IsFlag3())
+			if(IsTextFocused())
 			{
 				// fire event
-				SetFlag3(false);
+				SetTextFocused(false);
 
 				// update appearance
 				UpdateStyle();
@@ -3160,10 +3160,10 @@ namespace C1.Win.C1InputPanel
 			MouseUpHandler(e, GetEditBox());
 
 			// select all after a focusing click
-			if(e.Button == MouseButtons.Left && IsFlag4())
+			if(e.Button == MouseButtons.Left && IsSelectAllOnMouseUp())
 				element.EditBox.SelectAll();
 
-			SetFlag4(false);
+			SetSelectAllOnMouseUp(false);
 		}
 
 		// section of the number the cursor is in

@@ -116,7 +116,7 @@ namespace C1.Win.C1InputPanel
 		}
 		internal bool IsNullValue()
 		{
-			return (IsEditing() || IsFlag3()) ? timeState.isNull : IsValueNull();
+			return (IsEditing() || IsTextFocused()) ? timeState.isNull : IsValueNull();
 		}
 		internal void SetNullValue(bool value)
 		{
@@ -247,7 +247,7 @@ namespace C1.Win.C1InputPanel
 						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					}
-					else if (boxElement.IsLayoutRequested() || this.IsFlag3())
+					else if (boxElement.IsLayoutRequested() || this.IsTextFocused())
 					{
 						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxHotBorder));
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -432,7 +432,7 @@ namespace C1.Win.C1InputPanel
 			CoreStyleContext context = panel.XInputPanel.GetDefaultStyleSet();
 			BoxStyle boxStyle = context.GetStyle(CoreStyles.UpDownTextBox);
 			bool spinVisible = this.spinPanel.IsVisible();
-			if (boxElement.IsLayoutRequested() || this.IsFlag3())
+			if (boxElement.IsLayoutRequested() || this.IsTextFocused())
 			{
 				boxElement.GetStyle().BackImage = boxStyle.HotStyle.BackImage;
 				boxElement.GetStyle().FillBrush = boxStyle.HotStyle.FillBrush;
@@ -496,7 +496,7 @@ namespace C1.Win.C1InputPanel
 						return true;
 				}
 			}
-			if (IsFlag3() && timeState.hasPendingEdit)
+			if (IsTextFocused() && timeState.hasPendingEdit)
 			{
 				if (keyData == Keys.Return || keyData == Keys.Escape)
 					return true;
@@ -964,7 +964,7 @@ namespace C1.Win.C1InputPanel
 				string text = this.TextBox().Text;
 				if (text.Length == 0)
 				{
-					if (!this.IsFlag3())
+					if (!this.IsTextFocused())
 						SetNullValue(true);
 					else
 					{
@@ -978,7 +978,7 @@ namespace C1.Win.C1InputPanel
 				DateTime parsed;
 				if (DateTime.TryParse(text, DateTimeFormat(), DateTimeStyles.NoCurrentDateDefault, out parsed))
 				{
-					if (!IsFlag3())
+					if (!IsTextFocused())
 						Value = parsed;
 					else
 					{
@@ -1166,31 +1166,31 @@ namespace C1.Win.C1InputPanel
 		{
 			if (IsFlag1() || TryFocusPanel())
 				return;
-			if (!IsFlag3())
+			if (!IsTextFocused())
 			{
-				SetFlag3(true);
+				SetTextFocused(true);
 				UpdateStyle();
 				this.GetInputComponent().RaiseGotFocus();
 			}
 			if (IsPressed())
 			{
-				this.SetFlag4(true);
+				this.SetSelectAllOnMouseUp(true);
 			}
 			else
 			{
 				if (!InputUtil.IsMouseDownInControl(TextBox()))
 					TextBox().SelectAll();
 				else
-					SetFlag4(true);
+					SetSelectAllOnMouseUp(true);
 			}
 		}
 		private void OnTextBoxLostFocus(object sender, EventArgs e)
 		{
 			DeactivateSegment(true);
 			TextBox().Select(0, 0);
-			if (IsFlag3())
+			if (IsTextFocused())
 			{
-				SetFlag3(false);
+				SetTextFocused(false);
 				this.UpdateStyle();
 				this.GetInputComponent().RaiseLostFocus();
 			}
@@ -1202,7 +1202,7 @@ namespace C1.Win.C1InputPanel
 			if (e.Button == MouseButtons.Left)
 			{
 				SetEditorMousePressed(true);
-				if (!IsFlag4())
+				if (!IsSelectAllOnMouseUp())
 				{
 					if (e.Clicks > 1)
 					{
@@ -1228,7 +1228,7 @@ namespace C1.Win.C1InputPanel
 			if (IsEditorMousePressed() && e.Button == MouseButtons.Left)
 			{
 				SetEditorMousePressed(false);
-				if (this.IsFlag4() || IsWholeTextSelected())
+				if (this.IsSelectAllOnMouseUp() || IsWholeTextSelected())
 				{
 					TextBox().SelectAll();
 					SetWholeTextSelected(false);
@@ -1236,7 +1236,7 @@ namespace C1.Win.C1InputPanel
 				else if (!this.timeState.isNull)
 					this.UpdateText(TextUpdateKind.TextOnly);
 			}
-			SetFlag4(false);
+			SetSelectAllOnMouseUp(false);
 		}
 
 		#endregion
