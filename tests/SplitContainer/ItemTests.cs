@@ -72,7 +72,7 @@ namespace Tests.SplitContainer
             ((ValueElement)item.Element).GetValue();
             Assert.Equal(CheckBoxState.CheckedNormal, item.Last);
             Assert.False(item.IsPressed());
-            item.SetLocked(false);
+            item.SetElementEnabled(false);
             ((ValueElement)item.Element).GetValue();
             Assert.Equal(CheckBoxState.CheckedDisabled, item.Last);
         }

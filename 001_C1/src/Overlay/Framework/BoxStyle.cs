@@ -1651,13 +1651,13 @@ namespace Overlay.Framework
 					{
 						if (style.BackBrush != null)
 						{
-							brush = (style != current.GetStyle() || element.IsLockedInHierarchy()) ? style.BackBrush : SystemBrushes.GrayText;
+							brush = (style != current.GetStyle() || element.IsEnabledInHierarchy()) ? style.BackBrush : SystemBrushes.GrayText;
 							return false;
 						}
 					}
 				}
 			}
-			brush = element.IsLockedInHierarchy() ? BoxStyle.Default.BackBrush : SystemBrushes.GrayText;
+			brush = element.IsEnabledInHierarchy() ? BoxStyle.Default.BackBrush : SystemBrushes.GrayText;
 			return false;
 		}
 
@@ -1682,7 +1682,7 @@ namespace Overlay.Framework
 					{
 						if (style.BackBrush != null)
 						{
-							if (style != current.GetStyle() || element.IsLockedInHierarchy())
+							if (style != current.GetStyle() || element.IsEnabledInHierarchy())
 							{
 								return style.BackColor;
 							}
@@ -1694,7 +1694,7 @@ namespace Overlay.Framework
 					}
 				}
 			}
-			if (!element.IsLockedInHierarchy())
+			if (!element.IsEnabledInHierarchy())
 			{
 				return SystemColors.GrayText;
 			}
@@ -1803,7 +1803,7 @@ namespace Overlay.Framework
 				}
 				if (image != null)
 				{
-					BoxStyle.DrawImage(graphics, image, bounds, this.BackgroundLayout, this.BackgroundPlacement, !element.IsLockedInHierarchy(), this.rightToLeft, false);
+					BoxStyle.DrawImage(graphics, image, bounds, this.BackgroundLayout, this.BackgroundPlacement, !element.IsEnabledInHierarchy(), this.rightToLeft, false);
 					if (disposeResource)
 					{
 						image.Dispose();

@@ -91,7 +91,7 @@ namespace Overlay.Framework
 
             if (wnd != null)
             {
-                wnd.Enabled = IsLockedInHierarchy();
+                wnd.Enabled = IsEnabledInHierarchy();
                 wnd.ForeColor = Color.FromArgb(255, BoxStyle.ResolveBackColor(this));
                 wnd.BackColor = Color.FromArgb(255, BoxStyle.ResolveFillColor(this));
                 wnd.Font = BoxStyle.ResolveFont(this);

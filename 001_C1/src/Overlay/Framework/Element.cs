@@ -24,7 +24,7 @@ namespace Overlay.Framework
 		public Element(BoxStyle style)
 		{
 			SetStyle(style);
-			SetFlag(StateFlags.Visible | StateFlags.WidthFixed | StateFlags.HeightFixed | StateFlags.Locked | StateFlags.Pressed | StateFlags.Highlighted, true);
+			SetFlag(StateFlags.Visible | StateFlags.WidthFixed | StateFlags.HeightFixed | StateFlags.Enabled | StateFlags.Pressed | StateFlags.Highlighted, true);
 		}
 
 		public Element() : this((BoxStyle)null)
@@ -80,7 +80,7 @@ namespace Overlay.Framework
 		{
 			if (Style != null && Style.Content == null)
 			{
-				if (!IsLockedInHierarchy() && Style.DisabledStyle != null)
+				if (!IsEnabledInHierarchy() && Style.DisabledStyle != null)
 				{
 					return Style.DisabledStyle;
 				}
@@ -139,16 +139,16 @@ namespace Overlay.Framework
 			return true;
 		}
 
-		public bool IsLocked()
+		public bool IsElementEnabled()
 		{
-			return HasFlag(StateFlags.Locked);
+			return HasFlag(StateFlags.Enabled);
 		}
 
-		public void SetLocked(bool value)
+		public void SetElementEnabled(bool value)
 		{
-			if (SetFlag(StateFlags.Locked, value))
+			if (SetFlag(StateFlags.Enabled, value))
 			{
-				if (!IsLocked())
+				if (!IsElementEnabled())
 				{
 					ClearLayoutRequested(this);
 				}
@@ -156,9 +156,9 @@ namespace Overlay.Framework
 			}
 		}
 
-		public virtual bool IsLockedInHierarchy()
+		public virtual bool IsEnabledInHierarchy()
 		{
-			return IsLocked() && (GetParent() == null || GetParent().IsLockedInHierarchy());
+			return IsElementEnabled() && (GetParent() == null || GetParent().IsEnabledInHierarchy());
 		}
 
 		public bool IsHitTestEnabled()
@@ -189,7 +189,7 @@ namespace Overlay.Framework
 			}
 			for (Element element = this; element != null; element = element.GetParent())
 			{
-				if (!element.IsLocked() || !element.IsVisible())
+				if (!element.IsElementEnabled() || !element.IsVisible())
 				{
 					return false;
 				}
@@ -937,7 +937,7 @@ namespace Overlay.Framework
 
 		public static IReadyCheck FindMnemonicTarget(Element elem, char keyChar)
 		{
-			if (!elem.IsEffectivelyVisible() || !elem.IsLockedInHierarchy()) return null;
+			if (!elem.IsEffectivelyVisible() || !elem.IsEnabledInHierarchy()) return null;
 			ValueElement valueElement = elem as ValueElement;
 			if (valueElement != null && valueElement.GetEffectiveStyle().KeyPrefix == HotkeyPrefix.Show)
 			{
@@ -1024,7 +1024,7 @@ namespace Overlay.Framework
 			Visible = 2,
 			WidthFixed = 4,
 			HeightFixed = 8,
-			Locked = 16,
+			Enabled = 16,
 			HitTestEnabled = 32,
 			Focusable = 64,
 			Pressed = 128,

@@ -216,14 +216,14 @@ namespace Overlay.Framework {
 			base.OnPaint(dc);
 			buttonLast.SetVisible(ScrollingEnabled);
 			buttonFirst.SetVisible(ScrollingEnabled);
-			buttonLast.SetLocked(false);
-			buttonFirst.SetLocked(false);
+			buttonLast.SetElementEnabled(false);
+			buttonFirst.SetElementEnabled(false);
 			if (GetOrientation() == System.Windows.Forms.Orientation.Vertical) {
 				pnlContent.SetHeight(GetClientBounds().Height);
 				base.OnPaint(dc);
 				if (pos.Y != 0) {
 					buttonFirst.SetVisible(true);
-					buttonFirst.SetLocked(true);
+					buttonFirst.SetElementEnabled(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetHeight(pnlContent.GetHeight() - buttonFirst.GetHeight());
 						base.OnPaint(dc);
@@ -231,7 +231,7 @@ namespace Overlay.Framework {
 				} // if
 				if ((ContentElement != null) && (pos.Y > (pnlContent.GetHeight() - ContentElement.GetHeight()))) {
 					buttonLast.SetVisible(true);
-					buttonLast.SetLocked(true);
+					buttonLast.SetElementEnabled(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetHeight(pnlContent.GetHeight() - buttonLast.GetHeight());
 						base.OnPaint(dc);
@@ -242,7 +242,7 @@ namespace Overlay.Framework {
 				base.OnPaint(dc);
 				if (pos.X != 0) {
 					buttonFirst.SetVisible(true);
-					buttonFirst.SetLocked(true);
+					buttonFirst.SetElementEnabled(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetWidth(pnlContent.GetWidth() - buttonFirst.GetWidth());
 						base.OnPaint(dc);
@@ -250,7 +250,7 @@ namespace Overlay.Framework {
 				} // if
 				if ((ContentElement != null) && (pos.X > (pnlContent.GetWidth() - ContentElement.GetWidth()))) {
 					buttonLast.SetVisible(true);
-					buttonLast.SetLocked(true);
+					buttonLast.SetElementEnabled(true);
 					if (ScrollingEnabled == false) {
 						pnlContent.SetWidth(pnlContent.GetWidth() - buttonLast.GetWidth());
 						base.OnPaint(dc);
@@ -755,7 +755,7 @@ namespace Overlay.Framework {
 						? ((child == StartArrow) ? (System.Windows.Forms.ScrollButton.Left) : (System.Windows.Forms.ScrollButton.Right))
 						: ((child == StartArrow) ? (System.Windows.Forms.ScrollButton.Up) : (System.Windows.Forms.ScrollButton.Down));
 				System.Windows.Forms.ControlPaint.DrawScrollButton(dc, rc, iBtn, 
-					child.IsLockedInHierarchy() 
+					child.IsEnabledInHierarchy() 
 						? ((child.IsAutoSized() ? (System.Windows.Forms.ButtonState.Pushed) : (System.Windows.Forms.ButtonState.Normal)))
 						: (System.Windows.Forms.ButtonState.Inactive));
 			} // else
@@ -816,7 +816,7 @@ namespace Overlay.Framework {
 			} // if
 			_iFinalSpace = size;
 			int thumbSize = buttonSize;
-			if (IsLocked() == false) {
+			if (IsElementEnabled() == false) {
 				thumbSize = 0;
 			} else if (_bProportionalThumb) {
 				_iRange = _iMaximum - _iMinimum + _iFinalSpace;
@@ -862,7 +862,7 @@ namespace Overlay.Framework {
 				return System.Windows.Forms.VisualStyles.ScrollBarState.Pressed;
 			} else if (elem.IsLayoutRequested()) { // hot state
 				return System.Windows.Forms.VisualStyles.ScrollBarState.Hot;
-			} else if (elem.IsLockedInHierarchy() == false) { // if we get here, disabled
+			} else if (elem.IsEnabledInHierarchy() == false) { // if we get here, disabled
 				return System.Windows.Forms.VisualStyles.ScrollBarState.Disabled;
 			} // if
 			return System.Windows.Forms.VisualStyles.ScrollBarState.Normal; // normal operational state

@@ -118,7 +118,7 @@ namespace Overlay.Framework
 
 		private void Repeat(object sender, EventArgs e)
 		{
-			if (!IsLockedInHierarchy() || !IsEffectivelyVisible() || GetHostControl() == null)
+			if (!IsEnabledInHierarchy() || !IsEffectivelyVisible() || GetHostControl() == null)
 			{
 				StopEditTimer();
 				SetAutoSized(false);

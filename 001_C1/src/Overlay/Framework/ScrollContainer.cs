@@ -131,7 +131,7 @@ namespace Overlay.Framework
                     bounds.Width -= verticalScroll.GetWidth();
                 }
                 verticalScroll.SetVisible(vscrollbarThicknessSetted);
-                verticalScroll.SetLocked(childrenDisplayArea.Height > bounds.Height);
+                verticalScroll.SetElementEnabled(childrenDisplayArea.Height > bounds.Height);
                 bool hscrollbarThicknessSetted;
                 hscrollbarThicknessSetted = false;
                 if (scrollBars_ == ScrollBars.Both || scrollBars_ == ScrollBars.Horizontal)
@@ -152,12 +152,12 @@ namespace Overlay.Framework
                             }
                             bounds.Width -= verticalScroll.GetWidth();
                             verticalScroll.SetVisible(true);
-                            verticalScroll.SetLocked(true);
+                            verticalScroll.SetElementEnabled(true);
                         }
                     }
                 }
                 horizontalScroll.SetVisible(hscrollbarThicknessSetted);
-                horizontalScroll.SetLocked(childrenDisplayArea.Width > bounds.Width);
+                horizontalScroll.SetElementEnabled(childrenDisplayArea.Width > bounds.Width);
                 ea.SetLocation(bounds.Location);
                 ea.SetSize(bounds.Size);
                 verticalScroll.SetHeight(bounds.Height);

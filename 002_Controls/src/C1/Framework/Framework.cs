@@ -498,8 +498,8 @@ namespace C1.Framework
 
         internal bool Enabled
         {
-            get { return IsLockedInHierarchy(); }
-            set { SetLocked(value); }
+            get { return IsEnabledInHierarchy(); }
+            set { SetElementEnabled(value); }
         }
 
         internal bool Clickable

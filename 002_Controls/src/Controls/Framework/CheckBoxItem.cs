@@ -127,7 +127,7 @@ namespace Controls.Framework
 			// is disabled, and when it is hot it is 2, or 3 while the left button is down. Adding 4
 			// moves to the Checked counterpart, so checked plus 3 gives 7, CheckedPressed.
 			int num = 1;
-			if (!IsLockedInHierarchy())
+			if (!IsEnabledInHierarchy())
 			{
 				num = 4;
 			}

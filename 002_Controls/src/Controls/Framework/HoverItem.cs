@@ -134,7 +134,7 @@ namespace Controls.Framework
 		{
 			// If the item is disabled or hidden, or has no host control, the repeat ends and SetPressed(false) is called
 			// instead of toggling.
-			if (!IsLockedInHierarchy() || !IsEffectivelyVisible() || GetHostControl() == null)
+			if (!IsEnabledInHierarchy() || !IsEffectivelyVisible() || GetHostControl() == null)
 			{
 				StopTimer();
 				SetPressed(false);

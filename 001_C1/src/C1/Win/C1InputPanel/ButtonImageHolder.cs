@@ -50,7 +50,7 @@ namespace C1.Win.C1InputPanel
 
 		private void UpdateImage()
 		{
-			if (_image == null || _owner.IsLockedInHierarchy())
+			if (_image == null || _owner.IsEnabledInHierarchy())
 			{
 				base.Image = _image;
 				return;

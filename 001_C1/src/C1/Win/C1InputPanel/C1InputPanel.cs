@@ -1367,7 +1367,7 @@ namespace C1.Win.C1InputPanel {
         /// switching from the disabled to enabled state.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e) {
-            _xInputPanel.SetLocked(Enabled);
+            _xInputPanel.SetElementEnabled(Enabled);
             base.OnEnabledChanged(e);
             RefreshLayout();
         }
@@ -1531,7 +1531,7 @@ namespace C1.Win.C1InputPanel {
             }
             foreach (Element element in _xInputPanel.GetContent().GetChildren()) {
                 InputElement mnemonicElement = element as InputElement;
-                if (mnemonicElement != null && mnemonicElement.IsVisible() && mnemonicElement.IsLocked() && mnemonicElement.HandleKeyPress(charCode))
+                if (mnemonicElement != null && mnemonicElement.IsVisible() && mnemonicElement.IsElementEnabled() && mnemonicElement.HandleKeyPress(charCode))
                     return (mnemonicElement.HandleKeyDown(charCode));
             }
             return (false);
@@ -1674,7 +1674,7 @@ namespace C1.Win.C1InputPanel {
             return (GetItemAtCore(PointToClient(screenPoint), screenPoint, false));
         }
 
-        private InputComponent GetItemAtCore(Point clientPoint, Point screenPoint, bool ignoreLockState) {
+        private InputComponent GetItemAtCore(Point clientPoint, Point screenPoint, bool ignoreEnabledState) {
             Element element = HitTest(clientPoint);
             if (element == null) {
                 IntPtr hwnd = NativeMethods.WindowFromPoint(new NativePoint(screenPoint));
@@ -1696,7 +1696,7 @@ namespace C1.Win.C1InputPanel {
             InputElement foundElement = element as InputElement;
             if (element != null && foundElement == null)
                 foundElement = element.FindAncestor(typeof(InputElement)) as InputElement;
-            if (foundElement == null || (!ignoreLockState && !foundElement.IsLockedInHierarchy()))
+            if (foundElement == null || (!ignoreEnabledState && !foundElement.IsEnabledInHierarchy()))
                 return (null);
             return (foundElement.GetInputComponent());
         }

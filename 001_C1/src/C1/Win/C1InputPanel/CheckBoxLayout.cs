@@ -41,7 +41,7 @@ namespace C1.Win.C1InputPanel
 			{
 				CheckBoxElement element = (CheckBoxElement) this.FindAncestor(typeof(CheckBoxElement));
 				CheckBoxState state = CheckBoxState.UncheckedNormal;
-				if (!element.IsLockedInHierarchy())
+				if (!element.IsEnabledInHierarchy())
 				{
 					state = CheckBoxState.UncheckedDisabled;
 				}
@@ -499,7 +499,7 @@ namespace C1.Win.C1InputPanel
 		
 		internal override bool HandleKeyPress(char charCode)
 		{
-			if (!this.IsEffectivelyVisible() || !this.IsLockedInHierarchy() || !Control.IsMnemonic(charCode, this.Text))
+			if (!this.IsEffectivelyVisible() || !this.IsEnabledInHierarchy() || !Control.IsMnemonic(charCode, this.Text))
 			{
 				return false;
 			}
@@ -627,7 +627,7 @@ namespace C1.Win.C1InputPanel
 			if (name == "CheckImage")
 			{
 				context.SetBorder(new BoxEdges(1, 1, 1, 1));
-				if (!this.checkElement.IsLockedInHierarchy())
+				if (!this.checkElement.IsEnabledInHierarchy())
 				{
 					context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonDisabledBorder));
 					brush = StyleBrush.CheckBoxDisabled;
@@ -669,7 +669,7 @@ namespace C1.Win.C1InputPanel
 			}
 			if (name == "NormalText")
 			{
-				if (this.IsLockedInHierarchy())
+				if (this.IsEnabledInHierarchy())
 				{
 					context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.Text]));
 				}

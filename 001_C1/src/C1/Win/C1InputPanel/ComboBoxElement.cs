@@ -81,7 +81,7 @@ namespace C1.Win.C1InputPanel
         private int pageSize = 8;
         private InputAutoCompleteMode autoCompleteMode = InputAutoCompleteMode.Append;
         /// <summary>
-        /// Only visible, locked option panels in drop-down order; all index arithmetic in the
+        /// Only visible, enabled option panels in drop-down order; all index arithmetic in the
         /// navigation methods is relative to this list.
         /// </summary>
         private List<ComboOptionPanel> items = new List<ComboOptionPanel>();
@@ -457,7 +457,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Sets theme colors, brushes, margins and glyphs for the part named by the context. It
-        /// returns false for any name it does not handle and true otherwise. IsLockedInHierarchy
+        /// returns false for any name it does not handle and true otherwise. IsEnabledInHierarchy
         /// being false selects the disabled colors in every branch.
         /// </summary>
         protected override bool RouteRequestFrom(StyleContext context, Element element)
@@ -468,13 +468,13 @@ namespace C1.Win.C1InputPanel
 
             switch (context.GetStyleName())
             {
-                // Box outline: disabled colors when not locked in the hierarchy, then the hot
+                // Box outline: disabled colors when not enabled in the hierarchy, then the hot
                 // border when the dock panel has a layout request, TextFocused is set (tb_GotFocus sets
                 // it and tb_LostFocus clears it) or the drop-down is open, and the plain border
                 // otherwise.
                 case "BoxElement":
                     context.SetBorder(new BoxEdges(1, 1, 1, 1));
-                    if (!this.IsLockedInHierarchy())
+                    if (!this.IsEnabledInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -492,7 +492,7 @@ namespace C1.Win.C1InputPanel
                     break;
 
                 case "ComboTextBox":
-                    if (!this.IsLockedInHierarchy())
+                    if (!this.IsEnabledInHierarchy())
                     {
                         context.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -534,7 +534,7 @@ namespace C1.Win.C1InputPanel
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonHotBorder));
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
-                    else if (this.IsLockedInHierarchy())
+                    else if (this.IsEnabledInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonBorder));
                         context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.Button));
@@ -555,7 +555,7 @@ namespace C1.Win.C1InputPanel
                     {
                         context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
                     }
-                    else if (this.IsLockedInHierarchy())
+                    else if (this.IsEnabledInHierarchy())
                     {
                         context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
                     }
@@ -573,7 +573,7 @@ namespace C1.Win.C1InputPanel
                     {
                         arrowColor = StyleColor.ButtonPressedText;
                     }
-                    else if (!host.IsLockedInHierarchy())
+                    else if (!host.IsEnabledInHierarchy())
                     {
                         arrowColor = StyleColor.ButtonDisabledText;
                     }
@@ -765,12 +765,12 @@ namespace C1.Win.C1InputPanel
         }
 
         /// <summary>
-        /// Repaints only when IsLocked() disagrees with the Locked bit in flags. The textEntry
+        /// Repaints only when IsElementEnabled() disagrees with the Enabled bit in flags. The textEntry
         /// check covers calls made before GetColor has created the children.
         /// </summary>
         protected override void OnStateChanged(StateFlags flags)
         {
-            if ((this.textEntry != null) && (this.IsLocked() ^ ((flags & StateFlags.Locked) == StateFlags.Locked)))
+            if ((this.textEntry != null) && (this.IsElementEnabled() ^ ((flags & StateFlags.Enabled) == StateFlags.Enabled)))
             {
                 this.Invalidate();
             }
@@ -1225,7 +1225,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Walks the drop-down host's layout root. Any visible element can become the first or last
-        /// visible element, but only visible, locked ComboOptionPanel elements enter items and the
+        /// visible element, but only visible, enabled ComboOptionPanel elements enter items and the
         /// label list. In Suggest mode the TextBox custom source is detached while the collection
         /// is cleared and refilled, then attached again. The old first and last elements are
         /// cleared first, so an empty root leaves both null.
@@ -1249,7 +1249,7 @@ namespace C1.Win.C1InputPanel
                         this.firstVisibleElement = element;
                     }
                     this.lastVisibleElement = element;
-                    if (element.IsLocked())
+                    if (element.IsElementEnabled())
                     {
                         ComboOptionPanel option = element as ComboOptionPanel;
                         if (option != null)

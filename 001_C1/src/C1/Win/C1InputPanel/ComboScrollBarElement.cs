@@ -137,7 +137,7 @@ namespace C1.Win.C1InputPanel
 			switch (name)
 			{
 				case "VScrollArrow":
-					if (element.IsLockedInHierarchy())
+					if (element.IsEnabledInHierarchy())
 					{
 						StyleGlyph glyph = element == _arrowUp ? StyleGlyph.ArrowUp : StyleGlyph.ArrowDown;
 						context.SetImage(style.GlyphSet.GetColored(glyph, colors[StyleColor.ScrollBarArrow], context.IsRightToLeft()));
@@ -145,7 +145,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 
 				case "VScrollBarButton":
-					if (element.IsLockedInHierarchy())
+					if (element.IsEnabledInHierarchy())
 					{
 						context.SetBorder(new BoxEdges(1));
 						StyleColor border;
@@ -169,7 +169,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 
 				case "VScrollBarThumb":
-					if (element.IsLockedInHierarchy())
+					if (element.IsEnabledInHierarchy())
 					{
 						context.SetBorder(new BoxEdges(1));
 						StyleColor border;
@@ -193,7 +193,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 
 				case "VScrollBarPage":
-					if (_scroll.VerticalScrollBar().Thumb.IsLockedInHierarchy())
+					if (_scroll.VerticalScrollBar().Thumb.IsEnabledInHierarchy())
 						context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
 					return true;
 

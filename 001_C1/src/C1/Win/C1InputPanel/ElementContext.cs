@@ -380,7 +380,7 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// Resolves theme colours by element name; each handled name returns true and any other
-        /// name returns false. Disabled colours win whenever IsLockedInHierarchy returns false, and
+        /// name returns false. Disabled colours win whenever IsEnabledInHierarchy returns false, and
         /// the border turns hot while the root panel has IsLayoutRequested set, IsTextFocused is set or
         /// the drop-down is open.
         /// </summary>
@@ -393,7 +393,7 @@ namespace C1.Win.C1InputPanel
             {
                 case "BoxElement":
                     context.SetBorder(new BoxEdges(1, 1, 1, 1));
-                    if (!this.IsLockedInHierarchy())
+                    if (!this.IsEnabledInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -412,7 +412,7 @@ namespace C1.Win.C1InputPanel
                     return true;
 
                 case "ComboTextBox":
-                    if (!this.IsLockedInHierarchy())
+                    if (!this.IsEnabledInHierarchy())
                     {
                         context.SetForeColor(colorSet[StyleColor.BoxDisabledText]);
                         context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -448,7 +448,7 @@ namespace C1.Win.C1InputPanel
                     {
                         arrowColor = StyleColor.ArrowPressed;
                     }
-                    else if (!ownerPanel.IsLockedInHierarchy())
+                    else if (!ownerPanel.IsEnabledInHierarchy())
                     {
                         arrowColor = StyleColor.ArrowDisabled;
                     }
@@ -588,13 +588,13 @@ namespace C1.Win.C1InputPanel
 
         /// <summary>
         /// _editor is null until GetColor has run. A repaint is requested only when the incoming
-        /// Locked bit differs from the current IsLocked() value.
+        /// Enabled bit differs from the current IsElementEnabled() value.
         /// </summary>
         protected override void OnStateChanged(StateFlags flags)
         {
             if (_editor != null)
             {
-                if (this.IsLocked() != ((flags & StateFlags.Locked) == StateFlags.Locked))
+                if (this.IsElementEnabled() != ((flags & StateFlags.Enabled) == StateFlags.Enabled))
                 {
                     this.Invalidate();
                 }

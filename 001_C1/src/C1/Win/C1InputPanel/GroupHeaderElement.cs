@@ -368,12 +368,12 @@ namespace C1.Win.C1InputPanel
             {
                 case "CollapsingGlyph":
                     StyleGlyph glyph = (this.isCollapsed) ? StyleGlyph.PlusSign : StyleGlyph.MinusSign;
-                    StyleColor color = (IsLockedInHierarchy()) ? StyleColor.MenuEnabledFore : StyleColor.MenuDisabledFore;
+                    StyleColor color = (IsEnabledInHierarchy()) ? StyleColor.MenuEnabledFore : StyleColor.MenuDisabledFore;
                     context.SetImage(style.GlyphSet.GetColored(glyph, colors[color], context.IsRightToLeft()));
                     return true;
 
                 case "HeaderText":
-                    if (IsLockedInHierarchy())
+                    if (IsEnabledInHierarchy())
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.HeaderText]));
                     }
@@ -384,7 +384,7 @@ namespace C1.Win.C1InputPanel
                     return true;
 
                 case "MenuHeaderText":
-                    if (IsLockedInHierarchy())
+                    if (IsEnabledInHierarchy())
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.MenuHeaderText]));
                     }
@@ -613,7 +613,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyPress(char charCode)
         {
-            return IsLockedInHierarchy() && IsEffectivelyVisible() && !this.IsCollapsed &&
+            return IsEnabledInHierarchy() && IsEffectivelyVisible() && !this.IsCollapsed &&
                 Control.IsMnemonic(charCode, this.HeaderTextValue);
         }
 
@@ -769,7 +769,7 @@ namespace C1.Win.C1InputPanel
 
             if (id != null && id == "OuterText")
             {
-                if (!element.IsLockedInHierarchy())
+                if (!element.IsEnabledInHierarchy())
                 {
                     context.SetForeColor(colors[StyleColor.DisabledText]);
                 }
@@ -854,7 +854,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyPress(char charCode)
         {
-            return IsLockedInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, this.LabelText);
+            return IsEnabledInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, this.LabelText);
         }
 
         internal override bool HandleKeyDown(char charCode)

@@ -108,9 +108,9 @@ namespace C1.Win.C1InputPanel
 		{
 			if (host != null)
 			{
-				if (IsLocked() ^ ((flags & StateFlags.Locked) == StateFlags.Locked))
+				if (IsElementEnabled() ^ ((flags & StateFlags.Enabled) == StateFlags.Enabled))
 				{
-					this.SetControlEnabled(host.GetHostedControl(), IsLocked());
+					this.SetControlEnabled(host.GetHostedControl(), IsElementEnabled());
 				}
 				if (IsVisible() ^ ((flags & StateFlags.Visible) == StateFlags.Visible))
 				{
@@ -189,7 +189,7 @@ namespace C1.Win.C1InputPanel
             {
                 if (GetHostedControl() != null)
                 {
-                    GetHostedControl().Enabled = IsLockedInHierarchy();
+                    GetHostedControl().Enabled = IsEnabledInHierarchy();
                 }
             }
 

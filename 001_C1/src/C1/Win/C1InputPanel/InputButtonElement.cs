@@ -306,7 +306,7 @@ namespace C1.Win.C1InputPanel
 							}
 							else
 							{
-								context.SetBorderBrush(colors.GetBrush(this.IsLockedInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
+								context.SetBorderBrush(colors.GetBrush(this.IsEnabledInHierarchy() ? StyleColor.ButtonToggledBorder : StyleColor.ButtonToggledBorderDisabled));
 								context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonToggled));
 							}
 						}
@@ -319,7 +319,7 @@ namespace C1.Win.C1InputPanel
 							}
 							else
 							{
-								if (this.IsLockedInHierarchy())
+								if (this.IsEnabledInHierarchy())
 								{
 									context.SetBorderBrush(colors.GetBrush(StyleColor.ButtonBorder));
 									context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.Button));
@@ -360,7 +360,7 @@ namespace C1.Win.C1InputPanel
 							}
 							else
 							{
-								if (this.IsLockedInHierarchy())
+								if (this.IsEnabledInHierarchy())
 								{
 									context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonToggledText]));
 								}
@@ -378,7 +378,7 @@ namespace C1.Win.C1InputPanel
 							}
 							else
 							{
-								if (this.IsLockedInHierarchy())
+								if (this.IsEnabledInHierarchy())
 								{
 									context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colors[StyleColor.ButtonText]));
 								}
@@ -394,7 +394,7 @@ namespace C1.Win.C1InputPanel
 				}
 				case "MenuText":
 				{
-					if (this.IsLockedInHierarchy())
+					if (this.IsEnabledInHierarchy())
 					{
 						if (element.IsLayoutRequested())
 						{
@@ -715,7 +715,7 @@ namespace C1.Win.C1InputPanel
 
 		internal override bool HandleKeyPress(char A_0)
 		{
-			if (this.IsEffectivelyVisible() && this.IsLockedInHierarchy() && Control.IsMnemonic(A_0, this.GetLabelText()))
+			if (this.IsEffectivelyVisible() && this.IsEnabledInHierarchy() && Control.IsMnemonic(A_0, this.GetLabelText()))
 			{
 				return true;
 			}

@@ -971,15 +971,15 @@ namespace C1.Win.C1InputPanel
         if (!_xinputElement.IsDisabledForNoData())
         {
           _xinputElement.SetDisabledForNoData(true);
-          _xinputElement.SetSavedEnabled(_xinputElement.IsLocked());
-          _xinputElement.SetLocked(false);
+          _xinputElement.SetSavedEnabled(_xinputElement.IsElementEnabled());
+          _xinputElement.SetElementEnabled(false);
         }
         return;
       }
       if (_xinputElement.IsDisabledForNoData())
       {
         _xinputElement.SetDisabledForNoData(false);
-        _xinputElement.SetLocked(_xinputElement.GetSavedEnabled());
+        _xinputElement.SetElementEnabled(_xinputElement.GetSavedEnabled());
       }
     }
 
@@ -1138,14 +1138,14 @@ namespace C1.Win.C1InputPanel
     {
       get
       {
-        return _xinputElement.IsDisabledForNoData() ? _xinputElement.GetSavedEnabled() : _xinputElement.IsLocked();
+        return _xinputElement.IsDisabledForNoData() ? _xinputElement.GetSavedEnabled() : _xinputElement.IsElementEnabled();
       }
       set
       {
         if (_xinputElement.IsDisabledForNoData())
           _xinputElement.SetSavedEnabled(value);
         else
-          _xinputElement.SetLocked(value);
+          _xinputElement.SetElementEnabled(value);
       }
     }
 

@@ -197,7 +197,7 @@ namespace C1.Win.C1InputPanel
 						if (_hoverElement is MenuItemElement)
 						{
 							MenuItemElement menuItem = (MenuItemElement)_hoverElement;
-							if (menuItem.IsLockedInHierarchy() && !menuItem.DropDownVisible && CheckMenu())
+							if (menuItem.IsEnabledInHierarchy() && !menuItem.DropDownVisible && CheckMenu())
 							{
 								menuItem.UpdateDropDown();
 								return;

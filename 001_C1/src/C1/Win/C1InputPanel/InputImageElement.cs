@@ -165,7 +165,7 @@ namespace C1.Win.C1InputPanel
 
             if (canAnimate && !designMode)
             {
-                if (!IsLockedInHierarchy())
+                if (!IsEnabledInHierarchy())
                 {
                     StopAnimation();
                 }

@@ -128,9 +128,9 @@ namespace C1.Win.C1InputPanel
 			switch (sri.GetStyleName())
 			{
 				case "OuterText":
-				// When IsLockedInHierarchy is false the disabled text colour is used. Returning
+				// When IsEnabledInHierarchy is false the disabled text colour is used. Returning
 				// true marks the "OuterText" id as handled; any other id falls through to false.
-				if (!element.IsLockedInHierarchy()) sri.SetForeColor(set[StyleColor.DisabledText]);
+				if (!element.IsEnabledInHierarchy()) sri.SetForeColor(set[StyleColor.DisabledText]);
 				else sri.SetForeColor(GetInputComponent().Style.ResolveForeColor(set[StyleColor.Text]));
 				return true;
 			}
@@ -186,10 +186,10 @@ namespace C1.Win.C1InputPanel
 
 		internal override bool HandleKeyPress(char charCode)
 		{
-			// Claims the key only when all three hold: the element is locked in hierarchy, it is
+			// Claims the key only when all three hold: the element is enabled in hierarchy, it is
 			// effectively visible, and Control.IsMnemonic finds charCode as the &-marked character
 			// of the label text.
-			if (IsLockedInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, GetLabelText())) return true;
+			if (IsEnabledInHierarchy() && IsEffectivelyVisible() && Control.IsMnemonic(charCode, GetLabelText())) return true;
 			return false;
 		}
 

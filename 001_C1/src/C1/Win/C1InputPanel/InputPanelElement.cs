@@ -64,7 +64,7 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "OptionText":
-                    if (this.IsLockedInHierarchy())
+                    if (this.IsEnabledInHierarchy())
                     {
                         sm.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuText]));
                     }
@@ -515,7 +515,7 @@ namespace C1.Win.C1InputPanel
                     sm.SetImage(this.backImage_);
                     return true;
                 case "VScrollArrow":
-                    if (child.IsLockedInHierarchy())
+                    if (child.IsEnabledInHierarchy())
                     {
                         StyleGlyph arrowGlyph;
                         if (ReferenceEquals(child, this.verticalStartArrow_))
@@ -530,7 +530,7 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "HScrollArrow":
-                    if (child.IsLockedInHierarchy())
+                    if (child.IsEnabledInHierarchy())
                     {
                         StyleGlyph arrowGlyph;
                         if (ReferenceEquals(child, this.horizontalStartArrow_))
@@ -546,7 +546,7 @@ namespace C1.Win.C1InputPanel
                     return true;
                 case "VScrollBarButton":
                 case "HScrollBarButton":
-                    if (child.IsLockedInHierarchy())
+                    if (child.IsEnabledInHierarchy())
                     {
                         StyleColor borderColor;
                         sm.SetBorder(new BoxEdges(1));
@@ -570,7 +570,7 @@ namespace C1.Win.C1InputPanel
                     return true;
                 case "VScrollBarThumb":
                 case "HScrollBarThumb":
-                    if (child.IsLockedInHierarchy())
+                    if (child.IsEnabledInHierarchy())
                     {
                         StyleColor borderColor;
                         sm.SetBorder(new BoxEdges(1));
@@ -593,13 +593,13 @@ namespace C1.Win.C1InputPanel
                     }
                     return true;
                 case "VScrollBarPage":
-                    if (this.VerticalScrollBar().Thumb.IsLockedInHierarchy())
+                    if (this.VerticalScrollBar().Thumb.IsEnabledInHierarchy())
                     {
                         sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
                     }
                     return true;
                 case "HScrollBarPage":
-                    if (this.HorizontalScrollBar().Thumb.IsLockedInHierarchy())
+                    if (this.HorizontalScrollBar().Thumb.IsEnabledInHierarchy())
                     {
                         sm.SetBackground(elem.BrushSet.GetBrushSource(StyleBrush.ScrollBarTrack));
                     }
@@ -814,7 +814,7 @@ namespace C1.Win.C1InputPanel
             if (this.IsCustomStyle() == false)
             {
                 ScrollBar.ScrollThumb thumb = verticalScroll.Thumb;
-                if (verticalScroll.IsLockedInHierarchy() && thumb.GetHeight() >= 14)
+                if (verticalScroll.IsEnabledInHierarchy() && thumb.GetHeight() >= 14)
                 {
                     thumb.Image = this.GetDefaultStyleSet().GetVerticalThumbImage();
                 }
@@ -823,7 +823,7 @@ namespace C1.Win.C1InputPanel
                     thumb.Image = (Image)null;
                 }
                 thumb = horizontalScroll.Thumb;
-                if (horizontalScroll.IsLockedInHierarchy() && thumb.GetWidth() >= 14)
+                if (horizontalScroll.IsEnabledInHierarchy() && thumb.GetWidth() >= 14)
                 {
                     thumb.Image = this.GetDefaultStyleSet().GetHorizontalThumbImage();
                     return;

@@ -226,7 +226,7 @@ namespace C1.Win.C1InputPanel
 			{
 			case "ProgressBarInner":
 				context.SetBorder(new Overlay.Framework.BoxEdges(1, 1, 1, 1));
-				if (!this.IsLockedInHierarchy())
+				if (!this.IsEnabledInHierarchy())
 				{
 					context.SetBorderBrush(colorSet.GetBrush(StyleColor.ProgressBarDisabledBorder));
 					context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -238,7 +238,7 @@ namespace C1.Win.C1InputPanel
 				}
 				return true;
 			case "ProgressBarProgress":
-				if (!this.IsLockedInHierarchy())
+				if (!this.IsEnabledInHierarchy())
 				{
 					context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ProgressBarDisabled));
 				}
@@ -281,7 +281,7 @@ namespace C1.Win.C1InputPanel
   			progressBar.SetStyle(styles.GetStyle(CoreStyles.ProgressBarElement));
   			progressBar.SetPainter(styles.GetStyle(CoreStyles.ProgressBarProgress));
 
-			if (!IsLockedInHierarchy())
+			if (!IsEnabledInHierarchy())
 			{
 				progressBar.SetStyle(progressBar.GetStyle().DisabledStyle);
 				progressBar.SetPainter(progressBar.GetPainter().DisabledStyle);
@@ -294,7 +294,7 @@ namespace C1.Win.C1InputPanel
 		/// <param name="flags">Specifies the flags that are changed.</param>
 		protected override void OnStateChanged(Overlay.Framework.Element.StateFlags flags)
 		{
-			if (progressBar != null && this.IsLocked() ^ ((flags & Overlay.Framework.Element.StateFlags.Locked) == Overlay.Framework.Element.StateFlags.Locked))
+			if (progressBar != null && this.IsElementEnabled() ^ ((flags & Overlay.Framework.Element.StateFlags.Enabled) == Overlay.Framework.Element.StateFlags.Enabled))
 			{
   				this.RefreshPanel();
 			}

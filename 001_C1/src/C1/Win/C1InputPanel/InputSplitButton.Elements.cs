@@ -114,7 +114,7 @@ namespace C1.Win.C1InputPanel
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonHotBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         style.SetBorderBrush(styleColors.GetBrush(StyleColor.ButtonBorder));
                         style.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
@@ -126,7 +126,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "SplitButton":
-                    if (DropDownVisible || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsEnabledInHierarchy())
                     {
                         break;
                     }
@@ -145,7 +145,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "SplitDropDown":
-                    if (DropDownVisible || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsEnabledInHierarchy())
                     {
                         break;
                     }
@@ -172,7 +172,7 @@ namespace C1.Win.C1InputPanel
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.ButtonHotText]));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.ButtonText]));
                     }
@@ -190,7 +190,7 @@ namespace C1.Win.C1InputPanel
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.MenuHotText]));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         style.SetForeColor(GetInputComponent().Style.ResolveForeColor(styleColors[StyleColor.MenuText]));
                     }
@@ -205,7 +205,7 @@ namespace C1.Win.C1InputPanel
                     {
                         arrowColor = StyleColor.PressedArrow;
                     }
-                    else if (!IsLockedInHierarchy())
+                    else if (!IsEnabledInHierarchy())
                     {
                         arrowColor = StyleColor.DisabledArrow;
                     }
@@ -231,7 +231,7 @@ namespace C1.Win.C1InputPanel
                     }
                     break;
                 case "MenuSplitDropDown":
-                    if (DropDownVisible || !IsLockedInHierarchy())
+                    if (DropDownVisible || !IsEnabledInHierarchy())
                     {
                         break;
                     }
@@ -252,7 +252,7 @@ namespace C1.Win.C1InputPanel
                     {
                         color = StyleColor.PressedSubmenuArrow;
                     }
-                    else if (!IsLockedInHierarchy())
+                    else if (!IsEnabledInHierarchy())
                     {
                         color = StyleColor.DisabledSubmenuArrow;
                     }
@@ -541,7 +541,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyPress(char charCode)
         {
-            return IsEffectivelyVisible() && IsLockedInHierarchy() && Control.IsMnemonic(charCode, LabelText());
+            return IsEffectivelyVisible() && IsEnabledInHierarchy() && Control.IsMnemonic(charCode, LabelText());
         }
 
         internal override bool HandleKeyDown(char charCode)

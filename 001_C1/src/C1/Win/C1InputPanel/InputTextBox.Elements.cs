@@ -139,7 +139,7 @@ namespace C1.Win.C1InputPanel
             {
                 case "TextBoxElement":
                     style.SetBorder(new BoxEdges(1, 1, 1, 1));
-                    if (!IsLockedInHierarchy())
+                    if (!IsEnabledInHierarchy())
                     {
                         style.SetBackground(styleColors.GetColorSource(StyleColor.BoxDisabledBackground));
                         style.SetForeColor(styleColors[StyleColor.BoxDisabledText]);
@@ -233,7 +233,7 @@ namespace C1.Win.C1InputPanel
 
         protected override void OnStateChanged(Element.StateFlags changedFlags)
         {
-            if (_edit != null && IsLocked() ^ ((changedFlags & Element.StateFlags.Locked) == Element.StateFlags.Locked))
+            if (_edit != null && IsElementEnabled() ^ ((changedFlags & Element.StateFlags.Enabled) == Element.StateFlags.Enabled))
             {
                 Invalidate();
             }

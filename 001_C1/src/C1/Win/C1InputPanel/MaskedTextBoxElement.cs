@@ -120,11 +120,11 @@ namespace C1.Win.C1InputPanel
 			switch (sri.GetStyleName())
 			{
 				case "TextBoxElement":
-				// Uses one-pixel padding. When IsLockedInHierarchy is false the disabled colours
+				// Uses one-pixel padding. When IsEnabledInHierarchy is false the disabled colours
 				// apply. Otherwise the border takes the focused colour while IsTextFocused or
 				// IsLayoutRequested holds.
 				sri.SetBorder(new BoxEdges(1, 1, 1, 1));
-				if (!IsLockedInHierarchy())
+				if (!IsEnabledInHierarchy())
 				{
 					sri.SetBackground(set.GetColorSource(StyleColor.BoxDisabledBackground));
 					sri.SetForeColor(set[StyleColor.BoxDisabledText]);
@@ -237,9 +237,9 @@ namespace C1.Win.C1InputPanel
 
 		protected override void OnStateChanged(Element.StateFlags flags)
 		{
-			// Repaints only when the Locked bit in flags differs from IsLocked. The null check
+			// Repaints only when the Enabled bit in flags differs from IsElementEnabled. The null check
 			// skips calls that arrive before the box exists.
-			if (_box != null && IsLocked() ^ ((flags & Element.StateFlags.Locked) == Element.StateFlags.Locked))
+			if (_box != null && IsElementEnabled() ^ ((flags & Element.StateFlags.Enabled) == Element.StateFlags.Enabled))
 			{
 				Invalidate();
 			}

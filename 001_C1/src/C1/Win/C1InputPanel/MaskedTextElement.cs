@@ -47,7 +47,7 @@ namespace C1.Win.C1InputPanel
             if (readOnly != value)
             {
                 readOnly = value;
-                if (owner == null || owner.IsLockedInHierarchy())
+                if (owner == null || owner.IsEnabledInHierarchy())
                 {
                     TextBox().ReadOnly = value;
                 }
@@ -96,7 +96,7 @@ namespace C1.Win.C1InputPanel
             var textBox = TextBox();
             if (owner != null && textBox != null)
             {
-                var enabled = owner.IsLockedInHierarchy();
+                var enabled = owner.IsEnabledInHierarchy();
                 if (!enabled && textBox.Focused)
                 {
                     C1InputPanel inputPanel = owner.GetInputComponent().InputPanel;

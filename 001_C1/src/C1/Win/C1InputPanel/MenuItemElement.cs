@@ -268,7 +268,7 @@ namespace C1.Win.C1InputPanel
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonHotBorder));
                         context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.ButtonHot));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         context.SetBorderBrush(colorSet.GetBrush(StyleColor.ButtonBorder));
                         context.SetBackground(inputStyle.BrushSet.GetBrushSource(StyleBrush.Button));
@@ -298,7 +298,7 @@ namespace C1.Win.C1InputPanel
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonHotText]));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.ButtonText]));
                     }
@@ -316,7 +316,7 @@ namespace C1.Win.C1InputPanel
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuHotText]));
                     }
-                    else if (IsLockedInHierarchy())
+                    else if (IsEnabledInHierarchy())
                     {
                         context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.MenuText]));
                     }
@@ -329,7 +329,7 @@ namespace C1.Win.C1InputPanel
                     context.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SmallArrowDown,
                                                    colorSet[DropDownVisible
                                                            ? StyleColor.PressedDropDownArrow
-                                                           : (IsLockedInHierarchy()
+                                                           : (IsEnabledInHierarchy()
                                                                   ? (IsLayoutRequested()
                                                                          ? StyleColor.HotDropDownArrow
                                                                          : StyleColor.DropDownArrow)
@@ -340,7 +340,7 @@ namespace C1.Win.C1InputPanel
                     context.SetImage(inputStyle.GlyphSet.GetColored(StyleGlyph.SubmenuArrow,
                                                    colorSet[DropDownVisible
                                                            ? StyleColor.PressedSubmenuArrow
-                                                           : (IsLockedInHierarchy()
+                                                           : (IsEnabledInHierarchy()
                                                                   ? (IsLayoutRequested()
                                                                          ? StyleColor.HotSubmenuArrow
                                                                          : StyleColor.SubmenuArrow)
@@ -578,7 +578,7 @@ namespace C1.Win.C1InputPanel
 
         internal override bool HandleKeyPress(Char charCode)
         {
-            return IsEffectivelyVisible() && IsLockedInHierarchy() && Control.IsMnemonic(charCode,
+            return IsEffectivelyVisible() && IsEnabledInHierarchy() && Control.IsMnemonic(charCode,
                                                LabelText());
         }
 

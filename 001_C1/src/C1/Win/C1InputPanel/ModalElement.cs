@@ -447,11 +447,11 @@ namespace C1.Win.C1InputPanel
                 if (IsDisposed) return;
 
                 // Offers the wheel to the first element, from FirstElement up its parents, that is
-                // locked and reports it handled. It then marks the event handled when the
+                // enabled and reports it handled. It then marks the event handled when the
                 // arguments allow it; otherwise the base view handles the wheel.
                 for (Element element = this.HitTest(e.Location); element != null; element = element.GetParent())
                 {
-                    if (element.IsLocked() && element.OnMouseWheel(e))
+                    if (element.IsElementEnabled() && element.OnMouseWheel(e))
                     {
                         System.Windows.Forms.HandledMouseEventArgs argsh = e as System.Windows.Forms.HandledMouseEventArgs;
                         if (argsh != null)

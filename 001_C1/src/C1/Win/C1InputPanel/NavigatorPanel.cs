@@ -752,7 +752,7 @@ namespace C1.Win.C1InputPanel
 					return true;
 				case "TextBoxElement":
 					context.SetBorder(new BoxEdges(1, 1, 1, 1));
-					if (IsLockedInHierarchy())
+					if (IsEnabledInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.BoxText]));
 						context.SetBorderBrush(colors.GetBrush(IsTextFocused() || IsLayoutRequested() ? StyleColor.BoxHotBorder : StyleColor.BoxBorder));
@@ -766,7 +766,7 @@ namespace C1.Win.C1InputPanel
 					}
 					return true;
 				case "NormalText":
-					if (element.IsLockedInHierarchy())
+					if (element.IsEnabledInHierarchy())
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colors[StyleColor.Text]));
 					else
 						context.SetForeColor(colors[StyleColor.DisabledText]);
@@ -940,13 +940,13 @@ namespace C1.Win.C1InputPanel
 		{
 			if (e.Delta < 0)
 			{
-				if (_nextButton.IsLocked())
+				if (_nextButton.IsElementEnabled())
 					MoveToNext(Control.ModifierKeys == Keys.Control);
 				return true;
 			}
 			if (e.Delta > 0)
 			{
-				if (_prevButton.IsLocked())
+				if (_prevButton.IsElementEnabled())
 					MoveToPrevious(Control.ModifierKeys == Keys.Control);
 				return true;
 			}
@@ -1003,27 +1003,27 @@ namespace C1.Win.C1InputPanel
 			switch (b)
 			{
 				case InputNavigatorButton.MoveFirst:
-					return _leftButton.IsLocked();
+					return _leftButton.IsElementEnabled();
 				case InputNavigatorButton.MovePrevious:
-					return _prevButton.IsLocked();
+					return _prevButton.IsElementEnabled();
 				case InputNavigatorButton.MoveNext:
-					return _nextButton.IsLocked();
+					return _nextButton.IsElementEnabled();
 				case InputNavigatorButton.MoveLast:
-					return _rightButton.IsLocked();
+					return _rightButton.IsElementEnabled();
 				case InputNavigatorButton.AddNew:
-					return _addButton.IsLocked();
+					return _addButton.IsElementEnabled();
 				case InputNavigatorButton.Delete:
-					return _deleteButton.IsLocked();
+					return _deleteButton.IsElementEnabled();
 				case InputNavigatorButton.Edit:
-					return _editButton.IsLocked();
+					return _editButton.IsElementEnabled();
 				case InputNavigatorButton.Apply:
-					return _applyButton.IsLocked();
+					return _applyButton.IsElementEnabled();
 				case InputNavigatorButton.Cancel:
-					return _cancelButton.IsLocked();
+					return _cancelButton.IsElementEnabled();
 				case InputNavigatorButton.Save:
-					return _saveButton.IsLocked();
+					return _saveButton.IsElementEnabled();
 				case InputNavigatorButton.Reload:
-					return _reloadButton.IsLocked();
+					return _reloadButton.IsElementEnabled();
 				default:
 					return true;
 			}
@@ -1036,14 +1036,14 @@ namespace C1.Win.C1InputPanel
 		{
 			if (InDesignMode())
 			{
-				this.SetLocked(Enabled);
+				this.SetElementEnabled(Enabled);
 				return;
 			}
 			CurrencyManager manager = DataNavigator.CurrencyManager;
 
 			if (manager == null)
 			{
-				this.SetLocked(false);
+				this.SetElementEnabled(false);
 				Invalidate();
 				return;
 			}
@@ -1052,35 +1052,35 @@ namespace C1.Win.C1InputPanel
 			bool isLast = hasRows && manager.Position == manager.Count - 1;
 			bool readOnly = GetInputComponent().IsReadOnly;
 
-			this.SetLocked(Enabled);
+			this.SetElementEnabled(Enabled);
 			this.SetFocusable(hasRows && _positionInputBox.IsVisible());
-			_positionInputBox.SetLocked(Enabled && hasRows);
+			_positionInputBox.SetElementEnabled(Enabled && hasRows);
 			_positionInputBox.Invalidate();
-			_leftButton.SetLocked(!isFirst && hasRows);
-			_prevButton.SetLocked(!isFirst && hasRows);
-			_nextButton.SetLocked(!isLast && hasRows);
-			_rightButton.SetLocked(!isLast && hasRows);
+			_leftButton.SetElementEnabled(!isFirst && hasRows);
+			_prevButton.SetElementEnabled(!isFirst && hasRows);
+			_nextButton.SetElementEnabled(!isLast && hasRows);
+			_rightButton.SetElementEnabled(!isLast && hasRows);
 
 			IBindingList bindingList = manager.List as IBindingList;
 			if (bindingList != null)
 			{
-				_addButton.SetLocked(bindingList.AllowNew && !readOnly);
-				_deleteButton.SetLocked(hasRows && bindingList.AllowRemove && !readOnly);
+				_addButton.SetElementEnabled(bindingList.AllowNew && !readOnly);
+				_deleteButton.SetElementEnabled(hasRows && bindingList.AllowRemove && !readOnly);
 				bool edits = hasRows && bindingList.AllowEdit && !readOnly;
-				_editButton.SetLocked(edits);
-				_applyButton.SetLocked(edits);
-				_cancelButton.SetLocked(edits);
+				_editButton.SetElementEnabled(edits);
+				_applyButton.SetElementEnabled(edits);
+				_cancelButton.SetElementEnabled(edits);
 			}
 			else
 			{
-				_addButton.SetLocked(false);
-				_deleteButton.SetLocked(false);
-				_editButton.SetLocked(false);
-				_applyButton.SetLocked(false);
-				_cancelButton.SetLocked(false);
+				_addButton.SetElementEnabled(false);
+				_deleteButton.SetElementEnabled(false);
+				_editButton.SetElementEnabled(false);
+				_applyButton.SetElementEnabled(false);
+				_cancelButton.SetElementEnabled(false);
 			}
-			_saveButton.SetLocked(Enabled);
-			_reloadButton.SetLocked(Enabled);
+			_saveButton.SetElementEnabled(Enabled);
+			_reloadButton.SetElementEnabled(Enabled);
 		}
 
 		/// <summary>
@@ -1322,7 +1322,7 @@ namespace C1.Win.C1InputPanel
 			{
 				OnClickCore(InputNavigatorButton.Save, err);
 			}
-			if (_positionInputBox.IsLockedInHierarchy())
+			if (_positionInputBox.IsEnabledInHierarchy())
 				TryEnsureFocus(false);
 		}
 
@@ -1337,7 +1337,7 @@ namespace C1.Win.C1InputPanel
 			{
 				OnClickCore(InputNavigatorButton.Reload, err);
 			}
-			if (_positionInputBox.IsLockedInHierarchy())
+			if (_positionInputBox.IsEnabledInHierarchy())
 				TryEnsureFocus(false);
 		}
 
@@ -1487,32 +1487,32 @@ namespace C1.Win.C1InputPanel
 			}
 			else if (e.KeyData == Keys.Up)
 			{
-				if (_prevButton.IsLocked())
+				if (_prevButton.IsElementEnabled())
 					MoveToPrevious(false);
 			}
 			else if (e.KeyData == Keys.PageUp)
 			{
-				if (_prevButton.IsLocked())
+				if (_prevButton.IsElementEnabled())
 					MoveToPrevious(true);
 			}
 			else if (e.KeyData == Keys.Down)
 			{
-				if (_nextButton.IsLocked())
+				if (_nextButton.IsElementEnabled())
 					MoveToNext(false);
 			}
 			else if (e.KeyData == Keys.PageDown)
 			{
-				if (_nextButton.IsLocked())
+				if (_nextButton.IsElementEnabled())
 					MoveToNext(true);
 			}
 			else if (e.KeyData == Keys.Home)
 			{
-				if (_leftButton.IsLocked())
+				if (_leftButton.IsElementEnabled())
 					MoveToFirst();
 			}
 			else if (e.KeyData == Keys.End)
 			{
-				if (_rightButton.IsLocked())
+				if (_rightButton.IsElementEnabled())
 					MoveToLast();
 			}
 			else

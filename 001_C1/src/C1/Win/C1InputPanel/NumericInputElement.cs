@@ -677,13 +677,13 @@ namespace C1.Win.C1InputPanel
 			switch(element.GetStyleName())
 			{
 				// Border and background follow three states in order: disabled colours when
-				// IsLockedInHierarchy is false, hot border when the outer panel reports
+				// IsEnabledInHierarchy is false, hot border when the outer panel reports
 				// IsLayoutRequested or IsTextFocused is set, normal otherwise.
 				case "BoxElement":
 					element.SetBorder(new BoxEdges(1, 1, 1, 1));
 
 					// disabled, hot or normal box
-					if(!IsLockedInHierarchy())
+					if(!IsEnabledInHierarchy())
 					{
 						element.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
 						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -704,7 +704,7 @@ namespace C1.Win.C1InputPanel
 				case "UpDownTextBox":
 					// Only the enabled case passes BoxText through the component Style's
 					// ResolveForeColor; the disabled case uses BoxDisabledText directly.
-					if(IsLockedInHierarchy())
+					if(IsEnabledInHierarchy())
 					{
 						element.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
 						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -717,16 +717,16 @@ namespace C1.Win.C1InputPanel
 					break;
 
 				case "SpinPanel":
-					if(spinPanel.IsLockedInHierarchy() && spinPanel.IsLayoutRequested())
+					if(spinPanel.IsEnabledInHierarchy() && spinPanel.IsLayoutRequested())
 						element.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
 					break;
 
 				case "SpinUpButton":
 					// Button backgrounds prefer the pressed brush chosen by IsAutoSized over the
 					// hot brush chosen by IsLayoutRequested over the plain box background; a
-					// button whose IsLockedInHierarchy is false gets the disabled background
+					// button whose IsEnabledInHierarchy is false gets the disabled background
 					// whatever its other states.
-					if(spinUpButton.IsLockedInHierarchy())
+					if(spinUpButton.IsEnabledInHierarchy())
 					{
 						if(spinUpButton.IsAutoSized())
 							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
@@ -742,7 +742,7 @@ namespace C1.Win.C1InputPanel
 					break;
 
 				case "SpinDownButton":
-					if(spinDownButton.IsLockedInHierarchy())
+					if(spinDownButton.IsEnabledInHierarchy())
 					{
 						if(spinDownButton.IsAutoSized())
 							element.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
@@ -760,12 +760,12 @@ namespace C1.Win.C1InputPanel
 				case "SpinUpArrow":
 					// The arrow colour follows the same precedence as its button: GlyphPressed,
 					// then GlyphHot, then GlyphNormal, with GlyphDisabled when the button is not
-					// locked in hierarchy.
-					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, spinUpButton.IsLockedInHierarchy() ? spinUpButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
+					// enabled in hierarchy.
+					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, spinUpButton.IsEnabledInHierarchy() ? spinUpButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
 					break;
 
 				case "SpinDownArrow":
-					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, spinDownButton.IsLockedInHierarchy() ? spinDownButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
+					element.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, spinDownButton.IsEnabledInHierarchy() ? spinDownButton.IsAutoSized() ? colorSet[StyleColor.GlyphPressed] : spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.GlyphHot] : colorSet[StyleColor.GlyphNormal] : colorSet[StyleColor.GlyphDisabled], false));
 					break;
 
 				// unknown
@@ -1021,7 +1021,7 @@ namespace C1.Win.C1InputPanel
 		protected override void OnStateChanged(Element.StateFlags oldState)
 		{
 			// if it has changed we need to update the internal display
-			if(element != null && IsLocked() ^ ((oldState & Element.StateFlags.Locked) == Element.StateFlags.Locked))
+			if(element != null && IsElementEnabled() ^ ((oldState & Element.StateFlags.Enabled) == Element.StateFlags.Enabled))
 			{
 				// update always
 				Invalidate();

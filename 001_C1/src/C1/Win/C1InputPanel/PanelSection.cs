@@ -41,7 +41,7 @@ namespace C1.Win.C1InputPanel
 			for (int i = 0; i < items.Count; i++)
 			{
 				Element item = items.GetItem(i);
-				if (item.IsVisible() && item.IsLockedInHierarchy() && item.IsFocusable())
+				if (item.IsVisible() && item.IsEnabledInHierarchy() && item.IsFocusable())
 				{
 					view.FocusedElement = item;
 					return;

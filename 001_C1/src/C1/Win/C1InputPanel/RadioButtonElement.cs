@@ -291,7 +291,7 @@ namespace C1.Win.C1InputPanel
 				if (checkElement.IsChecked())
 				{
 					StyleColor color;
-					if (!checkElement.IsLockedInHierarchy())
+					if (!checkElement.IsEnabledInHierarchy())
 					{
 						color = StyleColor.CheckMarkDisabled;
 					}
@@ -319,7 +319,7 @@ namespace C1.Win.C1InputPanel
 
 				StyleColor borderColor;
 				StyleBrush brush;
-				if (!checkElement.IsLockedInHierarchy())
+				if (!checkElement.IsEnabledInHierarchy())
 				{
 					borderColor = StyleColor.ButtonDisabledBorder;
 					brush = StyleBrush.CheckBoxDisabled;
@@ -348,7 +348,7 @@ namespace C1.Win.C1InputPanel
 
 				return true;
 			case "NormalText":
-				if (this.IsLockedInHierarchy())
+				if (this.IsEnabledInHierarchy())
 				{
 					context.SetForeColor(this.GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.Text]));
 				}
@@ -606,7 +606,7 @@ namespace C1.Win.C1InputPanel
 		/// <returns>true if the character is the mnemonic of the visible and enabled element, false otherwise </returns>
 		internal override bool HandleKeyPress(char charCode)
 		{
-			return this.IsEffectivelyVisible() && this.IsLockedInHierarchy() && Control.IsMnemonic(charCode, this.GetLabelText());
+			return this.IsEffectivelyVisible() && this.IsEnabledInHierarchy() && Control.IsMnemonic(charCode, this.GetLabelText());
 		}
 
 		/// <summary>
@@ -644,7 +644,7 @@ namespace C1.Win.C1InputPanel
 				for (; index >= 0; index--)
 				{
 					element = buttons[index].XInputElement;
-					if (element.IsEffectivelyVisible() && element.IsLockedInHierarchy())
+					if (element.IsEffectivelyVisible() && element.IsEnabledInHierarchy())
 					{
 						break;
 					}
@@ -673,7 +673,7 @@ namespace C1.Win.C1InputPanel
 				for (; index < buttons.Count; index++)
 				{
 					element = buttons[index].XInputElement;
-					if (element.IsEffectivelyVisible() && element.IsLockedInHierarchy())
+					if (element.IsEffectivelyVisible() && element.IsEnabledInHierarchy())
 					{
 						break;
 					}
@@ -857,7 +857,7 @@ namespace C1.Win.C1InputPanel
 				RadioCheckElement owner = (RadioCheckElement) base.FindAncestor(typeof(RadioCheckElement));
 				int state = (int) RadioButtonState.UncheckedNormal;
 
-				if (!owner.IsLockedInHierarchy())
+				if (!owner.IsEnabledInHierarchy())
 				{
 					state = (int) RadioButtonState.UncheckedDisabled;
 				}

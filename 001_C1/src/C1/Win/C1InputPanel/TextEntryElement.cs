@@ -78,7 +78,7 @@ namespace C1.Win.C1InputPanel
 			if (readOnly != value)
 			{
 				readOnly = value;
-				if (owner == null || owner.IsLockedInHierarchy())
+				if (owner == null || owner.IsEnabledInHierarchy())
 				{
 					this.EditBox.ReadOnly = value;
 				}
@@ -136,8 +136,8 @@ namespace C1.Win.C1InputPanel
 			TextBox textBox = this.EditBox;
 			if (owner != null && textBox != null)
 			{
-				bool locked = owner.IsLockedInHierarchy();
-				if (!locked && textBox.Focused)
+				bool enabled = owner.IsEnabledInHierarchy();
+				if (!enabled && textBox.Focused)
 				{
 					C1InputPanel panel = owner.GetInputComponent().InputPanel;
 					if (panel != null)
@@ -149,7 +149,7 @@ namespace C1.Win.C1InputPanel
 						panel.HandleElementFocus = handleElementFocus;
 					}
 				}
-				textBox.ReadOnly = !locked || readOnly;
+				textBox.ReadOnly = !enabled || readOnly;
 				textBox.ForeColor = Color.FromArgb(255, BoxStyle.ResolveBackColor(this));
 				textBox.BackColor = Color.FromArgb(255, BoxStyle.ResolveFillColor(this));
 				textBox.Font = BoxStyle.ResolveFont(this);
@@ -189,7 +189,7 @@ namespace C1.Win.C1InputPanel
 
 		protected override void OnStateChanged(StateFlags flags)
 		{
-			if (IsLocked() ^ ((flags & StateFlags.Locked) == StateFlags.Locked))
+			if (IsElementEnabled() ^ ((flags & StateFlags.Enabled) == StateFlags.Enabled))
 			{
 				Invalidate();
 			}

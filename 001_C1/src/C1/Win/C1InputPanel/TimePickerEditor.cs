@@ -242,7 +242,7 @@ namespace C1.Win.C1InputPanel
 			{
 				case "BoxElement":
 					context.SetBorder(new BoxEdges(1, 1, 1, 1));
-					if (!this.IsLockedInHierarchy())
+					if (!this.IsEnabledInHierarchy())
 					{
 						context.SetBorderBrush(colorSet.GetBrush(StyleColor.BoxDisabledBorder));
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
@@ -259,7 +259,7 @@ namespace C1.Win.C1InputPanel
 					}
 					return true;
 				case "UpDownTextBox":
-					if (this.IsLockedInHierarchy())
+					if (this.IsEnabledInHierarchy())
 					{
 						context.SetForeColor(GetInputComponent().Style.ResolveForeColor(colorSet[StyleColor.BoxText]));
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxBackground));
@@ -271,11 +271,11 @@ namespace C1.Win.C1InputPanel
 					}
 					return true;
 				case "SpinPanel":
-					if (spinPanel.IsLockedInHierarchy() && spinPanel.IsLayoutRequested())
+					if (spinPanel.IsEnabledInHierarchy() && spinPanel.IsLayoutRequested())
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxHotBorder));
 					return true;
 				case "SpinUpButton":
-					if (spinUpButton.IsLockedInHierarchy())
+					if (spinUpButton.IsEnabledInHierarchy())
 					{
 						if (spinUpButton.IsAutoSized())
 							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
@@ -288,10 +288,10 @@ namespace C1.Win.C1InputPanel
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinUpArrow":
-					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsLockedInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowUp, (spinUpButton.IsEnabledInHierarchy() ? (spinUpButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinUpButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 				case "SpinDownButton":
-					if (spinDownButton.IsLockedInHierarchy())
+					if (spinDownButton.IsEnabledInHierarchy())
 					{
 						if (spinDownButton.IsAutoSized())
 							context.SetBackground(style.BrushSet.GetBrushSource(StyleBrush.ButtonPressed));
@@ -304,7 +304,7 @@ namespace C1.Win.C1InputPanel
 						context.SetBackground(colorSet.GetColorSource(StyleColor.BoxDisabledBackground));
 					return true;
 				case "SpinDownArrow":
-					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsLockedInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
+					context.SetImage(style.GlyphSet.GetColored(StyleGlyph.SmallArrowDown, (spinDownButton.IsEnabledInHierarchy() ? (spinDownButton.IsAutoSized() ? colorSet[StyleColor.ButtonPressedGlyph] : (spinDownButton.IsLayoutRequested() ? colorSet[StyleColor.ButtonHotGlyph] : colorSet[StyleColor.ButtonGlyph])) : colorSet[StyleColor.GlyphDisabled]), false));
 					return true;
 			}
 			return false;
@@ -459,7 +459,7 @@ namespace C1.Win.C1InputPanel
 
 		protected override void OnStateChanged(StateFlags oldFlags)
 		{
-			if (textElement != null && IsLocked() ^ ((oldFlags & StateFlags.Locked) == StateFlags.Locked))
+			if (textElement != null && IsElementEnabled() ^ ((oldFlags & StateFlags.Enabled) == StateFlags.Enabled))
 				Invalidate();
 		}
 		public override void OnValidating(System.ComponentModel.CancelEventArgs e)

@@ -353,7 +353,7 @@ namespace C1.Win.C1InputPanel
 
 		/// <summary>
 		/// Supplies theme values for the named style contexts and returns true when it handled the
-		/// name, false for any other name. States are read from flags: IsLockedInHierarchy false
+		/// name, false for any other name. States are read from flags: IsEnabledInHierarchy false
 		/// picks the disabled color, then IsAutoSized (set by ThumbInteraction while the left
 		/// button is down) picks pressed, and IsLayoutRequested picks hot.
 		/// </summary>
@@ -364,7 +364,7 @@ namespace C1.Win.C1InputPanel
 			switch (context.GetStyleName())
 			{
 			case "TrackBarButton":
-				if (!element.IsLockedInHierarchy())
+				if (!element.IsEnabledInHierarchy())
 				{
 					color = StyleColor.TrackBarGlyphDisabled;
 				}
@@ -391,7 +391,7 @@ namespace C1.Win.C1InputPanel
 				// and height 7 gives 3 and 3.
 				int paddingW = this.sliderTrack.GetHeight();
 				context.SetBorder(new BoxEdges(0, paddingW - (paddingW >> 1) - 1, 0, paddingW >> 1));
-				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
+				color = ((!this.sliderTrack.IsEnabledInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
 				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
 			}
@@ -400,14 +400,14 @@ namespace C1.Win.C1InputPanel
 				// Splits the track's width the same way for the vertical layout.
 				int paddingH = this.sliderTrack.GetWidth();
 				context.SetBorder(new BoxEdges(paddingH - (paddingH >> 1) - 1, 0, paddingH >> 1, 0));
-				color = ((!this.sliderTrack.IsLockedInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
+				color = ((!this.sliderTrack.IsEnabledInHierarchy()) ? StyleColor.TrackBarSliderDisabled : StyleColor.TrackBarSlider);
 				context.SetBackground(style.ColorSet.GetColorSource(color));
 				return true;
 			}
 			case "TrackBarThumb":
 				// Unlike the buttons, the thumb's disabled check uses the whole track bar element,
 				// not the element passed in.
-				if (!this.IsLockedInHierarchy())
+				if (!this.IsEnabledInHierarchy())
 				{
 					color = StyleColor.TrackBarGlyphDisabled;
 				}
@@ -586,7 +586,7 @@ namespace C1.Win.C1InputPanel
 						tickX -= tickW >> 1;
 						if (!thumb.Contains(tickX, halfheight) && !thumb.Contains(tickX + tickW - 1, halfheight))
 						{
-							StyleColor colorTick = this.sliderTrack.IsLockedInHierarchy() ? StyleColor.TrackBarTick : StyleColor.TrackBarTickDisabled;
+							StyleColor colorTick = this.sliderTrack.IsEnabledInHierarchy() ? StyleColor.TrackBarTick : StyleColor.TrackBarTickDisabled;
 							graphics.FillRectangle(style.ColorSet.GetBrush(colorTick), tickX, tickY, tickW, tickH);
 						}
 						currenttickoffset += (double)this.tickFrequency;
@@ -641,7 +641,7 @@ namespace C1.Win.C1InputPanel
 						tickY2 -= tickH2 >> 1;
 						if (!thumb.Contains(halfwidth, tickY2) && !thumb.Contains(halfwidth, tickY2 + tickH2 - 1))
 						{
-							StyleColor colorTick2 = this.sliderTrack.IsLockedInHierarchy() ? StyleColor.TrackBarTick : StyleColor.TrackBarTickDisabled;
+							StyleColor colorTick2 = this.sliderTrack.IsEnabledInHierarchy() ? StyleColor.TrackBarTick : StyleColor.TrackBarTickDisabled;
 							graphics.FillRectangle(style2.ColorSet.GetBrush(colorTick2), tickX2, tickY2, tickW2, tickH2);
 						}
 						currenttickoffset += (double)this.tickFrequency;
