@@ -988,49 +988,41 @@ namespace ReportDesignerApp.Util
 
         static string GetDateFormatString(DateFieldFormat dateFmt)
         {
-            string dateFmtStr = string.Empty;
+            string monthFmtStr = string.Empty, dayFmtStr = string.Empty, yearFmtStr = string.Empty;
             switch (dateFmt.MonthFormat)
             {
                 case MonthFormat.NumericMonth:
-                    dateFmtStr += "M";
+                    monthFmtStr = "M";
                     break;
                 case MonthFormat.LeadingZeroNumericMonth:
-                    dateFmtStr += "MM";
+                    monthFmtStr = "MM";
                     break;
                 case MonthFormat.ShortMonth:
-                    dateFmtStr += "MMM";
+                    monthFmtStr = "MMM";
                     break;
                 case MonthFormat.LongMonth:
-                    dateFmtStr += "MMMM";
+                    monthFmtStr = "MMMM";
                     break;
-            }
-            if (dateFmtStr.Length > 0 && dateFmt.DayFormat != DayFormat.NoDay)
-            {
-                dateFmtStr += "/";
             }
             switch (dateFmt.DayFormat)
             {
                 case DayFormat.NumericDay:
-                    dateFmtStr += "d";
+                    dayFmtStr = "d";
                     break;
                 case DayFormat.LeadingZeroNumericDay:
-                    dateFmtStr += "dd";
+                    dayFmtStr = "dd";
                     break;
-            }
-            if (dateFmtStr.Length > 0 && dateFmt.YearFormat != YearFormat.NoYear)
-            {
-                dateFmtStr += "/";
             }
             switch (dateFmt.YearFormat)
             {
                 case YearFormat.ShortYear:
-                    dateFmtStr += "yy";
+                    yearFmtStr = "yy";
                     break;
                 case YearFormat.LongYear:
-                    dateFmtStr += "yyyy";
+                    yearFmtStr = "yyyy";
                     break;
             }
-            return dateFmtStr;
+            return CombineThreePartOfDate("/", "/", monthFmtStr, dayFmtStr, yearFmtStr);
         }
 
         static string GetDateTimeFormatString(DateTimeFieldFormat dateTimeFmt)
