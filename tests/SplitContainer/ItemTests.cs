@@ -75,6 +75,11 @@ namespace Tests.SplitContainer
             item.SetElementEnabled(false);
             ((ValueElement)item.Element).GetValue();
             Assert.Equal(CheckBoxState.CheckedDisabled, item.Last);
+
+            // -1 takes the glyph out again
+            item.ElementIndex = -1;
+            Assert.Null(item.Element);
+            Assert.Equal(0, item.GetChildren().Count);
         }
 
         [Fact]

@@ -78,7 +78,10 @@ namespace Controls.Framework
 						GetChildren().RemoveAt(elementIndex);
 					}
 					elementIndex = value;
-					GetChildren().Insert(value, new CheckImageProvider());
+					if (elementIndex >= 0)
+					{
+						GetChildren().Insert(value, new CheckImageProvider());
+					}
 				}
 			}
 		}
