@@ -976,7 +976,7 @@ namespace Overlay.Framework
 				GetWindowThreadProcessId(hWnd, ref iProcess);
 				if (iCurrent == iProcess)
 				{
-					if (!OnlyIfActiveWindow || Control.FromHandle(hWnd) == null)
+					if (!OnlyIfActiveWindow || Control.FromHandle(hWnd) != null)
 					{
 						return true;
 					}
