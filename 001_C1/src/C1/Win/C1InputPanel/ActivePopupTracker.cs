@@ -1031,13 +1031,13 @@ namespace C1.Win.C1InputPanel
             do
             {
                 popup.Close(selectedElement, activateOwner, null);
-                activateOwner = popup.IsKeepOpen();
                 selectedElement = null;
                 popup = popup.GetParentForm() as ActivePopupTracker;
                 if (popup == null)
                 {
                     break;
                 }
+                activateOwner = popup.IsKeepOpen();
                 popup._deferredActivatedPopup = null;
             } while (!popup.IsLocked());
 
