@@ -36,6 +36,25 @@ namespace Tests.InputPanel
         }
 
         [Fact]
+        public void ComboList_OfAnEditableComboOpensFromItsArrowAndAClickTakesAnItem()
+        {
+            var panel = new C1InputPanel();
+            var combo = new InputComboBox();
+            var green = new InputOption("Green");
+            combo.Items.AddRange(new InputComponent[] { new InputOption("Red"), green });
+            using (Show(panel, combo))
+            {
+                var element = (ComboBoxElement)combo.XInputElement;
+                RealPointer(Center(panel.RectangleToScreen(panel.GetElementBounds(element.Element))), true);
+                Assert.True(combo.DroppedDown);
+                var view = element.DropDown.GetContentView();
+                RealPointer(view.PointToScreen(Center(view.GetElementBounds(green.XInputElement))), true);
+                Assert.False(combo.DroppedDown);
+                Assert.Equal("Green", combo.Text);
+            }
+        }
+
+        [Fact]
         public void ComboList_DownAndReturnTakeTheNextItem()
         {
             var panel = new C1InputPanel();

@@ -753,13 +753,16 @@ namespace C1.Win.C1InputPanel
 
             // DialogResult is reset, because PreFilterMessage treats any other value as a request
             // to close. Visible = true runs the layout in OnVisibleChanged before the popup is
-            // activated.
+            // activated. Showing may move the focus into the popup (without user32 it always
+            // does), so the chain is marked focus-saved meanwhile and the owner keeps it open.
             DialogResult = DialogResult.None;
             // Without user32 the popup is a top-level window; as an owned one the window manager
             // keeps it above the form it opens from.
             if (!NativeMethods.HasUser32())
                 Owner = ownerForm;
+            this.MarkFocusablePopupStack();
             Visible = true;
+            this.UnMarkFocusablePopupStack();
             _ActivatePopup();
             TopMost = true;
         }
