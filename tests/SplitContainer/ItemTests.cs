@@ -79,7 +79,7 @@ namespace Tests.SplitContainer
             // -1 takes the glyph out again
             item.ElementIndex = -1;
             Assert.Null(item.Element);
-            Assert.Equal(0, item.GetChildren().Count);
+            Assert.Empty(item.GetChildren());
         }
 
         [Fact]
